@@ -1,0 +1,111 @@
+using Ellevia.Components.WPF;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace ElleviaActionsDlgsWPF
+{
+  /// <summary>
+  /// Hosts ActionBuilder either in a plain window or in a Ellevia dialog. Each host is built once and
+  /// reused for every later show.
+  /// </summary>
+  public class ElleviaActionsDlgs
+  {
+    private System.Windows.Window _dialogWnd;
+    private Ellevia.Components.WPF.DialogWindowBase _elleviaDialog;
+    private string _dialogTitle;
+
+    public ActionBuilder ActionBuilder { get; set; }
+
+    public ElleviaActionsDlgs(string dialogTitle = "Actions Dialog")
+    {
+      this._dialogTitle = dialogTitle;
+    }
+
+    /// <summary>
+    /// Only the first call builds the dialog. Later calls keep its button style and content, even
+    /// when they ask for a different style.
+    /// </summary>
+    private void InitElleviaDialog(Ellevia.Components.WPF.DialogButtonStyle btnStyle = ~Ellevia.Components.WPF.DialogButtonStyle.BTN_STYLE_INVALID)
+    {
+      if (this._elleviaDialog != null)
+        return;
+      // Throws InvalidCastException if ActionBuilder is not a UserControl. A null ActionBuilder
+      // gives a dialog with no content.
+      System.Windows.Controls.UserControl actionBuilder = (System.Windows.Controls.UserControl) this.ActionBuilder;
+      this._elleviaDialog = new Ellevia.Components.WPF.DialogWindowBase(Ellevia.Components.WPF.DialogInfoType.DIALOG_QUESTION, btnStyle)
+      {
+        DialogHeader = "Select ELLEVIA action",
+        DialogContent = (object) actionBuilder,
+        DefaultButton = ~Ellevia.Components.WPF.ButtonCodeTable.BTN_INVALID,
+        MinWidth = 800.0,
+        MaxWidth = 800.0,
+        MinHeight = 560.0,
+        MaxHeight = 560.0
+      };
+      ((System.Windows.FrameworkElement) this._elleviaDialog).DataContext = (object) this;
+      ((System.Windows.Window) this._elleviaDialog).Activate();
+    }
+
+    /// <summary>
+    /// Built once. Later calls reuse the window and the ActionBuilder it was given the first time.
+    /// </summary>
+    private void InitDialogWindow()
+    {
+      if (this._dialogWnd != null)
+        return;
+      this._dialogWnd = new System.Windows.Window();
+      this._dialogWnd.Background = (System.Windows.Media.Brush) new System.Windows.Media.BrushConverter().ConvertFromString("#292a2b");
+      this._dialogWnd.DataContext = (object) this;
+      this._dialogWnd.Content = (object) this.ActionBuilder;
+      this._dialogWnd.MinHeight = 455.0;
+      this._dialogWnd.MinWidth = 750.0;
+      this._dialogWnd.Height = 455.0;
+      this._dialogWnd.Width = 750.0;
+      this._dialogWnd.Title = this._dialogTitle;
+    }
+
+    public void PreselectAction(string buffer)
+    {
+    }
+
+    public void ShowActionBuilder(bool waitForReply = false, ElleviaActionsDlgs.ElleviaActionsDlgsStyle style = ElleviaActionsDlgs.ElleviaActionsDlgsStyle.ShowAsElleviaDialog)
+    {
+      switch (style)
+      {
+        case ElleviaActionsDlgs.ElleviaActionsDlgsStyle.ShowAsWindow:
+          this.InitDialogWindow();
+          if (waitForReply)
+          {
+            this._dialogWnd.ShowDialog();
+            break;
+          }
+          this._dialogWnd.Show();
+          break;
+        case ElleviaActionsDlgs.ElleviaActionsDlgsStyle.ShowAsElleviaDialog:
+          if (waitForReply)
+          {
+            this.InitElleviaDialog(Ellevia.Components.WPF.DialogButtonStyle.BTN_STYLE_YESNOCANCEL);
+            // Needs Application.Current. Invoke blocks until the delegate returns, so for
+            // ShowDialog the caller waits until the dialog closes.
+            System.Windows.Application.Current.Dispatcher.Invoke<bool?>(new Func<bool?>(() => this._elleviaDialog.ShowDialog()));
+            break;
+          }
+          this.InitElleviaDialog(~Ellevia.Components.WPF.DialogButtonStyle.BTN_STYLE_INVALID);
+          System.Windows.Application.Current.Dispatcher.Invoke((Action) (() => this._elleviaDialog.Show()));
+          break;
+      }
+    }
+
+    public void Show(IntPtr Parent)
+    {
+    }
+
+    public enum ElleviaActionsDlgsStyle
+    {
+      ShowAsWindow = 0,
+      ShowAsElleviaDialog = 1
+    }
+  }
+}

@@ -1,0 +1,9 @@
+using ALVEZO.Ellevia.Wrapper.DBI;
+using ImexNET;
+using System.Windows.Forms;
+using System.Web;
+
+namespace Common
+{
+    public enum ConnectionStatus { cstUnknown, cstConnect, cstDisconnect, cstNew, cstConnectError }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+
+public static class DirectoryInfoExtensionMethods
+{
+	public static bool Empty(this DirectoryInfo source)
+	{
+		if (!source.Exists)
+			throw new DirectoryNotFoundException(string.Format("The current directory doesn't exist. Path: {0}", source.FullName));
+
+		NativeMethods.WIN32_FIND_DATA findData;
+		// The \* pattern also matches the . and .. entries, so a handle comes back for any
+		// existing directory and this returns false even when it holds no files.
+		IntPtr findHandle = NativeMethods.FindFirstFile(source.FullName + @"\*", out findData);
+
+		if (findHandle != IntPtr.Zero)
+		{
+			NativeMethods.FindClose(findHandle);
+			return false;
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// Trailing spaces and backslashes are ignored so that C:\Dir and C:\Dir\ compare equal.
+	/// </summary>
+	private static char[] CharactersToTrim = {' ', '\\'};
+	public static bool IsFullnameEqual(this DirectoryInfo source, string DirectoryPathToCompare)
+	{
+		// The comparison ignores case.
+		return (string.Compare(source.FullName.TrimEnd(CharactersToTrim), DirectoryPathToCompare.TrimEnd(CharactersToTrim), true) == 0);
+	}
+}

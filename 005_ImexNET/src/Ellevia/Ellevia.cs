@@ -1,0 +1,10 @@
+using Common;
+using ALVEZO.Ellevia.Wrapper;
+using ALVEZO.Ellevia.Wrapper.DBI;
+using ImexNET;
+using System.Windows.Forms;
+
+namespace Ellevia
+{
+    public delegate void ConnectionStatusChanged(ElleviaConnectionBase Connection, ConnectionStatus Status);
+}

@@ -1,0 +1,263 @@
+using ALVEZO.Ellevia.PLC;
+using System;
+
+namespace ALVEZO.Ellevia.Actions.Backup
+{
+    /// <summary>
+    /// Typed view of the "AutoBackupFileStarted" action. It has the values of AutoBackupFileDone
+    /// except FileSize.
+    /// </summary>
+    public class AutoBackupFileStarted : ElleviaAction
+    {
+        /// <summary>
+        /// There is no FileSize or StartTime here. StartTimeExists returns false until StartTime is
+        /// assigned separately.
+        /// </summary>
+        public AutoBackupFileStarted(TPlcResourceID Schedule, DateTimeOffset EffectiveStartTime, int OperationCount, bool TimerStart, int OperationIndex, DateTimeOffset OperationStartTime, TPlcResourceID Source, TPlcResourceID Destination, long FileSizeLimit, long BandWidthLimit, int FileIndex, string FileName)
+            : base("AutoBackupFileStarted")
+        {
+            this.Schedule = Schedule;
+            this.EffectiveStartTime = EffectiveStartTime;
+            this.OperationCount = OperationCount;
+            this.TimerStart = TimerStart;
+            this.OperationIndex = OperationIndex;
+            this.OperationStartTime = OperationStartTime;
+            this.Source = Source;
+            this.Destination = Destination;
+            this.FileSizeLimit = FileSizeLimit;
+            this.BandWidthLimit = BandWidthLimit;
+            this.FileIndex = FileIndex;
+            this.FileName = FileName;
+        }
+
+        /// <summary>
+        /// Creates the action with no parameters set; each ...Exists method returns false until its
+        /// property is assigned.
+        /// </summary>
+        public AutoBackupFileStarted()
+            : base("AutoBackupFileStarted")
+        {
+        }
+
+        /// <summary>
+        /// Wraps an action that already exists. Entries it lacks make ...Exists return false, so
+        /// check before reading.
+        /// </summary>
+        public AutoBackupFileStarted(IGCoreAction nativeAction)
+            : base(nativeAction)
+        {
+        }
+
+        public bool ScheduleExists()
+        {
+            return Parameters["Schedule"].Exists();
+        }
+        public TPlcResourceID Schedule
+        {
+            get
+            {
+                return Parameters["Schedule"].AsResource();
+            }
+            set
+            {
+                Parameters["Schedule"].SetAsResource(value);
+            }
+        }
+        /// <summary>
+        /// StartTime is set only through its property; no constructor here writes it.
+        /// </summary>
+        public bool StartTimeExists()
+        {
+            return Parameters["StartTime"].Exists();
+        }
+        /// <summary>
+        /// Stored as DateTimeOffset, so the offset is kept.
+        /// </summary>
+        public DateTimeOffset StartTime
+        {
+            get
+            {
+                return Parameters["StartTime"].AsDateTime();
+            }
+            set
+            {
+                Parameters["StartTime"].SetAsDateTime(value);
+            }
+        }
+        public bool EffectiveStartTimeExists()
+        {
+            return Parameters["EffectiveStartTime"].Exists();
+        }
+        public DateTimeOffset EffectiveStartTime
+        {
+            get
+            {
+                return Parameters["EffectiveStartTime"].AsDateTime();
+            }
+            set
+            {
+                Parameters["EffectiveStartTime"].SetAsDateTime(value);
+            }
+        }
+        public bool OperationCountExists()
+        {
+            return Parameters["OperationCount"].Exists();
+        }
+        /// <summary>
+        /// OperationCount and OperationIndex are stored unchanged, and the index is not checked
+        /// against the count.
+        /// </summary>
+        public int OperationCount
+        {
+            get
+            {
+                return Parameters["OperationCount"].AsNumeric32Bit();
+            }
+            set
+            {
+                Parameters["OperationCount"].SetAsNumeric32Bit(value);
+            }
+        }
+        public bool TimerStartExists()
+        {
+            return Parameters["TimerStart"].Exists();
+        }
+        public bool TimerStart
+        {
+            get
+            {
+                return Parameters["TimerStart"].AsBoolean();
+            }
+            set
+            {
+                Parameters["TimerStart"].SetAsBoolean(value);
+            }
+        }
+        public bool OperationIndexExists()
+        {
+            return Parameters["OperationIndex"].Exists();
+        }
+        public int OperationIndex
+        {
+            get
+            {
+                return Parameters["OperationIndex"].AsNumeric32Bit();
+            }
+            set
+            {
+                Parameters["OperationIndex"].SetAsNumeric32Bit(value);
+            }
+        }
+        public bool OperationStartTimeExists()
+        {
+            return Parameters["OperationStartTime"].Exists();
+        }
+        public DateTimeOffset OperationStartTime
+        {
+            get
+            {
+                return Parameters["OperationStartTime"].AsDateTime();
+            }
+            set
+            {
+                Parameters["OperationStartTime"].SetAsDateTime(value);
+            }
+        }
+        public bool SourceExists()
+        {
+            return Parameters["Source"].Exists();
+        }
+        public TPlcResourceID Source
+        {
+            get
+            {
+                return Parameters["Source"].AsResource();
+            }
+            set
+            {
+                Parameters["Source"].SetAsResource(value);
+            }
+        }
+        public bool DestinationExists()
+        {
+            return Parameters["Destination"].Exists();
+        }
+        public TPlcResourceID Destination
+        {
+            get
+            {
+                return Parameters["Destination"].AsResource();
+            }
+            set
+            {
+                Parameters["Destination"].SetAsResource(value);
+            }
+        }
+        public bool FileSizeLimitExists()
+        {
+            return Parameters["FileSizeLimit"].Exists();
+        }
+        /// <summary>
+        /// Both limits are 64-bit and are written as they are.
+        /// </summary>
+        public long FileSizeLimit
+        {
+            get
+            {
+                return Parameters["FileSizeLimit"].AsNumeric64Bit();
+            }
+            set
+            {
+                Parameters["FileSizeLimit"].SetAsNumeric64Bit(value);
+            }
+        }
+        public bool BandWidthLimitExists()
+        {
+            return Parameters["BandWidthLimit"].Exists();
+        }
+        public long BandWidthLimit
+        {
+            get
+            {
+                return Parameters["BandWidthLimit"].AsNumeric64Bit();
+            }
+            set
+            {
+                Parameters["BandWidthLimit"].SetAsNumeric64Bit(value);
+            }
+        }
+        public bool FileIndexExists()
+        {
+            return Parameters["FileIndex"].Exists();
+        }
+        public int FileIndex
+        {
+            get
+            {
+                return Parameters["FileIndex"].AsNumeric32Bit();
+            }
+            set
+            {
+                Parameters["FileIndex"].SetAsNumeric32Bit(value);
+            }
+        }
+        public bool FileNameExists()
+        {
+            return Parameters["FileName"].Exists();
+        }
+        /// <summary>
+        /// The string is passed through as it is; this class does not check it for null or empty.
+        /// </summary>
+        public string FileName
+        {
+            get
+            {
+                return Parameters["FileName"].AsString();
+            }
+            set
+            {
+                Parameters["FileName"].SetAsString(value);
+            }
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using ALVEZO.Ellevia.PLC;
+
+namespace ALVEZO.Ellevia.Actions.CameraControl
+{
+    /// <summary>
+    /// The action switches off the camera wash of a camera or a camera group.
+    /// </summary>
+    public class CameraWashOff : ElleviaAction
+    {
+
+        /// <summary>
+        /// Creates a new instance of the <c>CameraWashOff</c> action and sets all parameters required for execution.
+        /// </summary>
+        /// <param name="Camera">The <c>Camera</c> parameter defines the camera to be handled by the action. </param>
+        public CameraWashOff(
+                TPlcMediaChannelID Camera)
+            : base("CameraWashOff")
+        {
+            // Only Camera is set. The base name "CameraWashOff" selects the command, which is
+            // separate from CameraPumpOff.
+            this.Camera = Camera;
+        }
+
+
+        /// <summary>
+        /// Creates a new instance of the <c>CameraWashOff</c> action.
+        /// </summary>
+        public CameraWashOff()
+            : base("CameraWashOff")
+        {
+        }
+
+
+        /// <summary>
+        /// Creates a new instance of the <c>CameraWashOff</c> action from a given native action.
+        /// </summary>
+        /// <param name="nativeAction">An instance of a native action.</param>
+        public CameraWashOff(IGCoreAction nativeAction)
+            : base(nativeAction)
+        {
+        }
+
+        /// <summary>
+        /// Checks if the <c>Camera</c> parameter exists.
+        /// </summary>
+        /// <returns><c>true</c> if the <c>Camera</c> parameter exists, otherwise <c>false</c>.</returns>
+        public bool CameraExists()
+        {
+            // This is false until Camera is assigned when the parameterless constructor was used.
+            return Parameters["Camera"].Exists();
+        }
+
+
+        /// <summary>
+        /// Gets or sets the <c>Camera</c> parameter.
+        /// <para/>
+        /// The <c>Camera</c> parameter defines the camera to be handled by the action.
+        /// </summary>
+        public TPlcMediaChannelID Camera
+        {
+            get
+            {
+                // The value is read from the parameter store on each access.
+                return Parameters["Camera"].AsMediaChannel();
+            }
+            set
+            {
+                Parameters["Camera"].SetAsMediaChannel(value);
+            }
+        }
+    }
+}

@@ -1,0 +1,91 @@
+namespace ALVEZO.Ellevia.Actions.POS
+{
+    using System;
+    using System.Security;
+    using ALVEZO.Ellevia.PLC;
+
+    /// <summary>
+    /// Wrapper over the "InterfaceRawData" action, with the same parameters as InterfaceRawAnswer.
+    /// </summary>
+    public class InterfaceRawData : ElleviaAction
+    {
+        /// <summary>
+        /// Sets all three parameters.
+        /// </summary>
+        public InterfaceRawData(string InterfaceName, DateTimeOffset TimeStamp, string Data)
+            : base("InterfaceRawData")
+        {
+            this.InterfaceName = InterfaceName;
+            this.TimeStamp = TimeStamp;
+            this.Data = Data;
+        }
+
+        public InterfaceRawData()
+            : base("InterfaceRawData")
+        {
+        }
+
+        /// <summary>
+        /// Wraps a received action; parameters may be absent.
+        /// </summary>
+        public InterfaceRawData(IGCoreAction nativeAction)
+            : base(nativeAction)
+        {
+        }
+
+        public bool InterfaceNameExists()
+        {
+            return (Parameters["InterfaceName"].Exists());
+        }
+
+        public string InterfaceName
+        {
+            get
+            {
+                return Parameters["InterfaceName"].AsString();
+            }
+
+            set
+            {
+                Parameters["InterfaceName"].SetAsString(value);
+            }
+        }
+        public bool TimeStampExists()
+        {
+            return (Parameters["TimeStamp"].Exists());
+        }
+
+        public DateTimeOffset TimeStamp
+        {
+            get
+            {
+                return Parameters["TimeStamp"].AsDateTime();
+            }
+
+            set
+            {
+                Parameters["TimeStamp"].SetAsDateTime(value);
+            }
+        }
+        public bool DataExists()
+        {
+            return (Parameters["Data"].Exists());
+        }
+
+        /// <summary>
+        /// The raw payload, carried as a string parameter.
+        /// </summary>
+        public string Data
+        {
+            get
+            {
+                return Parameters["Data"].AsString();
+            }
+
+            set
+            {
+                Parameters["Data"].SetAsString(value);
+            }
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+
+namespace ALVEZO.Ellevia.Actions.System
+{
+    /// <summary>
+    /// Wraps the "ReplicationStarted" action with the same three identifiers as the finished and
+    /// stopped actions.
+    /// </summary>
+    public class ReplicationStarted: ElleviaAction
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="ServerName">Vconfig Content ServerName</param>
+        /// <param name="ServerGuid">Vconfig Content ServerGuid</param>
+        /// <param name="DatabaseGuid">SMB Database Guid</param>
+        public ReplicationStarted(string ServerName, Guid ServerGuid, Guid DatabaseGuid) : base("ReplicationStarted")
+        {
+            // All three identifiers are written, so a constructed message is complete.
+            this.ServerName = ServerName;
+            this.ServerGuid = ServerGuid;
+            this.DatabaseGuid = DatabaseGuid;
+        }
+        
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public ReplicationStarted() : base("ReplicationStarted")
+        {
+        }
+
+        /// <summary>
+        /// Constructor to create this object from a basic type
+        /// </summary>
+        /// <param name="nativeAction">Basic type</param>
+        public ReplicationStarted(ALVEZO.Ellevia.PLC.IGCoreAction nativeAction) : base(nativeAction)
+        {
+        }
+
+        /// <summary>
+        /// Check if Parameter 'ServerName' exists
+        /// </summary>
+        public bool ServerNameExists()
+        {
+            // Check presence before use on received messages.
+            return Parameters["ServerName"].Exists();
+        }
+
+        /// <summary>
+        /// Set or get parameter 'ServerName' Vconfig Content ServerName
+        /// </summary>
+        public string ServerName
+        {
+            get
+            {
+                // ServerName is free text; ServerGuid is the stable identifier.
+                return Parameters["ServerName"].AsString();
+            }
+            set
+            {
+                Parameters["ServerName"].SetAsString(value);
+            }
+        }
+
+        /// <summary>
+        /// Check if Parameter 'ServerGuid' exists
+        /// </summary>
+        public bool ServerGuidExists()
+        {
+            return Parameters["ServerGuid"].Exists();
+        }
+
+        /// <summary>
+        /// Set or get parameter 'ServerGuid' Vconfig Content ServerGuid
+        /// </summary>
+        public Guid ServerGuid
+        {
+            get
+            {
+                // Keep ServerGuid and DatabaseGuid apart; both are Guid, so mixing them up still
+                // compiles.
+                return Parameters["ServerGuid"].AsGuid();
+            }
+            set
+            {
+                Parameters["ServerGuid"].SetAsGuid(value);
+            }
+        }
+
+        /// <summary>
+        /// Check if Parameter 'DatabaseGuid' exists
+        /// </summary>
+        public bool DatabaseGuidExists()
+        {
+            return Parameters["DatabaseGuid"].Exists();
+        }
+
+        /// <summary>
+        /// Set or get parameter 'DatabaseGuid' SMB Database Guid
+        /// </summary>
+        public Guid DatabaseGuid
+        {
+            get
+            {
+                // DatabaseGuid names the replicated database, not the server.
+                return Parameters["DatabaseGuid"].AsGuid();
+            }
+            set
+            {
+                Parameters["DatabaseGuid"].SetAsGuid(value);
+            }
+        }
+     }
+}

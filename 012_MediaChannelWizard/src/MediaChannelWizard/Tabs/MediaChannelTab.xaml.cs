@@ -1,0 +1,55 @@
+using System.Runtime.CompilerServices;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows;
+using System.Collections.Generic;
+using Ellevia.Components.WPF.DataGrid;
+using MediaChannelWizard.Config;
+using MediaChannelWizard.Models;
+using Ellevia.Components.WPF;
+using Ellevia.Utilities;
+
+namespace MediaChannelWizard.Tabs
+{
+    /// <summary>
+    /// Interaction logic for MediaChannelTab.xaml
+    /// </summary>
+    public partial class MediaChannelTab : UserControl
+    {
+        public MediaChannelTab()
+        {
+            InitializeComponent();
+
+            // Every view binds to the same shared model instance.
+            MediaChannelWizard.Models.MediaChannelWizardModel model = MediaChannelWizardModel.Global;
+            this.DataContext = model;
+        }
+
+        /// <summary>
+        /// Copies the current selection into a new list each time and replaces the model's list, so
+        /// the model never holds the ListBox's live collection. Every item must be a
+        /// DetectedHardware, or the cast throws.
+        /// </summary>
+        public void MediaChannelListSelectionChanged(object sender, SelectionChangedEventArgs args)
+        {
+            List<DetectedHardware> detectedDevices = new List<DetectedHardware>();
+
+            foreach (var item in ((ListBox)sender).SelectedItems)
+            {                
+                detectedDevices.Add((DetectedHardware)item);
+            }
+
+            MediaChannelWizardModel.Global.SelectedDetectedList = detectedDevices;
+        }
+
+
+        void PTZJoystickPanel_ExecutePTZCommand(object sender, Ellevia.Components.WPF.PTZJoystick.PTZCommandEventArgs e)
+        {
+        }
+
+        private void ListBox_MouseRightButtonDownHandler(object sender, MouseButtonEventArgs e)
+        {
+            ListBoxItem senderListBoxItem = (ListBoxItem)sender;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace RalvaFen
+	{
+	public enum DebugCategory
+		{
+		AsError,
+		AsSecurity,
+		AsWarning,
+		AsInformation,
+		AsDebugging,
+		}
+	}

@@ -1,0 +1,57 @@
+using Ellevia.Components.WPF;
+using System;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Ellevia.SetupVM
+{
+    class AsyncMessageWindow
+    {
+        /// <summary>
+        /// Runs the work on a BackgroundWorker while a modal dialog is open, and closes the dialog
+        /// when the work finishes. The call blocks until then.
+        /// </summary>
+        internal static void DoWorkWithModal(Action<IProgress<string>> work, string header)
+        {
+            var messageWindow = new Ellevia.Components.WPF.DialogWindowBase(Ellevia.Components.WPF.DialogInfoType.LoadInfo);
+            var messageBox = new Ellevia.Components.WPF.MessageBoxControl();
+            messageWindow.DialogHeader = header;
+            messageWindow.DialogContent = messageBox;
+
+            messageWindow.DefaultButton = Ellevia.Components.WPF.ButtonCodeTable.AbortButton;
+
+            messageWindow.Activate();
+
+            // The worker starts only after Loaded, so a quick job cannot close the window before
+            // ShowDialog has shown it.
+            messageWindow.Loaded +=
+                (_, args) =>
+                {
+                    var bw = new BackgroundWorker();
+
+                    // Progress is created on the UI thread, so reports from the work thread update
+                    // the message there.
+                    var p = new Progress<string>(data => messageBox.DialogMessage = data);
+
+                    bw.DoWork +=
+                        (s, workerArgs) =>
+                        {
+                            work(p);
+                        };
+
+                    bw.RunWorkerCompleted +=
+                        (s, workerArgs) =>
+                        {
+                            // Also runs when the work throws. The exception then only sits in
+                            // workerArgs.Error and is not raised to the caller.
+                            messageWindow.Close();
+                        };
+
+                    bw.RunWorkerAsync();
+                };
+
+            messageWindow.ShowDialog();
+        }
+    }
+}

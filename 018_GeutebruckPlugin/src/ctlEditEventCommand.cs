@@ -1,0 +1,37 @@
+using System;
+using System.ComponentModel;
+using DevExpress.XtraEditors;
+using IR.Integriti.Integration.Interface;
+using IR.Integriti.Integration.Interface.InterfaceTypes;
+using IR.Util;
+
+namespace GeutebruckPlugin
+{
+    public partial class ctlEditEventCommand : XtraUserControl, ICommandEditor
+    {
+        public ctlEditEventCommand()
+        {
+            InitializeComponent();
+
+            foreach (EventControl control in Enum.GetValues(typeof(EventControl)))
+            {
+                comboControlType.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(control.GetDescription(), control));
+            }
+        }
+
+        [Bindable(true)]
+        [RefreshProperties(RefreshProperties.All)]
+        [Category("Data")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public object DataSource { get { return bsCommand.DataSource; } set { bsCommand.DataSource = value; } }
+
+        public void InitializeControl(DeviceInfo context)
+        {
+            var deviceData = IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(context.Data);
+            if (deviceData != null)
+            {
+                bsConfiguredEvents.DataSource = deviceData.ConfiguredEvents;
+            }
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using ALVEZO.Ellevia.Wrapper.Actions.BackupActions;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
+{
+  /// <summary>
+  /// Holds a snapshot of one capacity-monitoring file deletion, taken when the event args are
+  /// built, so subscribers read these values without going back to the action.
+  /// </summary>
+  public class GCore_Action_AutoBackupCapacityMonitoringFileAutoDeletedEventArgs : EventArgs
+  {
+    // private attributes 
+    private ElleviaABCapacityWarning warning;
+    private ElleviaResourceID destination;
+    private Int64         totalCapacity;
+    private Int64         freeCapacity;
+    private Int64         allocatedByGbf;
+    private Int32         percentFree;
+    private Int32         percentAllocated;
+    private Int32         percentAllocatedByGbf;
+    private Int64         fileSize;
+    private string         fileName;
+
+    // constructor using same type as original action
+    public GCore_Action_AutoBackupCapacityMonitoringFileAutoDeletedEventArgs(GCore_Action_AutoBackupCapacityMonitoringFileAutoDeleted initAction)
+    {
+      aWarning = initAction.aWarning;
+      aDestination = initAction.aDestination;
+      aTotalCapacity = initAction.aTotalCapacity;
+      aFreeCapacity = initAction.aFreeCapacity;
+      aAllocatedByGbf = initAction.aAllocatedByGbf;
+      aPercentFree = initAction.aPercentFree;
+      aPercentAllocated = initAction.aPercentAllocated;
+      aPercentAllocatedByGbf = initAction.aPercentAllocatedByGbf;
+      aFileSize = initAction.aFileSize;
+      // The file name is copied as a string reference; a later change to the action's property
+      // does not reach these args.
+      aFileName = initAction.aFileName;
+    }
+
+    // disable default constructor
+    private GCore_Action_AutoBackupCapacityMonitoringFileAutoDeletedEventArgs()
+    {
+    }
+
+    // properties for each attribute 
+    public ElleviaABCapacityWarning aWarning
+    {
+      get
+      {
+        return warning;
+      }
+      set
+      {
+        warning = value;
+      }
+    }
+    public ElleviaResourceID aDestination
+    {
+      get
+      {
+        return destination;
+      }
+      set
+      {
+        destination = value;
+      }
+    }
+    public Int64 aTotalCapacity
+    {
+      get
+      {
+        return totalCapacity;
+      }
+      set
+      {
+        totalCapacity = value;
+      }
+    }
+    public Int64 aFreeCapacity
+    {
+      get
+      {
+        return freeCapacity;
+      }
+      set
+      {
+        freeCapacity = value;
+      }
+    }
+    public Int64 aAllocatedByGbf
+    {
+      get
+      {
+        return allocatedByGbf;
+      }
+      set
+      {
+        allocatedByGbf = value;
+      }
+    }
+    public Int32 aPercentFree
+    {
+      get
+      {
+        return percentFree;
+      }
+      set
+      {
+        percentFree = value;
+      }
+    }
+    public Int32 aPercentAllocated
+    {
+      get
+      {
+        return percentAllocated;
+      }
+      set
+      {
+        percentAllocated = value;
+      }
+    }
+    public Int32 aPercentAllocatedByGbf
+    {
+      get
+      {
+        return percentAllocatedByGbf;
+      }
+      set
+      {
+        percentAllocatedByGbf = value;
+      }
+    }
+    public Int64 aFileSize
+    {
+      get
+      {
+        return fileSize;
+      }
+      set
+      {
+        fileSize = value;
+      }
+    }
+    public string aFileName
+    {
+      get
+      {
+        return fileName;
+      }
+      set
+      {
+        fileName = value;
+      }
+    }
+  }
+}

@@ -1,0 +1,38 @@
+using System;
+using ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
+{
+  /// <summary>
+  /// Holds the camera from an autofocus-on action.
+  /// </summary>
+  public class GCore_Action_AutoFocusOnEventArgs : EventArgs
+  {
+    // private attributes 
+    private ElleviaMediaChannelID camera;
+
+    // constructor using same type as original action
+    public GCore_Action_AutoFocusOnEventArgs(GCore_Action_AutoFocusOn initAction)
+    {
+      aCamera = initAction.aCamera;
+    }
+
+    // disable default constructor
+    private GCore_Action_AutoFocusOnEventArgs()
+    {
+    }
+
+    // properties for each attribute 
+    public ElleviaMediaChannelID aCamera
+    {
+      get
+      {
+        return camera;
+      }
+      set
+      {
+        camera = value;
+      }
+    }
+  }
+}

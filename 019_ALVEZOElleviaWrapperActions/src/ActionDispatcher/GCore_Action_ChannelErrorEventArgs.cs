@@ -1,0 +1,139 @@
+using System;
+using ALVEZO.Ellevia.Wrapper.Actions.VideoActions;
+using ALVEZO.Ellevia.Wrapper.Channel;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
+{
+	/// <summary>
+	/// Contains all available information for event GCore_Action_ChannelError.
+	/// </summary>
+	public class GCore_Action_ChannelErrorEventArgs : EventArgs
+	{
+		/// <summary>
+		/// The Media Channel whose status has changed to Error
+		/// </summary>
+		ElleviaMediaChannelID _aChannel;
+		/// <summary>
+		/// Type of the sensor the event results from
+		/// </summary>
+		Nullable<ElleviaVideoSensorKind> _aSensorType;
+		/// <summary>
+		/// Defines which element of the video capture processing (and its versions below) raised this message. Always check this first when analysing status messages
+		/// </summary>
+		ElleviaPlcMessageSource _aSource;
+		/// <summary>
+		/// The actual status message enumerated value. You may use this in your application to evaluate the status or error condition. See ElleviaMessageCode.hpp and .cs for complete list of constants
+		/// </summary>
+		ElleviaPlcMessageCode _aMessage;
+		/// <summary>
+		/// Optional additional error information directly out of Windows OS. Zero means not present. To convert this value to a human-readable message, use FormatMessage() of Windows API.
+		/// </summary>
+		Nullable<int> _aWindowsError;
+		/// <summary>
+		/// Plain English descriptive message for your debugging convenience and documentation/logs/support purposes
+		/// </summary>
+		string _aDescription;
+		/// <summary>
+		/// Optional structured XML data providing even more details about this status message
+		/// </summary>
+		string _aXMLInfo;
+
+		/// <summary>
+		/// Create an instance of this event argument object.
+		/// </summary>
+		/// <param name="initAction">Initial state of the action.</param>
+		public GCore_Action_ChannelErrorEventArgs (GCore_Action_ChannelError initAction) {
+			// All seven fields are copied from the action, including the nullable sensor type and
+			// Windows error. A null value means the action did not carry that field, and it is
+			// kept as null, not turned into a default.
+			aChannel = initAction.aChannel;
+			aSensorType = initAction.aSensorType;
+			aSource = initAction.aSource;
+			aMessage = initAction.aMessage;
+			aWindowsError = initAction.aWindowsError;
+			aDescription = initAction.aDescription;
+			aXMLInfo = initAction.aXMLInfo;
+		}
+
+		/// <summary>
+		/// This private parameterless constructor leaves the strings null and the nullables empty.
+		/// Only the action constructor fills them.
+		/// </summary>
+		GCore_Action_ChannelErrorEventArgs()
+		{
+		}
+
+		/// <summary>
+		/// The Media Channel whose status has changed to Error
+		/// </summary>
+		public ElleviaMediaChannelID aChannel
+		{
+			get { return _aChannel; }
+			set { _aChannel = value; }
+		}
+
+		/// <summary>
+		/// Type of the sensor the event results from
+		/// </summary>
+		public Nullable<ElleviaVideoSensorKind> aSensorType
+		{
+			// The sensor type is nullable here, unlike in the live-check event. Handlers must test
+			// HasValue before reading Value, or they get an InvalidOperationException.
+			get { return _aSensorType; }
+			set { _aSensorType = value; }
+		}
+
+		/// <summary>
+		/// Defines which element of the video capture processing (and its versions below) raised this message. Always check this first when analysing status messages
+		/// </summary>
+		public ElleviaPlcMessageSource aSource
+		{
+			// Read the source before the message code, because the meaning of a code depends on
+			// which processing element raised it.
+			get { return _aSource; }
+			set { _aSource = value; }
+		}
+
+		/// <summary>
+		/// The actual status message enumerated value. You may use this in your application to evaluate the status or error condition. See ElleviaMessageCode.hpp and .cs for complete list of constants
+		/// </summary>
+		public ElleviaPlcMessageCode aMessage
+		{
+			get { return _aMessage; }
+			set { _aMessage = value; }
+		}
+
+		/// <summary>
+		/// Optional additional error information directly out of Windows OS. Zero means not present. To convert this value to a human-readable message, use FormatMessage() of Windows API.
+		/// </summary>
+		public Nullable<int> aWindowsError
+		{
+			// There are two "absent" states. Null means the field was not supplied, and zero also
+			// means not present, so handlers must treat both as no OS error.
+			get { return _aWindowsError; }
+			set { _aWindowsError = value; }
+		}
+
+		/// <summary>
+		/// Plain English descriptive message for your debugging convenience and documentation/logs/support purposes
+		/// </summary>
+		public string aDescription
+		{
+			// The description may be null when the action carried none, so guard for null before
+			// logging or formatting it.
+			get { return _aDescription; }
+			set { _aDescription = value; }
+		}
+
+		/// <summary>
+		/// Optional structured XML data providing even more details about this status message
+		/// </summary>
+		public string aXMLInfo
+		{
+			// The XML info is optional and may be null or empty. It is not parsed here.
+			get { return _aXMLInfo; }
+			set { _aXMLInfo = value; }
+		}
+
+	}
+}

@@ -1,0 +1,119 @@
+using System;
+using ALVEZO.Ellevia.Wrapper.Actions.VideoActions;
+using ALVEZO.Ellevia.Wrapper.Channel;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
+{
+	/// <summary>
+	/// Contains all available information for event GCore_Action_ChannelInfo.
+	/// </summary>
+	public class GCore_Action_ChannelInfoEventArgs : EventArgs
+	{
+		/// <summary>
+		/// The Media Channel whose status has changed
+		/// </summary>
+		ElleviaMediaChannelID _aChannel;
+		/// <summary>
+		/// Type of the sensor the event results from
+		/// </summary>
+		Nullable<ElleviaVideoSensorKind> _aSensorType;
+		/// <summary>
+		/// Defines which element of the video capture processing (and its versions below) raised this message. Always check this first when analysing status messages
+		/// </summary>
+		ElleviaPlcMessageSource _aSource;
+		/// <summary>
+		/// The actual status message enumerated value. You may use this in your application to evaluate the status or error condition. See ElleviaMessageCode.hpp and .cs for complete list of constants
+		/// </summary>
+		ElleviaPlcMessageCode _aMessage;
+		/// <summary>
+		/// Plain English descriptive message for your debugging convenience and documentation/logs/support purposes
+		/// </summary>
+		string _aDescription;
+		/// <summary>
+		/// Optional structured XML data providing even more details about this status message
+		/// </summary>
+		string _aXMLInfo;
+
+		/// <summary>
+		/// Create an instance of this event argument object.
+		/// </summary>
+		/// <param name="initAction">Initial state of the action.</param>
+		public GCore_Action_ChannelInfoEventArgs (GCore_Action_ChannelInfo initAction) {
+			// These are the same fields as in the error event except for the Windows error code,
+			// which this event type does not carry.
+			aChannel = initAction.aChannel;
+			aSensorType = initAction.aSensorType;
+			aSource = initAction.aSource;
+			aMessage = initAction.aMessage;
+			aDescription = initAction.aDescription;
+			aXMLInfo = initAction.aXMLInfo;
+		}
+
+		/// <summary>
+		/// This private parameterless constructor leaves the strings null and the sensor type
+		/// empty.
+		/// </summary>
+		GCore_Action_ChannelInfoEventArgs()
+		{
+		}
+
+		/// <summary>
+		/// The Media Channel whose status has changed
+		/// </summary>
+		public ElleviaMediaChannelID aChannel
+		{
+			get { return _aChannel; }
+			set { _aChannel = value; }
+		}
+
+		/// <summary>
+		/// Type of the sensor the event results from
+		/// </summary>
+		public Nullable<ElleviaVideoSensorKind> aSensorType
+		{
+			// The sensor type is nullable, so check HasValue before reading it.
+			get { return _aSensorType; }
+			set { _aSensorType = value; }
+		}
+
+		/// <summary>
+		/// Defines which element of the video capture processing (and its versions below) raised this message. Always check this first when analysing status messages
+		/// </summary>
+		public ElleviaPlcMessageSource aSource
+		{
+			// Read the source first, because the message code is interpreted per source.
+			get { return _aSource; }
+			set { _aSource = value; }
+		}
+
+		/// <summary>
+		/// The actual status message enumerated value. You may use this in your application to evaluate the status or error condition. See ElleviaMessageCode.hpp and .cs for complete list of constants
+		/// </summary>
+		public ElleviaPlcMessageCode aMessage
+		{
+			get { return _aMessage; }
+			set { _aMessage = value; }
+		}
+
+		/// <summary>
+		/// Plain English descriptive message for your debugging convenience and documentation/logs/support purposes
+		/// </summary>
+		public string aDescription
+		{
+			// The description may be null, so handlers must guard before using it.
+			get { return _aDescription; }
+			set { _aDescription = value; }
+		}
+
+		/// <summary>
+		/// Optional structured XML data providing even more details about this status message
+		/// </summary>
+		public string aXMLInfo
+		{
+			// The XML info is optional and may be null. Nothing here validates it as XML.
+			get { return _aXMLInfo; }
+			set { _aXMLInfo = value; }
+		}
+
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Security;
+using ALVEZO.Ellevia.Wrapper;
+using ALVEZO.Ellevia.Wrapper.SDK;
+using ALVEZO.Ellevia.Wrapper.SDK.Log;
+using ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
+{
+	/// <summary>
+	/// Carries the camera channel targeted by an iris-open command.
+	/// </summary>
+	public class GCore_Action_IrisOpenEventArgs : System.EventArgs
+	{
+		ElleviaMediaChannelID camera;
+		public ElleviaMediaChannelID aCamera { get => camera; set => camera = value; }
+		public GCore_Action_IrisOpenEventArgs(GCore_Action_IrisOpen initAction)
+		{
+			this.aCamera = initAction.aCamera;
+		}
+		GCore_Action_IrisOpenEventArgs()
+		{
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using ALVEZO.Ellevia.Wrapper.Common;
+using ALVEZO.Ellevia.Wrapper.Util;
+using ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
+{
+	#region GCore_Action_PanRightEventArgs
+	
+	/// <summary>
+    ///   Class GCore_Action_PanRightEventArgs (extends EventArgs)
+    /// </summary>
+	public class GCore_Action_PanRightEventArgs : EventArgs
+	{
+		// Construktor
+		/// <summary>
+        /// 	Create an instance of the GCore_Action_PanRightEventArgs EventArgs object
+        /// </summary>
+		public GCore_Action_PanRightEventArgs (GCore_Action_PanRight initAction)
+		{
+			// initAction must not be null. aSpeed is copied as given, with no range check or sign
+			// change.
+			this.aCamera = initAction.aCamera;
+			this.aSpeed = initAction.aSpeed;
+		}		
+		/// <summary>
+		/// This private constructor requires an action.
+		/// </summary>
+		private GCore_Action_PanRightEventArgs()
+		{
+		}
+		
+		#region List of all attributes/properties
+    
+		/// <summary> 
+        /// 	Property TGCore_Action_PanRightEventArgs.aCamera 
+        /// </summary>
+		private ElleviaMediaChannelID _aCamera;
+		public ElleviaMediaChannelID aCamera
+		{
+			get { return _aCamera; }
+			set { _aCamera = value; }
+		}
+		
+		/// <summary> 
+        /// 	Property TGCore_Action_PanRightEventArgs.aSpeed 
+        /// </summary>
+		private System.Int32 _aSpeed;
+		public System.Int32 aSpeed
+		{
+			get { return _aSpeed; }
+			set { _aSpeed = value; }
+		}
+		
+		#endregion
+	}
+	#endregion
+	
+}

@@ -1,0 +1,24 @@
+using System;
+
+using ALVEZO.Ellevia.Wrapper.Actions;
+using ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
+{
+	/// <summary>
+	/// Carries no values. The action is accepted but never read, so even null is accepted.
+	/// </summary>
+	public class GCore_Action_WatchdogTriggerEventArgs : EventArgs
+	{
+		public GCore_Action_WatchdogTriggerEventArgs( GCore_Action_WatchdogTrigger initAction )
+		{
+		}
+
+		/// <summary>
+		/// Private, so the only way to build one takes an action.
+		/// </summary>
+		private GCore_Action_WatchdogTriggerEventArgs()
+		{
+		}
+	}
+}

@@ -1,0 +1,89 @@
+using System.Runtime.InteropServices;
+using ALVEZO.Ellevia.Wrapper.Actions;
+using ALVEZO.Ellevia.Wrapper.Basetypes;
+
+
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.AudioActions
+{
+    /// <summary>
+    /// Command object for ac_ABCPlayFile; it holds the file ID, the file name and the repeat flag.
+    /// </summary>
+    public class GCore_Action_ABCPlayFile : ElleviaAction {
+
+		private long fileID;		// aFileID
+		private string fileName;		// aFileName
+		private bool autoRepeat;		// aAutoRepeat
+
+        /// <summary>
+        /// Initialisierung der der Klasse "GCore_Action_ABCPlayFile".
+        /// </summary>
+        public GCore_Action_ABCPlayFile(long initFileID, string initFileName, [MarshalAs(UnmanagedType.U1)] bool initAutoRepeat )  {
+
+			// The flag becomes true only once every field is assigned, so a partly built object is
+			// disposed in the finally block.
+			bool procSucceeded = false;
+
+			try {
+
+				base.ActionCode = GCoreActionCode.ac_ABCPlayFile;
+
+				this.fileID = initFileID;
+
+				this.fileName = initFileName;
+
+				this.autoRepeat = initAutoRepeat;
+
+				procSucceeded = true;
+
+			} finally {
+
+				if (!(procSucceeded)) {
+					base.Dispose(true);
+				}
+			}
+        }
+
+
+
+
+        /// <summary>
+        /// ID der Datei im eCTS.
+        /// </summary>
+        public long aFileID
+        {
+			get {return this.fileID;}
+			set {this.fileID=value;}
+		}
+
+
+
+
+        /// <summary>
+        /// Name der Datei im eCTS.
+        /// </summary>
+        public string aFileName
+        {
+			get {return this.fileName;}
+			set {this.fileName=value;}
+		}
+
+
+
+
+        /// <summary>
+        /// Automatische Wiederholung: True - die Datei wird wiederholt abgespielt, false - die Datei wird einmal abgespielt.
+        /// </summary>
+        public bool aAutoRepeat
+        {
+			// The flag is marshalled as a single byte (U1) rather than the default four-byte Win32
+			// BOOL, so the native side reads it as one byte.
+			[return: MarshalAs(UnmanagedType.U1)]
+			get { return this.autoRepeat; }
+
+			[param: MarshalAs(UnmanagedType.U1)]
+			set { this.autoRepeat = value; }
+				
+		}
+    }
+}

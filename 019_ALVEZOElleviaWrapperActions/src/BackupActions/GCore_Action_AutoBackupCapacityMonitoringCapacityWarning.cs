@@ -1,0 +1,93 @@
+using ALVEZO.Ellevia.Wrapper;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
+{
+    /// <summary>
+    /// A capacity warning for a backup destination. The byte counts are longs and the percentages
+    /// are ints, stored as given.
+    /// </summary>
+    public class GCore_Action_AutoBackupCapacityMonitoringCapacityWarning : ElleviaAction
+    {
+        /// <summary>
+        /// Create an action of the form "Capacity monitoring capacity warning".
+        /// </summary>
+        /// <param name="initWarning">
+        /// The warning level.
+        /// </param>
+        /// <param name="initDestination">
+        /// The destination, where the warning occured.
+        /// </param>
+        /// <param name="initTotalCapacity">
+        /// Total capacity on the destination.
+        /// </param>
+        /// <param name="initFreeCapacity">
+        /// Available capacity on the destination BEFORE the operation stopped.
+        /// </param>
+        /// <param name="initAllocatedByGbf">
+        /// Capacity hold for writing by other processes BEFORE the operation stopped.
+        /// </param>
+        /// <param name="initPercentFree">
+        /// Percentage of free capacity on the destination.
+        /// </param>
+        /// <param name="initPercentAllocated">
+        /// Percentage of capacity hold for writing by other processes BEFORE the operation stopped.
+        /// </param>
+        /// <param name="initPercentAllocatedByGbf">
+        /// Percentage of capacity hold for writing by other processes BEFORE the operation stopped.
+        /// </param>
+        public GCore_Action_AutoBackupCapacityMonitoringCapacityWarning(ElleviaABCapacityWarning initWarning,
+            ElleviaResourceID initDestination,
+            long initTotalCapacity,
+            long initFreeCapacity,
+            long initAllocatedByGbf,
+            int initPercentFree,
+            int initPercentAllocated,
+            int initPercentAllocatedByGbf)
+        {
+            try
+            {
+                ActionCode = GCoreActionCode.ac_AutoBackupCapacityMonitoringCapacityWarning;
+                _warning = initWarning;
+                _destination = initDestination;
+                // The values are not checked against each other. For example, a total of 1000 with
+                // 250 free would normally give a percent free of 25, but that figure is passed in,
+                // not computed here.
+                _totalCapacity = initTotalCapacity;
+                _freeCapacity = initFreeCapacity;
+                // The free and allocated figures describe the state before the operation stopped,
+                // not after it.
+                _allocatedByGbf = initAllocatedByGbf;
+                _percentFree = initPercentFree;
+                // The percentages are whole numbers, so any fraction has already been dropped by
+                // the caller; nothing here limits them to 0 to 100.
+                _percentAllocated = initPercentAllocated;
+                _percentAllocatedByGbf = initPercentAllocatedByGbf;
+            }
+            catch
+            {
+                // Any exception during construction releases what the base class holds before the
+                // exception is passed on.
+                Dispose(true);
+                throw;
+            }
+        }
+
+        public ElleviaABCapacityWarning aWarning { get { return _warning; } set { _warning = value; } }
+        public ElleviaResourceID aDestination { get { return _destination; } set { _destination = value; } }
+        public long aTotalCapacity { get { return _totalCapacity; } set { _totalCapacity = value; } }
+        public long aFreeCapacity { get { return _freeCapacity; } set { _freeCapacity = value; } }
+        public long aAllocatedByGbf { get { return _allocatedByGbf; } set { _allocatedByGbf = value; } }
+        public int aPercentFree { get { return _percentFree; } set { _percentFree = value; } }
+        public int aPercentAllocated { get { return _percentAllocated; } set { _percentAllocated = value; } }
+        public int aPercentAllocatedByGbf { get { return _percentAllocatedByGbf; } set { _percentAllocatedByGbf = value; } }
+
+        private ElleviaABCapacityWarning _warning;
+        private ElleviaResourceID _destination;
+        private long _totalCapacity;
+        private long _freeCapacity;
+        private long _allocatedByGbf;
+        private int _percentFree;
+        private int _percentAllocated;
+        private int _percentAllocatedByGbf;
+    }
+}

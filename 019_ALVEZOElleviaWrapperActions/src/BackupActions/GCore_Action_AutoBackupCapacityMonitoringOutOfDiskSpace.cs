@@ -1,0 +1,91 @@
+using ALVEZO.Ellevia.Wrapper;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
+{
+    /// <summary>
+    /// Reports that a backup destination ran out of space. It has the same fields as the capacity
+    /// warning action and differs only in its action code.
+    /// </summary>
+    public class GCore_Action_AutoBackupCapacityMonitoringOutOfDiskSpace : ElleviaAction
+    {
+        /// <summary>
+        /// Create an action of the form "Capacity monitoring out of diskspace".
+        /// </summary>
+        /// <param name="initWarning">
+        /// The warning level.
+        /// </param>
+        /// <param name="initDestination">
+        /// The destination, where the warning occured.
+        /// </param>
+        /// <param name="initTotalCapacity">
+        /// Total capacity on the destination.
+        /// </param>
+        /// <param name="initFreeCapacity">
+        /// Available capacity on the destination BEFORE the operation stopped.
+        /// </param>
+        /// <param name="initAllocatedByGbf">
+        /// Capacity hold for writing by other processes BEFORE the operation stopped.
+        /// </param>
+        /// <param name="initPercentFree">
+        /// Percentage of free capacity on the destination.
+        /// </param>
+        /// <param name="initPercentAllocated">
+        /// Percentage of capacity hold for writing by other processes BEFORE the operation stopped.
+        /// </param>
+        /// <param name="initPercentAllocatedByGbf">
+        /// Percentage of capacity hold for writing by other processes BEFORE the operation stopped.
+        /// </param>
+        public GCore_Action_AutoBackupCapacityMonitoringOutOfDiskSpace(ElleviaABCapacityWarning initWarning,
+            ElleviaResourceID initDestination,
+            long initTotalCapacity,
+            long initFreeCapacity,
+            long initAllocatedByGbf,
+            int initPercentFree,
+            int initPercentAllocated,
+            int initPercentAllocatedByGbf)
+        {
+            try
+            {
+                // This action code is the only thing that tells it apart from the capacity warning
+                // action, so the two codes must stay distinct.
+                ActionCode = GCoreActionCode.ac_AutoBackupCapacityMonitoringOutOfDiskSpace;
+                _warning = initWarning;
+                _destination = initDestination;
+                // The values are not checked against each other. For example, a total of 1000 with
+                // 250 free would normally give a percent free of 25, but that figure is passed in,
+                // not computed here.
+                _totalCapacity = initTotalCapacity;
+                _freeCapacity = initFreeCapacity;
+                _allocatedByGbf = initAllocatedByGbf;
+                _percentFree = initPercentFree;
+                _percentAllocated = initPercentAllocated;
+                _percentAllocatedByGbf = initPercentAllocatedByGbf;
+            }
+            catch
+            {
+                // Any exception during construction releases what the base class holds before the
+                // exception is passed on.
+                Dispose(true);
+                throw;
+            }
+        }
+
+        public ElleviaABCapacityWarning aWarning { get { return _warning; } set { _warning = value; } }
+        public ElleviaResourceID aDestination { get { return _destination; } set { _destination = value; } }
+        public long aTotalCapacity { get { return _totalCapacity; } set { _totalCapacity = value; } }
+        public long aFreeCapacity { get { return _freeCapacity; } set { _freeCapacity = value; } }
+        public long aAllocatedByGbf { get { return _allocatedByGbf; } set { _allocatedByGbf = value; } }
+        public int aPercentFree { get { return _percentFree; } set { _percentFree = value; } }
+        public int aPercentAllocated { get { return _percentAllocated; } set { _percentAllocated = value; } }
+        public int aPercentAllocatedByGbf { get { return _percentAllocatedByGbf; } set { _percentAllocatedByGbf = value; } }
+
+        private ElleviaABCapacityWarning _warning;
+        private ElleviaResourceID _destination;
+        private long _totalCapacity;
+        private long _freeCapacity;
+        private long _allocatedByGbf;
+        private int _percentFree;
+        private int _percentAllocated;
+        private int _percentAllocatedByGbf;
+    }
+}

@@ -1,0 +1,68 @@
+using ALVEZO.Ellevia.Wrapper.Actions;
+using ALVEZO.Ellevia.Wrapper.Basetypes;
+
+
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
+{
+    /// <summary>
+    /// Command object for ac_CameraSetPrePosText; it identifies a camera and a preset position
+    /// number.
+    /// </summary>
+    public class GCore_Action_CameraSetPrePosText : ElleviaAction {
+
+		private ElleviaMediaChannelID camera;		// aCamera
+		private int position;		// aPosition
+
+        /// <summary>
+        /// Initialisierung der der Klasse "GCore_Action_CameraSetPrePosText".
+        /// </summary>
+        public GCore_Action_CameraSetPrePosText(ElleviaMediaChannelID initCamera, int initPosition )  {
+
+			// The flag is set after both fields are stored; a throw before that makes the finally
+			// block dispose the base object.
+			bool procSucceeded = false;
+
+			try {
+
+				base.ActionCode = GCoreActionCode.ac_CameraSetPrePosText;
+
+				this.camera = initCamera;
+
+				this.position = initPosition;
+
+				procSucceeded = true;
+
+			} finally {
+
+				if (!(procSucceeded)) {
+					base.Dispose(true);
+				}
+			}
+        }
+
+
+
+
+        /// <summary>
+        /// ID der Kamera (Videoeingang oder Netzwerkverbindung) an der dieFunktion aktiviert werden soll
+        /// </summary>
+        public ElleviaMediaChannelID aCamera
+        {
+			get {return this.camera;}
+			set {this.camera=value;}
+		}
+
+
+
+
+        /// <summary>
+        /// Voreinstellungsposition der PTZ
+        /// </summary>
+        public int aPosition
+        {
+			get {return this.position;}
+			set {this.position=value;}
+		}
+    }
+}

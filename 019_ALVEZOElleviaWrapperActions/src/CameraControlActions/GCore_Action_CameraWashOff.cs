@@ -1,0 +1,52 @@
+using ALVEZO.Ellevia.Wrapper.Actions;
+using ALVEZO.Ellevia.Wrapper.Basetypes;
+
+
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
+{
+    /// <summary>
+    /// Command object for ac_CameraWashOff on one camera channel.
+    /// </summary>
+    public class GCore_Action_CameraWashOff : ElleviaAction {
+
+		private ElleviaMediaChannelID camera;		// aCamera
+
+        /// <summary>
+        /// Initialisierung der der Klasse "GCore_Action_CameraWashOff".
+        /// </summary>
+        public GCore_Action_CameraWashOff(ElleviaMediaChannelID initCamera )  {
+
+			// The flag is set after the camera is stored; a throw before that makes the finally
+			// block dispose the base.
+			bool procSucceeded = false;
+
+			try {
+
+				base.ActionCode = GCoreActionCode.ac_CameraWashOff;
+
+				this.camera = initCamera;
+
+				procSucceeded = true;
+
+			} finally {
+
+				if (!(procSucceeded)) {
+					base.Dispose(true);
+				}
+			}
+        }
+
+
+
+
+        /// <summary>
+        /// ID der Kamera (Videoeingang oder Netzwerkverbindung) an der die Wasch-Funktion deaktiviert werden soll
+        /// </summary>
+        public ElleviaMediaChannelID aCamera
+        {
+			get {return this.camera;}
+			set {this.camera=value;}
+		}
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.CashManagementActions
+{
+    /// <summary>
+    /// Reports data during a handover of a safebag between two users. It has the same fields as the
+    /// start action, and only its action code differs.
+    /// </summary>
+    public class GCore_Action_SafebagPassingOfRiskData : ElleviaAction
+    {
+        private int _WorkingPlace;
+        private DateTimeOffset _StartTime;
+        private string _SafebagNo;
+        private string _SafebagInfo;
+        private ElleviaSafebagStep _StepID;
+        /// <summary>
+        /// The two user IDs are stored as given, and nothing checks that they differ.
+        /// </summary>
+        private int _UserID1;
+        private int _UserID2;
+        /// <summary>
+        /// The tour number is nullable, so a handover with no tour keeps it null and not zero.
+        /// </summary>
+        private int? _TourNumber;
+        private string _TargetWorkingPlace;
+        private string _PassingOfRiskType;
+
+        public GCore_Action_SafebagPassingOfRiskData(int initWorkingPlace, DateTimeOffset initStartTime, string initSafebagNo, string initSafebagInfo, ElleviaSafebagStep initStepID, int initUserID1, int initUserID2, int? initTourNumber, string initTargetWorkingPlace, string initPassingOfRiskType)
+        {
+            // If set-up fails, the object is disposed and the original exception is rethrown.
+            try
+            {
+                // The action code is the only thing that tells this class apart from the handover
+                // start action.
+                ActionCode = GCoreActionCode.ac_SafebagPassingOfRiskData;
+                _WorkingPlace = initWorkingPlace;
+                _StartTime = initStartTime;
+                _SafebagNo = initSafebagNo;
+                _SafebagInfo = initSafebagInfo;
+                _StepID = initStepID;
+                _UserID1 = initUserID1;
+                _UserID2 = initUserID2;
+                _TourNumber = initTourNumber;
+                _TargetWorkingPlace = initTargetWorkingPlace;
+                _PassingOfRiskType = initPassingOfRiskType;
+            }
+            catch
+            {
+                Dispose(true);
+                throw;
+            }
+        }
+
+        public int aWorkingPlace
+        {
+            get { return _WorkingPlace; }
+            set { _WorkingPlace = value; }
+        }
+        public DateTimeOffset aStartTime
+        {
+            get { return _StartTime; }
+            set { _StartTime = value; }
+        }
+        public string aSafebagNo
+        {
+            get { return _SafebagNo; }
+            set { _SafebagNo = value; }
+        }
+        public string aSafebagInfo
+        {
+            get { return _SafebagInfo; }
+            set { _SafebagInfo = value; }
+        }
+        public ElleviaSafebagStep aStepID
+        {
+            get { return _StepID; }
+            set { _StepID = value; }
+        }
+        public int aUserID1
+        {
+            get { return _UserID1; }
+            set { _UserID1 = value; }
+        }
+        public int aUserID2
+        {
+            get { return _UserID2; }
+            set { _UserID2 = value; }
+        }
+        public int? aTourNumber
+        {
+            get { return _TourNumber; }
+            set { _TourNumber = value; }
+        }
+        public string aTargetWorkingPlace
+        {
+            get { return _TargetWorkingPlace; }
+            set { _TargetWorkingPlace = value; }
+        }
+        public string aPassingOfRiskType
+        {
+            get { return _PassingOfRiskType; }
+            set { _PassingOfRiskType = value; }
+        }
+    }
+}

@@ -1,0 +1,154 @@
+using System;
+using ElleviaPLC;
+using static ElleviaPLC.ElleviaConverters;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
+{
+	/// <summary>
+	/// Message carrying a door command for the intrusion side of the access system. It holds only
+	/// data: the method text, target name and host, its identifiers and a mode, tagged with its own
+	/// action code.
+	/// </summary>
+	public class GCore_Action_LenelIntrusionDoor : ElleviaAction
+	{
+		private String mMethod;
+		private String mName;
+		private Int32 mID;
+		private Int32 mPanelID;
+		private Int32 mDeviceID;
+		private Int32 mMode;
+		private String mHostname;
+
+		/// <summary>
+		/// Every argument is stored as given. Nothing is checked, so null strings and zero or
+		/// negative identifiers pass straight through.
+		/// </summary>
+		public GCore_Action_LenelIntrusionDoor(String initMethod, String initName, Int32 initID, Int32 initPanelID, Int32 initDeviceID, Int32 initMode, String initHostname)
+		{
+			Boolean constructorSucceeded = false;
+			try
+			{
+				// The action code is set first so that the base class knows the message kind
+				// before any field is filled in.
+				this.ActionCode = GCoreActionCode.ac_LenelIntrusionDoor;
+				this.mMethod = initMethod;
+				this.mName = initName;
+				this.mID = initID;
+				this.mPanelID = initPanelID;
+				this.mDeviceID = initDeviceID;
+				this.mMode = initMode;
+				this.mHostname = initHostname;
+
+				constructorSucceeded = true;
+			}
+			finally
+			{
+				// The object is disposed only when an assignment throws, so a half-built action
+				// never stays alive holding base resources.
+				if (!constructorSucceeded)
+				{
+					this.Dispose(true);
+				}
+			}
+		}
+
+		/// <summary>
+		/// aMethod. 
+		/// </summary>
+		public String aMethod
+		{
+			get
+			{
+				return this.mMethod;
+			}
+			set
+			{
+				this.mMethod = value;
+			}
+		}
+		/// <summary>
+		/// aName. 
+		/// </summary>
+		public String aName
+		{
+			get
+			{
+				return this.mName;
+			}
+			set
+			{
+				this.mName = value;
+			}
+		}
+		/// <summary>
+		/// aID. 
+		/// </summary>
+		public Int32 aID
+		{
+			get
+			{
+				return this.mID;
+			}
+			set
+			{
+				this.mID = value;
+			}
+		}
+		/// <summary>
+		/// aPanelID. 
+		/// </summary>
+		public Int32 aPanelID
+		{
+			get
+			{
+				return this.mPanelID;
+			}
+			set
+			{
+				this.mPanelID = value;
+			}
+		}
+		/// <summary>
+		/// aDeviceID. 
+		/// </summary>
+		public Int32 aDeviceID
+		{
+			get
+			{
+				return this.mDeviceID;
+			}
+			set
+			{
+				this.mDeviceID = value;
+			}
+		}
+		/// <summary>
+		/// aMode. 
+		/// </summary>
+		public Int32 aMode
+		{
+			get
+			{
+				return this.mMode;
+			}
+			set
+			{
+				this.mMode = value;
+			}
+		}
+		/// <summary>
+		/// aHostname. 
+		/// </summary>
+		public String aHostname
+		{
+			get
+			{
+				return this.mHostname;
+			}
+			set
+			{
+				this.mHostname = value;
+			}
+		}
+	}
+}

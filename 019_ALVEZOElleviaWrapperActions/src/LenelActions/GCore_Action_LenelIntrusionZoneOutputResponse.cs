@@ -1,0 +1,152 @@
+using System;
+using ElleviaPLC;
+using static ElleviaPLC.ElleviaConverters;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
+{
+	/// <summary>
+	/// Reply to a zone output command. It carries the request fields plus a 64-bit status.
+	/// </summary>
+	public class GCore_Action_LenelIntrusionZoneOutputResponse : ElleviaAction
+	{
+		private String mMethod;
+		private String mName;
+		private String mHostname;
+		private Int32 mID;
+		private Int32 mPanelID;
+		private Int32 mDeviceID;
+		private Int64 mStatus;
+
+		/// <summary>
+		/// The status is the last argument. The other arguments keep the order of the zone output
+		/// request.
+		/// </summary>
+		public GCore_Action_LenelIntrusionZoneOutputResponse(String initMethod, String initName, String initHostname, Int32 initID, Int32 initPanelID, Int32 initDeviceID, Int64 initStatus)
+		{
+			Boolean constructorSucceeded = false;
+			try
+			{
+				// The reply code keeps this apart from the request, which has the same fields
+				// except for the status.
+				this.ActionCode = GCoreActionCode.ac_LenelIntrusionZoneOutputResponse;
+				this.mMethod = initMethod;
+				this.mName = initName;
+				this.mHostname = initHostname;
+				this.mID = initID;
+				this.mPanelID = initPanelID;
+				this.mDeviceID = initDeviceID;
+				this.mStatus = initStatus;
+
+				constructorSucceeded = true;
+			}
+			finally
+			{
+				// The object is disposed only when construction fails, so callers never receive a
+				// partly set reply.
+				if (!constructorSucceeded)
+				{
+					this.Dispose(true);
+				}
+			}
+		}
+
+		/// <summary>
+		/// aMethod. 
+		/// </summary>
+		public String aMethod
+		{
+			get
+			{
+				return this.mMethod;
+			}
+			set
+			{
+				this.mMethod = value;
+			}
+		}
+		/// <summary>
+		/// aName. 
+		/// </summary>
+		public String aName
+		{
+			get
+			{
+				return this.mName;
+			}
+			set
+			{
+				this.mName = value;
+			}
+		}
+		/// <summary>
+		/// aHostname. 
+		/// </summary>
+		public String aHostname
+		{
+			get
+			{
+				return this.mHostname;
+			}
+			set
+			{
+				this.mHostname = value;
+			}
+		}
+		/// <summary>
+		/// aID. 
+		/// </summary>
+		public Int32 aID
+		{
+			get
+			{
+				return this.mID;
+			}
+			set
+			{
+				this.mID = value;
+			}
+		}
+		/// <summary>
+		/// aPanelID. 
+		/// </summary>
+		public Int32 aPanelID
+		{
+			get
+			{
+				return this.mPanelID;
+			}
+			set
+			{
+				this.mPanelID = value;
+			}
+		}
+		/// <summary>
+		/// aDeviceID. 
+		/// </summary>
+		public Int32 aDeviceID
+		{
+			get
+			{
+				return this.mDeviceID;
+			}
+			set
+			{
+				this.mDeviceID = value;
+			}
+		}
+		/// <summary>
+		/// aStatus. 
+		/// </summary>
+		public Int64 aStatus
+		{
+			get
+			{
+				return this.mStatus;
+			}
+			set
+			{
+				this.mStatus = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,135 @@
+using System;
+using ElleviaPLC;
+using static ElleviaPLC.ElleviaConverters;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
+{
+	/// <summary>
+	/// Command for a relay output that is off the board. Its fields are the same as the on-board
+	/// relay command.
+	/// </summary>
+	public class GCore_Action_LenelOffBoardRelayOutput : ElleviaAction
+	{
+		private String mMethod;
+		private String mName;
+		private String mHostname;
+		private Int32 mID;
+		private Int32 mPanelID;
+		private Int32 mDeviceID;
+
+		/// <summary>
+		/// Arguments are taken as given. A null name or host is stored as null.
+		/// </summary>
+		public GCore_Action_LenelOffBoardRelayOutput(String initMethod, String initName, String initHostname, Int32 initID, Int32 initPanelID, Int32 initDeviceID)
+		{
+			Boolean constructorSucceeded = false;
+			try
+			{
+				// The action code is the only difference from the on-board relay command, so keep
+				// the two codes distinct.
+				this.ActionCode = GCoreActionCode.ac_LenelOffBoardRelayOutput;
+				this.mMethod = initMethod;
+				this.mName = initName;
+				this.mHostname = initHostname;
+				this.mID = initID;
+				this.mPanelID = initPanelID;
+				this.mDeviceID = initDeviceID;
+
+				constructorSucceeded = true;
+			}
+			finally
+			{
+				// The object is disposed only when construction throws before completing.
+				if (!constructorSucceeded)
+				{
+					this.Dispose(true);
+				}
+			}
+		}
+
+		/// <summary>
+		/// aMethod. 
+		/// </summary>
+		public String aMethod
+		{
+			get
+			{
+				return this.mMethod;
+			}
+			set
+			{
+				this.mMethod = value;
+			}
+		}
+		/// <summary>
+		/// aName. 
+		/// </summary>
+		public String aName
+		{
+			get
+			{
+				return this.mName;
+			}
+			set
+			{
+				this.mName = value;
+			}
+		}
+		/// <summary>
+		/// aHostname. 
+		/// </summary>
+		public String aHostname
+		{
+			get
+			{
+				return this.mHostname;
+			}
+			set
+			{
+				this.mHostname = value;
+			}
+		}
+		/// <summary>
+		/// aID. 
+		/// </summary>
+		public Int32 aID
+		{
+			get
+			{
+				return this.mID;
+			}
+			set
+			{
+				this.mID = value;
+			}
+		}
+		/// <summary>
+		/// aPanelID. 
+		/// </summary>
+		public Int32 aPanelID
+		{
+			get
+			{
+				return this.mPanelID;
+			}
+			set
+			{
+				this.mPanelID = value;
+			}
+		}
+		/// <summary>
+		/// aDeviceID. 
+		/// </summary>
+		public Int32 aDeviceID
+		{
+			get
+			{
+				return this.mDeviceID;
+			}
+			set
+			{
+				this.mDeviceID = value;
+			}
+		}
+	}
+}

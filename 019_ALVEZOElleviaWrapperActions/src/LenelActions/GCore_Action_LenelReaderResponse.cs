@@ -1,0 +1,168 @@
+using System;
+using ElleviaPLC;
+using static ElleviaPLC.ElleviaConverters;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
+{
+	/// <summary>
+	/// Reply to a reader command. It keeps the control type and type but replaces the command's
+	/// value with a status.
+	/// </summary>
+	public class GCore_Action_LenelReaderResponse : ElleviaAction
+	{
+		private String mMethod;
+		private String mName;
+		private String mHostname;
+		private Int32 mReaderID;
+		private Int32 mPanelID;
+		private Int32 mControlType;
+		private Int32 mType;
+		private Int64 mStatus;
+
+		/// <summary>
+		/// The status takes the last slot, where the command has its value. Both are 64-bit, so the
+		/// two are easy to mix up positionally.
+		/// </summary>
+		public GCore_Action_LenelReaderResponse(String initMethod, String initName, String initHostname, Int32 initReaderID, Int32 initPanelID, Int32 initControlType, Int32 initType, Int64 initStatus)
+		{
+			Boolean constructorSucceeded = false;
+			try
+			{
+				// The reply code keeps this message apart from the reader command, which has the
+				// same shape.
+				this.ActionCode = GCoreActionCode.ac_LenelReaderResponse;
+				this.mMethod = initMethod;
+				this.mName = initName;
+				this.mHostname = initHostname;
+				this.mReaderID = initReaderID;
+				this.mPanelID = initPanelID;
+				this.mControlType = initControlType;
+				this.mType = initType;
+				this.mStatus = initStatus;
+
+				constructorSucceeded = true;
+			}
+			finally
+			{
+				// The object is disposed only if construction throws.
+				if (!constructorSucceeded)
+				{
+					this.Dispose(true);
+				}
+			}
+		}
+
+		/// <summary>
+		/// aMethod. 
+		/// </summary>
+		public String aMethod
+		{
+			get
+			{
+				return this.mMethod;
+			}
+			set
+			{
+				this.mMethod = value;
+			}
+		}
+		/// <summary>
+		/// aName. 
+		/// </summary>
+		public String aName
+		{
+			get
+			{
+				return this.mName;
+			}
+			set
+			{
+				this.mName = value;
+			}
+		}
+		/// <summary>
+		/// aHostname. 
+		/// </summary>
+		public String aHostname
+		{
+			get
+			{
+				return this.mHostname;
+			}
+			set
+			{
+				this.mHostname = value;
+			}
+		}
+		/// <summary>
+		/// aReaderID. 
+		/// </summary>
+		public Int32 aReaderID
+		{
+			get
+			{
+				return this.mReaderID;
+			}
+			set
+			{
+				this.mReaderID = value;
+			}
+		}
+		/// <summary>
+		/// aPanelID. 
+		/// </summary>
+		public Int32 aPanelID
+		{
+			get
+			{
+				return this.mPanelID;
+			}
+			set
+			{
+				this.mPanelID = value;
+			}
+		}
+		/// <summary>
+		/// aControlType. 
+		/// </summary>
+		public Int32 aControlType
+		{
+			get
+			{
+				return this.mControlType;
+			}
+			set
+			{
+				this.mControlType = value;
+			}
+		}
+		/// <summary>
+		/// aType. 
+		/// </summary>
+		public Int32 aType
+		{
+			get
+			{
+				return this.mType;
+			}
+			set
+			{
+				this.mType = value;
+			}
+		}
+		/// <summary>
+		/// aStatus. 
+		/// </summary>
+		public Int64 aStatus
+		{
+			get
+			{
+				return this.mStatus;
+			}
+			set
+			{
+				this.mStatus = value;
+			}
+		}
+	}
+}

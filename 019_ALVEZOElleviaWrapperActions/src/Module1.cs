@@ -1,0 +1,1360 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// This is placement form: nothing is allocated, and the caller's address comes back unchanged.
+    /// </summary>
+    internal static unsafe void* @new(ulong _Size, void* _Where)
+    {
+        return _Where;
+    }
+
+    internal static unsafe void DestroyExceptionPtr(std.exception_ptr* e)
+    {
+        __ExceptionPtrDestroy((void*)e);
+    }
+
+    [SpecialName]
+    internal static unsafe std.exception_ptr* CopyExceptionPtr(std.exception_ptr* e, std.exception_ptr* _Rhs)
+    {
+        __ExceptionPtrCopy((void*)e, (void*)_Rhs);
+        return e;
+    }
+
+    internal static unsafe char* wmemmove(char* _S1, char* _S2, ulong _N)
+    {
+        // The count is in 2-byte chars, so it is doubled into a byte count. memmove permits
+        // overlapping ranges.
+        return (char*)memmove((void*)_S1, (void*)_S2, _N * 2);
+    }
+
+    internal static long GetMaxLongLong()
+    {
+        return long.MaxValue;
+    }
+
+    internal static unsafe sbyte* MoveChars(sbyte* _First1, sbyte* _First2, ulong _Count)
+    {
+        return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
+    }
+
+    internal static unsafe void AssignChar(sbyte* _Left, sbyte* _Right)
+    {
+        *_Left = *_Right;
+    }
+
+    internal static unsafe void OrphanAll(std._Container_base0* e)
+    {
+    }
+
+    [SpecialName]
+    internal static unsafe std._Container_base12* ConstructContainerBase12(std._Container_base12* e, std._Container_base12* A_0)
+    {
+        *(long*)e = 0L;
+        return e;
+    }
+
+    internal static unsafe void AdoptIterator(std._Iterator_base12* e, std._Container_base12* _Parent)
+    {
+        // A null parent leaves the iterator's word untouched instead of clearing it.
+        if (_Parent != null)
+        {
+            *(long*)e = *(long*)_Parent;
+        }
+    }
+
+    internal static ulong SizeOfBytes(ulong _Count)
+    {
+        return _Count;
+    }
+
+    internal static unsafe void* AllocateBytes(ulong _Bytes)
+    {
+        return @new(_Bytes);
+    }
+
+    internal static ulong ConvertLength(ulong _Len)
+    {
+        return _Len;
+    }
+
+    internal static unsafe void CheckResult(int result, sbyte* functionName)
+    {
+        // Only a zero result reaches azp with the function name. Any nonzero result is treated as
+        // success and ignored.
+        if (result == 0)
+        {
+            azp(functionName);
+        }
+    }
+
+    [SpecialName]
+    internal static unsafe GLib.TGLibTimeSpan* CopyTimeSpan(GLib.TGLibTimeSpan* e, GLib.TGLibTimeSpan* TimeSpan)
+    {
+        *(long*)e = *(long*)TimeSpan;
+        return e;
+    }
+
+    internal static void InitializeGlobalA()
+    {
+        mv = mz;
+    }
+
+    internal static void InitializeGlobalB()
+    {
+        nb = nc;
+    }
+
+    internal static unsafe void DestroyDateTimeException(GLib.EGLibDateTime* e)
+    {
+        alf((GLib.GLibException*)e);
+    }
+
+    internal static int BiasToMilliseconds(int BiasInMinutes)
+    {
+        return BiasInMinutes * 60000;
+    }
+
+    internal static unsafe void InitializeDateTime(GLib.TGLibDateTime* e, GLib.TGLibDateTimeMode DateTimeMode, long Milliseconds, short ATZBias)
+    {
+        long milliseconds;
+        if (DateTimeMode == GLib.TGLibDateTimeMode.dtmUTC)
+        {
+            milliseconds = Milliseconds;
+        }
+        else
+        {
+            // This applies the same bias rule as the FILETIME overloads, but Milliseconds is taken
+            // as already in milliseconds, so no tick rounding happens.
+            milliseconds = ATZBias * 60000 + Milliseconds;
+        }
+        ama(e, milliseconds, ATZBias);
+    }
+
+    internal static unsafe long GetMilliseconds(GLib.TGLibDateTime* e)
+    {
+        // Only the low 48 bits of the stored 64-bit word are returned as milliseconds. The upper
+        // 16 bits are masked off.
+        return *(long*)e & 0xFFFFFFFFFFFF;
+    }
+
+    internal static unsafe GLib.TGLibDateTime* ConstructDateTime(GLib.TGLibDateTime* e)
+    {
+        *(long*)e = 0L;
+        return e;
+    }
+
+    internal static unsafe GLib.TGLibDateTime* ConstructDateTime(GLib.TGLibDateTime* e, GLib.TGLibDateTimeMode DateTimeMode, _FILETIME* FileTime, short ATZBias)
+    {
+        long milliseconds;
+        // FILETIME counts 100-nanosecond ticks, so adding half a millisecond (5000 ticks) before
+        // dividing by 10000 rounds to the nearest millisecond instead of truncating. For example,
+        // 15000 ticks becomes (15000 + 5000) / 10000 = 2 ms.
+        long fileTimeMilliseconds = (*(long*)FileTime + 5000L) / 10000L;
+        if (DateTimeMode == GLib.TGLibDateTimeMode.dtmUTC)
+        {
+            milliseconds = fileTimeMilliseconds;
+        }
+        else
+        {
+            // In non-UTC mode the bias in minutes is scaled to milliseconds and added to the time.
+            // A bias of -60 shifts the value by -3600000 ms. In UTC mode the value is passed on
+            // unchanged.
+            milliseconds = ATZBias * 60000 + fileTimeMilliseconds;
+        }
+        ama(e, milliseconds, ATZBias);
+        return e;
+    }
+
+    internal static unsafe void InitializeDateTime(GLib.TGLibDateTime* e, GLib.TGLibDateTimeMode DateTimeMode, _FILETIME* FileTime, short ATZBias)
+    {
+        long milliseconds;
+        // The rounding here is the same as in the constructing overload. The two overloads differ
+        // only in that this one returns nothing.
+        long fileTimeMilliseconds = (*(long*)FileTime + 5000L) / 10000L;
+        if (DateTimeMode == GLib.TGLibDateTimeMode.dtmUTC)
+        {
+            milliseconds = fileTimeMilliseconds;
+        }
+        else
+        {
+            milliseconds = ATZBias * 60000 + fileTimeMilliseconds;
+        }
+        ama(e, milliseconds, ATZBias);
+    }
+
+    [SpecialName]
+    internal static unsafe GLib.TGLibTimer* CopyTimer(GLib.TGLibTimer* e, GLib.TGLibTimer* Other)
+    {
+        *(long*)e = *(long*)Other;
+        return e;
+    }
+
+    [SpecialName]
+    internal static unsafe GLib.CComBSTR* ConstructBstr(GLib.CComBSTR* e, GLib.CComBSTR* source)
+    {
+        char* copy;
+        char* sourceString = *(char**)source;
+        if (sourceString != null)
+        {
+            // The copy uses the byte length rather than scanning for a terminator, so embedded
+            // nulls and odd byte counts are preserved.
+            copy = SysAllocStringByteLen((sbyte*)sourceString, SysStringByteLen(sourceString));
+        }
+        else
+        {
+            // A null source still produces an allocated empty BSTR, so the copy is never null even
+            // when the source was.
+            copy = SysAllocStringByteLen(null, 0u);
+        }
+        *(char**)e = copy;
+        return e;
+    }
+
+    internal static unsafe char* CopyBstr(GLib.CComBSTR* e)
+    {
+        char* sourceString = *(char**)e;
+        if (sourceString != null)
+        {
+            return SysAllocStringByteLen((sbyte*)sourceString, SysStringByteLen(sourceString));
+        }
+        // As in the copy constructor, a null source yields an allocated empty BSTR, never null.
+        // The caller owns the returned string and must free it.
+        return SysAllocStringByteLen(null, 0u);
+    }
+
+    internal static unsafe void SetActionProperty(ElleviaPLC.CElleviaAction* e, char* Key, char* Value)
+    {
+        ElleviaAct_SetProperty(e, Key, Value);
+    }
+
+    internal static unsafe GLib.TGLibDateTime* ConstructDateTime(GLib.TGLibDateTime* e, DateTimeOffset v)
+    {
+        short bias;
+        long fileTime = v.ToFileTime();
+        TimeSpan offset = v.Offset;
+        // The bias is the negated UTC offset in whole minutes, so an offset of +02:00 gives -120.
+        // Convert.ToInt16 rounds a fractional minute count and throws OverflowException outside
+        // the short range.
+        bias = (short)-Convert.ToInt16(offset.TotalMinutes);
+        // ToFileTime already yields UTC ticks, so only the tick-to-millisecond rounding is applied
+        // and the bias is passed along as is.
+        ama(e, (fileTime + 5000L) / 10000L, bias);
+        return e;
+    }
+
+    internal static unsafe ALVEZO.Ellevia.Wrapper.Shared.StringToAnsiChar* ConstructStringToAnsiChar(ALVEZO.Ellevia.Wrapper.Shared.StringToAnsiChar* e, string s)
+    {
+        // This allocates unmanaged memory that only DestroyStringToAnsiChar releases. A null
+        // string yields a zero pointer, which FreeHGlobal accepts.
+        IntPtr ptrToStringChars = Marshal.StringToHGlobalAnsi(s);
+        *(void**)e = ptrToStringChars.ToPointer();
+        return e;
+    }
+
+    internal static unsafe void DestroyStringToAnsiChar(ALVEZO.Ellevia.Wrapper.Shared.StringToAnsiChar* e)
+    {
+        // Each constructed instance must be destroyed exactly once. The slot is not cleared, so a
+        // second call would free the same block again.
+        IntPtr ptrToStringChars = new IntPtr(*(void**)e);
+        Marshal.FreeHGlobal(ptrToStringChars);
+    }
+
+    internal static unsafe sbyte* GetAnsiChars(ALVEZO.Ellevia.Wrapper.Shared.StringToAnsiChar* e)
+    {
+        return *(sbyte**)e;
+    }
+
+    internal static int ToValue(int v)
+    {
+        return v;
+    }
+
+    internal static long ToValue(long v)
+    {
+        return v;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ToValue([MarshalAs(UnmanagedType.U1)] bool v)
+    {
+        return v;
+    }
+
+    internal static double ToValue(double v)
+    {
+        return v;
+    }
+
+    internal static int GetValue(int v)
+    {
+        return v;
+    }
+
+    internal static unsafe int GetValue(int* p)
+    {
+        // A null pointer yields 0 instead of throwing. The long and double overloads follow the
+        // same rule, and the bool overload yields false.
+        if (p != null)
+        {
+            return *p;
+        }
+        return 0;
+    }
+
+    internal static long GetValue(long v)
+    {
+        return v;
+    }
+
+    internal static unsafe long GetValue(long* p)
+    {
+        if (p != null)
+        {
+            return *p;
+        }
+        return 0L;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool GetValue([MarshalAs(UnmanagedType.U1)] bool v)
+    {
+        return v;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool GetValue(bool* p)
+    {
+        if (p != null)
+        {
+            // The value is read as a raw byte so that any nonzero value counts as true, whatever
+            // byte the native side stored.
+            return *(byte*)p != 0;
+        }
+        return false;
+    }
+
+    internal static double GetValue(double v)
+    {
+        return v;
+    }
+
+    internal static unsafe double GetValue(double* p)
+    {
+        if (p != null)
+        {
+            return *p;
+        }
+        return 0d;
+    }
+
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* GetVideoResultAt(std.dx* e, ulong _Pos)
+    {
+        // Elements are 24 bytes apart, so position 3 lies 72 bytes past the first element. No
+        // bounds check is made.
+        return (ElleviaPLC.TPlcVideoResultData*)(*(byte**)e + _Pos * 24);
+    }
+
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* GetVideoResultData(std.dx* e)
+    {
+        return *(ElleviaPLC.TPlcVideoResultData**)e;
+    }
+
+    internal static unsafe void Destroy(std.dx* e)
+    {
+        aob(e);
+    }
+
+    internal static unsafe std.dy* SelectAllocator(std.dy* e)
+    {
+        return e;
+    }
+
+    internal static unsafe void Destroy(std.ey* e)
+    {
+    }
+
+    internal static unsafe void Destroy(std.ez* e)
+    {
+    }
+
+    internal static unsafe void Destroy(std.fc* e)
+    {
+    }
+
+    internal static unsafe void Destroy(std.fd* e)
+    {
+    }
+
+    internal static unsafe void Destroy(std.fg* e)
+    {
+    }
+
+    internal static unsafe void Destroy(std.fh* e)
+    {
+    }
+
+    internal static unsafe ElleviaPLC.TPlcVideoResultData** GetFirst(std.fi* e)
+    {
+        return (ElleviaPLC.TPlcVideoResultData**)e;
+    }
+
+    internal static unsafe ElleviaPLC.TPlcVideoResultData** GetFirstConst(std.fi* e)
+    {
+        return (ElleviaPLC.TPlcVideoResultData**)e;
+    }
+
+    internal static unsafe void Destroy(std.fg._Bxty* e)
+    {
+    }
+
+    internal static unsafe std.fl* CopyAllocator(std.fl* e, std.fl* _Al)
+    {
+        return e;
+    }
+
+    internal static unsafe std.fg* GetStringValue(std.ey* e)
+    {
+        return (std.fg*)e;
+    }
+
+    internal static unsafe std.fg* GetStringValueConst(std.ey* e)
+    {
+        return (std.fg*)e;
+    }
+
+    internal static unsafe std.fl* GetCharAllocator(std.ey* e)
+    {
+        return (std.fl*)e;
+    }
+
+    internal static unsafe std.fl* GetCharAllocatorConst(std.ey* e)
+    {
+        return (std.fl*)e;
+    }
+
+    internal static unsafe void Destroy(std.fh._Bxty* e)
+    {
+    }
+
+    internal static unsafe std.fn* CopyAllocator(std.fn* e, std.fn* _Al)
+    {
+        return e;
+    }
+
+    internal static unsafe std.fh* GetStringValue(std.ez* e)
+    {
+        return (std.fh*)e;
+    }
+
+    internal static unsafe std.fh* GetStringValueConst(std.ez* e)
+    {
+        return (std.fh*)e;
+    }
+
+    internal static unsafe std.fn* GetCharAllocator(std.ez* e)
+    {
+        return (std.fn*)e;
+    }
+
+    internal static unsafe std.fn* GetCharAllocatorConst(std.ez* e)
+    {
+        return (std.fn*)e;
+    }
+
+    internal static unsafe void Tidy(std.ez* e)
+    {
+    }
+
+    internal static unsafe ulong MaxSize(std.dk* e)
+    {
+        return 9223372036854775807UL;
+    }
+
+    internal static unsafe ulong* MaxOf(ulong* _Left, ulong* _Right)
+    {
+        ulong* e;
+        // On a tie the left pointer is returned.
+        if (*_Left >= *_Right)
+        {
+            e = _Left;
+        }
+        else
+        {
+            e = _Right;
+        }
+        return e;
+    }
+
+    internal static unsafe sbyte* Allocate(std.fn* e, ulong _Count)
+    {
+        void* result;
+        // For byte-sized elements the count is the byte count, so no overflow clamp is needed. The
+        // 4096 threshold and the null-on-zero rule match the other Allocate overloads.
+        if (_Count >= 4096)
+        {
+            result = asb(_Count);
+        }
+        else if (_Count != 0)
+        {
+            result = @new(_Count);
+        }
+        else
+        {
+            result = null;
+        }
+        return (sbyte*)result;
+    }
+
+    internal static unsafe void AssignChar(char* _Left, char* _Right)
+    {
+        *(ushort*)_Left = *(ushort*)_Right;
+    }
+
+    internal static unsafe char* MoveChars(char* _First1, char* _First2, ulong _Count)
+    {
+        // The count is in chars, so it is doubled for memmove, which handles overlapping ranges.
+        return (char*)memmove((void*)_First1, (void*)_First2, _Count * 2);
+    }
+
+    internal static unsafe std.fq* GetVideoResultValue(std.fi* e)
+    {
+        return (std.fq*)e;
+    }
+
+    internal static unsafe std.fq* GetVideoResultValueConst(std.fi* e)
+    {
+        return (std.fq*)e;
+    }
+
+    internal static unsafe std.dy* GetVideoResultAllocator(std.fi* e)
+    {
+        return (std.dy*)e;
+    }
+
+    internal static unsafe void Destroy(std.fi* e)
+    {
+    }
+
+    internal static unsafe void DestroyRange(std.dx* e, ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last)
+    {
+        arb(_First, _Last, (std.dy*)e);
+    }
+
+    internal static unsafe ulong MaxSize(std.dx* e)
+    {
+        // This equals ulong.MaxValue / 24 rounded down, the largest element count whose byte size
+        // fits in a ulong.
+        return 768614336404564650UL;
+    }
+
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* Allocate(std.dy* e, ulong _Count)
+    {
+        ulong byteCount = _Count * 24;
+        // If the count is above ulong.MaxValue / 24 (768614336404564650), then _Count * 24 would
+        // wrap to a small number. The byte count is therefore forced to ulong.MaxValue so that the
+        // request cannot succeed with an undersized block.
+        if (768614336404564650UL < _Count)
+        {
+            byteCount = ulong.MaxValue;
+        }
+        void* result;
+        // Requests of 4096 bytes or more go through asb and smaller ones through @new. A byte
+        // count of zero returns null without allocating, so callers must accept null for an empty
+        // request.
+        if (byteCount >= 4096)
+        {
+            result = asb(byteCount);
+        }
+        else if (byteCount != 0)
+        {
+            result = @new(byteCount);
+        }
+        else
+        {
+            result = null;
+        }
+        return (ElleviaPLC.TPlcVideoResultData*)result;
+    }
+
+    internal static unsafe std.fg* GetStringValue(std.fc* e)
+    {
+        return (std.fg*)e;
+    }
+
+    internal static unsafe std.fg* GetStringValueConst(std.fc* e)
+    {
+        return (std.fg*)e;
+    }
+
+    internal static unsafe std.fl* GetCharAllocator(std.fc* e)
+    {
+        return (std.fl*)e;
+    }
+
+    internal static unsafe std.fl* GetCharAllocatorConst(std.fc* e)
+    {
+        return (std.fl*)e;
+    }
+
+    internal static unsafe void Tidy(std.ey* e)
+    {
+    }
+
+    internal static unsafe std.fh* GetStringValue(std.fd* e)
+    {
+        return (std.fh*)e;
+    }
+
+    internal static unsafe std.fh* GetStringValueConst(std.fd* e)
+    {
+        return (std.fh*)e;
+    }
+
+    internal static unsafe std.fn* GetCharAllocator(std.fd* e)
+    {
+        return (std.fn*)e;
+    }
+
+    internal static unsafe std.fn* GetCharAllocatorConst(std.fd* e)
+    {
+        return (std.fn*)e;
+    }
+
+    internal static unsafe ulong MaxSize(std.fn* A_0)
+    {
+        return ulong.MaxValue;
+    }
+
+    internal static unsafe ulong MaxSize(std.bs* e)
+    {
+        return 9223372036854775806UL;
+    }
+
+    internal static unsafe char* Allocate(std.fl* e, ulong _Count)
+    {
+        ulong byteCount = _Count * 2;
+        // The limit is ulong.MaxValue / 2 for 2-byte chars. Above it, doubling would wrap, so the
+        // size is saturated to ulong.MaxValue.
+        if (9223372036854775807UL < _Count)
+        {
+            byteCount = ulong.MaxValue;
+        }
+        void* result;
+        if (byteCount >= 4096)
+        {
+            result = asb(byteCount);
+        }
+        else if (byteCount != 0)
+        {
+            result = @new(byteCount);
+        }
+        else
+        {
+            result = null;
+        }
+        return (char*)result;
+    }
+
+    internal static unsafe std.fq* GetVideoResultValue(std.fv* e)
+    {
+        return (std.fq*)e;
+    }
+
+    internal static unsafe std.fq* GetVideoResultValueConst(std.fv* e)
+    {
+        return (std.fq*)e;
+    }
+
+    internal static unsafe std.dy* GetVideoResultAllocator(std.fv* e)
+    {
+        return (std.dy*)e;
+    }
+
+    internal static unsafe ulong MaxSize(std.dy* A_0)
+    {
+        return 768614336404564650UL;
+    }
+
+    internal static unsafe std.dy* GetVideoResultAllocatorConst(std.fi* e)
+    {
+        return (std.dy*)e;
+    }
+
+    internal static unsafe ulong MaxSize(std.fl* A_0)
+    {
+        return 9223372036854775807UL;
+    }
+
+    internal static unsafe std.dy* GetVideoResultAllocatorConst(std.fv* e)
+    {
+        return (std.dy*)e;
+    }
+
+    internal static unsafe ulong* MinOf(ulong* _Left, ulong* _Right)
+    {
+        ulong* e;
+        // On a tie the left pointer is returned, as in MaxOf.
+        if (*_Right >= *_Left)
+        {
+            e = _Left;
+        }
+        else
+        {
+            e = _Right;
+        }
+        return e;
+    }
+
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* Unfancy(ElleviaPLC.TPlcVideoResultData* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    internal static unsafe sbyte* Unfancy(sbyte* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    internal static unsafe char* Unfancy(char* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    internal static unsafe char** AddressOf(char** _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void Destroy(std.fl* __unnamed000, char** _Ptr)
+    {
+    }
+
+    internal static unsafe void Construct(std.fl* __unnamed000, char** _Ptr, char** e)
+    {
+        *_Ptr = *e;
+    }
+
+    internal static unsafe sbyte** AddressOf(sbyte** _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void Destroy(std.fn* __unnamed000, sbyte** _Ptr)
+    {
+    }
+
+    internal static unsafe void Construct(std.fn* __unnamed000, sbyte** _Ptr, sbyte** e)
+    {
+        *_Ptr = *e;
+    }
+
+    internal static unsafe void* AllocateBlock(ulong _Bytes)
+    {
+        if (_Bytes >= 4096)
+        {
+            return asb(_Bytes);
+        }
+        if (_Bytes != 0)
+        {
+            return @new(_Bytes);
+        }
+        return null;
+    }
+
+    internal static ulong GetVideoResultByteCount(ulong _Count)
+    {
+        ulong e = _Count * 24;
+        ulong byteCount;
+        // This matches the clamp in Allocate(std.dy*): counts up to 768614336404564650 give count
+        // * 24, and anything larger gives ulong.MaxValue.
+        if (768614336404564650UL >= _Count)
+        {
+            byteCount = e;
+        }
+        else
+        {
+            byteCount = ulong.MaxValue;
+        }
+        e = byteCount;
+        return e;
+    }
+
+    internal static ulong GetCharByteCount(ulong _Count)
+    {
+        ulong e = _Count * 2;
+        ulong byteCount;
+        // Counts up to ulong.MaxValue / 2 give count * 2. Larger counts saturate to ulong.MaxValue
+        // rather than wrapping.
+        if (9223372036854775807UL >= _Count)
+        {
+            byteCount = e;
+        }
+        else
+        {
+            byteCount = ulong.MaxValue;
+        }
+        e = byteCount;
+        return e;
+    }
+
+    internal static unsafe std.fl* SelectAllocator(std.fl* e)
+    {
+        return e;
+    }
+
+    internal static unsafe std.fn* SelectAllocator(std.fn* e)
+    {
+        return e;
+    }
+
+    internal static unsafe std.fg._Bxty* AddressOf(std.fg._Bxty* e)
+    {
+        return e;
+    }
+
+    internal static unsafe std.fh._Bxty* AddressOf(std.fh._Bxty* e)
+    {
+        return e;
+    }
+
+    internal static unsafe void VerifyRange(ElleviaPLC.TPlcVideoResultData** _First, ElleviaPLC.TPlcVideoResultData** _Last)
+    {
+    }
+
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* ToAddress(ElleviaPLC.TPlcVideoResultData* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    internal static unsafe std.dy* Forward(std.dy* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.fl* Forward(std.fl* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.fn* Forward(std.fn* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe char** Forward(char** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe sbyte** Forward(sbyte** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* GetUnwrapped(ElleviaPLC.TPlcVideoResultData* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    internal static unsafe void VerifyRange(ElleviaPLC.TPlcVideoResultData** A_0, ElleviaPLC.TPlcVideoResultData** A_1, std.co A_2)
+    {
+    }
+
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* MoveRange(std.dx* e, ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, ElleviaPLC.TPlcVideoResultData* _Dest)
+    {
+        return asp(_First, _Last, _Dest, (std.dy*)e);
+    }
+
+    internal static unsafe long Distance(ElleviaPLC.TPlcVideoResultData** _First, ElleviaPLC.TPlcVideoResultData** _Last)
+    {
+        // The iterators hold raw addresses, so the byte difference divided by the 24-byte element
+        // size gives the element count. For example, 240 bytes apart is a distance of 10.
+        return (*(long*)_Last - *(long*)_First) / 24L;
+    }
+
+    internal static unsafe void DestroyElement(std.dy* __unnamed000, ElleviaPLC.TPlcVideoResultData* _Ptr)
+    {
+        amp(_Ptr);
+    }
+
+    internal static unsafe long Distance(ElleviaPLC.TPlcVideoResultData** _First, ElleviaPLC.TPlcVideoResultData** _Last, std.random_access_iterator_tag __unnamed002)
+    {
+        return (*(long*)_Last - *(long*)_First) / 24L;
+    }
+
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* Rechecked(ElleviaPLC.TPlcVideoResultData* _Src, long __unnamed001)
+    {
+        return _Src;
+    }
+
+    internal static unsafe std._Unused_parameter* ConstructUnusedParameter(std._Unused_parameter* e, std.bz* A_0)
+    {
+        return e;
+    }
+
+    internal static unsafe void SeekIterator(ElleviaPLC.TPlcVideoResultData** _It, ElleviaPLC.TPlcVideoResultData* _UIt)
+    {
+        *_It = _UIt;
+    }
+
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* Forward(ElleviaPLC.TPlcVideoResultData* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void ConstructElement(std.dy* __unnamed000, ElleviaPLC.TPlcVideoResultData* _Ptr, ElleviaPLC.TPlcVideoResultData* e)
+    {
+        amp(_Ptr, e);
+    }
+
+    internal static unsafe void AdoptIterator(std._Iterator_base0* e, void* A_0)
+    {
+    }
+
+    internal static void InitializeGlobalC()
+    {
+        zw = zy;
+    }
+
+    internal static void InitializeGlobalD()
+    {
+        aaa = aab;
+    }
+
+    /// <summary>
+    /// Unlike the BSTR copy constructor, a null input leaves this BSTR null instead of allocating
+    /// an empty one.
+    /// </summary>
+    internal static unsafe GLib.CComBSTR* ConstructBstr(GLib.CComBSTR* e, char* stringPointer)
+    {
+        *(char**)e = null;
+        if (stringPointer != null)
+        {
+            *(char**)e = SysAllocString(stringPointer);
+        }
+        return e;
+    }
+
+    internal static unsafe void DestroyBstr(GLib.CComBSTR* e)
+    {
+        char* bstr = *(char**)e;
+        if (bstr != null)
+        {
+            // The field is cleared after freeing, so calling this again, or calling EmptyBstr
+            // afterwards, does not free the same BSTR twice.
+            SysFreeString(bstr);
+            *(char**)e = null;
+        }
+    }
+
+    internal static unsafe char* GetBstr(GLib.CComBSTR* e)
+    {
+        return *(char**)e;
+    }
+
+    internal static unsafe void EmptyBstr(GLib.CComBSTR* e)
+    {
+        char* bstr = *(char**)e;
+        if (bstr != null)
+        {
+            // This has the same free-then-null rule as DestroyBstr, so the object stays valid and
+            // empty for reuse.
+            SysFreeString(bstr);
+            *(char**)e = null;
+        }
+    }
+
+    internal static unsafe ElleviaPLC.CElleviaMessage* CreateMessageFromBinBuffer(void* Buffer, uint BufferSize, ElleviaPLC.ElleviaMessageClass ExpectedClass, uint* ReadChars)
+    {
+        return ElleviaAct_CreateFromBinBuffer(Buffer, BufferSize, ExpectedClass, ReadChars);
+    }
+
+    internal static unsafe ElleviaPLC.CElleviaMessage* CreateMessageFromTextBuffer(char* Buffer, uint BufferSize, ElleviaPLC.ElleviaMessageClass ExpectedClass, [MarshalAs(UnmanagedType.U1)] bool UseUTF8Encoding, uint* ReadChars)
+    {
+        return ElleviaAct_CreateFromTextBufferW(Buffer, BufferSize, ExpectedClass, UseUTF8Encoding, ReadChars);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool StoreMessageToBinBuffer(ElleviaPLC.CElleviaMessage* e, void* Buffer, uint BufferSize, uint* BytesWritten)
+    {
+        return ElleviaAct_StoreToBinBuffer(e, Buffer, BufferSize, BytesWritten);
+    }
+
+    internal static unsafe void CloseMessage(ElleviaPLC.CElleviaMessage* e)
+    {
+        // A null handle is skipped, so this can be called on a message that was never created.
+        if (e != null)
+        {
+            ElleviaAct_CloseHandle(e);
+        }
+    }
+
+    internal static unsafe ElleviaPLC.CElleviaAction* CreateActionFromBinBuffer(void* Buffer, uint BufferSize, uint* ReadChars)
+    {
+        // The expected class is fixed to gmcAction, so the cast to CElleviaAction relies on the native
+        // side honouring that class.
+        return (ElleviaPLC.CElleviaAction*)ElleviaAct_CreateFromBinBuffer(Buffer, BufferSize, ElleviaPLC.ElleviaMessageClass.gmcAction, ReadChars);
+    }
+
+    internal static unsafe ElleviaPLC.CElleviaAction* CreateActionFromTextBuffer(char* Buffer, uint BufferSize, [MarshalAs(UnmanagedType.U1)] bool UseUTF8Encoding, uint* ReadChars)
+    {
+        return (ElleviaPLC.CElleviaAction*)ElleviaAct_CreateFromTextBufferW(Buffer, BufferSize, ElleviaPLC.ElleviaMessageClass.gmcAction, UseUTF8Encoding, ReadChars);
+    }
+
+    internal static unsafe void DeleteMessage(void* Ptr)
+    {
+        // Null is ignored. Actions and messages are both released through the same close call.
+        if (Ptr != null)
+        {
+            ElleviaAct_CloseHandle((ElleviaPLC.CElleviaMessage*)Ptr);
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool GetActionEventData(ElleviaPLC.CElleviaAction* e, ElleviaPLC.TPlcActionEventDataRecord* EventRecord, bool* DataComplete)
+    {
+        return ElleviaAct_GetActionEventData(e, EventRecord, DataComplete);
+    }
+
+    internal static unsafe void DeleteAction(void* Ptr)
+    {
+        if (Ptr != null)
+        {
+            ElleviaAct_CloseHandle((ElleviaPLC.CElleviaMessage*)Ptr);
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IteratorNotEquals(std.jh* e, std.jh* _Right)
+    {
+        return *(long*)e != *(long*)_Right;
+    }
+
+    /// <summary>
+    /// This advances by exactly one 72-byte descriptor. It must stay in step with the 72 used by
+    /// Distance and Allocate.
+    /// </summary>
+    internal static unsafe std.ji* Increment(std.ji* e)
+    {
+        *(long*)e = *(long*)e + 72L;
+        return e;
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor* Dereference(std.ji* e)
+    {
+        return *(ActionEventDescriptionDescriptor**)e;
+    }
+
+    internal static unsafe std.ji* ConstructIterator(std.ji* e)
+    {
+        *(long*)e = 0L;
+        return e;
+    }
+
+    internal static unsafe std.ji* GetBegin(std.jj* e, std.ji* result)
+    {
+        *(long*)result = *(long*)e;
+        return result;
+    }
+
+    internal static unsafe void PushBack(std.jj* e, ActionEventDescriptionDescriptor* _Val)
+    {
+        aul(e, _Val);
+    }
+
+    internal static unsafe void Destroy(std.jj* e)
+    {
+        avd(e);
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe ALVEZO.Ellevia.Wrapper.Actions.ElleviaActionEventDescriptionDelegate GetDelegate(dz* e)
+    {
+        // The slot must hold a live handle from ConstructDelegateHandle. Once FreeDelegateHandle
+        // has zeroed it, the cast to GCHandle throws InvalidOperationException.
+        IntPtr handlePointer = new IntPtr(*(void**)e);
+        GCHandle handle = (GCHandle)handlePointer;
+        return (ALVEZO.Ellevia.Wrapper.Actions.ElleviaActionEventDescriptionDelegate)handle.Target;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeDelegateHandle(dz* e)
+    {
+        IntPtr handlePointer = new IntPtr(*(void**)e);
+        GCHandle handle = (GCHandle)handlePointer;
+        // The slot is zeroed after the free so that it no longer refers to a released handle. A
+        // second free call then fails in the cast instead of freeing again.
+        handle.Free();
+        *(long*)e = 0L;
+    }
+
+    internal static unsafe dz* ConstructDelegateHandle(dz* e, ALVEZO.Ellevia.Wrapper.Actions.ElleviaActionEventDescriptionDelegate t)
+    {
+        // This normal handle keeps the delegate reachable while native code holds only the raw
+        // pointer. It must be released with FreeDelegateHandle, or the delegate is never
+        // collected.
+        IntPtr handlePointer = (IntPtr)GCHandle.Alloc(t);
+        *(void**)e = handlePointer.ToPointer();
+        return e;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IteratorEquals(std.jh* e, std.jh* _Right)
+    {
+        return *(long*)e == *(long*)_Right;
+    }
+
+    /// <summary>
+    /// This uses the same 72-byte stride as the other iterator's Increment.
+    /// </summary>
+    internal static unsafe std.jh* Increment(std.jh* e)
+    {
+        *(long*)e = *(long*)e + 72L;
+        return e;
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor* Dereference(std.jh* e)
+    {
+        return *(ActionEventDescriptionDescriptor**)e;
+    }
+
+    internal static unsafe std.jh* ConstructIterator(std.jh* e)
+    {
+        *(long*)e = 0L;
+        return e;
+    }
+
+    internal static unsafe std.ji* ConstructIterator(std.ji* e, ActionEventDescriptionDescriptor* _Parg, std._Container_base0* _Pvector)
+    {
+        *(ActionEventDescriptionDescriptor**)e = _Parg;
+        return e;
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor** GetFirst(std.jk* e)
+    {
+        return (ActionEventDescriptionDescriptor**)e;
+    }
+
+    internal static unsafe std.jl* GetDescriptorValue(std.jk* e)
+    {
+        return (std.jl*)e;
+    }
+
+    internal static unsafe std.jm* GetDescriptorAllocator(std.jk* e)
+    {
+        return (std.jm*)e;
+    }
+
+    internal static unsafe void OrphanRange(std.jj* e, ActionEventDescriptionDescriptor* A_0, ActionEventDescriptionDescriptor* A_1)
+    {
+    }
+
+    internal static unsafe std.jl* GetDescriptorValue(std.jn* e)
+    {
+        return (std.jl*)e;
+    }
+
+    internal static unsafe std.jm* GetDescriptorAllocator(std.jn* e)
+    {
+        return (std.jm*)e;
+    }
+
+    internal static unsafe void VerifyCompatible(std.jh* e, std.jh* _Right)
+    {
+    }
+
+    internal static unsafe std.jh* ConstructIterator(std.jh* e, ActionEventDescriptionDescriptor* _Parg, std._Container_base0* _Pvector)
+    {
+        *(ActionEventDescriptionDescriptor**)e = _Parg;
+        return e;
+    }
+
+    internal static unsafe void Destroy(std.jk* e)
+    {
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor** GetFirstConst(std.jk* e)
+    {
+        return (ActionEventDescriptionDescriptor**)e;
+    }
+
+    internal static unsafe std.jl* GetDescriptorValueConst(std.jk* e)
+    {
+        return (std.jl*)e;
+    }
+
+    internal static unsafe std.jl* GetDescriptorValueConst(std.jn* e)
+    {
+        return (std.jl*)e;
+    }
+
+    internal static unsafe std.jl* AddressOf(std.jl* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor* Forward(ActionEventDescriptionDescriptor* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor* Unfancy(ActionEventDescriptionDescriptor* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    internal static unsafe void ConstructElement(std.jm* __unnamed000, ActionEventDescriptionDescriptor* _Ptr, ActionEventDescriptionDescriptor* e)
+    {
+        aub(_Ptr, e);
+    }
+
+    internal static unsafe std.fl* Move(std.fl* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.bs* Move(std.bs* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.fg* AddressOf(std.fg* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void UninitializedMove(std.jj* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest)
+    {
+        awl(_First, _Last, _Dest, (std.jm*)e);
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor* MoveRange(std.jj* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest)
+    {
+        return awl(_First, _Last, _Dest, (std.jm*)e);
+    }
+
+    internal static unsafe ulong MaxSize(std.jj* e)
+    {
+        // This equals ulong.MaxValue / 72 rounded down, the largest descriptor count whose byte
+        // size fits in a ulong.
+        return 256204778801521550UL;
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor* Allocate(std.jm* e, ulong _Count)
+    {
+        ulong byteCount = _Count * 72;
+        // The limit is ulong.MaxValue / 72 (256204778801521550) for 72-byte descriptors. Past it,
+        // the multiplication would wrap, so the size is saturated instead.
+        if (256204778801521550UL < _Count)
+        {
+            byteCount = ulong.MaxValue;
+        }
+        void* result;
+        if (byteCount >= 4096)
+        {
+            result = asb(byteCount);
+        }
+        else if (byteCount != 0)
+        {
+            result = @new(byteCount);
+        }
+        else
+        {
+            result = null;
+        }
+        return (ActionEventDescriptionDescriptor*)result;
+    }
+
+    internal static unsafe std.jm* SelectAllocator(std.jm* e)
+    {
+        return e;
+    }
+
+    internal static unsafe ulong MaxSize(std.jm* A_0)
+    {
+        return 256204778801521550UL;
+    }
+
+    internal static unsafe std.jm* GetDescriptorAllocatorConst(std.jk* e)
+    {
+        return (std.jm*)e;
+    }
+
+    internal static unsafe void UninitializedMove(std.jj* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest, std.bz __unnamed003)
+    {
+        awl(_First, _Last, _Dest, (std.jm*)e);
+    }
+
+    internal static unsafe std.jm* GetDescriptorAllocatorConst(std.jn* e)
+    {
+        return (std.jm*)e;
+    }
+
+    internal static unsafe long Distance(ActionEventDescriptionDescriptor** _First, ActionEventDescriptionDescriptor** _Last)
+    {
+        // Descriptors are 72 bytes each, so addresses 720 bytes apart are a distance of 10.
+        return (*(long*)_Last - *(long*)_First) / 72L;
+    }
+
+    internal static ulong GetDescriptorByteCount(ulong _Count)
+    {
+        ulong e = _Count * 72;
+        ulong byteCount;
+        // Counts up to 256204778801521550 give count * 72. Larger counts saturate to
+        // ulong.MaxValue.
+        if (256204778801521550UL >= _Count)
+        {
+            byteCount = e;
+        }
+        else
+        {
+            byteCount = ulong.MaxValue;
+        }
+        e = byteCount;
+        return e;
+    }
+
+    internal static unsafe void DestroyElement(std.jm* __unnamed000, ActionEventDescriptionDescriptor* _Ptr)
+    {
+        // This passes 0 as the second argument to the descriptor cleanup, not a flags value chosen
+        // by the caller.
+        awv(_Ptr, 0u);
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor* ToAddress(ActionEventDescriptionDescriptor* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    internal static unsafe long Distance(ActionEventDescriptionDescriptor** _First, ActionEventDescriptionDescriptor** _Last, std.random_access_iterator_tag __unnamed002)
+    {
+        return (*(long*)_Last - *(long*)_First) / 72L;
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor* Rechecked(ActionEventDescriptionDescriptor* _Src, long __unnamed001)
+    {
+        return _Src;
+    }
+
+    internal static unsafe void SeekIterator(ActionEventDescriptionDescriptor** _It, ActionEventDescriptionDescriptor* _UIt)
+    {
+        *_It = _UIt;
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor* Move(ActionEventDescriptionDescriptor* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe ActionEventDescriptionDescriptor* GetUnwrapped(ActionEventDescriptionDescriptor* _Arg)
+    {
+        return _Arg;
+    }
+}

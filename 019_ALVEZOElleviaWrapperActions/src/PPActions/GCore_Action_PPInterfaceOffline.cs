@@ -1,0 +1,36 @@
+namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
+{
+    /// <summary>
+    /// Reports that an entire perimeter interface went offline. It names no device.
+    /// </summary>
+    public class GCore_Action_PPInterfaceOffline : ElleviaAction
+    {
+	private string interfaceID;
+
+	public GCore_Action_PPInterfaceOffline(string initInterfaceID)
+	{
+		// Failure before the flag is set disposes the object.
+		bool flag0 = false;
+		try{
+			this.ActionCode = GCoreActionCode.ac_PPInterfaceOffline;
+			this.interfaceID = initInterfaceID;
+			flag0 = true;
+		}
+		finally{
+			if (!flag0){
+				(this).Dispose(true);
+			}
+		}
+	}
+
+	public string aInterfaceID
+	{
+		get{
+			return this.interfaceID;
+		}
+		set{
+			this.interfaceID = value;
+		}
+	}
+}
+}

@@ -1,0 +1,41 @@
+namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
+{
+  /// <summary>
+  /// ac_BlockingFilterActivate
+  /// </summary>
+  public class GCore_Action_BlockingFilterActivate : ElleviaAction
+  {
+    /// <summary>
+    /// Kept only as a managed string here; it is passed on when the subclass's ToNativeAction
+    /// builds the native action.
+    /// </summary>
+    private string _aFilter;
+  
+    /// <summary>
+    /// Constructor which sets all properties
+    /// </summary>
+    public GCore_Action_BlockingFilterActivate(string initFilter)
+      : base()
+    {
+
+      // Fixes the action code so Encode and the description lookups identify this as a blocking
+      // filter activation.
+      ActionCode = GCoreActionCode.ac_BlockingFilterActivate;
+      this._aFilter = initFilter;
+      
+    }
+
+    /// <summary>
+    /// Filter
+    /// </summary>
+    /// <remarks>
+    /// Handling of this field is comparable to that of streamfilters.
+    /// 
+    /// </remarks>
+    public string aFilter
+    {
+      get { return this._aFilter; }
+      set { this._aFilter = value; }
+    }
+  }
+}

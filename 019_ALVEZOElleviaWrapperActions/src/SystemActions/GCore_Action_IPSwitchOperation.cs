@@ -1,0 +1,56 @@
+using System;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
+{
+    /// <summary>
+    /// Wraps an IP switch command: the operation, the port it applies to and an optional parameter.
+    /// </summary>
+    public class GCore_Action_IPSwitchOperation : ElleviaAction
+    {
+        private ElleviaIPSwitchOps mOperation;
+        private string mPort;
+        private Nullable<int> mParam;
+
+
+        public GCore_Action_IPSwitchOperation(ElleviaIPSwitchOps initOperation, string initPort, Nullable<int> initParam) : base()
+        {
+            ActionCode = GCoreActionCode.ac_IPSwitchOperation;
+
+            mOperation = initOperation;
+            // The port is a string, not a number, and is passed through unchanged.
+            mPort = initPort;
+            // A null parameter means no value is sent for the operation.
+            mParam = initParam;
+        }
+
+
+        /// <summary>
+        /// I: ls_Operation
+        /// </summary>
+        public ElleviaIPSwitchOps aOperation
+        {
+            get { return mOperation; }
+            set { mOperation = value; }
+        }
+
+
+        /// <summary>
+        /// SZ255: ls_Operation/ls_Port
+        /// </summary>
+        public string aPort
+        {
+            get { return mPort; }
+            set { mPort = value; }
+        }
+
+
+        /// <summary>
+        /// I: ls_Operation/ls_Param
+        /// </summary>
+        public Nullable<int> aParam
+        {
+            get { return mParam; }
+            set { mParam = value; }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System.Runtime.InteropServices;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
+{
+    /// <summary>
+    /// Wraps a keep-alive signal from a device, giving its type, its address and whether the
+    /// connection is alive.
+    /// </summary>
+    public class GCore_Action_KeepAliveSignal : ElleviaAction
+    {
+        private ElleviaKeepAliveDeviceType mType;
+        private string mAddress;
+        private bool mConnectionAlive;
+
+
+        /// <summary>
+        /// The flag is marshalled as a single byte to match a one-byte native boolean.
+        /// </summary>
+        public GCore_Action_KeepAliveSignal(ElleviaKeepAliveDeviceType initType, string initAddress, [MarshalAs(UnmanagedType.U1)]
+            bool initConnectionAlive)
+            : base()
+        {
+            ActionCode = GCoreActionCode.ac_KeepAliveSignal;
+
+            mType = initType;
+            mAddress = initAddress;
+            mConnectionAlive = initConnectionAlive;
+        }
+
+
+        /// <summary>
+        /// I: ls_Type
+        /// </summary>
+        public ElleviaKeepAliveDeviceType aType
+        {
+            get { return mType; }
+            set { mType = value; }
+        }
+
+
+        /// <summary>
+        /// SZ255: ls_Type/ls_Address
+        /// </summary>
+        public string aAddress
+        {
+            get { return mAddress; }
+            set { mAddress = value; }
+        }
+
+
+        /// <summary>
+        /// I: ls_Type/ls_ConnectionAlive
+        /// </summary>
+        public bool aConnectionAlive
+        {
+            // The getter and setter keep the same one-byte marshalling as the constructor
+            // argument, so the flag has one native size throughout.
+            [return: MarshalAs(UnmanagedType.U1)]
+            get { return mConnectionAlive; }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set { mConnectionAlive = value; }
+        }
+    }
+}

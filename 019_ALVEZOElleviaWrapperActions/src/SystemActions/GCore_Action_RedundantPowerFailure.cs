@@ -1,0 +1,44 @@
+namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
+{
+    /// <summary>
+    /// Signals a redundant power failure; it carries no arguments of its own.
+    /// </summary>
+    public class GCore_Action_RedundantPowerFailure : ElleviaAction
+    {
+        public GCore_Action_RedundantPowerFailure() : base()
+        {
+            ActionCode = GCoreActionCode.ac_RedundantPowerFailure;
+        }
+
+
+        /// <summary>
+        /// Decodes native action into an C# action object
+        /// </summary>
+        /// <param name="nativeAction">The native CElleviaAction</param>
+        public new static unsafe GCore_Action_RedundantPowerFailure FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            unsafe
+            {
+                // The native decoder must accept the message before any object is made; otherwise
+                // null is returned.
+                if (ElleviaPLC.ElleviaAct_DecodeRedundantPowerFailure(nativeAction))
+                {
+                    // create a new action object
+                    GCore_Action_RedundantPowerFailure action = new GCore_Action_RedundantPowerFailure();
+
+                    // this action does not have any special action args
+                    // set the optional action args (send with all actions)
+                    action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+
+                    // return the response object back to the caller
+                    return action;
+                }
+                else
+                {
+                    // decode the action failed - no data passed
+                    return null;
+                }
+            }
+        }
+    }
+}

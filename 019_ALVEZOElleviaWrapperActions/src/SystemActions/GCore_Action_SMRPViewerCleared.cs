@@ -1,0 +1,44 @@
+namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
+{
+    /// <summary>
+    /// Signals that the viewer was cleared; it carries no arguments of its own.
+    /// </summary>
+    public class GCore_Action_SMRPViewerCleared : ElleviaAction
+    {
+        public GCore_Action_SMRPViewerCleared() : base()
+        {
+            ActionCode = GCoreActionCode.ac_SMRPViewerCleared;
+        }
+
+
+        /// <summary>
+        /// Decodes native action into an C# action object
+        /// </summary>
+        /// <param name="nativeAction">The native CElleviaAction</param>
+        public new static unsafe GCore_Action_SMRPViewerCleared FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            unsafe
+            {
+                // The object is built only if the native decoder accepts the message as this
+                // action.
+                if (ElleviaPLC.ElleviaAct_DecodeSMRPViewerCleared(nativeAction))
+                {
+                    // create a new action object
+                    GCore_Action_SMRPViewerCleared action = new GCore_Action_SMRPViewerCleared();
+
+                    // this action does not have any special action args
+                    // set the optional action args (send with all actions)
+                    action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+
+                    // return the response object back to the caller
+                    return action;
+                }
+                else
+                {
+                    // decode the action failed - no data passed
+                    return null;
+                }
+            }
+        }
+    }
+}

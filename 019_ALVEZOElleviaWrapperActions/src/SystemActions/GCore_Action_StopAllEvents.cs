@@ -1,0 +1,44 @@
+namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
+{
+    /// <summary>
+    /// Command to stop all events; it has no arguments of its own.
+    /// </summary>
+    public class GCore_Action_StopAllEvents : ElleviaAction
+    {
+        public GCore_Action_StopAllEvents() : base()
+        {
+            ActionCode = GCoreActionCode.ac_StopAllEvents;
+        }
+
+
+        /// <summary>
+        /// Decodes native action into an C# action object
+        /// </summary>
+        /// <param name="nativeAction">The native CElleviaAction</param>
+        public new static unsafe GCore_Action_StopAllEvents FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            unsafe
+            {
+                // The object is built only if the native decoder accepts the message as this
+                // action.
+                if (ElleviaPLC.ElleviaAct_DecodeStopAllEvents(nativeAction))
+                {
+                    // create a new action object
+                    GCore_Action_StopAllEvents action = new GCore_Action_StopAllEvents();
+
+                    // this action does not have any special action args
+                    // set the optional action args (send with all actions)
+                    action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+
+                    // return the response object back to the caller
+                    return action;
+                }
+                else
+                {
+                    // decode the action failed - no data passed
+                    return null;
+                }
+            }
+        }
+    }
+}

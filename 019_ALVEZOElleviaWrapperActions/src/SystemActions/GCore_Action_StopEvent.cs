@@ -1,0 +1,29 @@
+using System.Data.SqlTypes;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
+{
+    /// <summary>
+    /// Wraps a stop request for events of one type.
+    /// </summary>
+    public class GCore_Action_StopEvent : ElleviaAction
+    {
+        private ElleviaEventTypeID mTypeID;
+
+
+        public GCore_Action_StopEvent(ElleviaEventTypeID initTypeID)
+            : base()
+        {
+            // The message code is fixed by the class.
+            ActionCode = GCoreActionCode.ac_StopEvent;
+
+            mTypeID = initTypeID;
+        }
+
+
+        public ElleviaEventTypeID aTypeID
+        {
+            get { return mTypeID; }
+            set { mTypeID = value; }
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System.Runtime.CompilerServices;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
+{
+    /// <summary>
+    /// AI report for a channel with an object count and report text, tagged ac_GTectAIReport.
+    /// </summary>
+    public class GCore_Action_GTectAIReport : ElleviaAction
+    {
+        #region Fields
+
+        private ElleviaMediaChannelID fChannel;
+        private int fObjectCount;
+        private string fReportData;
+
+        #endregion
+        
+        public GCore_Action_GTectAIReport(ElleviaMediaChannelID initChannel, int initObjectCount, string initReportData)
+        {   
+            try
+            {
+                this.ActionCode = GCoreActionCode.ac_GTectAIReport;
+                
+                this.fChannel = initChannel;
+                // The count is not checked against the report text and is not required to be
+                // non-negative.
+                this.fObjectCount = initObjectCount;
+                this.fReportData = initReportData;
+            }
+            catch
+            {
+                // Disposes the base object when construction fails, then rethrows.
+                base.Dispose(true);
+                throw;
+            }
+        }
+        
+        public ElleviaMediaChannelID aChannel
+        {
+            get
+            {
+                return this.fChannel;
+            }
+            set
+            {
+                this.fChannel = value;
+            }
+        }
+        
+        public int aObjectCount
+        {
+            get
+            {
+                return this.fObjectCount;
+            }
+            set
+            {
+                this.fObjectCount = value;
+            }
+        }
+        
+        public string aReportData
+        {
+            get
+            {
+                return this.fReportData;
+            }
+            set
+            {
+                this.fReportData = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using System.Runtime.CompilerServices;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
+{
+    /// <summary>
+    /// Failover notice naming a primary server, a secondary server and a state, tagged
+    /// ac_GTectAnalyticsFailoverNotification.
+    /// </summary>
+    public class GCore_Action_GTectAnalyticsFailoverNotification : ElleviaAction
+    {
+        #region Fields
+
+        private string fPrimaryServer;
+        private string fSecondaryServer;
+        private ElleviaFailoverState fState;
+
+        #endregion
+        
+        public GCore_Action_GTectAnalyticsFailoverNotification(string initPrimaryServer, string initSecondaryServer, ElleviaFailoverState initState)
+        {   
+            try
+            {
+                this.ActionCode = GCoreActionCode.ac_GTectAnalyticsFailoverNotification;
+                
+                // The server names are stored as given and are not checked for null, empty or
+                // equal values.
+                this.fPrimaryServer = initPrimaryServer;
+                this.fSecondaryServer = initSecondaryServer;
+                this.fState = initState;
+            }
+            catch
+            {
+                // On failure the base object is disposed and the exception is rethrown.
+                base.Dispose(true);
+                throw;
+            }
+        }
+        
+        public string aPrimaryServer
+        {
+            get
+            {
+                return this.fPrimaryServer;
+            }
+            set
+            {
+                this.fPrimaryServer = value;
+            }
+        }
+        
+        public string aSecondaryServer
+        {
+            get
+            {
+                return this.fSecondaryServer;
+            }
+            set
+            {
+                this.fSecondaryServer = value;
+            }
+        }
+        
+        public ElleviaFailoverState aState
+        {
+            get
+            {
+                return this.fState;
+            }
+            set
+            {
+                this.fState = value;
+            }
+        }
+    }
+}

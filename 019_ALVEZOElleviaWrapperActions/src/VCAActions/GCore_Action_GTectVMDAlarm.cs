@@ -1,0 +1,104 @@
+using System.Runtime.CompilerServices;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
+{
+    /// <summary>
+    /// VMD alarm for a channel, tagged ac_GTectVMDAlarm. Group, zone and cycle are nullable, while
+    /// the alarm area is always set.
+    /// </summary>
+    public class GCore_Action_GTectVMDAlarm : ElleviaAction
+    {
+        #region Fields
+
+        private ElleviaMediaChannelID fChannel;
+        /// <summary>
+        /// A null group, zone or cycle means that value was not given; it is not a default of zero.
+        /// </summary>
+        private ElleviaVMDGroup? fVMDGroup;
+        private int? fVMDZone;
+        private ElleviaVMDCycle? fVMDCycle;
+        private ElleviaRect fAlarmArea;
+
+        #endregion
+        
+        public GCore_Action_GTectVMDAlarm(ElleviaMediaChannelID initChannel, ElleviaVMDGroup? initVMDGroup, int? initVMDZone, ElleviaVMDCycle? initVMDCycle, ElleviaRect initAlarmArea)
+        {   
+            // On failure the base object is disposed and the exception is rethrown.
+            try
+            {
+                this.ActionCode = GCoreActionCode.ac_GTectVMDAlarm;
+                
+                this.fChannel = initChannel;
+                this.fVMDGroup = initVMDGroup;
+                this.fVMDZone = initVMDZone;
+                this.fVMDCycle = initVMDCycle;
+                this.fAlarmArea = initAlarmArea;
+            }
+            catch
+            {
+                base.Dispose(true);
+                throw;
+            }
+        }
+        
+        public ElleviaMediaChannelID aChannel
+        {
+            get
+            {
+                return this.fChannel;
+            }
+            set
+            {
+                this.fChannel = value;
+            }
+        }
+        
+        public ElleviaVMDGroup? aVMDGroup
+        {
+            get
+            {
+                return this.fVMDGroup;
+            }
+            set
+            {
+                this.fVMDGroup = value;
+            }
+        }
+        
+        public int? aVMDZone
+        {
+            get
+            {
+                return this.fVMDZone;
+            }
+            set
+            {
+                this.fVMDZone = value;
+            }
+        }
+        
+        public ElleviaVMDCycle? aVMDCycle
+        {
+            get
+            {
+                return this.fVMDCycle;
+            }
+            set
+            {
+                this.fVMDCycle = value;
+            }
+        }
+        
+        public ElleviaRect aAlarmArea
+        {
+            get
+            {
+                return this.fAlarmArea;
+            }
+            set
+            {
+                this.fAlarmArea = value;
+            }
+        }
+    }
+}

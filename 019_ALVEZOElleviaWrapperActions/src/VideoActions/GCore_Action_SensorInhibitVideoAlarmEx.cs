@@ -1,0 +1,137 @@
+namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
+{
+    #region Class Definition
+    /// <summary>
+    /// <para>Declaration of the class GCore_Action_SensorInhibitVideoAlarmEx.</para> 
+    /// </summary>
+    /// 
+    /// <summary>
+    /// <para>This class inherits from ElleviaAction.</para>
+    /// </summary>
+    public class GCore_Action_SensorInhibitVideoAlarmEx : ElleviaAction {
+        #region Private fields
+        /// <summary>
+        /// The AD and VMD fields are nullable. A value left null is kept as null, and nothing here
+        /// checks which ones belong to the given sensor kind.
+        /// </summary>
+        private ElleviaMediaChannelID _aChannel;
+        private ElleviaVideoSensorKind _aSensorType;
+        private ElleviaADArea? _aADArea;
+        private int? _aADCell;
+        private ElleviaVMDGroup? _aVMDGroup;
+        private int? _aVMDZone;
+        private ElleviaVMDCycle? _aVMDCycle;
+        private ElleviaRect _aAlarmArea;
+        #endregion Private Fields
+
+        #region Constructor, Destructor
+        /// <summary>
+        /// <para>constructor</para> 
+        /// </summary>
+        public GCore_Action_SensorInhibitVideoAlarmEx(
+            ElleviaMediaChannelID initChannel, 
+            ElleviaVideoSensorKind initSensorType, 
+            ElleviaADArea? initADArea, 
+            int? initADCell, 
+            ElleviaVMDGroup? initVMDGroup, 
+            int? initVMDZone, 
+            ElleviaVMDCycle? initVMDCycle, 
+            ElleviaRect initAlarmArea ) {
+            // The flag guards the finally block. It turns true only once every field, including
+            // the alarm area, has been assigned.
+            bool fIsAutoDestruct = false;
+            try {
+				// The code set here is ac_SensorInhibitVideoAlarm, without the Ex suffix, so this
+				// class shares an action code with the plain inhibit alarm.
+				ActionCode = GCoreActionCode.ac_SensorInhibitVideoAlarm;
+				_aChannel = initChannel;
+				_aSensorType = initSensorType;
+				ElleviaVMDCycle? _fTempVMDCycle;
+				int? _fTempVMDZone;
+				ElleviaVMDGroup? _fTempVMDGroup;
+				int? _fTempADCell;
+				// Each nullable is copied through a local unchanged, so a null HasValue state
+				// carries straight into the field.
+				ElleviaADArea? _fTempADArea = initADArea;
+				_aADArea = _fTempADArea;
+				_fTempADCell = initADCell;
+				_aADCell = _fTempADCell;
+				_fTempVMDGroup = initVMDGroup;
+				_aVMDGroup = _fTempVMDGroup;
+				_fTempVMDZone = initVMDZone;
+				_aVMDZone = _fTempVMDZone;
+				_fTempVMDCycle = initVMDCycle;
+				_aVMDCycle = _fTempVMDCycle;
+				_aAlarmArea = initAlarmArea;
+				fIsAutoDestruct = true;
+            } finally {
+                // Disposal of the base happens only when construction stopped before the flag was
+                // set.
+                if (!fIsAutoDestruct) {
+                    base.Dispose(true);
+                }
+            }
+        }
+        #endregion Constructor, Descrostructor
+
+        #region Properties
+        /// <summary>
+        /// <para>Member variable aChannel.</para> 
+        /// </summary>
+        public ElleviaMediaChannelID aChannel {
+            get { return _aChannel; }
+            set { _aChannel = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aSensorType.</para> 
+        /// </summary>
+        public ElleviaVideoSensorKind aSensorType {
+            get { return _aSensorType; }
+            set { _aSensorType = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aADArea.</para> 
+        /// </summary>
+        public ElleviaADArea? aADArea {
+            get { return _aADArea; }
+            set { _aADArea = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aADCell.</para> 
+        /// </summary>
+        public int? aADCell {
+            get { return _aADCell; }
+            set { _aADCell = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aVMDGroup.</para> 
+        /// </summary>
+        public ElleviaVMDGroup? aVMDGroup {
+            get { return _aVMDGroup; }
+            set { _aVMDGroup = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aVMDZone.</para> 
+        /// </summary>
+        public int? aVMDZone {
+            get { return _aVMDZone; }
+            set { _aVMDZone = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aVMDCycle.</para> 
+        /// </summary>
+        public ElleviaVMDCycle? aVMDCycle {
+            get { return _aVMDCycle; }
+            set { _aVMDCycle = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aAlarmArea.</para> 
+        /// </summary>
+        public ElleviaRect aAlarmArea {
+            get { return _aAlarmArea; }
+            set { _aAlarmArea = value; }
+        }
+        #endregion Properties
+    }
+    #endregion Class Definition
+}

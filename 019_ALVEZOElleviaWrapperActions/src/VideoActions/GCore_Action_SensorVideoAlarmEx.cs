@@ -1,0 +1,136 @@
+namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
+{
+    #region Class Definition
+    /// <summary>
+    /// <para>Declaration of the class GCore_Action_SensorVideoAlarmEx.</para> 
+    /// </summary>
+    /// 
+    /// <summary>
+    /// <para>This class inherits from ElleviaAction.</para>
+    /// </summary>
+    public class GCore_Action_SensorVideoAlarmEx : ElleviaAction {
+        #region Private fields
+        /// <summary>
+        /// The fields match the inhibit variant exactly. Only the action code distinguishes the two
+        /// classes.
+        /// </summary>
+        private ElleviaMediaChannelID _aChannel;
+        private ElleviaVideoSensorKind _aSensorType;
+        private ElleviaADArea? _aADArea;
+        private int? _aADCell;
+        private ElleviaVMDGroup? _aVMDGroup;
+        private int? _aVMDZone;
+        private ElleviaVMDCycle? _aVMDCycle;
+        private ElleviaRect _aAlarmArea;
+        #endregion Private Fields
+
+        #region Constructor, Destructor
+        /// <summary>
+        /// <para>constructor</para> 
+        /// </summary>
+        public GCore_Action_SensorVideoAlarmEx(
+            ElleviaMediaChannelID initChannel, 
+            ElleviaVideoSensorKind initSensorType, 
+            ElleviaADArea? initADArea, 
+            int? initADCell, 
+            ElleviaVMDGroup? initVMDGroup, 
+            int? initVMDZone, 
+            ElleviaVMDCycle? initVMDCycle, 
+            ElleviaRect initAlarmArea ) {
+            // Success is recorded only after the last assignment, so a throw anywhere above routes
+            // to the base dispose.
+            bool fIsAutoDestruct = false;
+            try {
+				// The code set here is ac_SensorVideoAlarm, without the Ex suffix, so this class
+				// shares an action code with the plain video alarm.
+				ActionCode = GCoreActionCode.ac_SensorVideoAlarm;
+				_aChannel = initChannel;
+				_aSensorType = initSensorType;
+				ElleviaVMDCycle? _fTempVMDCycle;
+				int? _fTempVMDZone;
+				ElleviaVMDGroup? _fTempVMDGroup;
+				int? _fTempADCell;
+				// Null nullables stay null. Values are stored without any range or consistency
+				// check.
+				ElleviaADArea? _fTempADArea = initADArea;
+				_aADArea = _fTempADArea;
+				_fTempADCell = initADCell;
+				_aADCell = _fTempADCell;
+				_fTempVMDGroup = initVMDGroup;
+				_aVMDGroup = _fTempVMDGroup;
+				_fTempVMDZone = initVMDZone;
+				_aVMDZone = _fTempVMDZone;
+				_fTempVMDCycle = initVMDCycle;
+				_aVMDCycle = _fTempVMDCycle;
+				_aAlarmArea = initAlarmArea;
+				fIsAutoDestruct = true;
+            } finally {
+                // The base resources are released only for a constructor that did not finish.
+                if (!fIsAutoDestruct) {
+                    base.Dispose(true);
+                }
+            }
+        }
+        #endregion Constructor, Descrostructor
+
+        #region Properties
+        /// <summary>
+        /// <para>Member variable aChannel.</para> 
+        /// </summary>
+        public ElleviaMediaChannelID aChannel {
+            get { return _aChannel; }
+            set { _aChannel = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aSensorType.</para> 
+        /// </summary>
+        public ElleviaVideoSensorKind aSensorType {
+            get { return _aSensorType; }
+            set { _aSensorType = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aADArea.</para> 
+        /// </summary>
+        public ElleviaADArea? aADArea {
+            get { return _aADArea; }
+            set { _aADArea = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aADCell.</para> 
+        /// </summary>
+        public int? aADCell {
+            get { return _aADCell; }
+            set { _aADCell = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aVMDGroup.</para> 
+        /// </summary>
+        public ElleviaVMDGroup? aVMDGroup {
+            get { return _aVMDGroup; }
+            set { _aVMDGroup = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aVMDZone.</para> 
+        /// </summary>
+        public int? aVMDZone {
+            get { return _aVMDZone; }
+            set { _aVMDZone = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aVMDCycle.</para> 
+        /// </summary>
+        public ElleviaVMDCycle? aVMDCycle {
+            get { return _aVMDCycle; }
+            set { _aVMDCycle = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aAlarmArea.</para> 
+        /// </summary>
+        public ElleviaRect aAlarmArea {
+            get { return _aAlarmArea; }
+            set { _aAlarmArea = value; }
+        }
+        #endregion Properties
+    }
+    #endregion Class Definition
+}

@@ -1,0 +1,84 @@
+namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
+{
+    #region Class Definition
+    /// <summary>
+    /// <para>Declaration of the class GCore_Action_SetChannelParameter.</para> 
+    /// </summary>
+    /// 
+    /// <summary>
+    /// <para>This class inherits from ElleviaAction.</para>
+    /// </summary>
+    public class GCore_Action_SetChannelParameter : ElleviaAction {
+        #region Private fields
+        /// <summary>
+        /// Identifier, key and value are stored as given. Null or empty strings are accepted and no
+        /// parsing is done.
+        /// </summary>
+        private ElleviaMediaChannelID _aChannel;
+        private string _aIdentifier;
+        private string _aKey;
+        private string _aValue;
+        #endregion Private Fields
+
+        #region Constructor, Destructor
+        /// <summary>
+        /// <para>constructor</para> 
+        /// </summary>
+        public GCore_Action_SetChannelParameter(
+            ElleviaMediaChannelID initChannel, 
+            string initIdentifier, 
+            string initKey, 
+            string initValue ) {
+            // The flag is set true only after all four fields are assigned. Otherwise the finally
+            // block disposes the base.
+            bool fIsAutoDestruct = false;
+            try {
+				ActionCode = GCoreActionCode.ac_SetChannelParameter;
+				_aChannel = initChannel;
+				_aIdentifier = initIdentifier;
+				_aKey = initKey;
+				_aValue = initValue;
+				fIsAutoDestruct = true;
+            } finally {
+                // Disposal runs only on a failed construction, so a successful instance stays
+                // usable.
+                if (!fIsAutoDestruct) {
+                    base.Dispose(true);
+                }
+            }
+        }
+        #endregion Constructor, Descrostructor
+
+        #region Properties
+        /// <summary>
+        /// <para>Member variable aChannel.</para> 
+        /// </summary>
+        public ElleviaMediaChannelID aChannel {
+            get { return _aChannel; }
+            set { _aChannel = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aIdentifier.</para> 
+        /// </summary>
+        public string aIdentifier {
+            get { return _aIdentifier; }
+            set { _aIdentifier = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aKey.</para> 
+        /// </summary>
+        public string aKey {
+            get { return _aKey; }
+            set { _aKey = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aValue.</para> 
+        /// </summary>
+        public string aValue {
+            get { return _aValue; }
+            set { _aValue = value; }
+        }
+        #endregion Properties
+    }
+    #endregion Class Definition
+}

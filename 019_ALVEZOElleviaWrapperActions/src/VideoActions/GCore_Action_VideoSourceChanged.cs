@@ -1,0 +1,82 @@
+namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
+{
+    #region Class Definition
+    /// <summary>
+    /// <para>Declaration of the class GCore_Action_VideoSourceChanged.</para> 
+    /// </summary>
+    /// 
+    /// <summary>
+    /// <para>This class inherits from ElleviaAction.</para>
+    /// </summary>
+    public class GCore_Action_VideoSourceChanged : ElleviaAction {
+        #region Private fields
+        /// <summary>
+        /// Norm, signal type and interlace type are enum values. They are stored unchecked, so
+        /// out-of-range casts are kept as they are.
+        /// </summary>
+        private ElleviaMediaChannelID _aChannel;
+        private ElleviaVideoSignalNorm _aSignalNorm;
+        private ElleviaVideoSignalType _aSignalType;
+        private ElleviaVideoInterlaceType _aInterlaceType;
+        #endregion Private Fields
+
+        #region Constructor, Destructor
+        /// <summary>
+        /// <para>constructor</para> 
+        /// </summary>
+        public GCore_Action_VideoSourceChanged(
+            ElleviaMediaChannelID initChannel, 
+            ElleviaVideoSignalNorm initSignalNorm, 
+            ElleviaVideoSignalType initSignalType, 
+            ElleviaVideoInterlaceType initInterlaceType ) {
+            // The flag is set only after all four fields are stored.
+            bool fIsAutoDestruct = false;
+            try {
+				ActionCode = GCoreActionCode.ac_VideoSourceChanged;
+				_aChannel = initChannel;
+				_aSignalNorm = initSignalNorm;
+				_aSignalType = initSignalType;
+				_aInterlaceType = initInterlaceType;
+				fIsAutoDestruct = true;
+            } finally {
+                // Disposal runs only when construction failed part way.
+                if (!fIsAutoDestruct) {
+                    base.Dispose(true);
+                }
+            }
+        }
+        #endregion Constructor, Descrostructor
+
+        #region Properties
+        /// <summary>
+        /// <para>Member variable aChannel.</para> 
+        /// </summary>
+        public ElleviaMediaChannelID aChannel {
+            get { return _aChannel; }
+            set { _aChannel = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aSignalNorm.</para> 
+        /// </summary>
+        public ElleviaVideoSignalNorm aSignalNorm {
+            get { return _aSignalNorm; }
+            set { _aSignalNorm = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aSignalType.</para> 
+        /// </summary>
+        public ElleviaVideoSignalType aSignalType {
+            get { return _aSignalType; }
+            set { _aSignalType = value; }
+        }
+        /// <summary>
+        /// <para>Member variable aInterlaceType.</para> 
+        /// </summary>
+        public ElleviaVideoInterlaceType aInterlaceType {
+            get { return _aInterlaceType; }
+            set { _aInterlaceType = value; }
+        }
+        #endregion Properties
+    }
+    #endregion Class Definition
+}

@@ -1,0 +1,50 @@
+namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
+{
+    #region Class Definition
+    /// <summary>
+    /// <para>Declaration of the class GCore_Action_VideoSyncDetected.</para> 
+    /// </summary>
+    /// 
+    /// <summary>
+    /// <para>This class inherits from ElleviaAction.</para>
+    /// </summary>
+    public class GCore_Action_VideoSyncDetected : ElleviaAction {
+        #region Private fields
+        /// <summary>
+        /// Only the channel is carried. The action code is what tells this apart from sync failed.
+        /// </summary>
+        private ElleviaMediaChannelID _aChannel;
+        #endregion Private Fields
+
+        #region Constructor, Destructor
+        /// <summary>
+        /// <para>constructor</para> 
+        /// </summary>
+        public GCore_Action_VideoSyncDetected(ElleviaMediaChannelID initChannel ) {
+            // The flag turns true only after the channel is stored.
+            bool fIsAutoDestruct = false;
+            try {
+				ActionCode = GCoreActionCode.ac_VideoSyncDetected;
+				_aChannel = initChannel;
+				fIsAutoDestruct = true;
+            } finally {
+                // The base is disposed only on a failed construction.
+                if (!fIsAutoDestruct) {
+                    base.Dispose(true);
+                }
+            }
+        }
+        #endregion Constructor, Descrostructor
+
+        #region Properties
+        /// <summary>
+        /// <para>Member variable aChannel.</para> 
+        /// </summary>
+        public ElleviaMediaChannelID aChannel {
+            get { return _aChannel; }
+            set { _aChannel = value; }
+        }
+        #endregion Properties
+    }
+    #endregion Class Definition
+}

@@ -1,0 +1,48 @@
+namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
+{
+    /// <summary>
+    /// Removes alarms of one event type from a viewer's queue. The selection mode picks which of
+    /// those alarms are removed.
+    /// </summary>
+    public class GCore_Action_VCAlarmQueueRemoveByType : ElleviaAction
+    {
+        private ElleviaMediaChannelID _Viewer;
+        private ElleviaEventTypeID _TypeID;
+        private ElleviaPlcViewerAlarmQueueSelection _SelectionMode;
+
+        public GCore_Action_VCAlarmQueueRemoveByType(ElleviaMediaChannelID initViewer, ElleviaEventTypeID initTypeID, ElleviaPlcViewerAlarmQueueSelection initSelectionMode)
+        {
+            // If set-up fails, the object is disposed and the original exception is rethrown.
+            try
+            {
+                // The fields are the same as in the confirm and select by type actions, and only
+                // this code sets the meaning.
+                ActionCode = GCoreActionCode.ac_VCAlarmQueueRemoveByType;
+                _Viewer = initViewer;
+                _TypeID = initTypeID;
+                _SelectionMode = initSelectionMode;
+            }
+            catch
+            {
+                Dispose(true);
+                throw;
+            }
+        }
+
+        public ElleviaMediaChannelID aViewer
+        {
+            get { return _Viewer; }
+            set { _Viewer = value; }
+        }
+        public ElleviaEventTypeID aTypeID
+        {
+            get { return _TypeID; }
+            set { _TypeID = value; }
+        }
+        public ElleviaPlcViewerAlarmQueueSelection aSelectionMode
+        {
+            get { return _SelectionMode; }
+            set { _SelectionMode = value; }
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using ALVEZO.Ellevia.Wrapper;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
+{
+	/// <summary>
+	/// Clears scene
+	/// </summary>
+	/// <remarks>
+	///  Supported by Video Client
+	/// </remarks>
+	public class GCore_Action_ViewerClearScene : ElleviaAction
+	{
+        private ElleviaMediaChannelID mmViewer;
+		/// <summary>
+		/// Viewer Channel
+		/// </summary>
+		public ElleviaMediaChannelID aViewer
+		{
+			get
+			{
+				return mmViewer;
+			}
+			set
+			{
+                mmViewer = value;
+			}
+		}
+
+        /// <summary>
+        /// Builds the clear-scene command. If any step throws, the finally block disposes the
+        /// action, and the exception still reaches the caller.
+        /// </summary>
+        public GCore_Action_ViewerClearScene(ElleviaMediaChannelID initViewer)
+        {
+            bool mmReturnValue = false;
+            try
+            {
+                this.ActionCode = GCoreActionCode.ac_ViewerClearScene;
+                this.mmViewer = initViewer;
+                // Keep this last so that every earlier failure leads to Dispose(true).
+                mmReturnValue = true;	// all done
+            }
+            finally
+            {
+                if (!mmReturnValue)
+                {
+                    Dispose(true);
+                }
+            }
+        }
+	}
+}

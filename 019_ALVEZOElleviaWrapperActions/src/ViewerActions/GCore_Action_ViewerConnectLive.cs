@@ -1,0 +1,73 @@
+using ALVEZO.Ellevia.Wrapper;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
+{
+	/// <summary>
+	/// Connects the <em>Viewer</em> instanaeously to a channel's actual <b>Live-Picture</b>.
+	/// </summary>
+	/// <remarks>
+	///  Supported by Video Client
+	/// </remarks>
+	public class GCore_Action_ViewerConnectLive : ElleviaAction
+	{
+        private ElleviaMediaChannelID mmViewer;
+		/// <summary>
+		/// Viewer Channel
+		/// </summary>
+		public ElleviaMediaChannelID aViewer
+		{
+			get
+			{
+				return mmViewer;
+			}
+			set
+			{
+                mmViewer = value;
+			}
+		}
+
+        /// <summary>
+        /// Channel whose live picture is shown. It takes no play mode or time, unlike
+        /// ViewerConnect.
+        /// </summary>
+        private ElleviaMediaChannelID mmChannel;
+		/// <summary>Channel</summary>
+		public ElleviaMediaChannelID aChannel
+		{
+			get
+			{
+				return mmChannel;
+			}
+			set
+			{
+                mmChannel = value;
+			}
+		}
+
+        /// <summary>
+        /// Stores the viewer and channel unchecked. If any step throws, Dispose(true) runs before
+        /// the exception propagates.
+        /// </summary>
+        public GCore_Action_ViewerConnectLive(ElleviaMediaChannelID initViewer, ElleviaMediaChannelID initChannel)
+        {
+            bool mmReturnValue = false;
+            try
+            {
+                this.ActionCode = GCoreActionCode.ac_ViewerConnectLive;
+                this.mmViewer = initViewer;
+                this.mmChannel = initChannel;
+                // This must stay the last statement in the try block.
+                mmReturnValue = true;	// all done
+            }
+            finally
+            {
+                if (!mmReturnValue)
+                {
+                    Dispose(true);
+                }
+            }
+        }
+
+
+	}
+}

@@ -1,0 +1,54 @@
+using ALVEZO.Ellevia.Wrapper;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
+{
+    /// <summary>
+    /// Prints actual displayed picture
+    /// </summary>
+    /// <remarks>
+    ///  Supported by Video Client
+    /// </remarks>
+    public class GCore_Action_ViewerPrintPicture : ElleviaAction
+    {
+        private ElleviaMediaChannelID mmViewer;
+		/// <summary>
+		/// Viewer Channel
+		/// </summary>
+		public ElleviaMediaChannelID aViewer
+		{
+			get
+			{
+				return mmViewer;
+			}
+			set
+			{
+                mmViewer = value;
+			}
+		}
+
+        /// <summary>
+        /// Builds the print command for one viewer. If any step throws, the finally block disposes
+        /// the action and the exception still propagates.
+        /// </summary>
+        public GCore_Action_ViewerPrintPicture(ElleviaMediaChannelID initViewer)
+        {
+            bool mmReturnValue = false;
+            try
+            {
+                this.ActionCode = GCoreActionCode.ac_ViewerPrintPicture;
+                this.mmViewer = initViewer;
+                // Keep this last so that all earlier failures are disposed.
+                mmReturnValue = true;	// all done
+            }
+            finally
+            {
+                if (!mmReturnValue)
+                {
+                    Dispose(true);
+                }
+            }
+        }
+ 
+    }
+
+}

@@ -1,0 +1,86 @@
+using ALVEZO.Ellevia.Wrapper;
+
+namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
+{
+    /// <summary>
+    /// Jump to specific alarm in the alarm list and play it.
+    /// </summary>
+    /// <remarks>
+    /// </remarks>
+    public class GCore_Action_ViewerShowAlarmByInstance : ElleviaAction
+    {
+        private ElleviaMediaChannelID mmViewer;
+		/// <summary>Player-Instance</summary>
+		public ElleviaMediaChannelID aViewer
+		{
+			get
+			{
+				return mmViewer;
+			}
+			set
+			{
+                mmViewer = value;
+			}
+		}
+
+        /// <summary>
+        /// Identifies one alarm instance. This differs from the foreign key used by ShowAlarmByKey,
+        /// and the two are not interchangeable.
+        /// </summary>
+        private long mmAlarmID;
+		/// <summary>
+		/// Alarm-Instance ID
+		/// </summary>
+		public long aAlarmID
+		{
+			get
+			{
+				return mmAlarmID;
+			}
+			set
+			{
+                mmAlarmID = value;
+			}
+		}
+
+        private ElleviaPlcViewerAlarmPlayMode mmPlayMode;
+		/// <summary>Desired play mode</summary>
+		public ElleviaPlcViewerAlarmPlayMode aPlayMode
+		{
+			get
+			{
+				return mmPlayMode;
+			}
+			set
+			{
+                mmPlayMode = value;
+			}
+		}
+
+        /// <summary>
+        /// Stores the viewer, alarm ID and alarm play mode unchecked. If any step throws,
+        /// Dispose(true) runs before the exception propagates.
+        /// </summary>
+        public GCore_Action_ViewerShowAlarmByInstance(ElleviaMediaChannelID initViewer, long initAlarmID, ElleviaPlcViewerAlarmPlayMode initPlayMode)
+        {
+             bool mmReturnValue = false;
+            try
+            {
+                this.ActionCode = GCoreActionCode.ac_ViewerShowAlarmByInstance;
+                this.mmViewer = initViewer;
+                this.mmAlarmID = initAlarmID;
+                this.mmPlayMode = initPlayMode;
+                // This must stay last in the try block.
+                mmReturnValue = true;	// all done
+            }
+            finally
+            {
+                if (!mmReturnValue)
+                {
+                    Dispose(true);
+                }
+            }
+        }
+    }
+
+}

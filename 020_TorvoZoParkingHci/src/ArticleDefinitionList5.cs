@@ -1,0 +1,33 @@
+using System;
+
+namespace TorvoZo.Parking.Hci
+{
+    /// <summary>
+    /// Including a list with article definitions.
+    /// </summary>
+    [Serializable]
+    internal class ArticleDefinitionList5 : MessageData
+    {
+        /// <summary>
+        /// Only de-serialisation sets this array.
+        /// </summary>
+        private IArticleDefinition[] articleDefinitions;
+
+        /// <summary>
+        /// Constructor to be used for de-serialisation.
+        /// </summary>
+        internal ArticleDefinitionList5 ()
+            : base(1, 11, 5)
+        {
+        }
+
+        /// <summary>
+        /// Including a list with article definitions.
+        /// </summary>
+        public IArticleDefinition[] ArticleDefinitions ()
+        {
+            // Shallow copy: the array is new, but the article definitions are shared.
+            return (IArticleDefinition[]) articleDefinitions.Clone ();
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+
+namespace TorvoZo.Parking.Hci
+{
+    /// <summary>
+    /// Activate setting the carpark to "FireDepartment Keep Locked".
+    /// </summary>
+    [Serializable]
+    internal class CPFireDepartmentKeepLockedActivate3 : MessageData
+    {
+        /// <summary>
+        /// Both fields are carried by name through serialisation. This message's base triple is
+        /// separate from plain Keep Locked.
+        /// </summary>
+        private int carParkId;
+        private string explanation;
+        
+        /// <summary>
+        /// Constructor to be used for de-serialisation.
+        /// </summary>
+        internal CPFireDepartmentKeepLockedActivate3 ()
+            : base(2, 8, 3)
+        {
+        }
+
+        /// <summary>
+        /// Activate setting the carpark to "FireDepartment Keep Locked".
+        /// </summary>
+        /// <param name="CarParkId">CarPark Id.</param>
+        /// <param name="Explanation">Describes why this message was sent</param>
+        public CPFireDepartmentKeepLockedActivate3 (int carParkId, string explanation)
+            : base(2, 8, 3)
+        {
+            // The values are stored as given. A null or empty explanation is not rejected, and the
+            // id is not range-checked.
+            this.carParkId = carParkId;
+            this.explanation = explanation;
+        }
+    }
+}

@@ -1,0 +1,267 @@
+using System.Runtime.InteropServices;
+
+namespace TorvoZo.Parking.Hci {
+    /// <summary>
+    /// Channel for device commands protocol version 2:
+    /// open barrier, switch on lane door enunciator.
+    /// </summary>
+    [ComVisible(false)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [Guid("24927C5B-21FC-46cf-9EAF-05F3F60CE7E2")]
+    public sealed class DeviceCommands2 : MessageGroup, IDeviceCommands2 {
+        /// <summary>
+        /// Object for validity tests of parameters.
+        /// </summary>
+        private readonly ParameterRanges2 check = ParameterRanges2.Ranges;
+
+        /// <summary>
+        /// Initialization. Don't directly call it, create it with method
+        /// <see cref="Facility.CreateDeviceCommands(int)"/>.
+        /// </summary>
+        /// <param name="facility">Facility, where the group belongs.</param>
+        internal DeviceCommands2(Facility facility)
+        : base(facility, MessageGroupType.DeviceCommands, 2) {}
+
+        /// <summary>
+        /// Manual open entrance door/barrier.
+        /// </summary>
+        /// <param name="deviceId">Device to be opened.</param>
+        public void ManualOpen(int deviceId) {
+            // Each public command maps to a fixed message number that ExecuteDialog turns into the
+            // matching version 2 request.
+            ExecuteDialog(0, deviceId);
+        }
+
+        /// <summary>
+        /// Lock/unlock barrier.
+        /// </summary>
+        /// <param name="deviceId">Barrier to be kept open.</param>
+        /// <param name="activate">true: Lock barrier, 
+        /// false: Unlock barrier.</param>
+        public void KeepLocked(int deviceId, bool activate) {
+            // true sends message 5 (lock), false sends message 6 (unlock).
+            ExecuteDialog((activate)? 5 : 6, deviceId);
+        }
+
+        /// <summary>
+        /// Keep entrance door/barrier open/close.
+        /// </summary>
+        /// <param name="deviceId">Device to be kept open.</param>
+        /// <param name="activate">true: Keep open, false: stop keep open.</param>
+        public void KeepOpen(int deviceId, bool activate) {
+            // true sends message 1 (keep open), false sends message 2 (stop keep open).
+            ExecuteDialog((activate)? 1 : 2, deviceId);
+        }
+
+        /// <summary>
+        /// Automatic open/close device.
+        /// </summary>
+        /// <param name="deviceId">Device for automatic open.</param>
+        /// <param name="activate">true: activate, false: deactivate.</param>
+        public void AutomaticOpen(int deviceId, bool activate) {
+            // true sends message 3, false sends message 4.
+            ExecuteDialog((activate)? 3 : 4, deviceId);
+        }
+
+        /// <summary>
+        /// Manual open door.
+        /// </summary>
+        /// <param name="deviceId">Door to be opened.</param>
+        public void DoorManualOpen(int deviceId) {
+            ExecuteDialog(7, deviceId);
+        }
+
+        /// <summary>
+        /// Open/close door.
+        /// </summary>
+        /// <param name="deviceId">Door to be openend/closed.</param>
+        /// <param name="activate">true: keep open, false: close (keep open off).</param>
+        public void DoorKeepOpen(int deviceId, bool activate) {
+            // true sends message 8 (keep door open), false sends message 9.
+            ExecuteDialog((activate)? 8 : 9, deviceId);
+        }
+
+        /// <summary>
+        /// Set reversible lane for exit/entry.
+        /// </summary>
+        /// <param name="deviceId">Id of reversible lane.</param>
+        /// <param name="exit">true for exit, false for entry.</param>
+        public void ReversibleLane(int deviceId, bool exit) {
+            // true sends message 10 (exit direction), false sends message 11 (entry direction).
+            ExecuteDialog((exit)? 10 : 11, deviceId);
+        }
+
+        /// <summary>
+        /// Activate license plate recognition.
+        /// </summary>
+        /// <param name="deviceId">num of barrier.</param>
+        /// <param name="activate">true to activate, false to disable.</param>
+        public void LicensePlateRecognition(int deviceId, bool activate) {
+            // true sends message 12, false sends message 13.
+            ExecuteDialog((activate)? 12 : 13, deviceId);
+        }
+
+        /// <summary>
+        /// Activate or deactivate device. 
+        /// </summary>
+        /// <param name="deviceId">device Id (port)</param>
+        /// <param name="activate">true if activate device, else false</param>
+        public void Unit(int deviceId, bool activate) {
+            // true sends message 14 (activate device), false sends message 15.
+            ExecuteDialog((activate)? 14 : 15, deviceId);
+        }
+
+        /// <summary>
+        /// Mute/turn off siren.
+        /// </summary>
+        /// <param name="deviceId">Num of security predetector.</param>
+        public void TerminateSecurityAlarm(int deviceId) {
+            ExecuteDialog(16, deviceId);
+        }
+
+        /// <summary>
+        /// Activate ticket lost according to configuration.
+        /// </summary>
+        /// <param name="deviceId">device number of barrier</param>
+        public void ActivateTicketLoss(int deviceId) {
+            check.DeviceId(deviceId);
+            // Without a value, ControlType.DefaultValue is sent with an amount of 0.
+            Dialog dialog
+                = new Dialog(this,
+                             new DevActivateTicketLoss2(deviceId,
+			                                              ControlType.DefaultValue,
+                                                    0));
+            dialog.Execute(10000);
+        }
+
+        /// <summary>
+        /// Activate ticket lost.
+        /// </summary>
+        /// <param name="deviceId">device number of barrier</param>
+        /// <param name="value">value for the ControlType</param>
+        public void ActivateTicketLoss(int deviceId, decimal value) {
+            check.DeviceId(deviceId);
+            // With an explicit value, ControlType.CarPark is sent together with that amount.
+            Dialog dialog
+                = new Dialog(this,
+                             new DevActivateTicketLoss2(deviceId,
+			                                              ControlType.CarPark,
+                                                    value));
+            dialog.Execute(10000);
+        }
+
+        /// <summary>
+        /// Cash-up of terminal type 0; the type is not range-checked because it is fixed here.
+        /// </summary>
+        public void CashUpTerminal(int deviceId)
+        {
+            check.DeviceId(deviceId);
+
+            Dialog dialog = new Dialog(this, new DevCashUpTerminal2(deviceId, 0));
+            dialog.Execute(10000);
+        }
+
+        /// <summary>
+        /// The terminal type is validated only in this overload, where the caller supplies it.
+        /// </summary>
+        public void CashUpTerminal(int deviceId, int terminalType)
+        {
+            check.DeviceId(deviceId);
+            check.TerminalType(terminalType);
+
+            Dialog dialog = new Dialog(this, new DevCashUpTerminal2(deviceId, terminalType));
+            dialog.Execute(10000);
+        }
+
+        /// <summary>
+        /// Unlock of terminal type 0; the type is fixed here, so it is not range-checked.
+        /// </summary>
+        public void UnlockTerminal(int deviceId)
+        {
+            check.DeviceId(deviceId);
+
+            Dialog dialog = new Dialog(this, new DevUnlockTerminal2(deviceId, 0));
+            dialog.Execute(10000);
+        }
+
+        /// <summary>
+        /// The terminal type is validated only in this overload, where the caller supplies it.
+        /// </summary>
+        public void UnlockTerminal(int deviceId, int terminalType)
+        {
+            check.DeviceId(deviceId);
+            check.TerminalType(terminalType);
+
+            Dialog dialog = new Dialog(this, new DevUnlockTerminal2(deviceId, terminalType));
+            dialog.Execute(10000);
+        }
+
+        /// <summary>
+        /// Reset terminal.
+        /// </summary>
+        /// <param name="deviceId">Device Id (port no.) of a operator terminal</param>
+        public void Reset(int deviceId) {
+            // Reset uses message number 20, which version 1 does not have.
+            ExecuteDialog(20, deviceId);
+        }
+
+        /// <summary>
+        /// Build request with given integer identifications for the call and execute the call.
+        /// </summary>
+        /// <param name="messageNumber">Number (id) of transaction.</param>
+        /// <param name="deviceId">Device id.</param>
+        private void ExecuteDialog(int messageNumber, int deviceId) {
+            // Numbers 17 to 19 have no case here; version 2 builds cash-up and unlock directly
+            // with a terminal type.
+            check.DeviceId(deviceId);
+            MessageData data;
+            switch (messageNumber) {
+            case 0:
+                data = new DevManualOpen2(deviceId); break;
+            case 1:
+                data = new DevKeepOpenActivate2(deviceId); break;
+            case 2:
+                data = new DevKeepOpenDeactivate2(deviceId); break;
+            case 3:
+                data = new DevAutomaticOpenActivate2(deviceId); break;
+            case 4:
+                data = new DevAutomaticOpenDeactivate2(deviceId); break;
+            case 5:
+                data = new DevKeepLockedActivate2(deviceId); break;
+            case 6:
+                data = new DevKeepLockedDeactivate2(deviceId); break;
+            case 7:
+                data = new DevDoorManualOpen2(deviceId); break;
+            case 8:
+                data = new DevDoorKeepOpenActivate2(deviceId); break;
+            case 9:
+                data = new DevDoorKeepOpenDeactivate2(deviceId); break;
+            case 10:
+                data = new DevReversibleLaneActivateExit2(deviceId); break;
+            case 11:
+                data = new DevReversibleLaneActivateEntry2(deviceId); break;
+            case 12:
+                data = new DevActivateLicensePlateRecognition2(deviceId); break;
+            case 13:
+                data = new DevDeactivateLicensePlateRecognition2(deviceId); break;
+            case 14:
+                data = new DevActivateDevice2(deviceId); break;
+            case 15:
+                data = new DevDeactivateDevice2(deviceId); break;
+            case 16:
+                data = new DevTerminateSecurityAlarm2(deviceId); break;
+
+            // Any message number not listed falls to the default case and throws
+            // HciInternalException.
+            case 20:
+                data = new DevResetDevice2(deviceId); break;
+
+            default:
+                throw new HciInternalException();
+            }
+            // The call blocks for up to 10000 ms while waiting for the facility's reply.
+            Dialog dialog = new Dialog(this, data);
+            dialog.Execute(10000);
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace TorvoZo.Parking.Hci
+{
+    /// <summary>
+    /// Reservation validation types.
+    /// </summary>
+    [ComVisible(false)]
+    [Guid("68D2F6BE-3881-40a6-BB8A-F7035DCC421E")]
+    public enum ReservationValidationType2
+    {
+        /// <summary>
+        /// The amount specifies a number of minutes.
+        /// </summary>
+        TimeValue = 0,
+
+        /// <summary>
+        /// The amound specifies a cash value.
+        /// </summary>
+        CashValue = 1,
+
+        /// <summary>
+        /// The amount specifies a percentage.
+        /// </summary>
+        Percentage = 2,
+
+        /// <summary>
+        /// The amount specifies a cash value.
+        /// </summary>
+        FlatRatePayment = 3,
+
+        /// <summary>
+        /// The amount specifies a cash value.
+        /// </summary>
+        Rate = 4,
+
+        /// <summary>
+        /// Not supported by the Toolbox
+        /// </summary>
+        CashAsExtraCharge = 5,
+
+        /// <summary>
+        /// Not supported by the Toolbox
+        /// </summary>
+        PercentageAsExtraCharge = 6,
+
+        /// <summary>
+        /// Specifies a datetime, to which the ticked was paid.
+        /// </summary>
+        PaidUntil = 7
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+
+namespace TorvoZo.Parking.Hci
+{
+    /// <summary>
+    /// This is the answer to the Request SystemVersion.
+    /// </summary>
+    [Serializable]
+    internal class SystemVersionData5 : MessageData
+    {
+        /// <summary>
+        /// Only de-serialisation sets this field.
+        /// </summary>
+        private ISystemVersion systemVersion;
+
+        /// <summary>
+        /// Constructor to be used for de-serialisation.
+        /// </summary>
+        internal SystemVersionData5 ()
+            : base(1, 1, 5)
+        {
+        }
+
+        /// <summary>
+        /// Includes the data.
+        /// </summary>
+        public ISystemVersion SystemVersion {
+            // The getter returns the stored reference without copying or checking it.
+            get {
+                return systemVersion;
+            }
+        }
+    }
+}

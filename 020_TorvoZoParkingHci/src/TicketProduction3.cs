@@ -1,0 +1,160 @@
+using System;
+
+namespace TorvoZo.Parking.Hci
+{
+  using TorvoZo.Parking.Hci.Messages;
+
+  /// <summary>
+  /// Provides data for the TicketProduced event of the
+  /// TicketProduction3 class.
+  /// </summary>
+  [System.Runtime.InteropServices.Guid("E1E20D6A-DECB-4104-A2E9-D9CD600C91EF")]
+  [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDispatch)]
+  [System.Runtime.InteropServices.ComVisible(false)]
+  public class TicketProduced3EventArgs : EventArgs
+  {
+    /// <summary>
+    /// Both values are copied out of the message, so the event args keep no reference to the
+    /// incoming data.
+    /// </summary>
+    internal TicketProduced3EventArgs(TicketProducedData3 d)
+    {
+      this.deviceId = d.DeviceId;
+      this.eventCode = d.EventCode;
+    }
+
+    /// <summary>
+    /// Gets the ID of the deviceId that has produced a ticket.
+    /// </summary>
+    public int DeviceId
+    {
+      get
+      {
+        return this.deviceId;
+      }
+    }
+
+    /// <summary>
+    /// Gets the event code that describes why a ticket was produced.
+    /// </summary>
+    public int EventCode
+    {
+      get
+      {
+        return this.eventCode;
+      }
+    }
+
+
+    private int deviceId;
+    private int eventCode;
+  }
+
+  /// <summary>
+  /// Represents a group of functionality related to ticket production.
+  /// </summary>
+  [System.Runtime.InteropServices.ComVisible(false)]
+  [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+  [System.Runtime.InteropServices.Guid("B17891F8-E9F3-42cc-ACFC-9CAD05EDB1CE")]
+  public sealed class TicketProduction3 : MessageGroup, ITicketProduction3
+  {
+    /// <summary>
+    /// Version 3 still validates with ParameterRanges1, so its limits match versions 1 and 2.
+    /// </summary>
+    private ParameterRanges1 check = ParameterRanges1.Ranges;
+
+    internal TicketProduction3(Facility facility)
+      : base(facility, MessageGroupType.TicketProduction, 3)
+    {
+    }
+
+
+    /// <summary>
+    /// Event raised when a new ticket has been produced.
+    /// </summary>
+    public event TicketProduced3EventHandler TicketProduced;
+
+
+    /// <summary>
+    /// Sends some kind of automatic event trigger to a certain ParkingDevice.
+    /// </summary>
+    /// <remarks>
+    /// This should produce a ticket on the device specified.  Using the ArticleID of the ticket
+    /// to be produced.
+    /// </remarks>
+    /// <exception cref="TorvoZo.Parking.Hci.HciException">Can be any value of type HciException.</exception>
+    /// <param name="deviceId">ID of DecentrlizedDevice.</param>
+    /// <param name="articleId">The ArticleID of the ticket to be produced.</param>
+    public void ProduceTicket(int deviceId, int articleId)
+    {
+      // Both ids are checked before the dialog is built, so an out-of-range id never produces a
+      // message.
+      this.check.DeviceId(deviceId);
+      this.check.ArticleId(articleId);
+
+      Dialog d = new Dialog(this, new ProduceTicket3(deviceId, articleId));
+      d.Execute(10000);
+    }
+
+    /// <summary>
+    /// Called for messages the server sends without a request. Only TicketProducedData3 is
+    /// accepted; any other type throws HciInternalException.
+    /// </summary>
+    protected override void ProcessRequest(MessageData request)
+    {
+      TicketProduced3EventArgs e;
+      if (request is TicketProducedData3)
+      {
+        e = new TicketProduced3EventArgs(request as TicketProducedData3);
+      }
+      else
+      {
+        throw new HciInternalException();
+      }
+      this.onTicketProduced(e);
+    }
+
+    private void onTicketProduced(TicketProduced3EventArgs e)
+    {
+      // The delegate is read twice, so a handler removed on another thread between the null check
+      // and the call can cause a NullReferenceException.
+      if (this.TicketProduced != null)
+        this.TicketProduced(this, e);
+    }
+
+    /// <summary>
+    /// Allows a hotel supporting the system interface to simulate the issuing of an entrance ticket
+    /// with additional information normally available only in the host.
+    /// The Hotelticket provides information about the maximum length of stay, the room number
+    /// of the client and the folio number of the host.
+    /// </summary>
+    public void ProducedHotelTicket(int deviceId, int articleId, int personalId, int lengthOfStay, string roomNumber, string folioNumber, string name, int numberOfTickets)
+    {
+      // All eight arguments are range-checked before anything is sent, so a single bad value stops
+      // the whole request locally.
+      this.check.DeviceId(deviceId);
+      this.check.ArticleId(articleId);
+      this.check.PersonalId(personalId);
+      this.check.LengthOfStay(lengthOfStay);
+      this.check.RoomNumber(roomNumber);
+      this.check.FolioNumber(folioNumber);
+      this.check.Name(name);
+      this.check.NumberOfTickets(numberOfTickets);
+
+      Dialog d = new Dialog(this, new ProducedHotelTicket3(deviceId, articleId, personalId, lengthOfStay, roomNumber, folioNumber, name, numberOfTickets));
+      d.Execute(10000);
+    }
+
+    /// <summary>
+    /// Generates a Season Parking Ticket (aka. Dauerkarte) on the on the requested barrier. To be passed at the barrier the reader must support SPTs.
+    /// </summary>
+    public void ProduceSPT(int deviceId)
+    {
+      // Only the device is specified; no article id is sent with a season ticket request.
+      this.check.DeviceId(deviceId);
+
+      Dialog d = new Dialog(this, new ProduceSPT3(deviceId));
+      d.Execute(10000);
+    }
+  }
+}
