@@ -3,7 +3,6 @@ using System.Collections;
 
 namespace TorvoZo.Parking.Hci
 {
-  using TorvoZo.Parking.Hci.Messages;
 
   /// <summary>
   /// Provides services related to contract parker cards.

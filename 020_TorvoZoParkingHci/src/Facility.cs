@@ -3811,7 +3811,7 @@ namespace TorvoZo.Parking.Hci
 					}
 					catch (HciException e)
 					{
-						if ( e.ErrorCode == HciError.CannotCloseSession )
+						if ( e.ErrorCode == (int)HciError.CannotCloseSession )
 						{
 							// Don't even know in what context this should happen...
 							// Looks highly strange... Just to be sure though.
@@ -3827,7 +3827,7 @@ namespace TorvoZo.Parking.Hci
 					// HciUnsupportedMessageGroup here, including ObjectDisposedException thrown by
 					// the inner catch.
 					if ( e is HciException 
-						&& ((HciException)e).ErrorCode == HciError.MessageGroupNotEstablished )
+						&& ((HciException)e).ErrorCode == (int)HciError.MessageGroupNotEstablished )
 					{
 						throw e;
 					}

@@ -586,6 +586,14 @@ namespace TorvoZo.Parking.Hci
 		}
 
 		/// <summary>
+		/// Stores the error code as 0x80048000 plus the code, so ErrorCode can recover it.
+		/// </summary>
+		internal AptException(MessageData request, NotAcknowledge1 response) : base(string.Format(CultureInfo.InvariantCulture, "Error {0} - {1}", response.ErrorCode, Facility.resourceManager.GetString(response.ErrorCode.ToString("D4", CultureInfo.InvariantCulture))))
+		{
+			this.HResult = (int)(0x80048000 + (response.ErrorCode & 0xFFFF));
+		}
+
+		/// <summary>
 		/// Only the group type, number and version that the peer reported appear in the message;
 		/// the request argument is not used.
 		/// </summary>

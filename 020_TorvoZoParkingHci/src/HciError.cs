@@ -1,7 +1,7 @@
 namespace TorvoZo.Parking.Hci
 {
 	/// <summary>
-	/// Error codes of this library, all in the 0x200 range from 0x200 to 0x20d; new codes should
+	/// Error codes of this library, all in the 0x200 range from 0x200 to 0x20e; new codes should
 	/// continue the sequence.
 	/// </summary>
 	public enum HciError
@@ -19,6 +19,7 @@ namespace TorvoZo.Parking.Hci
 		MessageGroupNotEstablished = 0x20a,
 		CCNumberMismatch = 0x20b,
 		CarParkIdMismatch = 0x20c,
-		LogonRequired = 0x20d
+		LogonRequired = 0x20d,
+		CannotCloseSession = 0x20e
 	}
 }

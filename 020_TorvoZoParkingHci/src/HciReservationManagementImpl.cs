@@ -77,7 +77,7 @@ namespace TorvoZo.Parking.Hci
         (impl.remarks != null) ? reservation.Remarks : string.Empty,
         (impl.overtimeBeginsAt != null),
         (impl.overtimeBeginsAt != null) ? reservation.OvertimeBeginsAt : check.DateTimeMinValue,
-        (impl.overtimeValidationType != null) ? reservation.OvertimeValidationType : ReservationOvertimeValidationType.None,
+        (impl.overtimeValidationType != null) ? reservation.OvertimeValidationType : ReservationOvertimeValidationType.NotUsed,
         (impl.overtimeValidationValue != null) ? reservation.OvertimeValidationValue : 0.0m);
 
       Dialog dialog = new Dialog(this, message);
@@ -233,7 +233,7 @@ namespace TorvoZo.Parking.Hci
         (impl.remarks != null) ? reservation.Remarks : string.Empty,
         (impl.overtimeBeginsAt != null),
         (impl.overtimeBeginsAt != null) ? reservation.OvertimeBeginsAt : check.DateTimeMinValue,
-        (impl.overtimeValidationType != null) ? reservation.OvertimeValidationType : ReservationOvertimeValidationType.None,
+        (impl.overtimeValidationType != null) ? reservation.OvertimeValidationType : ReservationOvertimeValidationType.NotUsed,
         (impl.overtimeValidationValue != null) ? reservation.OvertimeValidationValue : 0.0m);
 
       Dialog dialog = new Dialog(this, message);
@@ -363,7 +363,7 @@ namespace TorvoZo.Parking.Hci
         (impl.remarks != null) ? reservation.Remarks : string.Empty,
         (impl.overtimeBeginsAt != null),
         (impl.overtimeBeginsAt != null) ? reservation.OvertimeBeginsAt : check.DateTimeMinValue,
-        (impl.overtimeValidationType != null) ? reservation.OvertimeValidationType : ReservationOvertimeValidationType.None,
+        (impl.overtimeValidationType != null) ? reservation.OvertimeValidationType : ReservationOvertimeValidationType.NotUsed,
         (impl.overtimeValidationValue != null) ? reservation.OvertimeValidationValue : 0.0m);
 
       Dialog dialog = new Dialog(this, message);
@@ -518,7 +518,7 @@ namespace TorvoZo.Parking.Hci
         (impl.displayText2 != null) ? reservation.Displaytext2 : string.Empty,
         (impl.overtimeBeginsAt != null),
         (impl.overtimeBeginsAt != null) ? reservation.OvertimeBeginsAt : check.DateTimeMinValue,
-        (impl.overtimeValidationType != null) ? reservation.OvertimeValidationType : ReservationOvertimeValidationType.None,
+        (impl.overtimeValidationType != null) ? reservation.OvertimeValidationType : ReservationOvertimeValidationType.NotUsed,
         (impl.overtimeValidationValue != null) ? reservation.OvertimeValidationValue : 0.0m);
 
       Dialog dialog = new Dialog(this, message);

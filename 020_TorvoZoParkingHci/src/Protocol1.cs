@@ -24,7 +24,7 @@ namespace TorvoZo.Parking.Hci
 			}
 			catch (HciException exception)
 			{
-				if (exception.ErrorCode != (int)HciError.RequestTimeOut)
+				if (exception.ErrorCode != (int)HciError.ResponseTimedOut)
 					throw exception;
 
 				return false;

@@ -33,6 +33,21 @@ namespace TorvoZo.Parking.Hci
         /// <summary>
         /// Reservation by License Plate.
         /// </summary>
-        LicensePlate = 4
+        LicensePlate = 4,
+
+        /// <summary>
+        /// Reservation by contract.
+        /// </summary>
+        Contract = 6,
+
+        /// <summary>
+        /// Test reservation.
+        /// </summary>
+        Test = 7,
+
+        /// <summary>
+        /// Reservation by credit card.
+        /// </summary>
+        CreditCard = 8
     }
 }

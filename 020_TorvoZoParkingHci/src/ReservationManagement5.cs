@@ -114,7 +114,7 @@ namespace TorvoZo.Parking.Hci
 				nativeReservation.displayText2 != null ? reservation.Displaytext2 : String.Empty,
 				nativeReservation.overtimeBeginsAt != null,
 				nativeReservation.overtimeBeginsAt != null ? reservation.OvertimeBeginsAt : check.DateTimeMinValue,
-				nativeReservation.overtimeValidationType == null ? ReservationOvertimeValidationType.None : reservation.OvertimeValidationType,
+				nativeReservation.overtimeValidationType == null ? ReservationOvertimeValidationType.NotUsed : reservation.OvertimeValidationType,
 				nativeReservation.overtimeValidationValue != null ? reservation.OvertimeValidationValue : 0m
 			);
 

@@ -43,6 +43,21 @@ namespace TorvoZo.Parking.Hci
         /// <summary>
         /// Not supported by the Toolbox
         /// </summary>
-        PercentageAsExtraCharge = 6
+        PercentageAsExtraCharge = 6,
+
+        /// <summary>
+        /// Validation as set for the customer.
+        /// </summary>
+        Customer = 8,
+
+        /// <summary>
+        /// The amount specifies an overtime tariff id.
+        /// </summary>
+        OvertimeTariffId = 9,
+
+        /// <summary>
+        /// The amount specifies a parking services id.
+        /// </summary>
+        ParkingServicesId = 10
     }
 }

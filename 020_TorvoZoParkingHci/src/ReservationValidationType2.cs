@@ -48,6 +48,21 @@ namespace TorvoZo.Parking.Hci
         /// <summary>
         /// Specifies a datetime, to which the ticked was paid.
         /// </summary>
-        PaidUntil = 7
+        PaidUntil = 7,
+
+        /// <summary>
+        /// No validation.
+        /// </summary>
+        None = 8,
+
+        /// <summary>
+        /// The amount specifies an overtime tariff id.
+        /// </summary>
+        OvertimeTariffId = 9,
+
+        /// <summary>
+        /// The amount specifies a parking services id.
+        /// </summary>
+        ParkingServicesId = 10
     }
 }

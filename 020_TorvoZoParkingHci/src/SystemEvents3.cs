@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using TorvoZo.Parking.Data;
 
 namespace TorvoZo.Parking.Hci {
 	[ClassInterface(ClassInterfaceType.None)]

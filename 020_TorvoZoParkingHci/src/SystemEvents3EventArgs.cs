@@ -1,5 +1,4 @@
 using System;
-using TorvoZo.Parking.Data;
 
 namespace TorvoZo.Parking.Hci {
 	/// <summary>

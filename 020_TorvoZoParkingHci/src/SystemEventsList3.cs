@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using TorvoZo.Parking.Data;
 
 namespace TorvoZo.Parking.Hci {
 	[ClassInterface(ClassInterfaceType.None), Guid("D56DCF8D-785A-4d28-9456-5B47D49D2640")]

@@ -2,7 +2,6 @@ using System;
 
 namespace TorvoZo.Parking.Hci
 {
-  using TorvoZo.Parking.Hci.Messages;
 
   /// <summary>
   /// Provides data for the TicketProduced event of the

@@ -2,7 +2,6 @@ using System;
 
 namespace TorvoZo.Parking.Hci
 {
-  using TorvoZo.Parking.Hci.Messages;
     
   /// <summary>
   /// Represents information pertaining to a user. It is a container containing user identification, fields to specify and logic surrounding the extent of the rights that a user has.
