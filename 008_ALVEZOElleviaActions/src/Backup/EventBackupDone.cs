@@ -3,6 +3,7 @@ using System;
 
 namespace ALVEZO.Ellevia.Actions.Backup
 {
+	using System = global::System;
 	/// <summary>
 	/// Typed view over the action reporting that an event backup job finished; values live in
 	/// Parameters.

@@ -3,6 +3,7 @@ using System;
 
 namespace ALVEZO.Ellevia.Actions.Backup
 {
+	using System = global::System;
 	/// <summary>
 	/// Typed view over a progress report for one file of an event backup job; values live in
 	/// Parameters.

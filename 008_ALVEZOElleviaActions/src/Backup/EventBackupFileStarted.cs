@@ -3,6 +3,7 @@ using System;
 
 namespace ALVEZO.Ellevia.Actions.Backup
 {
+	using System = global::System;
 	/// <summary>
 	/// Typed view over the action announcing that one file of an event backup job has started;
 	/// values live in Parameters.

@@ -1,8 +1,6 @@
 using System;
 
 using ALVEZO.Ellevia.PLC;
-using ALVEZO.Ellevia.PLC.Nexus;
-using ALVEZO.Ellevia.PLC.Internal.Extensions;
 
 using Ellevia = ALVEZO.Ellevia;
 using ElleviaPLC = ALVEZO.Ellevia.PLC;
@@ -10,6 +8,7 @@ using S = System;
 
 namespace ALVEZO.Ellevia.Actions.Lenel
 {
+    using System = global::System;
     /// <summary>
     /// Typed view over the native action "LenelAccessEvent", holding an access control event with
     /// its enum codes, card data and flags.

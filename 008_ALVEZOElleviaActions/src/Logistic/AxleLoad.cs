@@ -4,6 +4,7 @@ using ALVEZO.Ellevia.PLC.Enums;
 
 namespace ALVEZO.Ellevia.Actions.Logistic
 {
+	using System = global::System;
 	/// <summary>
 	/// Weight values travel as strings here, so any unit or number format belongs to the text. No
 	/// arithmetic is done on them in this class.

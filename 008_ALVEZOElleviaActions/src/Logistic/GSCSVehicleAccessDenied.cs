@@ -4,6 +4,7 @@ using ALVEZO.Ellevia.PLC.Enums;
 
 namespace ALVEZO.Ellevia.Actions.Logistic
 {
+	using System = global::System;
 	/// <summary>
 	/// Denied, Expired, Granted and Pending share the same optional parameters. Keep their keys
 	/// identical so that readers can handle all four in the same way.

@@ -4,6 +4,7 @@ using ALVEZO.Ellevia.PLC.Enums;
 
 namespace ALVEZO.Ellevia.Actions.Logistic
 {
+	using System = global::System;
 	/// <summary>
 	/// Only this access event carries ExpiringTime. It is mandatory here, unlike the optional
 	/// fields it shares with the other three access events.

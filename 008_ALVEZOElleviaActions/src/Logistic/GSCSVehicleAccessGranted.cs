@@ -4,6 +4,7 @@ using ALVEZO.Ellevia.PLC.Enums;
 
 namespace ALVEZO.Ellevia.Actions.Logistic
 {
+	using System = global::System;
 	/// <summary>
 	/// This class has the same parameter layout as the Denied and Pending access events. Only the
 	/// action name differs.

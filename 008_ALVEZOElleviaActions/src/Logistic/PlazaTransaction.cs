@@ -1,8 +1,6 @@
 using System;
 
 using ALVEZO.Ellevia.PLC;
-using ALVEZO.Ellevia.PLC.Nexus;
-using ALVEZO.Ellevia.PLC.Internal.Extensions;
 
 using Ellevia = ALVEZO.Ellevia;
 using ElleviaPLC = ALVEZO.Ellevia.PLC;
@@ -10,6 +8,7 @@ using S = System;
 
 namespace ALVEZO.Ellevia.Actions.Logistic
 {
+    using System = global::System;
     /// <summary>
     /// Typed view over the native action "PlazaTransaction"; unlike the other classes it has no
     /// convenience constructor, so every field is set through its property.

@@ -1,7 +1,7 @@
 namespace ALVEZO.Ellevia.Actions.POS
 {
-    using System;
-    using System.Security;
+    using global::System;
+    using global::System.Security;
     using ALVEZO.Ellevia.PLC;
 
     /// <summary>

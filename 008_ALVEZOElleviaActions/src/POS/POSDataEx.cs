@@ -4,6 +4,7 @@ using ALVEZO.Ellevia.PLC.Enums;
 
 namespace ALVEZO.Ellevia.Actions.POS
 {
+	using System = global::System;
 	/// <summary>
 	/// extended pos data from a pos system
     /// </summary>

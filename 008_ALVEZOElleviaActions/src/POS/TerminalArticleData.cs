@@ -4,6 +4,7 @@ using ALVEZO.Ellevia.PLC.Enums;
 
 namespace ALVEZO.Ellevia.Actions.POS
 {
+	using System = global::System;
 	/// <summary>
 	/// article data from a pos system for cashier station
     /// </summary>

@@ -1,6 +1,6 @@
 namespace ALVEZO.Ellevia.Actions.PP
 {
-    using System.Security;
+    using global::System.Security;
     using ALVEZO.Ellevia.PLC;
     using ALVEZO.Ellevia.PLC.Enums;
 

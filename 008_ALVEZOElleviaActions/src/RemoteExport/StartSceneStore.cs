@@ -1,7 +1,8 @@
 namespace ALVEZO.Ellevia.Actions.RemoteExport
 {
-    using System;
-    using System.Security;
+    using System = global::System;
+    using global::System;
+    using global::System.Security;
     using ALVEZO.Ellevia.PLC;
 
     /// <summary>

@@ -6,7 +6,7 @@ namespace ALVEZO.Ellevia.Actions.System
     /// Typed view over a "CANBusData" action. Every property reads and writes the underlying
     /// parameter collection by name, so the key strings must match the names the action carries.
     /// </summary>
-    public class CANBusData : ALVEZO.Ellevia.PLC.ElleviaAction
+    public class CANBusData : ALVEZO.Ellevia.Actions.ElleviaAction
     {
 
         /// <summary>

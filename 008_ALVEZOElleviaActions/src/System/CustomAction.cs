@@ -5,7 +5,7 @@ namespace ALVEZO.Ellevia.Actions.System
     /// Action with one 64-bit integer and one string. The parameter names "Int" and "String" are
     /// the keys on the wire.
     /// </summary>
-    public class CustomAction : ALVEZO.Ellevia.PLC.ElleviaAction
+    public class CustomAction : ALVEZO.Ellevia.Actions.ElleviaAction
     {
 
         public CustomAction(long Int, string String) : base("CustomAction")

@@ -5,7 +5,7 @@ namespace ALVEZO.Ellevia.Actions.System
     /// Generic action with four fixed slots per type. A slot the sender never filled reports false
     /// from its Exists method, so use that check to tell an unset slot from a zero value.
     /// </summary>
-    public class CustomActionEx : ALVEZO.Ellevia.PLC.ElleviaAction
+    public class CustomActionEx : ALVEZO.Ellevia.Actions.ElleviaAction
     {
 
         /// <summary>

@@ -4,7 +4,7 @@ namespace ALVEZO.Ellevia.Actions.System
     /// <summary>
     /// Reports a change of read-only mode for one database on one server, both identified by Guid.
     /// </summary>
-    public class DatabaseReadOnlyModeChanged : ALVEZO.Ellevia.PLC.ElleviaAction
+    public class DatabaseReadOnlyModeChanged : ALVEZO.Ellevia.Actions.ElleviaAction
     {
 
         public DatabaseReadOnlyModeChanged(global::System.Guid ServerGuid, global::System.Guid DatabaseGuid, bool ReadOnlyModeActive) : base("DatabaseReadOnlyModeChanged")

@@ -4,7 +4,7 @@ namespace ALVEZO.Ellevia.Actions.System
     /// <summary>
     /// Recording state and rates for a single media channel.
     /// </summary>
-    public class DatabaseRecordingInfoChannel : ALVEZO.Ellevia.PLC.ElleviaAction
+    public class DatabaseRecordingInfoChannel : ALVEZO.Ellevia.Actions.ElleviaAction
     {
 
         /// <summary>

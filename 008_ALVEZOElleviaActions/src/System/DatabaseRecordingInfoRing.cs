@@ -4,7 +4,7 @@ namespace ALVEZO.Ellevia.Actions.System
     /// <summary>
     /// Recording state, rates and capacity for one database ring.
     /// </summary>
-    public class DatabaseRecordingInfoRing : ALVEZO.Ellevia.PLC.ElleviaAction
+    public class DatabaseRecordingInfoRing : ALVEZO.Ellevia.Actions.ElleviaAction
     {
 
         /// <summary>

@@ -4,7 +4,7 @@ namespace ALVEZO.Ellevia.Actions.System
     /// <summary>
     /// Totals across the whole database: rates, write-wait share and capacity figures.
     /// </summary>
-    public class DatabaseRecordingInfoTotal : ALVEZO.Ellevia.PLC.ElleviaAction
+    public class DatabaseRecordingInfoTotal : ALVEZO.Ellevia.Actions.ElleviaAction
     {
 
         /// <summary>

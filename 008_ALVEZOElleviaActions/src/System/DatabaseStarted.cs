@@ -4,7 +4,7 @@ namespace ALVEZO.Ellevia.Actions.System
     /// <summary>
     /// Signals a database start with its status and total size.
     /// </summary>
-    public class DatabaseStarted : ALVEZO.Ellevia.PLC.ElleviaAction
+    public class DatabaseStarted : ALVEZO.Ellevia.Actions.ElleviaAction
     {
 
         public DatabaseStarted(ALVEZO.Ellevia.PLC.Enums.PlcDatabaseStatus Status, long TotalSize) : base("DatabaseStarted")

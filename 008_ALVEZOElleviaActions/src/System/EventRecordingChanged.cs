@@ -4,7 +4,7 @@ namespace ALVEZO.Ellevia.Actions.System
     /// <summary>
     /// Carries an event identifier and its event type for a change in recording.
     /// </summary>
-    public class EventRecordingChanged : ALVEZO.Ellevia.PLC.ElleviaAction
+    public class EventRecordingChanged : ALVEZO.Ellevia.Actions.ElleviaAction
     {
 
         public EventRecordingChanged(long EventID, ALVEZO.Ellevia.PLC.TPlcEventTypeID TypeID) : base("EventRecordingChanged")

@@ -4,7 +4,7 @@ namespace ALVEZO.Ellevia.Actions.System
     /// <summary>
     /// Same fields as EventRecordingChanged, plus an optional ForeignKey.
     /// </summary>
-    public class EventStarted : ALVEZO.Ellevia.PLC.ElleviaAction
+    public class EventStarted : ALVEZO.Ellevia.Actions.ElleviaAction
     {
 
         /// <summary>

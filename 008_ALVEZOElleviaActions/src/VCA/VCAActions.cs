@@ -1,5 +1,6 @@
 using System;
 using ALVEZO.Ellevia.PLC;
+using Enums = ALVEZO.Ellevia.PLC.Enums;
 
 namespace ALVEZO.Ellevia.Actions.VCA
 {

@@ -5,6 +5,7 @@ using System;
 /// <summary>Actions for viewer control from a rule.</summary>
 namespace ALVEZO.Ellevia.Actions.Viewer
 {
+    using System = global::System;
     /// <summary>Forces the camera cycle to skip to the next camera.</summary>
     public class CameraCycleNext : ElleviaAction
     {

@@ -5,6 +5,7 @@ using System;
 /// <summary>Notification that are send from the server.</summary>
 namespace ALVEZO.Ellevia.Actions.ViewerNotification
 {
+    using System = global::System;
     /// <summary>The viewer has logged in on the server.</summary>
     public class ViewerConnected : ElleviaAction
     {

@@ -540,5 +540,13 @@ namespace ALVEZO.Ellevia.PLC
 		public delegate void WatchdogActivateEventHandler(object sender, WatchdogActivate Action);
 
 		public delegate void WatchdogDeactivateEventHandler(object sender, WatchdogDeactivate Action);
+
+		public delegate void WatchdogTriggerEventHandler(object sender, WatchdogTrigger Action);
+
+		public delegate void ZoomInEventHandler(object sender, ZoomIn Action);
+
+		public delegate void ZoomOutEventHandler(object sender, ZoomOut Action);
+
+		public delegate void ZoomStopEventHandler(object sender, ZoomStop Action);
 	}
 }

@@ -268,7 +268,7 @@ namespace ALVEZO.Ellevia.PLC.Extensions
 		{
 			// The dynamic cast picks the typed Set overload from the runtime type of value. If no
 			// overload matches, the generic Set<T> is chosen, and it always returns false.
-			return parameter.Set((dynamic)value);
+			return ElleviaActionsExtensions.Set(parameter, (dynamic)value);
 		}
 		
 	    /// <summary>
