@@ -81,13 +81,14 @@ namespace VCA
     public interface IVCAEvent
     {
         /// <summary>
-        /// The start time crosses the boundary as a native date value and is turned into a DateTime
-        /// by the custom marshaler from GLIBClassLib; the assembly name and version in the string
-        /// must resolve at run time or the call fails.
+        /// The start time crosses the boundary as a native date value and is turned into a boxed
+        /// DateTime (a custom marshaler takes no unboxed value type) by the custom marshaler from
+        /// GLIBClassLib; the assembly name and version in the string must resolve at run time or
+        /// the call fails.
         /// </summary>
         [PreserveSig]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "GLibNET.DateTimeMarshaler, GLIBClassLib, Version=6.0.0.49, Culture=neutral, PublicKeyToken=null")]
-        DateTime GetStartTime();
+        object GetStartTime();
 
         [PreserveSig]
         [return: MarshalAs(UnmanagedType.SysInt)]
@@ -304,13 +305,12 @@ namespace VCA
         void SetResponsivityValue([In] double ResponsivityValue);
 
         /// <summary>
-        /// SizeParamIndex = 1 points at polyPoints itself, not at Lenght, which is the third
-        /// parameter; the point count is supplied by Lenght.
+        /// SizeParamIndex = 2 points at Lenght, the third parameter, which supplies the point count.
         /// </summary>
         [PreserveSig]
         void AddPrivacyArea(
             [In] PrivacyPolygonType type,
-            [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] float[,] polyPoints,
+            [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] float[,] polyPoints,
             [In, MarshalAs(UnmanagedType.U4)] uint Lenght);
     }
 }
