@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Markup;
-using PridaTia.Helper;
 using Xceed.Wpf.Toolkit;
 
 namespace Ellevia.Components.WPF

@@ -133,16 +133,16 @@ namespace Ellevia.Components.WPF
         }
 
         /// <summary>
-        /// Parsed at runtime, so the CybeVex assembly, the ElleviaHookPath resource and the
+        /// Parsed at runtime, so the ElleviaWpfControls assembly, the ElleviaHookPath resource and the
         /// converter must be resolvable then or parsing throws. The checkmark shows while Hide is
         /// false.
         /// </summary>
         static string HeaderContextMenuXAML =
-@"<DataTemplate xmlns=""http://schemas.microsoft.com/winfx/2006/xaml/presentation"" xmlns:x=""http://schemas.microsoft.com/winfx/2006/xaml"" xmlns:helper=""clr-namespace:PridaTia.Helper;assembly=CybeVex"" xmlns:Converters=""clr-namespace:Ellevia.Components.WPF.Converters;assembly=CybeVex""> 
+@"<DataTemplate xmlns=""http://schemas.microsoft.com/winfx/2006/xaml/presentation"" xmlns:x=""http://schemas.microsoft.com/winfx/2006/xaml"" xmlns:helper=""clr-namespace:Ellevia.Components.WPF.Utils;assembly=ElleviaWpfControls"" xmlns:Converters=""clr-namespace:Ellevia.Components.WPF.Converters;assembly=ElleviaWpfControls""> 
         <DataTemplate.Resources>
           <ResourceDictionary>
             <ResourceDictionary.MergedDictionaries>
-              <helper:SharedResourceDictionary Source=""/CybeVex;component/Styles/ElleviaWpfGuiStyle.xaml""/>
+              <helper:SharedResourceDictionary Source=""/ElleviaWpfControls;component/Styles/ElleviaWpfGuiStyle.xaml""/>
             </ResourceDictionary.MergedDictionaries>
             <Converters:InverseBoolToVisibilityConverter x:Key=""InverseBoolToVisibilityConverter""/>
           </ResourceDictionary>

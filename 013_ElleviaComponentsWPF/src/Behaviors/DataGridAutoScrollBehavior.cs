@@ -74,7 +74,7 @@ namespace Ellevia.Components.WPF.Behaviors
         protected override void OnAttached()
         {
             base.OnAttached();
-            AssociatedObject.Items.CollectionChanged += AssociatedObject_CollectionChanged;
+            ((INotifyCollectionChanged)AssociatedObject.Items).CollectionChanged += AssociatedObject_CollectionChanged;
 
             // Only in the default mode does a selection switch auto-scroll off. In keep-in-view
             // mode, CollectionChanged checks SelectedItem itself instead.
@@ -189,7 +189,7 @@ namespace Ellevia.Components.WPF.Behaviors
             base.OnDetaching();
             // Both unsubscribes are harmless if SelectionChanged was never hooked, because
             // removing an absent handler does nothing.
-            AssociatedObject.Items.CollectionChanged -= AssociatedObject_CollectionChanged;
+            ((INotifyCollectionChanged)AssociatedObject.Items).CollectionChanged -= AssociatedObject_CollectionChanged;
             AssociatedObject.SelectionChanged -= AssociatedObject_SelectionChanged;
         }
     }

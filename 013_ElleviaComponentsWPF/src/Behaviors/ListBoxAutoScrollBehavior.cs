@@ -18,7 +18,7 @@ namespace Ellevia.Components.WPF.Behaviors
         protected override void OnAttached()
         {
             base.OnAttached();
-            AssociatedObject.Items.CollectionChanged += AssociatedObject_CollectionChanged;
+            ((INotifyCollectionChanged)AssociatedObject.Items).CollectionChanged += AssociatedObject_CollectionChanged;
             AssociatedObject.SelectionChanged+=AssociatedObject_SelectionChanged;
         }
 
@@ -53,7 +53,7 @@ namespace Ellevia.Components.WPF.Behaviors
         protected override void OnDetaching()
         {
             base.OnDetaching();
-            AssociatedObject.Items.CollectionChanged -= AssociatedObject_CollectionChanged;
+            ((INotifyCollectionChanged)AssociatedObject.Items).CollectionChanged -= AssociatedObject_CollectionChanged;
             AssociatedObject.SelectionChanged -= AssociatedObject_SelectionChanged;
         }
     }

@@ -1,0 +1,12 @@
+namespace Ellevia.Components.WPF.Converters
+{
+    /// <summary>
+    /// Position of an item in its list, as IsFirstOrLastElememt reports it.
+    /// </summary>
+    public enum FirstOrLastEmentResult
+    {
+        First,
+        Last,
+        None
+    }
+}

@@ -1,0 +1,11 @@
+namespace Ellevia.Components.WPF
+{
+    /// <summary>
+    /// Result of IUndoRedoCommand.Compare.
+    /// </summary>
+    public enum UndoRedoType
+    {
+        Different,
+        SameType
+    }
+}
