@@ -77,8 +77,8 @@ public:
     // An alarm of this channel is raised; its finishing action clears it.
     void NotifyAction(void* Action) override
     {
-        uint32_t Code;
-        if (!Action || !ReadActionCode(Action, Code) || !IsGTectCode(Code) || !OfChannel(Action))
+        uint32_t Code = Action ? ReadActionCode(Action) : 0;
+        if (!IsGTectCode(Code) || !OfChannel(Action))
             return;
         for (const TGTectAlarm& Alarm : GTectAlarms) {
             if (Code == Alarm.Raised)
