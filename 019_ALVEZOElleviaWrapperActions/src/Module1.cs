@@ -999,12 +999,12 @@ internal partial class Module1
     {
         // The expected class is fixed to gmcAction, so the cast to CElleviaAction relies on the native
         // side honouring that class.
-        return (ElleviaPLC.CElleviaAction*)ElleviaAct_CreateFromBinBuffer(Buffer, BufferSize, ElleviaPLC.ElleviaMessageClass.gmcAction, ReadChars);
+        return (ElleviaPLC.CElleviaAction*)ElleviaAct_CreateFromBinBuffer(Buffer, BufferSize, ElleviaPLC.ElleviaMessageClass.ElleviaMsgAction, ReadChars);
     }
 
     internal static unsafe ElleviaPLC.CElleviaAction* CreateActionFromTextBuffer(char* Buffer, uint BufferSize, [MarshalAs(UnmanagedType.U1)] bool UseUTF8Encoding, uint* ReadChars)
     {
-        return (ElleviaPLC.CElleviaAction*)ElleviaAct_CreateFromTextBufferW(Buffer, BufferSize, ElleviaPLC.ElleviaMessageClass.gmcAction, UseUTF8Encoding, ReadChars);
+        return (ElleviaPLC.CElleviaAction*)ElleviaAct_CreateFromTextBufferW(Buffer, BufferSize, ElleviaPLC.ElleviaMessageClass.ElleviaMsgAction, UseUTF8Encoding, ReadChars);
     }
 
     internal static unsafe void DeleteMessage(void* Ptr)

@@ -83,5 +83,44 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ATMActions
         private string _cardNo;
         private DateTimeOffset? _timeStamp;
         private int? _reason;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ACSName", aACSName);
+                Module1.SetParameter(nativeAction, "ACSNo", aACSNo);
+                Module1.SetParameter(nativeAction, "Account", aAccount);
+                Module1.SetParameter(nativeAction, "BancCode", aBancCode);
+                Module1.SetParameter(nativeAction, "CardNo", aCardNo);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "Reason", aReason);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ACSAccessDenied; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ACSAccessDenied FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ACSAccessDenied))
+            {
+                GCore_Action_ACSAccessDenied action = new GCore_Action_ACSAccessDenied(
+                    Module1.GetString(nativeAction, "ACSName"),
+                    Module1.GetInt32(nativeAction, "ACSNo"),
+                    Module1.GetInt64(nativeAction, "Account"),
+                    Module1.GetInt64(nativeAction, "BancCode"),
+                    Module1.GetString(nativeAction, "CardNo"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp"),
+                    Module1.GetInt32(nativeAction, "Reason"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

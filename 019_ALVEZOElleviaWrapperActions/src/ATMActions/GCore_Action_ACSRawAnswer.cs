@@ -53,5 +53,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ATMActions
         private string _ACSName;
         private DateTimeOffset _timeStamp;
         private string _ACSData;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ACSName", aACSName);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "ACSData", aACSData);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ACSRawAnswer; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ACSRawAnswer FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ACSRawAnswer))
+            {
+                GCore_Action_ACSRawAnswer action = new GCore_Action_ACSRawAnswer(
+                    Module1.GetString(nativeAction, "ACSName"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "ACSData"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -52,6 +52,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ATMActions
         private string _ATMName;
         private DateTimeOffset _timeStamp;
         private string _ATMData;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ATMName", aATMName);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "ATMData", aATMData);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ATMRawData; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ATMRawData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ATMRawData))
+            {
+                GCore_Action_ATMRawData action = new GCore_Action_ATMRawData(
+                    Module1.GetString(nativeAction, "ATMName"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "ATMData"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 
 }

@@ -141,6 +141,57 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ATMActions
         private DateTimeOffset? _timeStamp2;
         private double? _amount;
         private string _currency;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ATMName", aATMName);
+                Module1.SetParameter(nativeAction, "NewTransaction", aNewTransaction);
+                Module1.SetParameter(nativeAction, "Photostep", aPhotostep);
+                Module1.SetParameter(nativeAction, "ATMNo", aATMNo);
+                Module1.SetParameter(nativeAction, "Account", aAccount);
+                Module1.SetParameter(nativeAction, "BancCode", aBancCode);
+                Module1.SetParameter(nativeAction, "CardNo", aCardNo);
+                Module1.SetParameter(nativeAction, "TAN1", aTAN1);
+                Module1.SetParameter(nativeAction, "TAN2", aTAN2);
+                Module1.SetParameter(nativeAction, "TimeStamp1", aTimeStamp1);
+                Module1.SetParameter(nativeAction, "TimeStamp2", aTimeStamp2);
+                Module1.SetParameter(nativeAction, "Amount", aAmount);
+                Module1.SetParameter(nativeAction, "Currency", aCurrency);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ATMTransaction; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ATMTransaction FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ATMTransaction))
+            {
+                GCore_Action_ATMTransaction action = new GCore_Action_ATMTransaction(
+                    Module1.GetString(nativeAction, "ATMName"),
+                    Module1.GetBoolean(nativeAction, "NewTransaction").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Photostep").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "ATMNo"),
+                    Module1.GetInt64(nativeAction, "Account"),
+                    Module1.GetInt64(nativeAction, "BancCode"),
+                    Module1.GetString(nativeAction, "CardNo"),
+                    Module1.GetInt64(nativeAction, "TAN1"),
+                    Module1.GetInt64(nativeAction, "TAN2"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp1"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp2"),
+                    Module1.GetDouble(nativeAction, "Amount"),
+                    Module1.GetString(nativeAction, "Currency"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 
 
@@ -275,5 +326,56 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ATMActions
         private double? _amount;
         private double? _availableBalance;
         private double? _currentBalance;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ATMName", aATMName);
+                Module1.SetParameter(nativeAction, "ATMNo", aATMNo);
+                Module1.SetParameter(nativeAction, "ATMAction", aATMAction);
+                Module1.SetParameter(nativeAction, "Location", aLocation);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "Currency", aCurrency);
+                Module1.SetParameter(nativeAction, "BankName", aBankName);
+                Module1.SetParameter(nativeAction, "BankCode", aBankCode);
+                Module1.SetParameter(nativeAction, "CardNo", aCardNo);
+                Module1.SetParameter(nativeAction, "RecordNo", aRecordNo);
+                Module1.SetParameter(nativeAction, "Amount", aAmount);
+                Module1.SetParameter(nativeAction, "AvailableBalance", aAvailableBalance);
+                Module1.SetParameter(nativeAction, "CurrentBalance", aCurrentBalance);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ATMTransactionEx; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ATMTransactionEx FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ATMTransactionEx))
+            {
+                GCore_Action_ATMTransactionEx action = new GCore_Action_ATMTransactionEx(
+                    Module1.GetString(nativeAction, "ATMName"),
+                    Module1.GetInt32(nativeAction, "ATMNo"),
+                    Module1.GetString(nativeAction, "ATMAction"),
+                    Module1.GetString(nativeAction, "Location"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp"),
+                    Module1.GetString(nativeAction, "Currency"),
+                    Module1.GetString(nativeAction, "BankName"),
+                    Module1.GetInt64(nativeAction, "BankCode"),
+                    Module1.GetInt64(nativeAction, "CardNo"),
+                    Module1.GetInt32(nativeAction, "RecordNo"),
+                    Module1.GetDouble(nativeAction, "Amount"),
+                    Module1.GetDouble(nativeAction, "AvailableBalance"),
+                    Module1.GetDouble(nativeAction, "CurrentBalance"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -1,4 +1,3 @@
-using ALVEZO.Ellevia.Core.Actions;
 using System;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher

@@ -1,26 +1,3 @@
-using GCore;
-using GCore.ActionMessaging;
-using GCore.Addon.Mirax;
-using GCore.AudioSDK;
-using GCore.CallerId;
-using GCore.ClmModul;
-using GCore.ClmModul.Config;
-using GCore.ClmModul.Messages;
-using GCore.GeViScope;
-using GCore.GscStreamSdk;
-using GCore.HotplugDetection;
-using GCore.ImageSDK;
-using GCore.MonitorWall;
-using GCore.MotionDetection;
-using GCore.SessionSDK;
-using GCore.SessionSDK.States;
-using GCore.SiteManager;
-using GCore.UsbExtSDK;
-using GCore.VCASDK;
-using GCore.VideoSDK;
-using GCore.VmdSDK;
-using GCore.EventManager;
-using GCore.CameraControl;
 using System;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
@@ -32,104 +9,104 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     /// that raises it must copy it to a local and check that copy for null. Adding and removing
     /// handlers are atomic, but a handler removed on another thread may still get one more call.
     /// </summary>
-    public event GCore_Action_CameraCycleStartEventHandler OnCameraCycleStart;
+    public event GCore_Action_CameraCycleStartEventHandler OnCameraCycleStart { add { _OnCameraCycleStart = (GCore_Action_CameraCycleStartEventHandler)System.Delegate.Combine(_OnCameraCycleStart, value); } remove { _OnCameraCycleStart = (GCore_Action_CameraCycleStartEventHandler)System.Delegate.Remove(_OnCameraCycleStart, value); } }
 
-    public event GCore_Action_CameraCycleStopEventHandler OnCameraCycleStop;
+    public event GCore_Action_CameraCycleStopEventHandler OnCameraCycleStop { add { _OnCameraCycleStop = (GCore_Action_CameraCycleStopEventHandler)System.Delegate.Combine(_OnCameraCycleStop, value); } remove { _OnCameraCycleStop = (GCore_Action_CameraCycleStopEventHandler)System.Delegate.Remove(_OnCameraCycleStop, value); } }
 
-    public event GCore_Action_CameraDayNightModeEventHandler OnCameraDayNightMode;
+    public event GCore_Action_CameraDayNightModeEventHandler OnCameraDayNightMode { add { _OnCameraDayNightMode = (GCore_Action_CameraDayNightModeEventHandler)System.Delegate.Combine(_OnCameraDayNightMode, value); } remove { _OnCameraDayNightMode = (GCore_Action_CameraDayNightModeEventHandler)System.Delegate.Remove(_OnCameraDayNightMode, value); } }
 
     /// <summary>
     /// Light on and off are separate events. A subscriber that tracks the light's state has to
     /// handle both, because neither event carries the other state.
     /// </summary>
-    public event GCore_Action_CameraLightOffEventHandler OnCameraLightOff;
+    public event GCore_Action_CameraLightOffEventHandler OnCameraLightOff { add { _OnCameraLightOff = (GCore_Action_CameraLightOffEventHandler)System.Delegate.Combine(_OnCameraLightOff, value); } remove { _OnCameraLightOff = (GCore_Action_CameraLightOffEventHandler)System.Delegate.Remove(_OnCameraLightOff, value); } }
 
-    public event GCore_Action_CameraLightOnEventHandler OnCameraLightOn;
+    public event GCore_Action_CameraLightOnEventHandler OnCameraLightOn { add { _OnCameraLightOn = (GCore_Action_CameraLightOnEventHandler)System.Delegate.Combine(_OnCameraLightOn, value); } remove { _OnCameraLightOn = (GCore_Action_CameraLightOnEventHandler)System.Delegate.Remove(_OnCameraLightOn, value); } }
 
-    public event GCore_Action_CameraManualIrisOffEventHandler OnCameraManualIrisOff;
+    public event GCore_Action_CameraManualIrisOffEventHandler OnCameraManualIrisOff { add { _OnCameraManualIrisOff = (GCore_Action_CameraManualIrisOffEventHandler)System.Delegate.Combine(_OnCameraManualIrisOff, value); } remove { _OnCameraManualIrisOff = (GCore_Action_CameraManualIrisOffEventHandler)System.Delegate.Remove(_OnCameraManualIrisOff, value); } }
 
-    public event GCore_Action_CameraManualIrisOnEventHandler OnCameraManualIrisOn;
+    public event GCore_Action_CameraManualIrisOnEventHandler OnCameraManualIrisOn { add { _OnCameraManualIrisOn = (GCore_Action_CameraManualIrisOnEventHandler)System.Delegate.Combine(_OnCameraManualIrisOn, value); } remove { _OnCameraManualIrisOn = (GCore_Action_CameraManualIrisOnEventHandler)System.Delegate.Remove(_OnCameraManualIrisOn, value); } }
 
-    public event GCore_Action_CameraOffEventHandler OnCameraOff;
+    public event GCore_Action_CameraOffEventHandler OnCameraOff { add { _OnCameraOff = (GCore_Action_CameraOffEventHandler)System.Delegate.Combine(_OnCameraOff, value); } remove { _OnCameraOff = (GCore_Action_CameraOffEventHandler)System.Delegate.Remove(_OnCameraOff, value); } }
 
-    public event GCore_Action_CameraOnEventHandler OnCameraOn;
+    public event GCore_Action_CameraOnEventHandler OnCameraOn { add { _OnCameraOn = (GCore_Action_CameraOnEventHandler)System.Delegate.Combine(_OnCameraOn, value); } remove { _OnCameraOn = (GCore_Action_CameraOnEventHandler)System.Delegate.Remove(_OnCameraOn, value); } }
 
-    public event GCore_Action_CameraPumpOffEventHandler OnCameraPumpOff;
+    public event GCore_Action_CameraPumpOffEventHandler OnCameraPumpOff { add { _OnCameraPumpOff = (GCore_Action_CameraPumpOffEventHandler)System.Delegate.Combine(_OnCameraPumpOff, value); } remove { _OnCameraPumpOff = (GCore_Action_CameraPumpOffEventHandler)System.Delegate.Remove(_OnCameraPumpOff, value); } }
 
-    public event GCore_Action_CameraPumpOnEventHandler OnCameraPumpOn;
+    public event GCore_Action_CameraPumpOnEventHandler OnCameraPumpOn { add { _OnCameraPumpOn = (GCore_Action_CameraPumpOnEventHandler)System.Delegate.Combine(_OnCameraPumpOn, value); } remove { _OnCameraPumpOn = (GCore_Action_CameraPumpOnEventHandler)System.Delegate.Remove(_OnCameraPumpOn, value); } }
 
-    public event GCore_Action_CameraPushAFEventHandler OnCameraPushAF;
+    public event GCore_Action_CameraPushAFEventHandler OnCameraPushAF { add { _OnCameraPushAF = (GCore_Action_CameraPushAFEventHandler)System.Delegate.Combine(_OnCameraPushAF, value); } remove { _OnCameraPushAF = (GCore_Action_CameraPushAFEventHandler)System.Delegate.Remove(_OnCameraPushAF, value); } }
 
-    public event GCore_Action_CameraRAWOutputEventHandler OnCameraRAWOutput;
+    public event GCore_Action_CameraRAWOutputEventHandler OnCameraRAWOutput { add { _OnCameraRAWOutput = (GCore_Action_CameraRAWOutputEventHandler)System.Delegate.Combine(_OnCameraRAWOutput, value); } remove { _OnCameraRAWOutput = (GCore_Action_CameraRAWOutputEventHandler)System.Delegate.Remove(_OnCameraRAWOutput, value); } }
 
-    public event GCore_Action_CameraSelectCharModeEventHandler OnCameraSelectCharMode;
+    public event GCore_Action_CameraSelectCharModeEventHandler OnCameraSelectCharMode { add { _OnCameraSelectCharMode = (GCore_Action_CameraSelectCharModeEventHandler)System.Delegate.Combine(_OnCameraSelectCharMode, value); } remove { _OnCameraSelectCharMode = (GCore_Action_CameraSelectCharModeEventHandler)System.Delegate.Remove(_OnCameraSelectCharMode, value); } }
 
-    public event GCore_Action_CameraSetPrePosTextEventHandler OnCameraSetPrePosText;
+    public event GCore_Action_CameraSetPrePosTextEventHandler OnCameraSetPrePosText { add { _OnCameraSetPrePosText = (GCore_Action_CameraSetPrePosTextEventHandler)System.Delegate.Combine(_OnCameraSetPrePosText, value); } remove { _OnCameraSetPrePosText = (GCore_Action_CameraSetPrePosTextEventHandler)System.Delegate.Remove(_OnCameraSetPrePosText, value); } }
 
     /// <summary>
     /// The U, V, X and Y special functions each have their own on and off event. Handlers must be
     /// attached per letter, since there is no shared event for all of them.
     /// </summary>
-    public event GCore_Action_CameraSpecFuncUOffEventHandler OnCameraSpecFuncUOff;
+    public event GCore_Action_CameraSpecFuncUOffEventHandler OnCameraSpecFuncUOff { add { _OnCameraSpecFuncUOff = (GCore_Action_CameraSpecFuncUOffEventHandler)System.Delegate.Combine(_OnCameraSpecFuncUOff, value); } remove { _OnCameraSpecFuncUOff = (GCore_Action_CameraSpecFuncUOffEventHandler)System.Delegate.Remove(_OnCameraSpecFuncUOff, value); } }
 
-    public event GCore_Action_CameraSpecFuncUOnEventHandler OnCameraSpecFuncUOn;
+    public event GCore_Action_CameraSpecFuncUOnEventHandler OnCameraSpecFuncUOn { add { _OnCameraSpecFuncUOn = (GCore_Action_CameraSpecFuncUOnEventHandler)System.Delegate.Combine(_OnCameraSpecFuncUOn, value); } remove { _OnCameraSpecFuncUOn = (GCore_Action_CameraSpecFuncUOnEventHandler)System.Delegate.Remove(_OnCameraSpecFuncUOn, value); } }
 
-    public event GCore_Action_CameraSpecFuncVOffEventHandler OnCameraSpecFuncVOff;
+    public event GCore_Action_CameraSpecFuncVOffEventHandler OnCameraSpecFuncVOff { add { _OnCameraSpecFuncVOff = (GCore_Action_CameraSpecFuncVOffEventHandler)System.Delegate.Combine(_OnCameraSpecFuncVOff, value); } remove { _OnCameraSpecFuncVOff = (GCore_Action_CameraSpecFuncVOffEventHandler)System.Delegate.Remove(_OnCameraSpecFuncVOff, value); } }
 
-    public event GCore_Action_CameraSpecFuncVOnEventHandler OnCameraSpecFuncVOn;
+    public event GCore_Action_CameraSpecFuncVOnEventHandler OnCameraSpecFuncVOn { add { _OnCameraSpecFuncVOn = (GCore_Action_CameraSpecFuncVOnEventHandler)System.Delegate.Combine(_OnCameraSpecFuncVOn, value); } remove { _OnCameraSpecFuncVOn = (GCore_Action_CameraSpecFuncVOnEventHandler)System.Delegate.Remove(_OnCameraSpecFuncVOn, value); } }
 
-    public event GCore_Action_CameraSpecFuncXOffEventHandler OnCameraSpecFuncXOff;
+    public event GCore_Action_CameraSpecFuncXOffEventHandler OnCameraSpecFuncXOff { add { _OnCameraSpecFuncXOff = (GCore_Action_CameraSpecFuncXOffEventHandler)System.Delegate.Combine(_OnCameraSpecFuncXOff, value); } remove { _OnCameraSpecFuncXOff = (GCore_Action_CameraSpecFuncXOffEventHandler)System.Delegate.Remove(_OnCameraSpecFuncXOff, value); } }
 
-    public event GCore_Action_CameraSpecFuncXOnEventHandler OnCameraSpecFuncXOn;
+    public event GCore_Action_CameraSpecFuncXOnEventHandler OnCameraSpecFuncXOn { add { _OnCameraSpecFuncXOn = (GCore_Action_CameraSpecFuncXOnEventHandler)System.Delegate.Combine(_OnCameraSpecFuncXOn, value); } remove { _OnCameraSpecFuncXOn = (GCore_Action_CameraSpecFuncXOnEventHandler)System.Delegate.Remove(_OnCameraSpecFuncXOn, value); } }
 
-    public event GCore_Action_CameraSpecFuncYOffEventHandler OnCameraSpecFuncYOff;
+    public event GCore_Action_CameraSpecFuncYOffEventHandler OnCameraSpecFuncYOff { add { _OnCameraSpecFuncYOff = (GCore_Action_CameraSpecFuncYOffEventHandler)System.Delegate.Combine(_OnCameraSpecFuncYOff, value); } remove { _OnCameraSpecFuncYOff = (GCore_Action_CameraSpecFuncYOffEventHandler)System.Delegate.Remove(_OnCameraSpecFuncYOff, value); } }
 
-    public event GCore_Action_CameraSpecFuncYOnEventHandler OnCameraSpecFuncYOn;
+    public event GCore_Action_CameraSpecFuncYOnEventHandler OnCameraSpecFuncYOn { add { _OnCameraSpecFuncYOn = (GCore_Action_CameraSpecFuncYOnEventHandler)System.Delegate.Combine(_OnCameraSpecFuncYOn, value); } remove { _OnCameraSpecFuncYOn = (GCore_Action_CameraSpecFuncYOnEventHandler)System.Delegate.Remove(_OnCameraSpecFuncYOn, value); } }
 
-    public event GCore_Action_CameraStopAllEventHandler OnCameraStopAll;
+    public event GCore_Action_CameraStopAllEventHandler OnCameraStopAll { add { _OnCameraStopAll = (GCore_Action_CameraStopAllEventHandler)System.Delegate.Combine(_OnCameraStopAll, value); } remove { _OnCameraStopAll = (GCore_Action_CameraStopAllEventHandler)System.Delegate.Remove(_OnCameraStopAll, value); } }
 
-    public event GCore_Action_CameraTextOffEventHandler OnCameraTextOff;
+    public event GCore_Action_CameraTextOffEventHandler OnCameraTextOff { add { _OnCameraTextOff = (GCore_Action_CameraTextOffEventHandler)System.Delegate.Combine(_OnCameraTextOff, value); } remove { _OnCameraTextOff = (GCore_Action_CameraTextOffEventHandler)System.Delegate.Remove(_OnCameraTextOff, value); } }
 
-    public event GCore_Action_CameraTextOnEventHandler OnCameraTextOn;
+    public event GCore_Action_CameraTextOnEventHandler OnCameraTextOn { add { _OnCameraTextOn = (GCore_Action_CameraTextOnEventHandler)System.Delegate.Combine(_OnCameraTextOn, value); } remove { _OnCameraTextOn = (GCore_Action_CameraTextOnEventHandler)System.Delegate.Remove(_OnCameraTextOn, value); } }
 
     /// <summary>
     /// Tour control is split into six events: start, stop, pause, resume, next and previous. A
     /// subscriber that follows tour position or pause state needs all of them.
     /// </summary>
-    public event GCore_Action_CameraTourNextEventHandler OnCameraTourNext;
+    public event GCore_Action_CameraTourNextEventHandler OnCameraTourNext { add { _OnCameraTourNext = (GCore_Action_CameraTourNextEventHandler)System.Delegate.Combine(_OnCameraTourNext, value); } remove { _OnCameraTourNext = (GCore_Action_CameraTourNextEventHandler)System.Delegate.Remove(_OnCameraTourNext, value); } }
 
-    public event GCore_Action_CameraTourPauseEventHandler OnCameraTourPause;
+    public event GCore_Action_CameraTourPauseEventHandler OnCameraTourPause { add { _OnCameraTourPause = (GCore_Action_CameraTourPauseEventHandler)System.Delegate.Combine(_OnCameraTourPause, value); } remove { _OnCameraTourPause = (GCore_Action_CameraTourPauseEventHandler)System.Delegate.Remove(_OnCameraTourPause, value); } }
 
-    public event GCore_Action_CameraTourPrevEventHandler OnCameraTourPrev;
+    public event GCore_Action_CameraTourPrevEventHandler OnCameraTourPrev { add { _OnCameraTourPrev = (GCore_Action_CameraTourPrevEventHandler)System.Delegate.Combine(_OnCameraTourPrev, value); } remove { _OnCameraTourPrev = (GCore_Action_CameraTourPrevEventHandler)System.Delegate.Remove(_OnCameraTourPrev, value); } }
 
-    public event GCore_Action_CameraTourResumeEventHandler OnCameraTourResume;
+    public event GCore_Action_CameraTourResumeEventHandler OnCameraTourResume { add { _OnCameraTourResume = (GCore_Action_CameraTourResumeEventHandler)System.Delegate.Combine(_OnCameraTourResume, value); } remove { _OnCameraTourResume = (GCore_Action_CameraTourResumeEventHandler)System.Delegate.Remove(_OnCameraTourResume, value); } }
 
-    public event GCore_Action_CameraTourStartEventHandler OnCameraTourStart;
+    public event GCore_Action_CameraTourStartEventHandler OnCameraTourStart { add { _OnCameraTourStart = (GCore_Action_CameraTourStartEventHandler)System.Delegate.Combine(_OnCameraTourStart, value); } remove { _OnCameraTourStart = (GCore_Action_CameraTourStartEventHandler)System.Delegate.Remove(_OnCameraTourStart, value); } }
 
-    public event GCore_Action_CameraTourStopEventHandler OnCameraTourStop;
+    public event GCore_Action_CameraTourStopEventHandler OnCameraTourStop { add { _OnCameraTourStop = (GCore_Action_CameraTourStopEventHandler)System.Delegate.Combine(_OnCameraTourStop, value); } remove { _OnCameraTourStop = (GCore_Action_CameraTourStopEventHandler)System.Delegate.Remove(_OnCameraTourStop, value); } }
 
-    public event GCore_Action_CameraVersionOffEventHandler OnCameraVersionOff;
+    public event GCore_Action_CameraVersionOffEventHandler OnCameraVersionOff { add { _OnCameraVersionOff = (GCore_Action_CameraVersionOffEventHandler)System.Delegate.Combine(_OnCameraVersionOff, value); } remove { _OnCameraVersionOff = (GCore_Action_CameraVersionOffEventHandler)System.Delegate.Remove(_OnCameraVersionOff, value); } }
 
-    public event GCore_Action_CameraVersionOnEventHandler OnCameraVersionOn;
+    public event GCore_Action_CameraVersionOnEventHandler OnCameraVersionOn { add { _OnCameraVersionOn = (GCore_Action_CameraVersionOnEventHandler)System.Delegate.Combine(_OnCameraVersionOn, value); } remove { _OnCameraVersionOn = (GCore_Action_CameraVersionOnEventHandler)System.Delegate.Remove(_OnCameraVersionOn, value); } }
 
-    public event GCore_Action_CameraWashOffEventHandler OnCameraWashOff;
+    public event GCore_Action_CameraWashOffEventHandler OnCameraWashOff { add { _OnCameraWashOff = (GCore_Action_CameraWashOffEventHandler)System.Delegate.Combine(_OnCameraWashOff, value); } remove { _OnCameraWashOff = (GCore_Action_CameraWashOffEventHandler)System.Delegate.Remove(_OnCameraWashOff, value); } }
 
-    public event GCore_Action_CameraWashOnEventHandler OnCameraWashOn;
+    public event GCore_Action_CameraWashOnEventHandler OnCameraWashOn { add { _OnCameraWashOn = (GCore_Action_CameraWashOnEventHandler)System.Delegate.Combine(_OnCameraWashOn, value); } remove { _OnCameraWashOn = (GCore_Action_CameraWashOnEventHandler)System.Delegate.Remove(_OnCameraWashOn, value); } }
 
     /// <summary>
     /// This bus-data event sits beside the camera actions in the same dispatcher. Its handler type
     /// is separate from the camera ones.
     /// </summary>
-    public event GCore_Action_CANBusDataEventHandler OnCANBusData;
+    public event GCore_Action_CANBusDataEventHandler OnCANBusData { add { _OnCANBusData = (GCore_Action_CANBusDataEventHandler)System.Delegate.Combine(_OnCANBusData, value); } remove { _OnCANBusData = (GCore_Action_CANBusDataEventHandler)System.Delegate.Remove(_OnCANBusData, value); } }
 
-    public event GCore_Action_CancelExportEventHandler OnCancelExport;
+    public event GCore_Action_CancelExportEventHandler OnCancelExport { add { _OnCancelExport = (GCore_Action_CancelExportEventHandler)System.Delegate.Combine(_OnCancelExport, value); } remove { _OnCancelExport = (GCore_Action_CancelExportEventHandler)System.Delegate.Remove(_OnCancelExport, value); } }
 
-    public event GCore_Action_CaseClosedEventHandler OnCaseClosed;
+    public event GCore_Action_CaseClosedEventHandler OnCaseClosed { add { _OnCaseClosed = (GCore_Action_CaseClosedEventHandler)System.Delegate.Combine(_OnCaseClosed, value); } remove { _OnCaseClosed = (GCore_Action_CaseClosedEventHandler)System.Delegate.Remove(_OnCaseClosed, value); } }
 
-    public event GCore_Action_CaseOpenedEventHandler OnCaseOpened;
+    public event GCore_Action_CaseOpenedEventHandler OnCaseOpened { add { _OnCaseOpened = (GCore_Action_CaseOpenedEventHandler)System.Delegate.Combine(_OnCaseOpened, value); } remove { _OnCaseOpened = (GCore_Action_CaseOpenedEventHandler)System.Delegate.Remove(_OnCaseOpened, value); } }
 
-    public event GCore_Action_ChangeADParameterSetEventHandler OnChangeADParameterSet;
+    public event GCore_Action_ChangeADParameterSetEventHandler OnChangeADParameterSet { add { _OnChangeADParameterSet = (GCore_Action_ChangeADParameterSetEventHandler)System.Delegate.Combine(_OnChangeADParameterSet, value); } remove { _OnChangeADParameterSet = (GCore_Action_ChangeADParameterSetEventHandler)System.Delegate.Remove(_OnChangeADParameterSet, value); } }
 
-    public event GCore_Action_ChangeCameraProfileEventHandler OnChangeCameraProfile;
+    public event GCore_Action_ChangeCameraProfileEventHandler OnChangeCameraProfile { add { _OnChangeCameraProfile = (GCore_Action_ChangeCameraProfileEventHandler)System.Delegate.Combine(_OnChangeCameraProfile, value); } remove { _OnChangeCameraProfile = (GCore_Action_ChangeCameraProfileEventHandler)System.Delegate.Remove(_OnChangeCameraProfile, value); } }
   }
 }

@@ -1,12 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Gv.Core;
-using Gv.Gwd;
-using Gv.Util;
-using ActionsV4;
-using ActionsV3;
 using System.Threading;
-using Gv;
 
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher

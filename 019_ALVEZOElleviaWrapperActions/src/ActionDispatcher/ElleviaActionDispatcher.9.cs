@@ -1,7 +1,4 @@
-using ALVEZO.Ellevia.Wrapper.Actions.Events;
 using System;
-using ALVEZO.Ellevia.Wrapper.Context;
-using ALVEZO.Ellevia.Wrapper.Actions.Internal;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using ALVEZO.Ellevia.Wrapper.Core;
 using ALVEZO.Ellevia.Wrapper.Actions;
 using ALVEZO.Ellevia.Wrapper.Actions.VCAActions;
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher

@@ -240,8 +240,8 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
 		}
 
-		private global::ALVEZO.Ellevia.Wrapper.ElleviaZoomDirection m_aZoomDirection;
-		public global::ALVEZO.Ellevia.Wrapper.ElleviaZoomDirection aZoomDirection
+		private global::ALVEZO.Ellevia.Wrapper.Actions.ElleviaZoomDirection m_aZoomDirection;
+		public global::ALVEZO.Ellevia.Wrapper.Actions.ElleviaZoomDirection aZoomDirection
 		{
 			get
 			{
@@ -341,8 +341,8 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
 		}
 
-		private global::ALVEZO.Ellevia.Wrapper.ElleviaPlcBacklightMode m_aMode;
-		public global::ALVEZO.Ellevia.Wrapper.ElleviaPlcBacklightMode aMode
+		private global::ALVEZO.Ellevia.Wrapper.Actions.ElleviaPlcBacklightMode m_aMode;
+		public global::ALVEZO.Ellevia.Wrapper.Actions.ElleviaPlcBacklightMode aMode
 		{
 			get
 			{
@@ -640,8 +640,8 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
 		}
 
-		private global::ALVEZO.Ellevia.Wrapper.ElleviaPlcDayNightMode m_aMode;
-		public global::ALVEZO.Ellevia.Wrapper.ElleviaPlcDayNightMode aMode
+		private global::ALVEZO.Ellevia.Wrapper.Actions.ElleviaPlcDayNightMode m_aMode;
+		public global::ALVEZO.Ellevia.Wrapper.Actions.ElleviaPlcDayNightMode aMode
 		{
 			get
 			{
@@ -1669,8 +1669,8 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		{
 		}
 
-		private global::ALVEZO.Ellevia.Wrapper.ElleviaCANBusDataType m_aType;
-		public global::ALVEZO.Ellevia.Wrapper.ElleviaCANBusDataType aType
+		private global::ALVEZO.Ellevia.Wrapper.Actions.ElleviaCANBusDataType m_aType;
+		public global::ALVEZO.Ellevia.Wrapper.Actions.ElleviaCANBusDataType aType
 		{
 			get
 			{
@@ -1811,8 +1811,8 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
 		}
 
-		private global::ALVEZO.Ellevia.Wrapper.ElleviaPlcExportAbort m_aAbortFlag;
-		public global::ALVEZO.Ellevia.Wrapper.ElleviaPlcExportAbort aAbortFlag
+		private global::ALVEZO.Ellevia.Wrapper.Actions.ElleviaPlcExportAbort m_aAbortFlag;
+		public global::ALVEZO.Ellevia.Wrapper.Actions.ElleviaPlcExportAbort aAbortFlag
 		{
 			get
 			{

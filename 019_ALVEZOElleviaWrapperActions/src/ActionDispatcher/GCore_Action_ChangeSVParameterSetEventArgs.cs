@@ -1,7 +1,5 @@
 using System;
 using ALVEZO.Ellevia.Wrapper.Actions.VideoActions;
-using ALVEZO.Ellevia.Wrapper.Channel;
-using ALVEZO.Ellevia.Wrapper.ResourceID;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 {

@@ -1,6 +1,5 @@
 using System;
 using ALVEZO.Ellevia.Wrapper.Actions.CameraNotificationActions;
-using ALVEZO.Ellevia.Wrapper.Channel;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using ALVEZO.Ellevia.Wrapper.Actions.SystemActions;
-using ALVEZO.Ellevia.Wrapper.Channel;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 {

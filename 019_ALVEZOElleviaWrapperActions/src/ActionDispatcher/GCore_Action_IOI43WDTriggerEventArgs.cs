@@ -2,8 +2,6 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Security;
 using ALVEZO.Ellevia.Wrapper;
-using ALVEZO.Ellevia.Wrapper.SDK;
-using ALVEZO.Ellevia.Wrapper.SDK.Log;
 using ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher

@@ -1,6 +1,4 @@
 using System;
-using ElleviaActions;
-using ElleviaMessageWrapper;
 using ALVEZO.Ellevia.Wrapper.Actions.SystemActions;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher

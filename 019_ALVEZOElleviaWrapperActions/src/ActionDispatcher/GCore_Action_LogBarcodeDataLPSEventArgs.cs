@@ -1,6 +1,4 @@
 using System;
-using ElleviaActions;
-using ElleviaMessageWrapper;
 using ALVEZO.Ellevia.Wrapper.Actions.LogisticActions;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher

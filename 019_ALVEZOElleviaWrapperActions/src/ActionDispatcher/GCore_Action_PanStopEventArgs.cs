@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ALVEZO.Ellevia.Wrapper.Common;
-using ALVEZO.Ellevia.Wrapper.Util;
 using ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher

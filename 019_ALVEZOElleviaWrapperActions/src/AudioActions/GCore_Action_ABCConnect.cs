@@ -1,5 +1,4 @@
 using ALVEZO.Ellevia.Wrapper.Actions;
-using ALVEZO.Ellevia.Wrapper.Basetypes;
 
 
 
@@ -51,5 +50,32 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.AudioActions
 			get {return this.address;}
 			set {this.address=value;}
 		}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Address", aAddress);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ABCConnect; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ABCConnect FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ABCConnect))
+            {
+                GCore_Action_ABCConnect action = new GCore_Action_ABCConnect(
+                    Module1.GetString(nativeAction, "Address"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using ALVEZO.Ellevia.Wrapper.Actions;
-using ALVEZO.Ellevia.Wrapper.Basetypes;
 
 
 
@@ -42,7 +41,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.AudioActions
 		public static unsafe GCore_Action_ABCDisconnect FromNativeAction ( ElleviaPLC.CElleviaAction * nativeAction )  {
 
 			// create new Ellevia_Action object from native action
-			if (NativeMethods.ElleviaAct_DecodeABCDisconnect(nativeAction))
+			if (Module1.ElleviaAct_DecodeABCDisconnect(nativeAction))
 			{
 				// The object is built only after the native decode returned true; a false decode
 				// yields null, so callers must check the result.
@@ -56,5 +55,13 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.AudioActions
 			else
 				return null;
 		}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            return nativeAction;
+        }
     }
 }

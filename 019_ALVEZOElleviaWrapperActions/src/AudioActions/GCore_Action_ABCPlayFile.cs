@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using ALVEZO.Ellevia.Wrapper.Actions;
-using ALVEZO.Ellevia.Wrapper.Basetypes;
 
 
 
@@ -85,5 +84,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.AudioActions
 			set { this.autoRepeat = value; }
 				
 		}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "FileID", aFileID);
+                Module1.SetParameter(nativeAction, "FileName", aFileName);
+                Module1.SetParameter(nativeAction, "AutoRepeat", aAutoRepeat);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ABCPlayFile; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ABCPlayFile FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ABCPlayFile))
+            {
+                GCore_Action_ABCPlayFile action = new GCore_Action_ABCPlayFile(
+                    Module1.GetInt64(nativeAction, "FileID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "FileName"),
+                    Module1.GetBoolean(nativeAction, "AutoRepeat").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

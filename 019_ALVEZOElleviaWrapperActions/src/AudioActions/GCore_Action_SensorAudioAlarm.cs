@@ -1,5 +1,4 @@
 using ALVEZO.Ellevia.Wrapper.Actions;
-using ALVEZO.Ellevia.Wrapper.Basetypes;
 
 
 
@@ -48,5 +47,32 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.AudioActions
 			get {return this.channel;}
 			set {this.channel=value;}
 		}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SensorAudioAlarm; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SensorAudioAlarm FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SensorAudioAlarm))
+            {
+                GCore_Action_SensorAudioAlarm action = new GCore_Action_SensorAudioAlarm(
+                    Module1.GetMediaChannel(nativeAction, "Channel"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

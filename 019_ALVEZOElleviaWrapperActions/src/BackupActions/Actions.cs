@@ -322,6 +322,59 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         fileSize=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Schedule", aSchedule);
+              Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+              Module1.SetParameter(nativeAction, "EffectiveStartTime", aEffectiveStartTime);
+              Module1.SetParameter(nativeAction, "OperationCount", aOperationCount);
+              Module1.SetParameter(nativeAction, "TimerStart", aTimerStart);
+              Module1.SetParameter(nativeAction, "OperationIndex", aOperationIndex);
+              Module1.SetParameter(nativeAction, "OperationStartTime", aOperationStartTime);
+              Module1.SetParameter(nativeAction, "Source", aSource);
+              Module1.SetParameter(nativeAction, "Destination", aDestination);
+              Module1.SetParameter(nativeAction, "FileSizeLimit", aFileSizeLimit);
+              Module1.SetParameter(nativeAction, "BandWidthLimit", aBandWidthLimit);
+              Module1.SetParameter(nativeAction, "FileIndex", aFileIndex);
+              Module1.SetParameter(nativeAction, "FileName", aFileName);
+              Module1.SetParameter(nativeAction, "FileSize", aFileSize);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_AutoBackupFileProgress; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_AutoBackupFileProgress FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_AutoBackupFileProgress))
+          {
+              GCore_Action_AutoBackupFileProgress action = new GCore_Action_AutoBackupFileProgress(
+                  Module1.GetResource(nativeAction, "Schedule"),
+                  Module1.GetDateTime(nativeAction, "StartTime"),
+                  Module1.GetDateTime(nativeAction, "EffectiveStartTime").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationCount").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "TimerStart").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationIndex").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "OperationStartTime").GetValueOrDefault(),
+                  Module1.GetResource(nativeAction, "Source"),
+                  Module1.GetResource(nativeAction, "Destination"),
+                  Module1.GetInt64(nativeAction, "FileSizeLimit").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "BandWidthLimit").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "FileIndex").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "FileName"),
+                  Module1.GetInt64(nativeAction, "FileSize").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_AutoBackupFileProgress
     /// <summary>
     /// Vorgang Dateisicherung hat begonnen
@@ -585,6 +638,57 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         fileName=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Schedule", aSchedule);
+              Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+              Module1.SetParameter(nativeAction, "EffectiveStartTime", aEffectiveStartTime);
+              Module1.SetParameter(nativeAction, "OperationCount", aOperationCount);
+              Module1.SetParameter(nativeAction, "TimerStart", aTimerStart);
+              Module1.SetParameter(nativeAction, "OperationIndex", aOperationIndex);
+              Module1.SetParameter(nativeAction, "OperationStartTime", aOperationStartTime);
+              Module1.SetParameter(nativeAction, "Source", aSource);
+              Module1.SetParameter(nativeAction, "Destination", aDestination);
+              Module1.SetParameter(nativeAction, "FileSizeLimit", aFileSizeLimit);
+              Module1.SetParameter(nativeAction, "BandWidthLimit", aBandWidthLimit);
+              Module1.SetParameter(nativeAction, "FileIndex", aFileIndex);
+              Module1.SetParameter(nativeAction, "FileName", aFileName);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_AutoBackupFileStarted; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_AutoBackupFileStarted FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_AutoBackupFileStarted))
+          {
+              GCore_Action_AutoBackupFileStarted action = new GCore_Action_AutoBackupFileStarted(
+                  Module1.GetResource(nativeAction, "Schedule"),
+                  Module1.GetDateTime(nativeAction, "StartTime"),
+                  Module1.GetDateTime(nativeAction, "EffectiveStartTime").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationCount").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "TimerStart").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationIndex").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "OperationStartTime").GetValueOrDefault(),
+                  Module1.GetResource(nativeAction, "Source"),
+                  Module1.GetResource(nativeAction, "Destination"),
+                  Module1.GetInt64(nativeAction, "FileSizeLimit").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "BandWidthLimit").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "FileIndex").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "FileName"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_AutoBackupFileStarted
     /// <summary>
     /// Vorgang einer Ablaufplansicherung ist beendet
@@ -853,6 +957,57 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         operationErrorCode=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Schedule", aSchedule);
+              Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+              Module1.SetParameter(nativeAction, "EffectiveStartTime", aEffectiveStartTime);
+              Module1.SetParameter(nativeAction, "OperationCount", aOperationCount);
+              Module1.SetParameter(nativeAction, "TimerStart", aTimerStart);
+              Module1.SetParameter(nativeAction, "OperationIndex", aOperationIndex);
+              Module1.SetParameter(nativeAction, "OperationStartTime", aOperationStartTime);
+              Module1.SetParameter(nativeAction, "OperationStopTime", aOperationStopTime);
+              Module1.SetParameter(nativeAction, "Source", aSource);
+              Module1.SetParameter(nativeAction, "Destination", aDestination);
+              Module1.SetParameter(nativeAction, "FileSizeLimit", aFileSizeLimit);
+              Module1.SetParameter(nativeAction, "BandWidthLimit", aBandWidthLimit);
+              Module1.SetParameter(nativeAction, "OperationErrorCode", aOperationErrorCode);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_AutoBackupOperationDone; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_AutoBackupOperationDone FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_AutoBackupOperationDone))
+          {
+              GCore_Action_AutoBackupOperationDone action = new GCore_Action_AutoBackupOperationDone(
+                  Module1.GetResource(nativeAction, "Schedule"),
+                  Module1.GetDateTime(nativeAction, "StartTime"),
+                  Module1.GetDateTime(nativeAction, "EffectiveStartTime").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationCount").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "TimerStart").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationIndex").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "OperationStartTime").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "OperationStopTime").GetValueOrDefault(),
+                  Module1.GetResource(nativeAction, "Source"),
+                  Module1.GetResource(nativeAction, "Destination"),
+                  Module1.GetInt64(nativeAction, "FileSizeLimit").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "BandWidthLimit").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationErrorCode"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_AutoBackupOperationDone
     /// <summary>
     /// Vorgang einer Ablaufplansicherung ist gestartet
@@ -1078,6 +1233,53 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         bandWidthLimit=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Schedule", aSchedule);
+              Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+              Module1.SetParameter(nativeAction, "EffectiveStartTime", aEffectiveStartTime);
+              Module1.SetParameter(nativeAction, "OperationCount", aOperationCount);
+              Module1.SetParameter(nativeAction, "TimerStart", aTimerStart);
+              Module1.SetParameter(nativeAction, "OperationIndex", aOperationIndex);
+              Module1.SetParameter(nativeAction, "OperationStartTime", aOperationStartTime);
+              Module1.SetParameter(nativeAction, "Source", aSource);
+              Module1.SetParameter(nativeAction, "Destination", aDestination);
+              Module1.SetParameter(nativeAction, "FileSizeLimit", aFileSizeLimit);
+              Module1.SetParameter(nativeAction, "BandWidthLimit", aBandWidthLimit);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_AutoBackupOperationStarted; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_AutoBackupOperationStarted FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_AutoBackupOperationStarted))
+          {
+              GCore_Action_AutoBackupOperationStarted action = new GCore_Action_AutoBackupOperationStarted(
+                  Module1.GetResource(nativeAction, "Schedule"),
+                  Module1.GetDateTime(nativeAction, "StartTime"),
+                  Module1.GetDateTime(nativeAction, "EffectiveStartTime").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationCount").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "TimerStart").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationIndex").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "OperationStartTime").GetValueOrDefault(),
+                  Module1.GetResource(nativeAction, "Source"),
+                  Module1.GetResource(nativeAction, "Destination"),
+                  Module1.GetInt64(nativeAction, "FileSizeLimit").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "BandWidthLimit").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_AutoBackupOperationStarted
     /// <summary>
     /// Ablaufplansicherung ist beendet
@@ -1226,6 +1428,43 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         timerStart=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Schedule", aSchedule);
+              Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+              Module1.SetParameter(nativeAction, "EffectiveStartTime", aEffectiveStartTime);
+              Module1.SetParameter(nativeAction, "StopTime", aStopTime);
+              Module1.SetParameter(nativeAction, "OperationCount", aOperationCount);
+              Module1.SetParameter(nativeAction, "TimerStart", aTimerStart);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_AutoBackupScheduleDone; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_AutoBackupScheduleDone FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_AutoBackupScheduleDone))
+          {
+              GCore_Action_AutoBackupScheduleDone action = new GCore_Action_AutoBackupScheduleDone(
+                  Module1.GetResource(nativeAction, "Schedule"),
+                  Module1.GetDateTime(nativeAction, "StartTime"),
+                  Module1.GetDateTime(nativeAction, "EffectiveStartTime").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "StopTime").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationCount").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "TimerStart").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_AutoBackupScheduleDone
     /// <summary>
     /// Sicherung des Ablaufplans hat begonnen
@@ -1348,6 +1587,41 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         timerStart=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Schedule", aSchedule);
+              Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+              Module1.SetParameter(nativeAction, "EffectiveStartTime", aEffectiveStartTime);
+              Module1.SetParameter(nativeAction, "OperationCount", aOperationCount);
+              Module1.SetParameter(nativeAction, "TimerStart", aTimerStart);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_AutoBackupScheduleStarted; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_AutoBackupScheduleStarted FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_AutoBackupScheduleStarted))
+          {
+              GCore_Action_AutoBackupScheduleStarted action = new GCore_Action_AutoBackupScheduleStarted(
+                  Module1.GetResource(nativeAction, "Schedule"),
+                  Module1.GetDateTime(nativeAction, "StartTime"),
+                  Module1.GetDateTime(nativeAction, "EffectiveStartTime").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationCount").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "TimerStart").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_AutoBackupScheduleStarted
     /// <summary>
     /// Ereignissicherung Fernzugriff
@@ -1492,6 +1766,43 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         subfolder=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "EventID", aEventID);
+              Module1.SetParameter(nativeAction, "TypeID", aTypeID);
+              Module1.SetParameter(nativeAction, "Destination", aDestination);
+              Module1.SetParameter(nativeAction, "StartHintID", aStartHintID);
+              Module1.SetParameter(nativeAction, "StopHintID", aStopHintID);
+              Module1.SetParameter(nativeAction, "Subfolder", aSubfolder);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_BackupEvent; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_BackupEvent FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_BackupEvent))
+          {
+              GCore_Action_BackupEvent action = new GCore_Action_BackupEvent(
+                  Module1.GetInt64(nativeAction, "EventID").GetValueOrDefault(),
+                  Module1.GetEventType(nativeAction, "TypeID"),
+                  Module1.GetResource(nativeAction, "Destination"),
+                  Module1.GetInt64(nativeAction, "StartHintID"),
+                  Module1.GetInt64(nativeAction, "StopHintID"),
+                  Module1.GetString(nativeAction, "Subfolder"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_BackupEvent
     /// <summary>
     /// Ereignissicherung Fernzugriff beendet
@@ -1688,6 +1999,49 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         operationErrorCode=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "JobID", aJobID);
+              Module1.SetParameter(nativeAction, "EventTypeID", aEventTypeID);
+              Module1.SetParameter(nativeAction, "EventID", aEventID);
+              Module1.SetParameter(nativeAction, "Destination", aDestination);
+              Module1.SetParameter(nativeAction, "FileSizeLimit", aFileSizeLimit);
+              Module1.SetParameter(nativeAction, "BandWidthLimit", aBandWidthLimit);
+              Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+              Module1.SetParameter(nativeAction, "StopTime", aStopTime);
+              Module1.SetParameter(nativeAction, "OperationErrorCode", aOperationErrorCode);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_EventBackupDone; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_EventBackupDone FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_EventBackupDone))
+          {
+              GCore_Action_EventBackupDone action = new GCore_Action_EventBackupDone(
+                  Module1.GetGuid(nativeAction, "JobID").GetValueOrDefault(),
+                  Module1.GetEventType(nativeAction, "EventTypeID"),
+                  Module1.GetInt64(nativeAction, "EventID").GetValueOrDefault(),
+                  Module1.GetResource(nativeAction, "Destination"),
+                  Module1.GetInt64(nativeAction, "FileSizeLimit").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "BandWidthLimit").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "StartTime").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "StopTime").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "OperationErrorCode"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_EventBackupDone
     /// <summary>
     /// ein Sicherungsvorgang eines Ereignisses wurde abgeschlossen
@@ -1892,6 +2246,51 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         fileSize=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "JobID", aJobID);
+              Module1.SetParameter(nativeAction, "EventTypeID", aEventTypeID);
+              Module1.SetParameter(nativeAction, "EventID", aEventID);
+              Module1.SetParameter(nativeAction, "Destination", aDestination);
+              Module1.SetParameter(nativeAction, "FileSizeLimit", aFileSizeLimit);
+              Module1.SetParameter(nativeAction, "BandWidthLimit", aBandWidthLimit);
+              Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+              Module1.SetParameter(nativeAction, "FileIndex", aFileIndex);
+              Module1.SetParameter(nativeAction, "FileName", aFileName);
+              Module1.SetParameter(nativeAction, "FileSize", aFileSize);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_EventBackupFileDone; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_EventBackupFileDone FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_EventBackupFileDone))
+          {
+              GCore_Action_EventBackupFileDone action = new GCore_Action_EventBackupFileDone(
+                  Module1.GetGuid(nativeAction, "JobID").GetValueOrDefault(),
+                  Module1.GetEventType(nativeAction, "EventTypeID"),
+                  Module1.GetInt64(nativeAction, "EventID").GetValueOrDefault(),
+                  Module1.GetResource(nativeAction, "Destination"),
+                  Module1.GetInt64(nativeAction, "FileSizeLimit").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "BandWidthLimit").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "StartTime").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "FileIndex").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "FileName"),
+                  Module1.GetInt64(nativeAction, "FileSize").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_EventBackupFileDone
     /// <summary>
     /// zeigt den Fortschritt eines Sicherungsvorgangs eines Ereignisses
@@ -2096,6 +2495,51 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         fileSize=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "JobID", aJobID);
+              Module1.SetParameter(nativeAction, "EventTypeID", aEventTypeID);
+              Module1.SetParameter(nativeAction, "EventID", aEventID);
+              Module1.SetParameter(nativeAction, "Destination", aDestination);
+              Module1.SetParameter(nativeAction, "FileSizeLimit", aFileSizeLimit);
+              Module1.SetParameter(nativeAction, "BandWidthLimit", aBandWidthLimit);
+              Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+              Module1.SetParameter(nativeAction, "FileIndex", aFileIndex);
+              Module1.SetParameter(nativeAction, "FileName", aFileName);
+              Module1.SetParameter(nativeAction, "FileSize", aFileSize);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_EventBackupFileProgress; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_EventBackupFileProgress FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_EventBackupFileProgress))
+          {
+              GCore_Action_EventBackupFileProgress action = new GCore_Action_EventBackupFileProgress(
+                  Module1.GetGuid(nativeAction, "JobID").GetValueOrDefault(),
+                  Module1.GetEventType(nativeAction, "EventTypeID"),
+                  Module1.GetInt64(nativeAction, "EventID").GetValueOrDefault(),
+                  Module1.GetResource(nativeAction, "Destination"),
+                  Module1.GetInt64(nativeAction, "FileSizeLimit").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "BandWidthLimit").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "StartTime").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "FileIndex").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "FileName"),
+                  Module1.GetInt64(nativeAction, "FileSize").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_EventBackupFileProgress
     /// <summary>
     /// ein Sicherungsvorgang eines Ereignisses wurde gestartet
@@ -2283,6 +2727,49 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         fileName=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "JobID", aJobID);
+              Module1.SetParameter(nativeAction, "EventTypeID", aEventTypeID);
+              Module1.SetParameter(nativeAction, "EventID", aEventID);
+              Module1.SetParameter(nativeAction, "Destination", aDestination);
+              Module1.SetParameter(nativeAction, "FileSizeLimit", aFileSizeLimit);
+              Module1.SetParameter(nativeAction, "BandWidthLimit", aBandWidthLimit);
+              Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+              Module1.SetParameter(nativeAction, "FileIndex", aFileIndex);
+              Module1.SetParameter(nativeAction, "FileName", aFileName);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_EventBackupFileStarted; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_EventBackupFileStarted FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_EventBackupFileStarted))
+          {
+              GCore_Action_EventBackupFileStarted action = new GCore_Action_EventBackupFileStarted(
+                  Module1.GetGuid(nativeAction, "JobID").GetValueOrDefault(),
+                  Module1.GetEventType(nativeAction, "EventTypeID"),
+                  Module1.GetInt64(nativeAction, "EventID").GetValueOrDefault(),
+                  Module1.GetResource(nativeAction, "Destination"),
+                  Module1.GetInt64(nativeAction, "FileSizeLimit").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "BandWidthLimit").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "StartTime").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "FileIndex").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "FileName"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_EventBackupFileStarted
     /// <summary>
     /// Ereignissicherung Fernzugriff(er) gestartet
@@ -2436,6 +2923,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         startTime=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "JobID", aJobID);
+              Module1.SetParameter(nativeAction, "EventTypeID", aEventTypeID);
+              Module1.SetParameter(nativeAction, "EventID", aEventID);
+              Module1.SetParameter(nativeAction, "Destination", aDestination);
+              Module1.SetParameter(nativeAction, "FileSizeLimit", aFileSizeLimit);
+              Module1.SetParameter(nativeAction, "BandWidthLimit", aBandWidthLimit);
+              Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_EventBackupStarted; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_EventBackupStarted FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_EventBackupStarted))
+          {
+              GCore_Action_EventBackupStarted action = new GCore_Action_EventBackupStarted(
+                  Module1.GetGuid(nativeAction, "JobID").GetValueOrDefault(),
+                  Module1.GetEventType(nativeAction, "EventTypeID"),
+                  Module1.GetInt64(nativeAction, "EventID").GetValueOrDefault(),
+                  Module1.GetResource(nativeAction, "Destination"),
+                  Module1.GetInt64(nativeAction, "FileSizeLimit").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "BandWidthLimit").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "StartTime").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_EventBackupStarted
     /// <summary>
     /// Fernzugriffsschnittstelle: Fordert die Ausführung einer Ablaufplansicherung an
@@ -2483,5 +3009,32 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         schedule=value;
       }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Schedule", aSchedule);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_StartAutoBackup; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_StartAutoBackup FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_StartAutoBackup))
+          {
+              GCore_Action_StartAutoBackup action = new GCore_Action_StartAutoBackup(
+                  Module1.GetResource(nativeAction, "Schedule"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   } // class GCore_Action_StartAutoBackup
 }

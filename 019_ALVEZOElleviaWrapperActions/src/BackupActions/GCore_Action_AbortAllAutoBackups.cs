@@ -48,6 +48,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
             return null;
         }
 
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            return nativeAction;
+        }
     }
 
 }

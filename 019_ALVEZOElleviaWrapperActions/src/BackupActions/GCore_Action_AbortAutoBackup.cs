@@ -29,5 +29,32 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
 
         public ElleviaResourceID aSchedule { get { return _schedule; } set { _schedule = value; } }
         private ElleviaResourceID _schedule;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Schedule", aSchedule);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_AbortAutoBackup; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_AbortAutoBackup FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_AbortAutoBackup))
+            {
+                GCore_Action_AbortAutoBackup action = new GCore_Action_AbortAutoBackup(
+                    Module1.GetResource(nativeAction, "Schedule"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -89,5 +89,46 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         private int _percentFree;
         private int _percentAllocated;
         private int _percentAllocatedByGbf;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Warning", (int)aWarning);
+                Module1.SetParameter(nativeAction, "Destination", aDestination);
+                Module1.SetParameter(nativeAction, "TotalCapacity", aTotalCapacity);
+                Module1.SetParameter(nativeAction, "FreeCapacity", aFreeCapacity);
+                Module1.SetParameter(nativeAction, "AllocatedByGbf", aAllocatedByGbf);
+                Module1.SetParameter(nativeAction, "PercentFree", aPercentFree);
+                Module1.SetParameter(nativeAction, "PercentAllocated", aPercentAllocated);
+                Module1.SetParameter(nativeAction, "PercentAllocatedByGbf", aPercentAllocatedByGbf);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_AutoBackupCapacityMonitoringCapacityWarning; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_AutoBackupCapacityMonitoringCapacityWarning FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_AutoBackupCapacityMonitoringCapacityWarning))
+            {
+                GCore_Action_AutoBackupCapacityMonitoringCapacityWarning action = new GCore_Action_AutoBackupCapacityMonitoringCapacityWarning(
+                    (ElleviaABCapacityWarning)Module1.GetInt32(nativeAction, "Warning").GetValueOrDefault(),
+                    Module1.GetResource(nativeAction, "Destination"),
+                    Module1.GetInt64(nativeAction, "TotalCapacity").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "FreeCapacity").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "AllocatedByGbf").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentFree").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentAllocated").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentAllocatedByGbf").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -104,5 +104,50 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         private int _percentAllocatedByGbf;
         private long _fileSize;
         private string _fileName;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Warning", (int)aWarning);
+                Module1.SetParameter(nativeAction, "Destination", aDestination);
+                Module1.SetParameter(nativeAction, "TotalCapacity", aTotalCapacity);
+                Module1.SetParameter(nativeAction, "FreeCapacity", aFreeCapacity);
+                Module1.SetParameter(nativeAction, "AllocatedByGbf", aAllocatedByGbf);
+                Module1.SetParameter(nativeAction, "PercentFree", aPercentFree);
+                Module1.SetParameter(nativeAction, "PercentAllocated", aPercentAllocated);
+                Module1.SetParameter(nativeAction, "PercentAllocatedByGbf", aPercentAllocatedByGbf);
+                Module1.SetParameter(nativeAction, "FileSize", aFileSize);
+                Module1.SetParameter(nativeAction, "FileName", aFileName);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_AutoBackupCapacityMonitoringFileAutoDeleted; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_AutoBackupCapacityMonitoringFileAutoDeleted FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_AutoBackupCapacityMonitoringFileAutoDeleted))
+            {
+                GCore_Action_AutoBackupCapacityMonitoringFileAutoDeleted action = new GCore_Action_AutoBackupCapacityMonitoringFileAutoDeleted(
+                    (ElleviaABCapacityWarning)Module1.GetInt32(nativeAction, "Warning").GetValueOrDefault(),
+                    Module1.GetResource(nativeAction, "Destination"),
+                    Module1.GetInt64(nativeAction, "TotalCapacity").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "FreeCapacity").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "AllocatedByGbf").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentFree").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentAllocated").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentAllocatedByGbf").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "FileSize").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "FileName"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -136,5 +136,58 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.BackupActions
         private int _fileIndex;
         private string _fileName;
         private long _fileSize;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Schedule", aSchedule);
+                Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+                Module1.SetParameter(nativeAction, "EffectiveStartTime", aEffectiveStartTime);
+                Module1.SetParameter(nativeAction, "OperationCount", aOperationCount);
+                Module1.SetParameter(nativeAction, "TimerStart", aTimerStart);
+                Module1.SetParameter(nativeAction, "OperationIndex", aOperationIndex);
+                Module1.SetParameter(nativeAction, "OperationStartTime", aOperationStartTime);
+                Module1.SetParameter(nativeAction, "Source", aSource);
+                Module1.SetParameter(nativeAction, "Destination", aDestination);
+                Module1.SetParameter(nativeAction, "FileSizeLimit", aFileSizeLimit);
+                Module1.SetParameter(nativeAction, "BandWidthLimit", aBandWidthLimit);
+                Module1.SetParameter(nativeAction, "FileIndex", aFileIndex);
+                Module1.SetParameter(nativeAction, "FileName", aFileName);
+                Module1.SetParameter(nativeAction, "FileSize", aFileSize);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_AutoBackupFileDone; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_AutoBackupFileDone FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_AutoBackupFileDone))
+            {
+                GCore_Action_AutoBackupFileDone action = new GCore_Action_AutoBackupFileDone(
+                    Module1.GetResource(nativeAction, "Schedule"),
+                    Module1.GetDateTime(nativeAction, "StartTime"),
+                    Module1.GetDateTime(nativeAction, "EffectiveStartTime").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "OperationCount").GetValueOrDefault(),
+                    Module1.GetBoolean(nativeAction, "TimerStart").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "OperationIndex").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "OperationStartTime").GetValueOrDefault(),
+                    Module1.GetResource(nativeAction, "Source"),
+                    Module1.GetResource(nativeAction, "Destination"),
+                    Module1.GetInt64(nativeAction, "FileSizeLimit").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "BandWidthLimit").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "FileIndex").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "FileName"),
+                    Module1.GetInt64(nativeAction, "FileSize").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

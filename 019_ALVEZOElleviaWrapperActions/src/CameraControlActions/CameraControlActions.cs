@@ -54,6 +54,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { speed = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Speed", aSpeed);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_FocusFar; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_FocusFar FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_FocusFar))
+			{
+				GCore_Action_FocusFar action = new GCore_Action_FocusFar(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -99,6 +128,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { speed = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Speed", aSpeed);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_FocusNear; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_FocusNear FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_FocusNear))
+			{
+				GCore_Action_FocusNear action = new GCore_Action_FocusNear(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -135,6 +193,33 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { camera = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_FocusStop; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_FocusStop FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_FocusStop))
+			{
+				GCore_Action_FocusStop action = new GCore_Action_FocusStop(
+					Module1.GetMediaChannel(nativeAction, "Camera"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -170,6 +255,33 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { camera = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_IrisClose; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_IrisClose FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_IrisClose))
+			{
+				GCore_Action_IrisClose action = new GCore_Action_IrisClose(
+					Module1.GetMediaChannel(nativeAction, "Camera"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -204,6 +316,33 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { camera = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_IrisOpen; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_IrisOpen FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_IrisOpen))
+			{
+				GCore_Action_IrisOpen action = new GCore_Action_IrisOpen(
+					Module1.GetMediaChannel(nativeAction, "Camera"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -238,6 +377,33 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { camera = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_IrisStop; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_IrisStop FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_IrisStop))
+			{
+				GCore_Action_IrisStop action = new GCore_Action_IrisStop(
+					Module1.GetMediaChannel(nativeAction, "Camera"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -343,6 +509,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { speedBeta = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Alpha", aAlpha);
+				Module1.SetParameter(nativeAction, "Beta", aBeta);
+				Module1.SetParameter(nativeAction, "Zoom", aZoom);
+				Module1.SetParameter(nativeAction, "Focus", aFocus);
+				Module1.SetParameter(nativeAction, "SpeedAlpha", aSpeedAlpha);
+				Module1.SetParameter(nativeAction, "SpeedBeta", aSpeedBeta);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_MoveToAbsolutePosition; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_MoveToAbsolutePosition FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_MoveToAbsolutePosition))
+			{
+				GCore_Action_MoveToAbsolutePosition action = new GCore_Action_MoveToAbsolutePosition(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetDouble(nativeAction, "Alpha").GetValueOrDefault(),
+					Module1.GetDouble(nativeAction, "Beta").GetValueOrDefault(),
+					Module1.GetDouble(nativeAction, "Zoom"),
+					Module1.GetDouble(nativeAction, "Focus"),
+					Module1.GetDouble(nativeAction, "SpeedAlpha"),
+					Module1.GetDouble(nativeAction, "SpeedBeta"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -400,6 +605,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { speedBeta = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "SpeedAlpha", aSpeedAlpha);
+				Module1.SetParameter(nativeAction, "SpeedBeta", aSpeedBeta);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_MoveToBySpeed; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_MoveToBySpeed FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_MoveToBySpeed))
+			{
+				GCore_Action_MoveToBySpeed action = new GCore_Action_MoveToBySpeed(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetDouble(nativeAction, "SpeedAlpha").GetValueOrDefault(),
+					Module1.GetDouble(nativeAction, "SpeedBeta").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -492,6 +728,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { speedBeta = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Alpha", aAlpha);
+				Module1.SetParameter(nativeAction, "Beta", aBeta);
+				Module1.SetParameter(nativeAction, "Zoom", aZoom);
+				Module1.SetParameter(nativeAction, "Focus", aFocus);
+				Module1.SetParameter(nativeAction, "SpeedAlpha", aSpeedAlpha);
+				Module1.SetParameter(nativeAction, "SpeedBeta", aSpeedBeta);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_MoveToRelativePosition; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_MoveToRelativePosition FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_MoveToRelativePosition))
+			{
+				GCore_Action_MoveToRelativePosition action = new GCore_Action_MoveToRelativePosition(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetDouble(nativeAction, "Alpha").GetValueOrDefault(),
+					Module1.GetDouble(nativeAction, "Beta").GetValueOrDefault(),
+					Module1.GetDouble(nativeAction, "Zoom"),
+					Module1.GetDouble(nativeAction, "Focus"),
+					Module1.GetDouble(nativeAction, "SpeedAlpha"),
+					Module1.GetDouble(nativeAction, "SpeedBeta"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -538,6 +813,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { modus = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Modus", aModus);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_PanAuto; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_PanAuto FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PanAuto))
+			{
+				GCore_Action_PanAuto action = new GCore_Action_PanAuto(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Modus").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -585,6 +889,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { speed = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Speed", aSpeed);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_PanLeft; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_PanLeft FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PanLeft))
+			{
+				GCore_Action_PanLeft action = new GCore_Action_PanLeft(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -628,6 +961,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { speed = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Speed", aSpeed);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_PanRight; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_PanRight FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PanRight))
+			{
+				GCore_Action_PanRight action = new GCore_Action_PanRight(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -663,6 +1025,33 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { camera = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_PanStop; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_PanStop FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PanStop))
+			{
+				GCore_Action_PanStop action = new GCore_Action_PanStop(
+					Module1.GetMediaChannel(nativeAction, "Camera"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -709,6 +1098,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { position = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Position", aPosition);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_PrePosCallUp; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_PrePosCallUp FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PrePosCallUp))
+			{
+				GCore_Action_PrePosCallUp action = new GCore_Action_PrePosCallUp(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Position").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -756,6 +1174,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { position = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Position", aPosition);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_PrePosCallUpOnvif; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_PrePosCallUpOnvif FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PrePosCallUpOnvif))
+			{
+				GCore_Action_PrePosCallUpOnvif action = new GCore_Action_PrePosCallUpOnvif(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetString(nativeAction, "Position"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -803,6 +1250,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { position = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Position", aPosition);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_PrePosClear; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_PrePosClear FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PrePosClear))
+			{
+				GCore_Action_PrePosClear action = new GCore_Action_PrePosClear(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Position").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -846,6 +1322,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { position = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Position", aPosition);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_PrePosSave; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_PrePosSave FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PrePosSave))
+			{
+				GCore_Action_PrePosSave action = new GCore_Action_PrePosSave(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Position").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -892,6 +1397,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { text = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Text", aText);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_SetCameraText; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_SetCameraText FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SetCameraText))
+			{
+				GCore_Action_SetCameraText action = new GCore_Action_SetCameraText(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetString(nativeAction, "Text"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -935,6 +1469,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { speed = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Speed", aSpeed);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_TiltDown; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_TiltDown FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TiltDown))
+			{
+				GCore_Action_TiltDown action = new GCore_Action_TiltDown(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -972,6 +1535,33 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { camera = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_TiltStop; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_TiltStop FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TiltStop))
+			{
+				GCore_Action_TiltStop action = new GCore_Action_TiltStop(
+					Module1.GetMediaChannel(nativeAction, "Camera"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -1015,6 +1605,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { speed = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Speed", aSpeed);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_TiltUp; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_TiltUp FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TiltUp))
+			{
+				GCore_Action_TiltUp action = new GCore_Action_TiltUp(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -1058,6 +1677,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { speed = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Speed", aSpeed);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ZoomIn; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ZoomIn FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ZoomIn))
+			{
+				GCore_Action_ZoomIn action = new GCore_Action_ZoomIn(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -1101,6 +1749,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { speed = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+				Module1.SetParameter(nativeAction, "Speed", aSpeed);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ZoomOut; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ZoomOut FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ZoomOut))
+			{
+				GCore_Action_ZoomOut action = new GCore_Action_ZoomOut(
+					Module1.GetMediaChannel(nativeAction, "Camera"),
+					Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -1138,5 +1815,32 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			set { camera = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Camera", aCamera);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ZoomStop; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ZoomStop FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ZoomStop))
+			{
+				GCore_Action_ZoomStop action = new GCore_Action_ZoomStop(
+					Module1.GetMediaChannel(nativeAction, "Camera"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using ALVEZO.Ellevia.Wrapper.Actions;
-using ALVEZO.Ellevia.Wrapper.Basetypes;
 
 
 
@@ -140,5 +139,42 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			get {return this.focus;}
 			set {this.focus=value;}
 		}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Camera", aCamera);
+                Module1.SetParameter(nativeAction, "Updated", aUpdated);
+                Module1.SetParameter(nativeAction, "Alpha", aAlpha);
+                Module1.SetParameter(nativeAction, "Beta", aBeta);
+                Module1.SetParameter(nativeAction, "Zoom", aZoom);
+                Module1.SetParameter(nativeAction, "Focus", aFocus);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_CameraAbsolutePosition; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_CameraAbsolutePosition FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CameraAbsolutePosition))
+            {
+                GCore_Action_CameraAbsolutePosition action = new GCore_Action_CameraAbsolutePosition(
+                    Module1.GetMediaChannel(nativeAction, "Camera"),
+                    Module1.GetBoolean(nativeAction, "Updated").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Alpha").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Beta").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Zoom"),
+                    Module1.GetDouble(nativeAction, "Focus"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -1,5 +1,4 @@
 using ALVEZO.Ellevia.Wrapper.Actions;
-using ALVEZO.Ellevia.Wrapper.Basetypes;
 
 
 
@@ -63,5 +62,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			get {return this.profile;}
 			set {this.profile=value;}
 		}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Camera", aCamera);
+                Module1.SetParameter(nativeAction, "Profile", aProfile);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_CameraApplyProfile; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_CameraApplyProfile FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CameraApplyProfile))
+            {
+                GCore_Action_CameraApplyProfile action = new GCore_Action_CameraApplyProfile(
+                    Module1.GetMediaChannel(nativeAction, "Camera"),
+                    Module1.GetString(nativeAction, "Profile"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -1,5 +1,4 @@
 using ALVEZO.Ellevia.Wrapper.Actions;
-using ALVEZO.Ellevia.Wrapper.Basetypes;
 
 
 
@@ -159,5 +158,46 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			get {return this.height;}
 			set {this.height=value;}
 		}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Camera", aCamera);
+                Module1.SetParameter(nativeAction, "X", aX);
+                Module1.SetParameter(nativeAction, "Y", aY);
+                Module1.SetParameter(nativeAction, "ZoomDirection", (int)aZoomDirection);
+                Module1.SetParameter(nativeAction, "RectangleWidth", aRectangleWidth);
+                Module1.SetParameter(nativeAction, "RectangleHeight", aRectangleHeight);
+                Module1.SetParameter(nativeAction, "Width", aWidth);
+                Module1.SetParameter(nativeAction, "Height", aHeight);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_CameraAreaZoom; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_CameraAreaZoom FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CameraAreaZoom))
+            {
+                GCore_Action_CameraAreaZoom action = new GCore_Action_CameraAreaZoom(
+                    Module1.GetMediaChannel(nativeAction, "Camera"),
+                    Module1.GetDouble(nativeAction, "X").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Y").GetValueOrDefault(),
+                    (ElleviaZoomDirection)Module1.GetInt32(nativeAction, "ZoomDirection").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "RectangleWidth").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "RectangleHeight").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Width").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Height").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -1,5 +1,4 @@
 using ALVEZO.Ellevia.Wrapper.Actions;
-using ALVEZO.Ellevia.Wrapper.Basetypes;
 
 
 
@@ -64,5 +63,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			get {return this.mode;}
 			set {this.mode=value;}
 		}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Camera", aCamera);
+                Module1.SetParameter(nativeAction, "Mode", aMode);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_CameraSelectCharMode; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_CameraSelectCharMode FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CameraSelectCharMode))
+            {
+                GCore_Action_CameraSelectCharMode action = new GCore_Action_CameraSelectCharMode(
+                    Module1.GetMediaChannel(nativeAction, "Camera"),
+                    Module1.GetInt32(nativeAction, "Mode").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -1,5 +1,4 @@
 using ALVEZO.Ellevia.Wrapper.Actions;
-using ALVEZO.Ellevia.Wrapper.Basetypes;
 
 
 
@@ -64,5 +63,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			get {return this.position;}
 			set {this.position=value;}
 		}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Camera", aCamera);
+                Module1.SetParameter(nativeAction, "Position", aPosition);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_CameraSetPrePosText; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_CameraSetPrePosText FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CameraSetPrePosText))
+            {
+                GCore_Action_CameraSetPrePosText action = new GCore_Action_CameraSetPrePosText(
+                    Module1.GetMediaChannel(nativeAction, "Camera"),
+                    Module1.GetInt32(nativeAction, "Position").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

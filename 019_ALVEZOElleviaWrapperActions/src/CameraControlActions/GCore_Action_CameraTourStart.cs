@@ -1,5 +1,4 @@
 using ALVEZO.Ellevia.Wrapper.Actions;
-using ALVEZO.Ellevia.Wrapper.Basetypes;
 
 
 
@@ -79,5 +78,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraControlActions
 			get {return this.tourName;}
 			set {this.tourName=value;}
 		}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Camera", aCamera);
+                Module1.SetParameter(nativeAction, "TourID", aTourID);
+                Module1.SetParameter(nativeAction, "TourName", aTourName);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_CameraTourStart; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_CameraTourStart FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CameraTourStart))
+            {
+                GCore_Action_CameraTourStart action = new GCore_Action_CameraTourStart(
+                    Module1.GetMediaChannel(nativeAction, "Camera"),
+                    Module1.GetInt32(nativeAction, "TourID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "TourName"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

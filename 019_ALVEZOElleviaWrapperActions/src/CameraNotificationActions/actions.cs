@@ -87,6 +87,41 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraNotificationActions
 			get {return this._Status;}
 			set {this._Status = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Description", aDescription);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "Value", aValue);
+				Module1.SetParameter(nativeAction, "Status", (int)aStatus);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_Counter; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_Counter FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_Counter))
+			{
+				GCore_Action_Counter action = new GCore_Action_Counter(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					Module1.GetString(nativeAction, "Description"),
+					(ElleviaCounterType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetInt64(nativeAction, "Value").GetValueOrDefault(),
+					(ElleviaCounterStatus)Module1.GetInt32(nativeAction, "Status").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action OnvifNotificationMessage.
@@ -275,6 +310,59 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraNotificationActions
 			get {return this._TopicDialect;}
 			set {this._TopicDialect = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Time", aTime);
+				Module1.SetParameter(nativeAction, "Topic", aTopic);
+				Module1.SetParameter(nativeAction, "SourceName", aSourceName);
+				Module1.SetParameter(nativeAction, "SourceValue", aSourceValue);
+				Module1.SetParameter(nativeAction, "DataName", aDataName);
+				Module1.SetParameter(nativeAction, "DataValue", aDataValue);
+				Module1.SetParameter(nativeAction, "KeyName", aKeyName);
+				Module1.SetParameter(nativeAction, "KeyValue", aKeyValue);
+				Module1.SetParameter(nativeAction, "PropertyOperation", aPropertyOperation);
+				Module1.SetParameter(nativeAction, "SourceString", aSourceString);
+				Module1.SetParameter(nativeAction, "DataString", aDataString);
+				Module1.SetParameter(nativeAction, "KeyString", aKeyString);
+				Module1.SetParameter(nativeAction, "TopicDialect", aTopicDialect);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_OnvifNotificationMessage; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_OnvifNotificationMessage FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_OnvifNotificationMessage))
+			{
+				GCore_Action_OnvifNotificationMessage action = new GCore_Action_OnvifNotificationMessage(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					Module1.GetDateTime(nativeAction, "Time").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "Topic"),
+					Module1.GetString(nativeAction, "SourceName"),
+					Module1.GetString(nativeAction, "SourceValue"),
+					Module1.GetString(nativeAction, "DataName"),
+					Module1.GetString(nativeAction, "DataValue"),
+					Module1.GetString(nativeAction, "KeyName"),
+					Module1.GetString(nativeAction, "KeyValue"),
+					Module1.GetString(nativeAction, "PropertyOperation"),
+					Module1.GetString(nativeAction, "SourceString"),
+					Module1.GetString(nativeAction, "DataString"),
+					Module1.GetString(nativeAction, "KeyString"),
+					Module1.GetString(nativeAction, "TopicDialect"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action TemperatureDetection.
@@ -386,6 +474,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CameraNotificationActions
 		{ 
 			get {return this._Temperature;}
 			set {this._Temperature = value;} 
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "TemperatureStr", aTemperatureStr);
+				Module1.SetParameter(nativeAction, "TempUnit", (int)aTempUnit);
+				Module1.SetParameter(nativeAction, "Area", aArea);
+				Module1.SetParameter(nativeAction, "Time", aTime);
+				Module1.SetParameter(nativeAction, "State", (int)aState);
+				Module1.SetParameter(nativeAction, "Temperature", aTemperature);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_TemperatureDetection; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_TemperatureDetection FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TemperatureDetection))
+			{
+				GCore_Action_TemperatureDetection action = new GCore_Action_TemperatureDetection(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					Module1.GetString(nativeAction, "TemperatureStr"),
+					(ElleviaTemperatureUnit)Module1.GetInt32(nativeAction, "TempUnit").GetValueOrDefault(),
+					Module1.GetRect(nativeAction, "Area"),
+					Module1.GetDateTime(nativeAction, "Time").GetValueOrDefault(),
+					(ElleviaTemperatureState)Module1.GetInt32(nativeAction, "State").GetValueOrDefault(),
+					Module1.GetDouble(nativeAction, "Temperature").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 }

@@ -128,5 +128,56 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CashManagementActions
             get { return _Cheques; }
             set { _Cheques = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "WorkingPlace", aWorkingPlace);
+                Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+                Module1.SetParameter(nativeAction, "StopTime", aStopTime);
+                Module1.SetParameter(nativeAction, "SafebagNo", aSafebagNo);
+                Module1.SetParameter(nativeAction, "SafebagInfo", aSafebagInfo);
+                Module1.SetParameter(nativeAction, "StepID", (int)aStepID);
+                Module1.SetParameter(nativeAction, "Debit", aDebit);
+                Module1.SetParameter(nativeAction, "Total", aTotal);
+                Module1.SetParameter(nativeAction, "Difference", aDifference);
+                Module1.SetParameter(nativeAction, "HasDifference", aHasDifference);
+                Module1.SetParameter(nativeAction, "Notes", aNotes);
+                Module1.SetParameter(nativeAction, "Coins", aCoins);
+                Module1.SetParameter(nativeAction, "Cheques", aCheques);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SafebagClose; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SafebagClose FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SafebagClose))
+            {
+                GCore_Action_SafebagClose action = new GCore_Action_SafebagClose(
+                    Module1.GetInt32(nativeAction, "WorkingPlace").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "StartTime").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "StopTime").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "SafebagNo"),
+                    Module1.GetString(nativeAction, "SafebagInfo"),
+                    (ElleviaSafebagStep)Module1.GetInt32(nativeAction, "StepID").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Debit"),
+                    Module1.GetDouble(nativeAction, "Total"),
+                    Module1.GetDouble(nativeAction, "Difference"),
+                    Module1.GetBoolean(nativeAction, "HasDifference"),
+                    Module1.GetString(nativeAction, "Notes"),
+                    Module1.GetString(nativeAction, "Coins"),
+                    Module1.GetString(nativeAction, "Cheques"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -60,5 +60,40 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CashManagementActions
             get { return _StepID; }
             set { _StepID = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "WorkingPlace", aWorkingPlace);
+                Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+                Module1.SetParameter(nativeAction, "SafebagNo", aSafebagNo);
+                Module1.SetParameter(nativeAction, "SafebagInfo", aSafebagInfo);
+                Module1.SetParameter(nativeAction, "StepID", (int)aStepID);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SafebagOpen; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SafebagOpen FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SafebagOpen))
+            {
+                GCore_Action_SafebagOpen action = new GCore_Action_SafebagOpen(
+                    Module1.GetInt32(nativeAction, "WorkingPlace").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "StartTime").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "SafebagNo"),
+                    Module1.GetString(nativeAction, "SafebagInfo"),
+                    (ElleviaSafebagStep)Module1.GetInt32(nativeAction, "StepID").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

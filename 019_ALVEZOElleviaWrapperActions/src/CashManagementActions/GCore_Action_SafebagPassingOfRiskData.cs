@@ -101,5 +101,50 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.CashManagementActions
             get { return _PassingOfRiskType; }
             set { _PassingOfRiskType = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "WorkingPlace", aWorkingPlace);
+                Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+                Module1.SetParameter(nativeAction, "SafebagNo", aSafebagNo);
+                Module1.SetParameter(nativeAction, "SafebagInfo", aSafebagInfo);
+                Module1.SetParameter(nativeAction, "StepID", (int)aStepID);
+                Module1.SetParameter(nativeAction, "UserID1", aUserID1);
+                Module1.SetParameter(nativeAction, "UserID2", aUserID2);
+                Module1.SetParameter(nativeAction, "TourNumber", aTourNumber);
+                Module1.SetParameter(nativeAction, "TargetWorkingPlace", aTargetWorkingPlace);
+                Module1.SetParameter(nativeAction, "PassingOfRiskType", aPassingOfRiskType);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SafebagPassingOfRiskData; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SafebagPassingOfRiskData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SafebagPassingOfRiskData))
+            {
+                GCore_Action_SafebagPassingOfRiskData action = new GCore_Action_SafebagPassingOfRiskData(
+                    Module1.GetInt32(nativeAction, "WorkingPlace").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "StartTime").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "SafebagNo"),
+                    Module1.GetString(nativeAction, "SafebagInfo"),
+                    (ElleviaSafebagStep)Module1.GetInt32(nativeAction, "StepID").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "UserID1").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "UserID2").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "TourNumber"),
+                    Module1.GetString(nativeAction, "TargetWorkingPlace"),
+                    Module1.GetString(nativeAction, "PassingOfRiskType"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -57,6 +57,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DeviceActions
 			set { serial = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Type", aType);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Serial", aSerial);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_DeviceFound; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_DeviceFound FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DeviceFound))
+			{
+				GCore_Action_DeviceFound action = new GCore_Action_DeviceFound(
+					Module1.GetString(nativeAction, "Type"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Serial"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -121,5 +152,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DeviceActions
 			set { firmware = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Type", aType);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Serial", aSerial);
+				Module1.SetParameter(nativeAction, "Firmware", aFirmware);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_DeviceNewFirmware; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_DeviceNewFirmware FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DeviceNewFirmware))
+			{
+				GCore_Action_DeviceNewFirmware action = new GCore_Action_DeviceNewFirmware(
+					Module1.GetString(nativeAction, "Type"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Serial"),
+					Module1.GetString(nativeAction, "Firmware"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 }

@@ -93,5 +93,46 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DeviceActions
         private ElleviaPlcPluginError _error_class;
         private int? _error_code;
         private string _description;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Type", aType);
+                Module1.SetParameter(nativeAction, "SubType", aSubType);
+                Module1.SetParameter(nativeAction, "Name", aName);
+                Module1.SetParameter(nativeAction, "Serial", aSerial);
+                Module1.SetParameter(nativeAction, "ErrorClass", (int)aErrorClass);
+                Module1.SetParameter(nativeAction, "ErrorCode", aErrorCode);
+                Module1.SetParameter(nativeAction, "Description", aDescription);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_DevicePluginError; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_DevicePluginError FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DevicePluginError))
+            {
+                GCore_Action_DevicePluginError action = new GCore_Action_DevicePluginError(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetString(nativeAction, "Type"),
+                    Module1.GetString(nativeAction, "SubType"),
+                    Module1.GetString(nativeAction, "Name"),
+                    Module1.GetString(nativeAction, "Serial"),
+                    (ElleviaPlcPluginError)Module1.GetInt32(nativeAction, "ErrorClass").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "ErrorCode"),
+                    Module1.GetString(nativeAction, "Description"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -91,5 +91,46 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DeviceActions
         private ElleviaPlcPluginState _state;
         private int? _internal_state;
         private string _description;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Type", aType);
+                Module1.SetParameter(nativeAction, "SubType", aSubType);
+                Module1.SetParameter(nativeAction, "Name", aName);
+                Module1.SetParameter(nativeAction, "Serial", aSerial);
+                Module1.SetParameter(nativeAction, "State", (int)aState);
+                Module1.SetParameter(nativeAction, "InternalState", aInternalState);
+                Module1.SetParameter(nativeAction, "Description", aDescription);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_DevicePluginState; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_DevicePluginState FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DevicePluginState))
+            {
+                GCore_Action_DevicePluginState action = new GCore_Action_DevicePluginState(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetString(nativeAction, "Type"),
+                    Module1.GetString(nativeAction, "SubType"),
+                    Module1.GetString(nativeAction, "Name"),
+                    Module1.GetString(nativeAction, "Serial"),
+                    (ElleviaPlcPluginState)Module1.GetInt32(nativeAction, "State").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "InternalState"),
+                    Module1.GetString(nativeAction, "Description"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

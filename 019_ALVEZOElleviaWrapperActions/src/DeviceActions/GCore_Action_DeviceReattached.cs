@@ -51,5 +51,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DeviceActions
         private string _type;
         private string _name;
         private string _serial;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Type", aType);
+                Module1.SetParameter(nativeAction, "Name", aName);
+                Module1.SetParameter(nativeAction, "Serial", aSerial);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_DeviceReattached; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_DeviceReattached FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DeviceReattached))
+            {
+                GCore_Action_DeviceReattached action = new GCore_Action_DeviceReattached(
+                    Module1.GetString(nativeAction, "Type"),
+                    Module1.GetString(nativeAction, "Name"),
+                    Module1.GetString(nativeAction, "Serial"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -52,5 +52,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DeviceActions
         private string _type;
         private string _name;
         private string _serial;
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Type", aType);
+                Module1.SetParameter(nativeAction, "Name", aName);
+                Module1.SetParameter(nativeAction, "Serial", aSerial);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_DeviceRemoved; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_DeviceRemoved FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DeviceRemoved))
+            {
+                GCore_Action_DeviceRemoved action = new GCore_Action_DeviceRemoved(
+                    Module1.GetString(nativeAction, "Type"),
+                    Module1.GetString(nativeAction, "Name"),
+                    Module1.GetString(nativeAction, "Serial"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

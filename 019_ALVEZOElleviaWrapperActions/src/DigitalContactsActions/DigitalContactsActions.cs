@@ -48,6 +48,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			}
 			return null;
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			return nativeAction;
+		}
 	}
 
 	/// <summary>
@@ -84,6 +92,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 				return resultAction;
 			}
 			return null;
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			return nativeAction;
 		}
 	}
 
@@ -131,6 +147,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			set { state = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Contact", aContact);
+				Module1.SetParameter(nativeAction, "State", (int)aState);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_DigitalInput; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_DigitalInput FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DigitalInput))
+			{
+				GCore_Action_DigitalInput action = new GCore_Action_DigitalInput(
+					Module1.GetDigitalContact(nativeAction, "Contact"),
+					(ElleviaDigitalInputState)Module1.GetInt32(nativeAction, "State").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -171,6 +216,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 				return resultAction;
 			}
 			return null;
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			return nativeAction;
 		}
 	}
 
@@ -219,6 +272,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			set { temperature = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "Temperature", aTemperature);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_IOI43Temperature; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_IOI43Temperature FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_IOI43Temperature))
+			{
+				GCore_Action_IOI43Temperature action = new GCore_Action_IOI43Temperature(
+					Module1.GetString(nativeAction, "ID"),
+					Module1.GetInt32(nativeAction, "Temperature").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -256,6 +338,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			}
 			return null;
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			return nativeAction;
+		}
 	}
 
 	/// <summary>
@@ -289,6 +379,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 				return resultAction;
 			}
 			return null;
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			return nativeAction;
 		}
 	}
 
@@ -328,6 +426,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			}
 			return null;
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			return nativeAction;
+		}
 	}
 
 	/// <summary>
@@ -366,6 +472,33 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			set { key = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Key", (int)aKey);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_KeyPressed; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_KeyPressed FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_KeyPressed))
+			{
+				GCore_Action_KeyPressed action = new GCore_Action_KeyPressed(
+					(ElleviaSystemKey)Module1.GetInt32(nativeAction, "Key").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -400,6 +533,33 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			set { key = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Key", (int)aKey);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_KeyReleased; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_KeyReleased FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_KeyReleased))
+			{
+				GCore_Action_KeyReleased action = new GCore_Action_KeyReleased(
+					(ElleviaSystemKey)Module1.GetInt32(nativeAction, "Key").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -437,6 +597,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 				return resultAction;
 			}
 			return null;
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			return nativeAction;
 		}
 	}
 
@@ -485,6 +653,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			set { state = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Contact", aContact);
+				Module1.SetParameter(nativeAction, "State", (int)aState);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_SetDigitalOutput; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_SetDigitalOutput FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SetDigitalOutput))
+			{
+				GCore_Action_SetDigitalOutput action = new GCore_Action_SetDigitalOutput(
+					Module1.GetMediaChannel(nativeAction, "Contact"),
+					(ElleviaDigitalOutputState)Module1.GetInt32(nativeAction, "State").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -531,6 +728,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			set { state = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "LED", (int)aLED);
+				Module1.SetParameter(nativeAction, "State", (int)aState);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_SetLED; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_SetLED FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SetLED))
+			{
+				GCore_Action_SetLED action = new GCore_Action_SetLED(
+					(ElleviaSystemLED)Module1.GetInt32(nativeAction, "LED").GetValueOrDefault(),
+					(ElleviaDigitalOutputState)Module1.GetInt32(nativeAction, "State").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -590,6 +816,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			set { ledTimeOffMs = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "LED", (int)aLED);
+				Module1.SetParameter(nativeAction, "LedTimeOnMs", aLedTimeOnMs);
+				Module1.SetParameter(nativeAction, "LedTimeOffMs", aLedTimeOffMs);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_SetLEDBlink; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_SetLEDBlink FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SetLEDBlink))
+			{
+				GCore_Action_SetLEDBlink action = new GCore_Action_SetLEDBlink(
+					(ElleviaSystemLED)Module1.GetInt32(nativeAction, "LED").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "LedTimeOnMs").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "LedTimeOffMs").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -646,6 +903,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			set { temperatureValue = value; }
 		}
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "SourceType", (int)aSourceType);
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "TemperatureValue", aTemperatureValue);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_Temperature; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_Temperature FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_Temperature))
+			{
+				GCore_Action_Temperature action = new GCore_Action_Temperature(
+					(ElleviaIODeviceType)Module1.GetInt32(nativeAction, "SourceType").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "ID"),
+					Module1.GetInt32(nativeAction, "TemperatureValue").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -682,6 +970,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 				return resultAction;
 			}
 			return null;
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			return nativeAction;
 		}
 	}
 
@@ -720,6 +1016,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 			}
 			return null;
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			return nativeAction;
+		}
 	}
 
 	/// <summary>
@@ -756,6 +1060,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.DigitalContactsActions
 				return resultAction;
 			}
 			return null;
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			return nativeAction;
 		}
 	}
 }

@@ -67,6 +67,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.EdgeRecordingActions
 			get {return this._StopTime;}
 			set {this._StopTime = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+				Module1.SetParameter(nativeAction, "StopTime", aStopTime);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_EdgeRecAddTimeRange; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_EdgeRecAddTimeRange FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_EdgeRecAddTimeRange))
+			{
+				GCore_Action_EdgeRecAddTimeRange action = new GCore_Action_EdgeRecAddTimeRange(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					Module1.GetDateTime(nativeAction, "StartTime").GetValueOrDefault(),
+					Module1.GetDateTime(nativeAction, "StopTime").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action EdgeRecAllFine.
@@ -119,6 +150,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.EdgeRecordingActions
 		{ 
 			get {return this._OKTime;}
 			set {this._OKTime = value;} 
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "OKTime", aOKTime);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_EdgeRecAllFine; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_EdgeRecAllFine FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_EdgeRecAllFine))
+			{
+				GCore_Action_EdgeRecAllFine action = new GCore_Action_EdgeRecAllFine(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					Module1.GetDateTime(nativeAction, "OKTime").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 	/// <summary>
@@ -183,6 +243,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.EdgeRecordingActions
 		{ 
 			get {return this._StopTime;}
 			set {this._StopTime = value;} 
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+				Module1.SetParameter(nativeAction, "StopTime", aStopTime);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_EdgeRecIgnoreTimeRange; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_EdgeRecIgnoreTimeRange FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_EdgeRecIgnoreTimeRange))
+			{
+				GCore_Action_EdgeRecIgnoreTimeRange action = new GCore_Action_EdgeRecIgnoreTimeRange(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					Module1.GetDateTime(nativeAction, "StartTime").GetValueOrDefault(),
+					Module1.GetDateTime(nativeAction, "StopTime").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 }

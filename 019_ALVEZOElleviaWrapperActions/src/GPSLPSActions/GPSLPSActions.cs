@@ -181,6 +181,57 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.GPSLPSActions
         /// The name of the area.
         /// </value>
         public String aAreaName { get { return this._AreaName; } set { this._AreaName = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "TagID", aTagID);
+                Module1.SetParameter(nativeAction, "ScannerID", aScannerID);
+                Module1.SetParameter(nativeAction, "X", aX);
+                Module1.SetParameter(nativeAction, "Y", aY);
+                Module1.SetParameter(nativeAction, "Z", aZ);
+                Module1.SetParameter(nativeAction, "Latitude", aLatitude);
+                Module1.SetParameter(nativeAction, "Longitude", aLongitude);
+                Module1.SetParameter(nativeAction, "AreaID", aAreaID);
+                Module1.SetParameter(nativeAction, "CellID", aCellID);
+                Module1.SetParameter(nativeAction, "Status", (int)aStatus);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "Data", aData);
+                Module1.SetParameter(nativeAction, "AreaName", aAreaName);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_LPSPositionData; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_LPSPositionData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LPSPositionData))
+            {
+                GCore_Action_LPSPositionData action = new GCore_Action_LPSPositionData(
+                    Module1.GetInt32(nativeAction, "TagID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "ScannerID"),
+                    Module1.GetInt64(nativeAction, "X").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "Y").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "Z"),
+                    Module1.GetDouble(nativeAction, "Latitude"),
+                    Module1.GetDouble(nativeAction, "Longitude"),
+                    Module1.GetInt32(nativeAction, "AreaID").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "CellID"),
+                    (ElleviaPlcLpsStatus)Module1.GetInt32(nativeAction, "Status").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "TimeStamp"),
+                    Module1.GetString(nativeAction, "Data"),
+                    Module1.GetString(nativeAction, "AreaName"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 
     /// <summary>
@@ -247,6 +298,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.GPSLPSActions
         /// The data.
         /// </value>
         public String aData { get { return this._Data; } set { this._Data = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "TagID", aTagID);
+                Module1.SetParameter(nativeAction, "ScannerID", aScannerID);
+                Module1.SetParameter(nativeAction, "Data", aData);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_LPSQueryPosition; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_LPSQueryPosition FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LPSQueryPosition))
+            {
+                GCore_Action_LPSQueryPosition action = new GCore_Action_LPSQueryPosition(
+                    Module1.GetInt32(nativeAction, "TagID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "ScannerID"),
+                    Module1.GetString(nativeAction, "Data"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     /// <summary>
     /// Vehicle moved action
@@ -434,6 +516,59 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.GPSLPSActions
         /// The status.
         /// </value>
         public ElleviaVehicleStatus aStatus { get { return this._Status; } set { this._Status = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Area", aArea);
+                Module1.SetParameter(nativeAction, "VehicleID", aVehicleID);
+                Module1.SetParameter(nativeAction, "CustomString", aCustomString);
+                Module1.SetParameter(nativeAction, "TripID", aTripID);
+                Module1.SetParameter(nativeAction, "CourseID", aCourseID);
+                Module1.SetParameter(nativeAction, "Altitude", aAltitude);
+                Module1.SetParameter(nativeAction, "Distance", aDistance);
+                Module1.SetParameter(nativeAction, "Latitude", aLatitude);
+                Module1.SetParameter(nativeAction, "Longitude", aLongitude);
+                Module1.SetParameter(nativeAction, "Speed", aSpeed);
+                Module1.SetParameter(nativeAction, "Time", aTime);
+                Module1.SetParameter(nativeAction, "Delay", aDelay);
+                Module1.SetParameter(nativeAction, "CustomID", aCustomID);
+                Module1.SetParameter(nativeAction, "Status", (int)aStatus);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_VehicleMoving; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_VehicleMoving FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VehicleMoving))
+            {
+                GCore_Action_VehicleMoving action = new GCore_Action_VehicleMoving(
+                    Module1.GetString(nativeAction, "Area"),
+                    Module1.GetString(nativeAction, "VehicleID"),
+                    Module1.GetString(nativeAction, "CustomString"),
+                    Module1.GetString(nativeAction, "TripID"),
+                    Module1.GetInt32(nativeAction, "CourseID").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Altitude").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Distance").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Latitude").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Longitude").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "Time").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "Delay").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "CustomID").GetValueOrDefault(),
+                    (ElleviaVehicleStatus)Module1.GetInt32(nativeAction, "Status").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 
     /// <summary>
@@ -583,5 +718,52 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.GPSLPSActions
         /// The custom identifier.
         /// </value>
         public Int64 aCustomID { get { return this._CustomID; } set { this._CustomID = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Stop", aStop);
+                Module1.SetParameter(nativeAction, "VehicleID", aVehicleID);
+                Module1.SetParameter(nativeAction, "CustomString", aCustomString);
+                Module1.SetParameter(nativeAction, "TripID", aTripID);
+                Module1.SetParameter(nativeAction, "CourseID", aCourseID);
+                Module1.SetParameter(nativeAction, "Altitude", aAltitude);
+                Module1.SetParameter(nativeAction, "Latitude", aLatitude);
+                Module1.SetParameter(nativeAction, "Longitude", aLongitude);
+                Module1.SetParameter(nativeAction, "Time", aTime);
+                Module1.SetParameter(nativeAction, "Delay", aDelay);
+                Module1.SetParameter(nativeAction, "CustomID", aCustomID);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_VehicleStop; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_VehicleStop FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VehicleStop))
+            {
+                GCore_Action_VehicleStop action = new GCore_Action_VehicleStop(
+                    Module1.GetString(nativeAction, "Stop"),
+                    Module1.GetString(nativeAction, "VehicleID"),
+                    Module1.GetString(nativeAction, "CustomString"),
+                    Module1.GetString(nativeAction, "TripID"),
+                    Module1.GetInt32(nativeAction, "CourseID").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Altitude").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Latitude").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Longitude").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "Time").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "Delay").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "CustomID").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

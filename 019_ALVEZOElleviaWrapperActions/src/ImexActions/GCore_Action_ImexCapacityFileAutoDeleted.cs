@@ -8,7 +8,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
     public class GCore_Action_ImexCapacityFileAutoDeleted : ElleviaAction
     {
 	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaABCapacityWarning warning;
-	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID destination;
+	private ALVEZO.Ellevia.Wrapper.ElleviaResourceID destination;
 	private long totalCapacity;
 	private long freeCapacity;
 	private long allocatedByImageFile;
@@ -27,7 +27,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 	/// against each other. A percent free that disagrees with free over total capacity is stored
 	/// unchanged.
 	/// </summary>
-	public GCore_Action_ImexCapacityFileAutoDeleted(ALVEZO.Ellevia.Wrapper.Actions.ElleviaABCapacityWarning initWarning, ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID initDestination, long initTotalCapacity, long initFreeCapacity, long initAllocatedByImageFile, int initPercentFree, int initPercentAllocated, int initPercentAllocatedByImageFile, long initTotalFileSize, int initNumberOfFiles)
+	public GCore_Action_ImexCapacityFileAutoDeleted(ALVEZO.Ellevia.Wrapper.Actions.ElleviaABCapacityWarning initWarning, ALVEZO.Ellevia.Wrapper.ElleviaResourceID initDestination, long initTotalCapacity, long initFreeCapacity, long initAllocatedByImageFile, int initPercentFree, int initPercentAllocated, int initPercentAllocatedByImageFile, long initTotalFileSize, int initNumberOfFiles)
 	{
 		// If any assignment throws, the finally block disposes the partly built object. The flag
 		// is set only after the last field is stored.
@@ -63,7 +63,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID aDestination
+	public ALVEZO.Ellevia.Wrapper.ElleviaResourceID aDestination
 	{
 		get{
 			return this.destination;
@@ -152,5 +152,50 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 			this.numberOfFiles = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Warning", (int)aWarning);
+                Module1.SetParameter(nativeAction, "Destination", aDestination);
+                Module1.SetParameter(nativeAction, "TotalCapacity", aTotalCapacity);
+                Module1.SetParameter(nativeAction, "FreeCapacity", aFreeCapacity);
+                Module1.SetParameter(nativeAction, "AllocatedByImageFile", aAllocatedByImageFile);
+                Module1.SetParameter(nativeAction, "PercentFree", aPercentFree);
+                Module1.SetParameter(nativeAction, "PercentAllocated", aPercentAllocated);
+                Module1.SetParameter(nativeAction, "PercentAllocatedByImageFile", aPercentAllocatedByImageFile);
+                Module1.SetParameter(nativeAction, "TotalFileSize", aTotalFileSize);
+                Module1.SetParameter(nativeAction, "NumberOfFiles", aNumberOfFiles);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ImexCapacityFileAutoDeleted; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ImexCapacityFileAutoDeleted FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ImexCapacityFileAutoDeleted))
+            {
+                GCore_Action_ImexCapacityFileAutoDeleted action = new GCore_Action_ImexCapacityFileAutoDeleted(
+                    (ALVEZO.Ellevia.Wrapper.Actions.ElleviaABCapacityWarning)Module1.GetInt32(nativeAction, "Warning").GetValueOrDefault(),
+                    Module1.GetResource(nativeAction, "Destination"),
+                    Module1.GetInt64(nativeAction, "TotalCapacity").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "FreeCapacity").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "AllocatedByImageFile").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentFree").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentAllocated").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentAllocatedByImageFile").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "TotalFileSize").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "NumberOfFiles").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

@@ -7,7 +7,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
     public class GCore_Action_ImexCapacityWarning : ElleviaAction
     {
 	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaABCapacityWarning warning;
-	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID destination;
+	private ALVEZO.Ellevia.Wrapper.ElleviaResourceID destination;
 	private long totalCapacity;
 	private long freeCapacity;
 	private long allocatedByImageFile;
@@ -19,7 +19,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 	/// No relation between total, free and allocated capacity is enforced. For example, free 30 and
 	/// allocated 80 out of a total of 100 would still be stored.
 	/// </summary>
-	public GCore_Action_ImexCapacityWarning(ALVEZO.Ellevia.Wrapper.Actions.ElleviaABCapacityWarning initWarning, ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID initDestination, long initTotalCapacity, long initFreeCapacity, long initAllocatedByImageFile, int initPercentFree, int initPercentAllocated, int initPercentAllocatedByImageFile)
+	public GCore_Action_ImexCapacityWarning(ALVEZO.Ellevia.Wrapper.Actions.ElleviaABCapacityWarning initWarning, ALVEZO.Ellevia.Wrapper.ElleviaResourceID initDestination, long initTotalCapacity, long initFreeCapacity, long initAllocatedByImageFile, int initPercentFree, int initPercentAllocated, int initPercentAllocatedByImageFile)
 	{
 		// The object is disposed only if an assignment throws before the flag is set.
 		bool flag0 = false;
@@ -52,7 +52,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID aDestination
+	public ALVEZO.Ellevia.Wrapper.ElleviaResourceID aDestination
 	{
 		get{
 			return this.destination;
@@ -121,5 +121,46 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 			this.percentAllocatedByImageFile = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Warning", (int)aWarning);
+                Module1.SetParameter(nativeAction, "Destination", aDestination);
+                Module1.SetParameter(nativeAction, "TotalCapacity", aTotalCapacity);
+                Module1.SetParameter(nativeAction, "FreeCapacity", aFreeCapacity);
+                Module1.SetParameter(nativeAction, "AllocatedByImageFile", aAllocatedByImageFile);
+                Module1.SetParameter(nativeAction, "PercentFree", aPercentFree);
+                Module1.SetParameter(nativeAction, "PercentAllocated", aPercentAllocated);
+                Module1.SetParameter(nativeAction, "PercentAllocatedByImageFile", aPercentAllocatedByImageFile);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ImexCapacityWarning; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ImexCapacityWarning FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ImexCapacityWarning))
+            {
+                GCore_Action_ImexCapacityWarning action = new GCore_Action_ImexCapacityWarning(
+                    (ALVEZO.Ellevia.Wrapper.Actions.ElleviaABCapacityWarning)Module1.GetInt32(nativeAction, "Warning").GetValueOrDefault(),
+                    Module1.GetResource(nativeAction, "Destination"),
+                    Module1.GetInt64(nativeAction, "TotalCapacity").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "FreeCapacity").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "AllocatedByImageFile").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentFree").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentAllocated").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PercentAllocatedByImageFile").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

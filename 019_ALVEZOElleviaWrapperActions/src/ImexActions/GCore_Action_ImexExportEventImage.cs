@@ -7,15 +7,15 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
     public class GCore_Action_ImexExportEventImage : ElleviaAction
     {
 	private long eventID;
-	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaEventTypeID typeID;
-	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID destination;
+	private ALVEZO.Ellevia.Wrapper.ElleviaEventTypeID typeID;
+	private ALVEZO.Ellevia.Wrapper.ElleviaResourceID destination;
 	private string filePath;
 
 	/// <summary>
 	/// The file path may be null or empty. It is stored without validation and is not checked
 	/// against the destination.
 	/// </summary>
-	public GCore_Action_ImexExportEventImage(long initEventID, ALVEZO.Ellevia.Wrapper.Actions.ElleviaEventTypeID initTypeID, ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID initDestination, string initFilePath)
+	public GCore_Action_ImexExportEventImage(long initEventID, ALVEZO.Ellevia.Wrapper.ElleviaEventTypeID initTypeID, ALVEZO.Ellevia.Wrapper.ElleviaResourceID initDestination, string initFilePath)
 	{
 		// The flag guards the finally block, so a successful construction skips disposal.
 		bool flag0 = false;
@@ -44,7 +44,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaEventTypeID aTypeID
+	public ALVEZO.Ellevia.Wrapper.ElleviaEventTypeID aTypeID
 	{
 		get{
 			return this.typeID;
@@ -54,7 +54,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID aDestination
+	public ALVEZO.Ellevia.Wrapper.ElleviaResourceID aDestination
 	{
 		get{
 			return this.destination;
@@ -73,5 +73,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 			this.filePath = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "EventID", aEventID);
+                Module1.SetParameter(nativeAction, "TypeID", aTypeID);
+                Module1.SetParameter(nativeAction, "Destination", aDestination);
+                Module1.SetParameter(nativeAction, "FilePath", aFilePath);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ImexExportEventImage; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ImexExportEventImage FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ImexExportEventImage))
+            {
+                GCore_Action_ImexExportEventImage action = new GCore_Action_ImexExportEventImage(
+                    Module1.GetInt64(nativeAction, "EventID").GetValueOrDefault(),
+                    Module1.GetEventType(nativeAction, "TypeID"),
+                    Module1.GetResource(nativeAction, "Destination"),
+                    Module1.GetString(nativeAction, "FilePath"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

@@ -7,8 +7,8 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
     /// </summary>
     public class GCore_Action_ImexExportImageFromDB : ElleviaAction
     {
-	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID channel;
-	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID destination;
+	private ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID channel;
+	private ALVEZO.Ellevia.Wrapper.ElleviaResourceID destination;
 	private string filePath;
 	private Nullable<System.DateTimeOffset> pictureTime;
 
@@ -16,7 +16,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 	/// The picture time is nullable and stored as given. Whatever a null time means is left to the
 	/// consumer of this command.
 	/// </summary>
-	public GCore_Action_ImexExportImageFromDB(ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID initChannel, ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID initDestination, string initFilePath, Nullable<System.DateTimeOffset> initPictureTime)
+	public GCore_Action_ImexExportImageFromDB(ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID initChannel, ALVEZO.Ellevia.Wrapper.ElleviaResourceID initDestination, string initFilePath, Nullable<System.DateTimeOffset> initPictureTime)
 	{
 		System.Nullable<System.DateTimeOffset> objVal0;
 		// If construction fails partway, the finally block disposes the object.
@@ -37,7 +37,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID aChannel
+	public ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID aChannel
 	{
 		get{
 			return this.channel;
@@ -47,7 +47,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaResourceID aDestination
+	public ALVEZO.Ellevia.Wrapper.ElleviaResourceID aDestination
 	{
 		get{
 			return this.destination;
@@ -76,5 +76,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ImexActions
 			this.pictureTime = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Destination", aDestination);
+                Module1.SetParameter(nativeAction, "FilePath", aFilePath);
+                Module1.SetParameter(nativeAction, "PictureTime", aPictureTime);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ImexExportImageFromDB; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ImexExportImageFromDB FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ImexExportImageFromDB))
+            {
+                GCore_Action_ImexExportImageFromDB action = new GCore_Action_ImexExportImageFromDB(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetResource(nativeAction, "Destination"),
+                    Module1.GetString(nativeAction, "FilePath"),
+                    Module1.GetDateTime(nativeAction, "PictureTime"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

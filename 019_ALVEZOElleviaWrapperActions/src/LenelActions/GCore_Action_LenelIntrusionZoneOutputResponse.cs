@@ -1,6 +1,5 @@
 using System;
 using ElleviaPLC;
-using static ElleviaPLC.ElleviaConverters;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 {
@@ -147,6 +146,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			{
 				this.mStatus = value;
 			}
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Method", aMethod);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Hostname", aHostname);
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "PanelID", aPanelID);
+				Module1.SetParameter(nativeAction, "DeviceID", aDeviceID);
+				Module1.SetParameter(nativeAction, "Status", aStatus);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelIntrusionZoneOutputResponse; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelIntrusionZoneOutputResponse FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelIntrusionZoneOutputResponse))
+			{
+				GCore_Action_LenelIntrusionZoneOutputResponse action = new GCore_Action_LenelIntrusionZoneOutputResponse(
+					Module1.GetString(nativeAction, "Method"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Hostname"),
+					Module1.GetInt32(nativeAction, "ID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "PanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "DeviceID").GetValueOrDefault(),
+					Module1.GetInt64(nativeAction, "Status").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 }

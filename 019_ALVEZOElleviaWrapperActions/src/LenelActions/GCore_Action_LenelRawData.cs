@@ -1,6 +1,5 @@
 using System;
 using ElleviaPLC;
-using static ElleviaPLC.ElleviaConverters;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 {
@@ -63,6 +62,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			{
 				this.mLenelData = value;
 			}
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+				Module1.SetParameter(nativeAction, "LenelData", aLenelData);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelRawData; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelRawData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelRawData))
+			{
+				GCore_Action_LenelRawData action = new GCore_Action_LenelRawData(
+					Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "LenelData"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using ElleviaPLC;
-using static ElleviaPLC.ElleviaConverters;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 {
@@ -129,6 +128,43 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			{
 				this.mStatus = value;
 			}
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Method", aMethod);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Hostname", aHostname);
+				Module1.SetParameter(nativeAction, "ReaderID", aReaderID);
+				Module1.SetParameter(nativeAction, "PanelID", aPanelID);
+				Module1.SetParameter(nativeAction, "Status", aStatus);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelReaderInput2Response; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelReaderInput2Response FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelReaderInput2Response))
+			{
+				GCore_Action_LenelReaderInput2Response action = new GCore_Action_LenelReaderInput2Response(
+					Module1.GetString(nativeAction, "Method"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Hostname"),
+					Module1.GetInt32(nativeAction, "ReaderID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "PanelID").GetValueOrDefault(),
+					Module1.GetInt64(nativeAction, "Status").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using ElleviaPLC;
-using static ElleviaPLC.ElleviaConverters;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 {
@@ -42,6 +41,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 
 			return null;
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			return nativeAction;
 		}
 	}
 }

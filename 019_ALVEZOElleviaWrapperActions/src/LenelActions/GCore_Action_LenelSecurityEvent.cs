@@ -1,6 +1,5 @@
 using System;
 using ElleviaPLC;
-using static ElleviaPLC.ElleviaConverters;
 
 namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 {
@@ -195,6 +194,51 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			{
 				this.mEventText = value;
 			}
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "SubType", (int?)aSubType);
+				Module1.SetParameter(nativeAction, "Panel", aPanel);
+				Module1.SetParameter(nativeAction, "Device", aDevice);
+				Module1.SetParameter(nativeAction, "SecondaryDevice", aSecondaryDevice);
+				Module1.SetParameter(nativeAction, "Type", (int?)aType);
+				Module1.SetParameter(nativeAction, "Description", aDescription);
+				Module1.SetParameter(nativeAction, "SerialNumber", aSerialNumber);
+				Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+				Module1.SetParameter(nativeAction, "CommServerHostName", aCommServerHostName);
+				Module1.SetParameter(nativeAction, "EventText", aEventText);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelSecurityEvent; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelSecurityEvent FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelSecurityEvent))
+			{
+				GCore_Action_LenelSecurityEvent action = new GCore_Action_LenelSecurityEvent(
+					(ElleviaLenelEventID?)Module1.GetInt32(nativeAction, "SubType"),
+					Module1.GetString(nativeAction, "Panel"),
+					Module1.GetString(nativeAction, "Device"),
+					Module1.GetInt32(nativeAction, "SecondaryDevice"),
+					(ElleviaLenelEventType?)Module1.GetInt32(nativeAction, "Type"),
+					Module1.GetString(nativeAction, "Description"),
+					Module1.GetInt32(nativeAction, "SerialNumber"),
+					Module1.GetDateTime(nativeAction, "TimeStamp"),
+					Module1.GetString(nativeAction, "CommServerHostName"),
+					Module1.GetString(nativeAction, "EventText"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 }

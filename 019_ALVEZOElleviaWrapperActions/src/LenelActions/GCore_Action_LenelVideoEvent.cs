@@ -9,12 +9,12 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
     /// </summary>
     public class GCore_Action_LenelVideoEvent : ElleviaAction
     {
-	private Nullable<ALVEZO.Ellevia.Wrapper.Actions.LenelActions.ElleviaLenelEventID> subType;
+	private Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaLenelEventID> subType;
 	private string panel;
 	private string device;
 	private Nullable<int> secondaryDevice;
 	private Nullable<int> channel;
-	private Nullable<ALVEZO.Ellevia.Wrapper.Actions.LenelActions.ElleviaLenelEventType> type;
+	private Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaLenelEventType> type;
 	private string description;
 	private Nullable<int> serialNumber;
 	private Nullable<System.DateTimeOffset> timeStamp;
@@ -27,14 +27,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 	/// Stores every argument as given, with no range or null checks. A null subtype or type is kept
 	/// as null rather than replaced by a default.
 	/// </summary>
-	public GCore_Action_LenelVideoEvent(Nullable<ALVEZO.Ellevia.Wrapper.Actions.LenelActions.ElleviaLenelEventID> initSubType, string initPanel, string initDevice, Nullable<int> initSecondaryDevice, Nullable<int> initChannel, Nullable<ALVEZO.Ellevia.Wrapper.Actions.LenelActions.ElleviaLenelEventType> initType, string initDescription, Nullable<int> initSerialNumber, Nullable<System.DateTimeOffset> initTimeStamp, Nullable<System.DateTimeOffset> initStartTime, Nullable<System.DateTimeOffset> initEndTime, string initCommServerHostName, string initEventText)
+	public GCore_Action_LenelVideoEvent(Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaLenelEventID> initSubType, string initPanel, string initDevice, Nullable<int> initSecondaryDevice, Nullable<int> initChannel, Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaLenelEventType> initType, string initDescription, Nullable<int> initSerialNumber, Nullable<System.DateTimeOffset> initTimeStamp, Nullable<System.DateTimeOffset> initStartTime, Nullable<System.DateTimeOffset> initEndTime, string initCommServerHostName, string initEventText)
 	{
-		System.Nullable<ALVEZO.Ellevia.Wrapper.Actions.LenelActions.ElleviaLenelEventID> objVal0;
+		System.Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaLenelEventID> objVal0;
 		System.Nullable<System.DateTimeOffset> objVal1;
 		System.Nullable<System.DateTimeOffset> objVal2;
 		System.Nullable<System.DateTimeOffset> objVal3;
 		System.Nullable<int> objVal4;
-		System.Nullable<ALVEZO.Ellevia.Wrapper.Actions.LenelActions.ElleviaLenelEventType> objVal5;
+		System.Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaLenelEventType> objVal5;
 		System.Nullable<int> objVal6;
 		System.Nullable<int> objVal7;
 		// The flag becomes true only after every field is assigned. If any step throws, the
@@ -78,7 +78,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 		}
 	}
 
-	public Nullable<ALVEZO.Ellevia.Wrapper.Actions.LenelActions.ElleviaLenelEventID> aSubType
+	public Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaLenelEventID> aSubType
 	{
 		get{
 			return this.subType;
@@ -128,7 +128,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 		}
 	}
 
-	public Nullable<ALVEZO.Ellevia.Wrapper.Actions.LenelActions.ElleviaLenelEventType> aType
+	public Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaLenelEventType> aType
 	{
 		get{
 			return this.type;
@@ -207,5 +207,56 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			this.eventText = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "SubType", (int?)aSubType);
+                Module1.SetParameter(nativeAction, "Panel", aPanel);
+                Module1.SetParameter(nativeAction, "Device", aDevice);
+                Module1.SetParameter(nativeAction, "SecondaryDevice", aSecondaryDevice);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Type", (int?)aType);
+                Module1.SetParameter(nativeAction, "Description", aDescription);
+                Module1.SetParameter(nativeAction, "SerialNumber", aSerialNumber);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "StartTime", aStartTime);
+                Module1.SetParameter(nativeAction, "EndTime", aEndTime);
+                Module1.SetParameter(nativeAction, "CommServerHostName", aCommServerHostName);
+                Module1.SetParameter(nativeAction, "EventText", aEventText);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_LenelVideoEvent; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_LenelVideoEvent FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelVideoEvent))
+            {
+                GCore_Action_LenelVideoEvent action = new GCore_Action_LenelVideoEvent(
+                    (Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaLenelEventID>)Module1.GetInt32(nativeAction, "SubType"),
+                    Module1.GetString(nativeAction, "Panel"),
+                    Module1.GetString(nativeAction, "Device"),
+                    Module1.GetInt32(nativeAction, "SecondaryDevice"),
+                    Module1.GetInt32(nativeAction, "Channel"),
+                    (Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaLenelEventType>)Module1.GetInt32(nativeAction, "Type"),
+                    Module1.GetString(nativeAction, "Description"),
+                    Module1.GetInt32(nativeAction, "SerialNumber"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp"),
+                    Module1.GetDateTime(nativeAction, "StartTime"),
+                    Module1.GetDateTime(nativeAction, "EndTime"),
+                    Module1.GetString(nativeAction, "CommServerHostName"),
+                    Module1.GetString(nativeAction, "EventText"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

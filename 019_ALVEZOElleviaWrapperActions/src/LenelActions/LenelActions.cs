@@ -283,6 +283,73 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.String eventText;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "SubType", (int?)aSubType);
+				Module1.SetParameter(nativeAction, "Panel", aPanel);
+				Module1.SetParameter(nativeAction, "Device", aDevice);
+				Module1.SetParameter(nativeAction, "SecondaryDevice", aSecondaryDevice);
+				Module1.SetParameter(nativeAction, "CardNumber", aCardNumber);
+				Module1.SetParameter(nativeAction, "AccessResult", (int?)aAccessResult);
+				Module1.SetParameter(nativeAction, "Type", (int?)aType);
+				Module1.SetParameter(nativeAction, "Description", aDescription);
+				Module1.SetParameter(nativeAction, "SerialNumber", aSerialNumber);
+				Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+				Module1.SetParameter(nativeAction, "AreaEnteredID", aAreaEnteredID);
+				Module1.SetParameter(nativeAction, "AreaExitedID", aAreaExitedID);
+				Module1.SetParameter(nativeAction, "AssetID", aAssetID);
+				Module1.SetParameter(nativeAction, "CardholderEntered", aCardholderEntered);
+				Module1.SetParameter(nativeAction, "Duress", aDuress);
+				Module1.SetParameter(nativeAction, "ElevatorFloor", aElevatorFloor);
+				Module1.SetParameter(nativeAction, "FacilityCode", aFacilityCode);
+				Module1.SetParameter(nativeAction, "IsReadableCard", aIsReadableCard);
+				Module1.SetParameter(nativeAction, "IssueCode", aIssueCode);
+				Module1.SetParameter(nativeAction, "CommServerHostName", aCommServerHostName);
+				Module1.SetParameter(nativeAction, "EventText", aEventText);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelAccessEvent; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelAccessEvent FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelAccessEvent))
+			{
+				GCore_Action_LenelAccessEvent action = new GCore_Action_LenelAccessEvent(
+					(System.Nullable<ElleviaLenelEventID>)Module1.GetInt32(nativeAction, "SubType"),
+					Module1.GetString(nativeAction, "Panel"),
+					Module1.GetString(nativeAction, "Device"),
+					Module1.GetInt32(nativeAction, "SecondaryDevice"),
+					Module1.GetInt64(nativeAction, "CardNumber"),
+					(System.Nullable<ElleviaLenelAccessResult>)Module1.GetInt32(nativeAction, "AccessResult"),
+					(System.Nullable<ElleviaLenelEventType>)Module1.GetInt32(nativeAction, "Type"),
+					Module1.GetString(nativeAction, "Description"),
+					Module1.GetInt32(nativeAction, "SerialNumber"),
+					Module1.GetDateTime(nativeAction, "TimeStamp"),
+					Module1.GetInt32(nativeAction, "AreaEnteredID"),
+					Module1.GetInt32(nativeAction, "AreaExitedID"),
+					Module1.GetString(nativeAction, "AssetID"),
+					Module1.GetBoolean(nativeAction, "CardholderEntered"),
+					Module1.GetBoolean(nativeAction, "Duress"),
+					Module1.GetInt32(nativeAction, "ElevatorFloor"),
+					Module1.GetInt32(nativeAction, "FacilityCode"),
+					Module1.GetBoolean(nativeAction, "IsReadableCard"),
+					Module1.GetInt32(nativeAction, "IssueCode"),
+					Module1.GetString(nativeAction, "CommServerHostName"),
+					Module1.GetString(nativeAction, "EventText"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -393,6 +460,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.Int32 inputID;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Method", aMethod);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Hostname", aHostname);
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "PanelID", aPanelID);
+				Module1.SetParameter(nativeAction, "AlarmPanelID", aAlarmPanelID);
+				Module1.SetParameter(nativeAction, "InputID", aInputID);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelAlarmInput; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelAlarmInput FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelAlarmInput))
+			{
+				GCore_Action_LenelAlarmInput action = new GCore_Action_LenelAlarmInput(
+					Module1.GetString(nativeAction, "Method"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Hostname"),
+					Module1.GetInt32(nativeAction, "ID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "PanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "AlarmPanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "InputID").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -510,6 +616,47 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.Int64 status;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Method", aMethod);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Hostname", aHostname);
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "PanelID", aPanelID);
+				Module1.SetParameter(nativeAction, "AlarmPanelID", aAlarmPanelID);
+				Module1.SetParameter(nativeAction, "InputID", aInputID);
+				Module1.SetParameter(nativeAction, "Status", aStatus);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelAlarmInputResponse; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelAlarmInputResponse FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelAlarmInputResponse))
+			{
+				GCore_Action_LenelAlarmInputResponse action = new GCore_Action_LenelAlarmInputResponse(
+					Module1.GetString(nativeAction, "Method"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Hostname"),
+					Module1.GetInt32(nativeAction, "ID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "PanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "AlarmPanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "InputID").GetValueOrDefault(),
+					Module1.GetInt64(nativeAction, "Status").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -627,6 +774,47 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.Int64 duration;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Method", aMethod);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Hostname", aHostname);
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "PanelID", aPanelID);
+				Module1.SetParameter(nativeAction, "AlarmPanelID", aAlarmPanelID);
+				Module1.SetParameter(nativeAction, "OutputID", aOutputID);
+				Module1.SetParameter(nativeAction, "Duration", aDuration);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelAlarmOutput; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelAlarmOutput FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelAlarmOutput))
+			{
+				GCore_Action_LenelAlarmOutput action = new GCore_Action_LenelAlarmOutput(
+					Module1.GetString(nativeAction, "Method"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Hostname"),
+					Module1.GetInt32(nativeAction, "ID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "PanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "AlarmPanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "OutputID").GetValueOrDefault(),
+					Module1.GetInt64(nativeAction, "Duration").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -742,6 +930,47 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.Int64 status;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Method", aMethod);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Hostname", aHostname);
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "PanelID", aPanelID);
+				Module1.SetParameter(nativeAction, "AlarmPanelID", aAlarmPanelID);
+				Module1.SetParameter(nativeAction, "OutputID", aOutputID);
+				Module1.SetParameter(nativeAction, "Status", aStatus);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelAlarmOutputResponse; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelAlarmOutputResponse FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelAlarmOutputResponse))
+			{
+				GCore_Action_LenelAlarmOutputResponse action = new GCore_Action_LenelAlarmOutputResponse(
+					Module1.GetString(nativeAction, "Method"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Hostname"),
+					Module1.GetInt32(nativeAction, "ID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "PanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "AlarmPanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "OutputID").GetValueOrDefault(),
+					Module1.GetInt64(nativeAction, "Status").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -835,6 +1064,43 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.Int32 controlType;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Method", aMethod);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Hostname", aHostname);
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "PanelID", aPanelID);
+				Module1.SetParameter(nativeAction, "ControlType", aControlType);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelAlarmPanel; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelAlarmPanel FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelAlarmPanel))
+			{
+				GCore_Action_LenelAlarmPanel action = new GCore_Action_LenelAlarmPanel(
+					Module1.GetString(nativeAction, "Method"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Hostname"),
+					Module1.GetInt32(nativeAction, "ID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "PanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "ControlType").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -939,6 +1205,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.Int64 status;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Method", aMethod);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Hostname", aHostname);
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "PanelID", aPanelID);
+				Module1.SetParameter(nativeAction, "ControlType", aControlType);
+				Module1.SetParameter(nativeAction, "Status", aStatus);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelAlarmPanelResponse; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelAlarmPanelResponse FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelAlarmPanelResponse))
+			{
+				GCore_Action_LenelAlarmPanelResponse action = new GCore_Action_LenelAlarmPanelResponse(
+					Module1.GetString(nativeAction, "Method"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Hostname"),
+					Module1.GetInt32(nativeAction, "ID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "PanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "ControlType").GetValueOrDefault(),
+					Module1.GetInt64(nativeAction, "Status").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -1087,6 +1392,53 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.String eventText;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "SubType", (int?)aSubType);
+				Module1.SetParameter(nativeAction, "Panel", aPanel);
+				Module1.SetParameter(nativeAction, "Device", aDevice);
+				Module1.SetParameter(nativeAction, "SecondaryDevice", aSecondaryDevice);
+				Module1.SetParameter(nativeAction, "TroubleCode", aTroubleCode);
+				Module1.SetParameter(nativeAction, "Type", (int?)aType);
+				Module1.SetParameter(nativeAction, "Description", aDescription);
+				Module1.SetParameter(nativeAction, "SerialNumber", aSerialNumber);
+				Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+				Module1.SetParameter(nativeAction, "CommServerHostName", aCommServerHostName);
+				Module1.SetParameter(nativeAction, "EventText", aEventText);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelFireEvent; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelFireEvent FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelFireEvent))
+			{
+				GCore_Action_LenelFireEvent action = new GCore_Action_LenelFireEvent(
+					(System.Nullable<ElleviaLenelEventID>)Module1.GetInt32(nativeAction, "SubType"),
+					Module1.GetString(nativeAction, "Panel"),
+					Module1.GetString(nativeAction, "Device"),
+					Module1.GetInt32(nativeAction, "SecondaryDevice"),
+					Module1.GetInt32(nativeAction, "TroubleCode"),
+					(System.Nullable<ElleviaLenelEventType>)Module1.GetInt32(nativeAction, "Type"),
+					Module1.GetString(nativeAction, "Description"),
+					Module1.GetInt32(nativeAction, "SerialNumber"),
+					Module1.GetDateTime(nativeAction, "TimeStamp"),
+					Module1.GetString(nativeAction, "CommServerHostName"),
+					Module1.GetString(nativeAction, "EventText"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -1195,6 +1547,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.Nullable <System.DateTimeOffset> timeStamp;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "ID", (int?)aID);
+				Module1.SetParameter(nativeAction, "Panel", aPanel);
+				Module1.SetParameter(nativeAction, "Device", aDevice);
+				Module1.SetParameter(nativeAction, "SecondaryDevice", aSecondaryDevice);
+				Module1.SetParameter(nativeAction, "CardNumber", aCardNumber);
+				Module1.SetParameter(nativeAction, "Description", aDescription);
+				Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelGenericEvent; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelGenericEvent FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelGenericEvent))
+			{
+				GCore_Action_LenelGenericEvent action = new GCore_Action_LenelGenericEvent(
+					(System.Nullable<ElleviaLenelEventID>)Module1.GetInt32(nativeAction, "ID"),
+					Module1.GetString(nativeAction, "Panel"),
+					Module1.GetString(nativeAction, "Device"),
+					Module1.GetInt32(nativeAction, "SecondaryDevice"),
+					Module1.GetInt64(nativeAction, "CardNumber"),
+					Module1.GetString(nativeAction, "Description"),
+					Module1.GetDateTime(nativeAction, "TimeStamp"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -1355,6 +1746,55 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.String eventText;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "SubType", (int?)aSubType);
+				Module1.SetParameter(nativeAction, "Panel", aPanel);
+				Module1.SetParameter(nativeAction, "Device", aDevice);
+				Module1.SetParameter(nativeAction, "SecondaryDevice", aSecondaryDevice);
+				Module1.SetParameter(nativeAction, "IntercomData", aIntercomData);
+				Module1.SetParameter(nativeAction, "LineNumber", aLineNumber);
+				Module1.SetParameter(nativeAction, "Type", (int?)aType);
+				Module1.SetParameter(nativeAction, "Description", aDescription);
+				Module1.SetParameter(nativeAction, "SerialNumber", aSerialNumber);
+				Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+				Module1.SetParameter(nativeAction, "CommServerHostName", aCommServerHostName);
+				Module1.SetParameter(nativeAction, "EventText", aEventText);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelIntercomEvent; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelIntercomEvent FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelIntercomEvent))
+			{
+				GCore_Action_LenelIntercomEvent action = new GCore_Action_LenelIntercomEvent(
+					(System.Nullable<ElleviaLenelEventID>)Module1.GetInt32(nativeAction, "SubType"),
+					Module1.GetString(nativeAction, "Panel"),
+					Module1.GetString(nativeAction, "Device"),
+					Module1.GetInt32(nativeAction, "SecondaryDevice"),
+					Module1.GetInt32(nativeAction, "IntercomData"),
+					Module1.GetInt32(nativeAction, "LineNumber"),
+					(System.Nullable<ElleviaLenelEventType>)Module1.GetInt32(nativeAction, "Type"),
+					Module1.GetString(nativeAction, "Description"),
+					Module1.GetInt32(nativeAction, "SerialNumber"),
+					Module1.GetDateTime(nativeAction, "TimeStamp"),
+					Module1.GetString(nativeAction, "CommServerHostName"),
+					Module1.GetString(nativeAction, "EventText"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -1472,6 +1912,47 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.Int64 armState;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Method", aMethod);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Hostname", aHostname);
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "PanelID", aPanelID);
+				Module1.SetParameter(nativeAction, "AreaNumber", aAreaNumber);
+				Module1.SetParameter(nativeAction, "AreaType", aAreaType);
+				Module1.SetParameter(nativeAction, "ArmState", aArmState);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelIntrusionArea; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelIntrusionArea FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelIntrusionArea))
+			{
+				GCore_Action_LenelIntrusionArea action = new GCore_Action_LenelIntrusionArea(
+					Module1.GetString(nativeAction, "Method"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Hostname"),
+					Module1.GetInt32(nativeAction, "ID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "PanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "AreaNumber").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "AreaType").GetValueOrDefault(),
+					Module1.GetInt64(nativeAction, "ArmState").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -1587,6 +2068,47 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LenelActions
 			}
 		}
 		private System.Int64 status;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Method", aMethod);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Hostname", aHostname);
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "PanelID", aPanelID);
+				Module1.SetParameter(nativeAction, "AreaNumber", aAreaNumber);
+				Module1.SetParameter(nativeAction, "AreaType", aAreaType);
+				Module1.SetParameter(nativeAction, "Status", aStatus);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LenelIntrusionAreaResponse; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LenelIntrusionAreaResponse FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LenelIntrusionAreaResponse))
+			{
+				GCore_Action_LenelIntrusionAreaResponse action = new GCore_Action_LenelIntrusionAreaResponse(
+					Module1.GetString(nativeAction, "Method"),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetString(nativeAction, "Hostname"),
+					Module1.GetInt32(nativeAction, "ID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "PanelID").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "AreaNumber").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "AreaType").GetValueOrDefault(),
+					Module1.GetInt64(nativeAction, "Status").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 }

@@ -129,6 +129,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LogisticActions
 			}
 		}
 		private System.String category;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "PlateNo", aPlateNo);
+				Module1.SetParameter(nativeAction, "Hash", aHash);
+				Module1.SetParameter(nativeAction, "Country", aCountry);
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+				Module1.SetParameter(nativeAction, "Restriction", (int?)aRestriction);
+				Module1.SetParameter(nativeAction, "Category", aCategory);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LogNPRRecognition; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LogNPRRecognition FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LogNPRRecognition))
+			{
+				GCore_Action_LogNPRRecognition action = new GCore_Action_LogNPRRecognition(
+					Module1.GetString(nativeAction, "PlateNo"),
+					Module1.GetInt64(nativeAction, "Hash"),
+					Module1.GetString(nativeAction, "Country"),
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					Module1.GetDateTime(nativeAction, "TimeStamp"),
+					(System.Nullable<ElleviaPlcNPRRestriction>)Module1.GetInt32(nativeAction, "Restriction"),
+					Module1.GetString(nativeAction, "Category"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -315,6 +354,57 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LogisticActions
 			}
 		}
 		private System.String otherData;
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "HeaderData", aHeaderData);
+				Module1.SetParameter(nativeAction, "DataType", aDataType);
+				Module1.SetParameter(nativeAction, "PlazaNo", aPlazaNo);
+				Module1.SetParameter(nativeAction, "LaneNo", aLaneNo);
+				Module1.SetParameter(nativeAction, "JobNo", aJobNo);
+				Module1.SetParameter(nativeAction, "CommonTrxnNo", aCommonTrxnNo);
+				Module1.SetParameter(nativeAction, "TrxnNo", aTrxnNo);
+				Module1.SetParameter(nativeAction, "BOJDateTime", aBOJDateTime);
+				Module1.SetParameter(nativeAction, "OperationalDate", aOperationalDate);
+				Module1.SetParameter(nativeAction, "JobType", aJobType);
+				Module1.SetParameter(nativeAction, "LaneType", aLaneType);
+				Module1.SetParameter(nativeAction, "OperationMode", aOperationMode);
+				Module1.SetParameter(nativeAction, "OtherData", aOtherData);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_PlazaTransaction; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_PlazaTransaction FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PlazaTransaction))
+			{
+				GCore_Action_PlazaTransaction action = new GCore_Action_PlazaTransaction(
+					Module1.GetString(nativeAction, "HeaderData"),
+					Module1.GetString(nativeAction, "DataType"),
+					Module1.GetString(nativeAction, "PlazaNo"),
+					Module1.GetString(nativeAction, "LaneNo"),
+					Module1.GetInt32(nativeAction, "JobNo"),
+					Module1.GetInt64(nativeAction, "CommonTrxnNo"),
+					Module1.GetInt32(nativeAction, "TrxnNo"),
+					Module1.GetDateTime(nativeAction, "BOJDateTime"),
+					Module1.GetString(nativeAction, "OperationalDate"),
+					Module1.GetString(nativeAction, "JobType"),
+					Module1.GetString(nativeAction, "LaneType"),
+					Module1.GetString(nativeAction, "OperationMode"),
+					Module1.GetString(nativeAction, "OtherData"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 }

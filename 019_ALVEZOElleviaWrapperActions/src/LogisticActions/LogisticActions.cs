@@ -132,6 +132,49 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LogisticActions
         /// The type.
         /// </value>
         public String aType { get => _Type; set => _Type = value; }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "TollGateNumber", aTollGateNumber);
+                Module1.SetParameter(nativeAction, "LaneNo", aLaneNo);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "MaxAxleNo", aMaxAxleNo);
+                Module1.SetParameter(nativeAction, "MaxAxleLoad", aMaxAxleLoad);
+                Module1.SetParameter(nativeAction, "TotalWeight", aTotalWeight);
+                Module1.SetParameter(nativeAction, "AxleNo", aAxleNo);
+                Module1.SetParameter(nativeAction, "PlateNo", aPlateNo);
+                Module1.SetParameter(nativeAction, "Type", aType);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_AxleLoad; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_AxleLoad FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_AxleLoad))
+            {
+                GCore_Action_AxleLoad action = new GCore_Action_AxleLoad(
+                    Module1.GetInt32(nativeAction, "TollGateNumber").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "LaneNo").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "MaxAxleNo").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "MaxAxleLoad"),
+                    Module1.GetString(nativeAction, "TotalWeight"),
+                    Module1.GetInt32(nativeAction, "AxleNo").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "PlateNo"),
+                    Module1.GetString(nativeAction, "Type"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 
     /// <summary>
@@ -261,6 +304,49 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LogisticActions
         /// The direction.
         /// </value>
         public Nullable<ElleviaTrafficDirection> aDirection { get { return this._Direction; } set { this._Direction = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "SequenceID", aSequenceID);
+                Module1.SetParameter(nativeAction, "PlateNo", aPlateNo);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "CompanyCategory", aCompanyCategory);
+                Module1.SetParameter(nativeAction, "CompanyName", aCompanyName);
+                Module1.SetParameter(nativeAction, "Reason", aReason);
+                Module1.SetParameter(nativeAction, "TrafficLane", aTrafficLane);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Direction", (int?)aDirection);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GSCSVehicleAccessDenied; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GSCSVehicleAccessDenied FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GSCSVehicleAccessDenied))
+            {
+                GCore_Action_GSCSVehicleAccessDenied action = new GCore_Action_GSCSVehicleAccessDenied(
+                    Module1.GetInt32(nativeAction, "SequenceID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "PlateNo"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "CompanyCategory"),
+                    Module1.GetString(nativeAction, "CompanyName"),
+                    Module1.GetString(nativeAction, "Reason"),
+                    Module1.GetString(nativeAction, "TrafficLane"),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (Nullable<ElleviaTrafficDirection>)Module1.GetInt32(nativeAction, "Direction"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     /// <summary>
     /// Action to publish GSCS ccess expired data
@@ -398,6 +484,51 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LogisticActions
         /// The direction.
         /// </value>
         public Nullable<ElleviaTrafficDirection> aDirection { get { return this._Direction; } set { this._Direction = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "SequenceID", aSequenceID);
+                Module1.SetParameter(nativeAction, "PlateNo", aPlateNo);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "ExpiringTime", aExpiringTime);
+                Module1.SetParameter(nativeAction, "CompanyCategory", aCompanyCategory);
+                Module1.SetParameter(nativeAction, "CompanyName", aCompanyName);
+                Module1.SetParameter(nativeAction, "Reason", aReason);
+                Module1.SetParameter(nativeAction, "TrafficLane", aTrafficLane);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Direction", (int?)aDirection);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GSCSVehicleAccessExpired; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GSCSVehicleAccessExpired FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GSCSVehicleAccessExpired))
+            {
+                GCore_Action_GSCSVehicleAccessExpired action = new GCore_Action_GSCSVehicleAccessExpired(
+                    Module1.GetInt32(nativeAction, "SequenceID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "PlateNo"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "ExpiringTime").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "CompanyCategory"),
+                    Module1.GetString(nativeAction, "CompanyName"),
+                    Module1.GetString(nativeAction, "Reason"),
+                    Module1.GetString(nativeAction, "TrafficLane"),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (Nullable<ElleviaTrafficDirection>)Module1.GetInt32(nativeAction, "Direction"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     /// <summary>
     /// Action to publish GSCS access granted data
@@ -520,6 +651,49 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LogisticActions
         /// The direction.
         /// </value>
         public Nullable<ElleviaTrafficDirection> aDirection { get { return this._Direction; } set { this._Direction = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "SequenceID", aSequenceID);
+                Module1.SetParameter(nativeAction, "PlateNo", aPlateNo);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "CompanyCategory", aCompanyCategory);
+                Module1.SetParameter(nativeAction, "CompanyName", aCompanyName);
+                Module1.SetParameter(nativeAction, "Reason", aReason);
+                Module1.SetParameter(nativeAction, "TrafficLane", aTrafficLane);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Direction", (int?)aDirection);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GSCSVehicleAccessGranted; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GSCSVehicleAccessGranted FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GSCSVehicleAccessGranted))
+            {
+                GCore_Action_GSCSVehicleAccessGranted action = new GCore_Action_GSCSVehicleAccessGranted(
+                    Module1.GetInt32(nativeAction, "SequenceID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "PlateNo"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "CompanyCategory"),
+                    Module1.GetString(nativeAction, "CompanyName"),
+                    Module1.GetString(nativeAction, "Reason"),
+                    Module1.GetString(nativeAction, "TrafficLane"),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (Nullable<ElleviaTrafficDirection>)Module1.GetInt32(nativeAction, "Direction"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     /// <summary>
     /// Action to publish GSCS access pending data
@@ -641,6 +815,49 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LogisticActions
         /// The direction.
         /// </value>
         public Nullable<ElleviaTrafficDirection> aDirection { get { return this._Direction; } set { this._Direction = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "SequenceID", aSequenceID);
+                Module1.SetParameter(nativeAction, "PlateNo", aPlateNo);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "CompanyCategory", aCompanyCategory);
+                Module1.SetParameter(nativeAction, "CompanyName", aCompanyName);
+                Module1.SetParameter(nativeAction, "Reason", aReason);
+                Module1.SetParameter(nativeAction, "TrafficLane", aTrafficLane);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Direction", (int?)aDirection);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GSCSVehicleAccessPending; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GSCSVehicleAccessPending FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GSCSVehicleAccessPending))
+            {
+                GCore_Action_GSCSVehicleAccessPending action = new GCore_Action_GSCSVehicleAccessPending(
+                    Module1.GetInt32(nativeAction, "SequenceID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "PlateNo"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "CompanyCategory"),
+                    Module1.GetString(nativeAction, "CompanyName"),
+                    Module1.GetString(nativeAction, "Reason"),
+                    Module1.GetString(nativeAction, "TrafficLane"),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (Nullable<ElleviaTrafficDirection>)Module1.GetInt32(nativeAction, "Direction"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 
     /// <summary>
@@ -783,6 +1000,51 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LogisticActions
         /// The item.
         /// </value>
         public String aItem { get { return this._Item; } set { this._Item = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Barcode", aBarcode);
+                Module1.SetParameter(nativeAction, "Hash", aHash);
+                Module1.SetParameter(nativeAction, "Scanner", aScanner);
+                Module1.SetParameter(nativeAction, "AreaID", aAreaID);
+                Module1.SetParameter(nativeAction, "AreaName", aAreaName);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "Order", aOrder);
+                Module1.SetParameter(nativeAction, "Shipment", aShipment);
+                Module1.SetParameter(nativeAction, "Item", aItem);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_LogBarcodeData; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_LogBarcodeData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LogBarcodeData))
+            {
+                GCore_Action_LogBarcodeData action = new GCore_Action_LogBarcodeData(
+                    Module1.GetString(nativeAction, "Barcode"),
+                    Module1.GetInt64(nativeAction, "Hash"),
+                    Module1.GetString(nativeAction, "Scanner"),
+                    Module1.GetInt64(nativeAction, "AreaID"),
+                    Module1.GetString(nativeAction, "AreaName"),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp"),
+                    Module1.GetString(nativeAction, "Order"),
+                    Module1.GetString(nativeAction, "Shipment"),
+                    Module1.GetString(nativeAction, "Item"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 
     /// <summary>
@@ -1004,6 +1266,67 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LogisticActions
         /// The item.
         /// </value>
         public String aItem { get { return this._Item; } set { this._Item = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Barcode", aBarcode);
+                Module1.SetParameter(nativeAction, "Hash", aHash);
+                Module1.SetParameter(nativeAction, "Scanner", aScanner);
+                Module1.SetParameter(nativeAction, "AreaID", aAreaID);
+                Module1.SetParameter(nativeAction, "AreaName", aAreaName);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "X", aX);
+                Module1.SetParameter(nativeAction, "Y", aY);
+                Module1.SetParameter(nativeAction, "Z", aZ);
+                Module1.SetParameter(nativeAction, "LpsTagID", aLpsTagID);
+                Module1.SetParameter(nativeAction, "LpsStatus", (int?)aLpsStatus);
+                Module1.SetParameter(nativeAction, "LpsCellID", aLpsCellID);
+                Module1.SetParameter(nativeAction, "LpsAreaID", aLpsAreaID);
+                Module1.SetParameter(nativeAction, "UserParam", aUserParam);
+                Module1.SetParameter(nativeAction, "Order", aOrder);
+                Module1.SetParameter(nativeAction, "Shipment", aShipment);
+                Module1.SetParameter(nativeAction, "Item", aItem);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_LogBarcodeDataLPS; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_LogBarcodeDataLPS FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LogBarcodeDataLPS))
+            {
+                GCore_Action_LogBarcodeDataLPS action = new GCore_Action_LogBarcodeDataLPS(
+                    Module1.GetString(nativeAction, "Barcode"),
+                    Module1.GetInt64(nativeAction, "Hash"),
+                    Module1.GetString(nativeAction, "Scanner"),
+                    Module1.GetInt64(nativeAction, "AreaID"),
+                    Module1.GetString(nativeAction, "AreaName"),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp"),
+                    Module1.GetDouble(nativeAction, "X"),
+                    Module1.GetDouble(nativeAction, "Y"),
+                    Module1.GetDouble(nativeAction, "Z"),
+                    Module1.GetInt32(nativeAction, "LpsTagID"),
+                    (Nullable<ElleviaPlcLpsStatus>)Module1.GetInt32(nativeAction, "LpsStatus"),
+                    Module1.GetInt32(nativeAction, "LpsCellID"),
+                    Module1.GetInt32(nativeAction, "LpsAreaID"),
+                    Module1.GetInt32(nativeAction, "UserParam"),
+                    Module1.GetString(nativeAction, "Order"),
+                    Module1.GetString(nativeAction, "Shipment"),
+                    Module1.GetString(nativeAction, "Item"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 
     /// <summary>
@@ -1157,6 +1480,55 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LogisticActions
         /// The item.
         /// </value>
         public String aItem { get { return this._Item; } set { this._Item = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ID", aID);
+                Module1.SetParameter(nativeAction, "Hash", aHash);
+                Module1.SetParameter(nativeAction, "ID2", aID2);
+                Module1.SetParameter(nativeAction, "Type", aType);
+                Module1.SetParameter(nativeAction, "Scanner", aScanner);
+                Module1.SetParameter(nativeAction, "AreaID", aAreaID);
+                Module1.SetParameter(nativeAction, "AreaName", aAreaName);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "Order", aOrder);
+                Module1.SetParameter(nativeAction, "Shipment", aShipment);
+                Module1.SetParameter(nativeAction, "Item", aItem);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_LogBarcodeID; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_LogBarcodeID FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LogBarcodeID))
+            {
+                GCore_Action_LogBarcodeID action = new GCore_Action_LogBarcodeID(
+                    Module1.GetString(nativeAction, "ID"),
+                    Module1.GetInt64(nativeAction, "Hash"),
+                    Module1.GetString(nativeAction, "ID2"),
+                    Module1.GetString(nativeAction, "Type"),
+                    Module1.GetString(nativeAction, "Scanner"),
+                    Module1.GetInt64(nativeAction, "AreaID"),
+                    Module1.GetString(nativeAction, "AreaName"),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp"),
+                    Module1.GetString(nativeAction, "Order"),
+                    Module1.GetString(nativeAction, "Shipment"),
+                    Module1.GetString(nativeAction, "Item"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 
     /// <summary>
@@ -1286,5 +1658,48 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.LogisticActions
         /// The channel.
         /// </value>
         public ElleviaMediaChannelID aChannel { get { return this._Channel; } set { this._Channel = value; } }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Scanner", aScanner);
+                Module1.SetParameter(nativeAction, "Area", aArea);
+                Module1.SetParameter(nativeAction, "Order", aOrder);
+                Module1.SetParameter(nativeAction, "Item", aItem);
+                Module1.SetParameter(nativeAction, "ItemOrderQty", aItemOrderQty);
+                Module1.SetParameter(nativeAction, "ActualItemQty", aActualItemQty);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "AreaID", aAreaID);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_LogBarcodeOrderID; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_LogBarcodeOrderID FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LogBarcodeOrderID))
+            {
+                GCore_Action_LogBarcodeOrderID action = new GCore_Action_LogBarcodeOrderID(
+                    Module1.GetString(nativeAction, "Scanner"),
+                    Module1.GetString(nativeAction, "Area"),
+                    Module1.GetString(nativeAction, "Order"),
+                    Module1.GetString(nativeAction, "Item"),
+                    Module1.GetInt32(nativeAction, "ItemOrderQty").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "ActualItemQty").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "AreaID").GetValueOrDefault(),
+                    Module1.GetMediaChannel(nativeAction, "Channel"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -158,6 +158,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.POSActions
                 _Details = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "TerminalName", aTerminalName);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "PumpNo", aPumpNo);
+                Module1.SetParameter(nativeAction, "Status", (int)aStatus);
+                Module1.SetParameter(nativeAction, "Amount", aAmount);
+                Module1.SetParameter(nativeAction, "Price", aPrice);
+                Module1.SetParameter(nativeAction, "Details", aDetails);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_FillingPumpStatus; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_FillingPumpStatus FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_FillingPumpStatus))
+            {
+                GCore_Action_FillingPumpStatus action = new GCore_Action_FillingPumpStatus(
+                    Module1.GetString(nativeAction, "TerminalName"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PumpNo").GetValueOrDefault(),
+                    (ElleviaPlcPumpStatus)Module1.GetInt32(nativeAction, "Status").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Amount"),
+                    Module1.GetDouble(nativeAction, "Price"),
+                    Module1.GetString(nativeAction, "Details"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // FillingPumpStatus
 
     // classname: GCore_Action_GamingMachine
@@ -304,6 +343,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.POSActions
                 _BankNumber = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "MachineLocation", aMachineLocation);
+                Module1.SetParameter(nativeAction, "Calltype", aCalltype);
+                Module1.SetParameter(nativeAction, "Amount", aAmount);
+                Module1.SetParameter(nativeAction, "PlayerID", aPlayerID);
+                Module1.SetParameter(nativeAction, "EventDateTime", aEventDateTime);
+                Module1.SetParameter(nativeAction, "CurrencyID", aCurrencyID);
+                Module1.SetParameter(nativeAction, "BankNumber", aBankNumber);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GamingMachine; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GamingMachine FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GamingMachine))
+            {
+                GCore_Action_GamingMachine action = new GCore_Action_GamingMachine(
+                    Module1.GetString(nativeAction, "MachineLocation"),
+                    Module1.GetString(nativeAction, "Calltype"),
+                    Module1.GetDouble(nativeAction, "Amount"),
+                    Module1.GetString(nativeAction, "PlayerID"),
+                    Module1.GetDateTime(nativeAction, "EventDateTime"),
+                    Module1.GetInt64(nativeAction, "CurrencyID"),
+                    Module1.GetString(nativeAction, "BankNumber"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // GamingMachine
 
     // classname: GCore_Action_InterfaceRawAnswer
@@ -384,6 +462,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.POSActions
                 _Data = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "InterfaceName", aInterfaceName);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "Data", aData);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_InterfaceRawAnswer; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_InterfaceRawAnswer FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_InterfaceRawAnswer))
+            {
+                GCore_Action_InterfaceRawAnswer action = new GCore_Action_InterfaceRawAnswer(
+                    Module1.GetString(nativeAction, "InterfaceName"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Data"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // InterfaceRawAnswer
 
     // classname: GCore_Action_InterfaceRawData
@@ -460,6 +569,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.POSActions
             {
                 _Data = value;
             }
+        }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "InterfaceName", aInterfaceName);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "Data", aData);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_InterfaceRawData; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_InterfaceRawData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_InterfaceRawData))
+            {
+                GCore_Action_InterfaceRawData action = new GCore_Action_InterfaceRawData(
+                    Module1.GetString(nativeAction, "InterfaceName"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Data"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
         }
     } // InterfaceRawData
 
@@ -667,6 +807,53 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.POSActions
             {
                 _Line5 = value;
             }
+        }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "POSName", aPOSName);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "Article", aArticle);
+                Module1.SetParameter(nativeAction, "Price", aPrice);
+                Module1.SetParameter(nativeAction, "Units", aUnits);
+                Module1.SetParameter(nativeAction, "PricePerUnit", aPricePerUnit);
+                Module1.SetParameter(nativeAction, "Line1", aLine1);
+                Module1.SetParameter(nativeAction, "Line2", aLine2);
+                Module1.SetParameter(nativeAction, "Line3", aLine3);
+                Module1.SetParameter(nativeAction, "Line4", aLine4);
+                Module1.SetParameter(nativeAction, "Line5", aLine5);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_POSData; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_POSData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_POSData))
+            {
+                GCore_Action_POSData action = new GCore_Action_POSData(
+                    Module1.GetString(nativeAction, "POSName"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Article"),
+                    Module1.GetDouble(nativeAction, "Price"),
+                    Module1.GetInt32(nativeAction, "Units"),
+                    Module1.GetDouble(nativeAction, "PricePerUnit"),
+                    Module1.GetString(nativeAction, "Line1"),
+                    Module1.GetString(nativeAction, "Line2"),
+                    Module1.GetString(nativeAction, "Line3"),
+                    Module1.GetString(nativeAction, "Line4"),
+                    Module1.GetString(nativeAction, "Line5"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
         }
     } // POSData
 
@@ -1022,6 +1209,71 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.POSActions
                 _Int64FieldD = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "POSName", aPOSName);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "Article", aArticle);
+                Module1.SetParameter(nativeAction, "Price", aPrice);
+                Module1.SetParameter(nativeAction, "Units", aUnits);
+                Module1.SetParameter(nativeAction, "PricePerUnit", aPricePerUnit);
+                Module1.SetParameter(nativeAction, "Line1", aLine1);
+                Module1.SetParameter(nativeAction, "Line2", aLine2);
+                Module1.SetParameter(nativeAction, "Line3", aLine3);
+                Module1.SetParameter(nativeAction, "Line4", aLine4);
+                Module1.SetParameter(nativeAction, "Line5", aLine5);
+                Module1.SetParameter(nativeAction, "UserID", aUserID);
+                Module1.SetParameter(nativeAction, "Username", aUsername);
+                Module1.SetParameter(nativeAction, "Actiontype", aActiontype);
+                Module1.SetParameter(nativeAction, "Int32FieldC", aInt32FieldC);
+                Module1.SetParameter(nativeAction, "Int32FieldD", aInt32FieldD);
+                Module1.SetParameter(nativeAction, "Int64FieldA", aInt64FieldA);
+                Module1.SetParameter(nativeAction, "Int64FieldB", aInt64FieldB);
+                Module1.SetParameter(nativeAction, "Int64FieldC", aInt64FieldC);
+                Module1.SetParameter(nativeAction, "Int64FieldD", aInt64FieldD);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_POSDataEx; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_POSDataEx FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_POSDataEx))
+            {
+                GCore_Action_POSDataEx action = new GCore_Action_POSDataEx(
+                    Module1.GetString(nativeAction, "POSName"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Article"),
+                    Module1.GetDouble(nativeAction, "Price"),
+                    Module1.GetInt32(nativeAction, "Units"),
+                    Module1.GetDouble(nativeAction, "PricePerUnit"),
+                    Module1.GetString(nativeAction, "Line1"),
+                    Module1.GetString(nativeAction, "Line2"),
+                    Module1.GetString(nativeAction, "Line3"),
+                    Module1.GetString(nativeAction, "Line4"),
+                    Module1.GetString(nativeAction, "Line5"),
+                    Module1.GetInt32(nativeAction, "UserID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Username"),
+                    Module1.GetString(nativeAction, "Actiontype"),
+                    Module1.GetInt32(nativeAction, "Int32FieldC"),
+                    Module1.GetInt32(nativeAction, "Int32FieldD"),
+                    Module1.GetInt64(nativeAction, "Int64FieldA"),
+                    Module1.GetInt64(nativeAction, "Int64FieldB"),
+                    Module1.GetInt64(nativeAction, "Int64FieldC"),
+                    Module1.GetInt64(nativeAction, "Int64FieldD"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // POSDataEx
 
     // classname: GCore_Action_POSStatus
@@ -1114,6 +1366,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.POSActions
             {
                 _Details = value;
             }
+        }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "POSName", aPOSName);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "Status", (int)aStatus);
+                Module1.SetParameter(nativeAction, "Details", aDetails);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_POSStatus; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_POSStatus FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_POSStatus))
+            {
+                GCore_Action_POSStatus action = new GCore_Action_POSStatus(
+                    Module1.GetString(nativeAction, "POSName"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    (ElleviaPlcPOSStatus)Module1.GetInt32(nativeAction, "Status").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Details"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
         }
     } // POSStatus
 
@@ -1275,6 +1560,47 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.POSActions
                 _Details = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "TerminalName", aTerminalName);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "CashierStation", aCashierStation);
+                Module1.SetParameter(nativeAction, "PumpNo", aPumpNo);
+                Module1.SetParameter(nativeAction, "AlarmStatus", aAlarmStatus);
+                Module1.SetParameter(nativeAction, "Amount", aAmount);
+                Module1.SetParameter(nativeAction, "Price", aPrice);
+                Module1.SetParameter(nativeAction, "Details", aDetails);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_TerminalArticleData; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_TerminalArticleData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TerminalArticleData))
+            {
+                GCore_Action_TerminalArticleData action = new GCore_Action_TerminalArticleData(
+                    Module1.GetString(nativeAction, "TerminalName"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "CashierStation").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PumpNo"),
+                    Module1.GetBoolean(nativeAction, "AlarmStatus").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Amount"),
+                    Module1.GetDouble(nativeAction, "Price"),
+                    Module1.GetString(nativeAction, "Details"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // TerminalArticleData
 
     // classname: GCore_Action_TerminalPaymentData
@@ -1431,6 +1757,47 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.POSActions
                 _Details = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "TerminalName", aTerminalName);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "CashierStation", aCashierStation);
+                Module1.SetParameter(nativeAction, "PumpNo", aPumpNo);
+                Module1.SetParameter(nativeAction, "AlarmStatus", aAlarmStatus);
+                Module1.SetParameter(nativeAction, "Amount", aAmount);
+                Module1.SetParameter(nativeAction, "Price", aPrice);
+                Module1.SetParameter(nativeAction, "Details", aDetails);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_TerminalPaymentData; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_TerminalPaymentData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TerminalPaymentData))
+            {
+                GCore_Action_TerminalPaymentData action = new GCore_Action_TerminalPaymentData(
+                    Module1.GetString(nativeAction, "TerminalName"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "CashierStation").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PumpNo"),
+                    Module1.GetBoolean(nativeAction, "AlarmStatus").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Amount"),
+                    Module1.GetDouble(nativeAction, "Price"),
+                    Module1.GetString(nativeAction, "Details"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // TerminalPaymentData
 } //  namespace ALVEZO.Ellevia.Wrapper.Actions.POSActions 
 
@@ -1495,6 +1862,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.RemoteExportActions
                 _AbortFlag = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ExportID", aExportID);
+                Module1.SetParameter(nativeAction, "AbortFlag", (int)aAbortFlag);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_CancelExport; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_CancelExport FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CancelExport))
+            {
+                GCore_Action_CancelExport action = new GCore_Action_CancelExport(
+                    Module1.GetGuid(nativeAction, "ExportID").GetValueOrDefault(),
+                    (ElleviaPlcExportAbort)Module1.GetInt32(nativeAction, "AbortFlag").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // CancelExport
 
     // classname: GCore_Action_ExportFinished
@@ -1555,6 +1951,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.RemoteExportActions
             {
                 _Success = value;
             }
+        }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ExportID", aExportID);
+                Module1.SetParameter(nativeAction, "Success", (int)aSuccess);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ExportFinished; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ExportFinished FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ExportFinished))
+            {
+                GCore_Action_ExportFinished action = new GCore_Action_ExportFinished(
+                    Module1.GetGuid(nativeAction, "ExportID").GetValueOrDefault(),
+                    (ElleviaPlcExportSuccess)Module1.GetInt32(nativeAction, "Success").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
         }
     } // ExportFinished
 
@@ -1617,6 +2042,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.RemoteExportActions
                 _Progress = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ExportID", aExportID);
+                Module1.SetParameter(nativeAction, "Progress", aProgress);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ExportProgress; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ExportProgress FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ExportProgress))
+            {
+                GCore_Action_ExportProgress action = new GCore_Action_ExportProgress(
+                    Module1.GetGuid(nativeAction, "ExportID").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Progress").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // ExportProgress
 
     // classname: GCore_Action_InitializeRemoteExport
@@ -1677,6 +2131,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.RemoteExportActions
                 _Device = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+                Module1.SetParameter(nativeAction, "Device", aDevice);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_InitializeRemoteExport; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_InitializeRemoteExport FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_InitializeRemoteExport))
+            {
+                GCore_Action_InitializeRemoteExport action = new GCore_Action_InitializeRemoteExport(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"),
+                    Module1.GetGuid(nativeAction, "Device").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // InitializeRemoteExport
 
     // classname: GCore_Action_SetExportMarker
@@ -1736,6 +2219,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.RemoteExportActions
             {
                 _Marker = value;
             }
+        }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+                Module1.SetParameter(nativeAction, "Marker", (int)aMarker);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SetExportMarker; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SetExportMarker FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SetExportMarker))
+            {
+                GCore_Action_SetExportMarker action = new GCore_Action_SetExportMarker(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"),
+                    (ElleviaPlcExportMarker)Module1.GetInt32(nativeAction, "Marker").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
         }
     } // SetExportMarker
 
@@ -1880,6 +2392,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.RemoteExportActions
                 _JobID = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ExportID", aExportID);
+                Module1.SetParameter(nativeAction, "Device", aDevice);
+                Module1.SetParameter(nativeAction, "BackupFormat", (int)aBackupFormat);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "SelectionBegin", aSelectionBegin);
+                Module1.SetParameter(nativeAction, "SelectionEnd", aSelectionEnd);
+                Module1.SetParameter(nativeAction, "JobID", aJobID);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_StartRemoteExport; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_StartRemoteExport FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_StartRemoteExport))
+            {
+                GCore_Action_StartRemoteExport action = new GCore_Action_StartRemoteExport(
+                    Module1.GetGuid(nativeAction, "ExportID").GetValueOrDefault(),
+                    Module1.GetGuid(nativeAction, "Device").GetValueOrDefault(),
+                    (ElleviaPlcBackupFormat)Module1.GetInt32(nativeAction, "BackupFormat").GetValueOrDefault(),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetDateTime(nativeAction, "SelectionBegin").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "SelectionEnd").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "JobID"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // StartRemoteExport
 
     // classname: GCore_Action_StartSceneStore
@@ -1973,6 +2524,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.RemoteExportActions
                 _RecordingLength = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "SceneStoreID", aSceneStoreID);
+                Module1.SetParameter(nativeAction, "CutList", aCutList);
+                Module1.SetParameter(nativeAction, "PreHistoryLength", aPreHistoryLength);
+                Module1.SetParameter(nativeAction, "RecordingLength", aRecordingLength);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_StartSceneStore; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_StartSceneStore FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_StartSceneStore))
+            {
+                GCore_Action_StartSceneStore action = new GCore_Action_StartSceneStore(
+                    Module1.GetGuid(nativeAction, "SceneStoreID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "CutList"),
+                    Module1.GetInt64(nativeAction, "PreHistoryLength").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "RecordingLength").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // StartSceneStore
 } //  namespace ALVEZO.Ellevia.Wrapper.Actions.RemoteExportActions 
 
@@ -2034,6 +2618,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.TorvoZoActions
             {
                 _Data = value;
             }
+        }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "InterfaceName", aInterfaceName);
+                Module1.SetParameter(nativeAction, "Data", (int)aData);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_TorvozoControl; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_TorvozoControl FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TorvozoControl))
+            {
+                GCore_Action_TorvozoControl action = new GCore_Action_TorvozoControl(
+                    Module1.GetString(nativeAction, "InterfaceName"),
+                    (ElleviaPlcTorvozoControl)Module1.GetInt32(nativeAction, "Data").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
         }
     } // TorvozoControl
 
@@ -2110,6 +2723,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.TorvoZoActions
             {
                 _EventCode = value;
             }
+        }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "InterfaceName", aInterfaceName);
+                Module1.SetParameter(nativeAction, "DeviceID", aDeviceID);
+                Module1.SetParameter(nativeAction, "EventCode", aEventCode);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_TorvozoDeviceEvent; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_TorvozoDeviceEvent FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TorvozoDeviceEvent))
+            {
+                GCore_Action_TorvozoDeviceEvent action = new GCore_Action_TorvozoDeviceEvent(
+                    Module1.GetString(nativeAction, "InterfaceName"),
+                    Module1.GetInt32(nativeAction, "DeviceID").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "EventCode").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
         }
     } // TorvozoDeviceEvent
 
@@ -2224,6 +2868,41 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.TorvoZoActions
                 _DeviceID = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "InterfaceName", aInterfaceName);
+                Module1.SetParameter(nativeAction, "MessageCode", (int)aMessageCode);
+                Module1.SetParameter(nativeAction, "TranscactionID", aTranscactionID);
+                Module1.SetParameter(nativeAction, "CarParkNo", aCarParkNo);
+                Module1.SetParameter(nativeAction, "DeviceID", aDeviceID);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_TorvozoEntry; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_TorvozoEntry FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TorvozoEntry))
+            {
+                GCore_Action_TorvozoEntry action = new GCore_Action_TorvozoEntry(
+                    Module1.GetString(nativeAction, "InterfaceName"),
+                    (ElleviaPlcTorvozoMsgCodeEntry)Module1.GetInt32(nativeAction, "MessageCode").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "TranscactionID"),
+                    Module1.GetInt32(nativeAction, "CarParkNo").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "DeviceID").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // TorvozoEntry
 
     // classname: GCore_Action_TorvozoExit
@@ -2331,6 +3010,41 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.TorvoZoActions
                 _DeviceID = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "InterfaceName", aInterfaceName);
+                Module1.SetParameter(nativeAction, "MessageCode", (int)aMessageCode);
+                Module1.SetParameter(nativeAction, "TranscactionID", aTranscactionID);
+                Module1.SetParameter(nativeAction, "CarParkNo", aCarParkNo);
+                Module1.SetParameter(nativeAction, "DeviceID", aDeviceID);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_TorvozoExit; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_TorvozoExit FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TorvozoExit))
+            {
+                GCore_Action_TorvozoExit action = new GCore_Action_TorvozoExit(
+                    Module1.GetString(nativeAction, "InterfaceName"),
+                    (ElleviaPlcTorvozoMsgCodeExit)Module1.GetInt32(nativeAction, "MessageCode").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "TranscactionID"),
+                    Module1.GetInt32(nativeAction, "CarParkNo").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "DeviceID").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     } // TorvozoExit
 
     // classname: GCore_Action_TorvozoTransaction
@@ -2437,6 +3151,41 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.TorvoZoActions
             {
                 _DeviceID = value;
             }
+        }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "InterfaceName", aInterfaceName);
+                Module1.SetParameter(nativeAction, "MessageCode", (int)aMessageCode);
+                Module1.SetParameter(nativeAction, "TranscactionID", aTranscactionID);
+                Module1.SetParameter(nativeAction, "CarParkNo", aCarParkNo);
+                Module1.SetParameter(nativeAction, "DeviceID", aDeviceID);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_TorvozoTransaction; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_TorvozoTransaction FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TorvozoTransaction))
+            {
+                GCore_Action_TorvozoTransaction action = new GCore_Action_TorvozoTransaction(
+                    Module1.GetString(nativeAction, "InterfaceName"),
+                    (ElleviaPlcTorvozoMsgCodeTransaction)Module1.GetInt32(nativeAction, "MessageCode").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "TranscactionID"),
+                    Module1.GetInt32(nativeAction, "CarParkNo").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "DeviceID").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
         }
     } // TorvozoTransaction
 } //  namespace ALVEZO.Ellevia.Wrapper.Actions.TorvoZoActions 

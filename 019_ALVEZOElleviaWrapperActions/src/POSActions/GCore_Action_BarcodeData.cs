@@ -102,5 +102,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.POSActions
             }
         }
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "ReaderName", aReaderName);
+				Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+				Module1.SetParameter(nativeAction, "Barcode", aBarcode);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_BarcodeData; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_BarcodeData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_BarcodeData))
+			{
+				GCore_Action_BarcodeData action = new GCore_Action_BarcodeData(
+					Module1.GetString(nativeAction, "ReaderName"),
+					Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "Barcode"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
     }
 }

@@ -8,14 +8,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
     {
 	private string interfaceID;
 	private int deviceAddress;
-	private ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPSensorKind sensor;
-	private ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPAlarmState state;
+	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPSensorKind sensor;
+	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState state;
 
 	/// <summary>
 	/// The device address is a plain int with no range check, so zero or a negative value is stored
 	/// as given.
 	/// </summary>
-	public GCore_Action_PPDeviceAlarm(string initInterfaceID, int initDeviceAddress, ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPSensorKind initSensor, ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPAlarmState initState)
+	public GCore_Action_PPDeviceAlarm(string initInterfaceID, int initDeviceAddress, ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPSensorKind initSensor, ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState initState)
 	{
 		// The finally block disposes the object if construction is interrupted.
 		bool flag0 = false;
@@ -54,7 +54,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPSensorKind aSensor
+	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPSensorKind aSensor
 	{
 		get{
 			return this.sensor;
@@ -64,7 +64,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPAlarmState aState
+	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState aState
 	{
 		get{
 			return this.state;
@@ -73,5 +73,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 			this.state = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "InterfaceID", aInterfaceID);
+                Module1.SetParameter(nativeAction, "DeviceAddress", aDeviceAddress);
+                Module1.SetParameter(nativeAction, "Sensor", (int)aSensor);
+                Module1.SetParameter(nativeAction, "State", (int)aState);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_PPDeviceAlarm; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_PPDeviceAlarm FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PPDeviceAlarm))
+            {
+                GCore_Action_PPDeviceAlarm action = new GCore_Action_PPDeviceAlarm(
+                    Module1.GetString(nativeAction, "InterfaceID"),
+                    Module1.GetInt32(nativeAction, "DeviceAddress").GetValueOrDefault(),
+                    (ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPSensorKind)Module1.GetInt32(nativeAction, "Sensor").GetValueOrDefault(),
+                    (ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState)Module1.GetInt32(nativeAction, "State").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

@@ -45,5 +45,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 			this.deviceAddress = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "InterfaceID", aInterfaceID);
+                Module1.SetParameter(nativeAction, "DeviceAddress", aDeviceAddress);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_PPDeviceOffline; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_PPDeviceOffline FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PPDeviceOffline))
+            {
+                GCore_Action_PPDeviceOffline action = new GCore_Action_PPDeviceOffline(
+                    Module1.GetString(nativeAction, "InterfaceID"),
+                    Module1.GetInt32(nativeAction, "DeviceAddress").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

@@ -32,5 +32,32 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 			this.interfaceID = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "InterfaceID", aInterfaceID);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_PPInterfaceOnline; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_PPInterfaceOnline FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PPInterfaceOnline))
+            {
+                GCore_Action_PPInterfaceOnline action = new GCore_Action_PPInterfaceOnline(
+                    Module1.GetString(nativeAction, "InterfaceID"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

@@ -8,15 +8,15 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
     {
 	private string interfaceID;
 	private int deviceAddress;
-	private ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPCableKind cable;
+	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPCableKind cable;
 	private int subcell;
-	private ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPAlarmState state;
+	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState state;
 
 	/// <summary>
 	/// Here the cable and subcell are required and non-nullable. The zone alarm takes the same two
 	/// values as nullable.
 	/// </summary>
-	public GCore_Action_PPSubcellAlarm(string initInterfaceID, int initDeviceAddress, ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPCableKind initCable, int initSubcell, ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPAlarmState initState)
+	public GCore_Action_PPSubcellAlarm(string initInterfaceID, int initDeviceAddress, ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPCableKind initCable, int initSubcell, ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState initState)
 	{
 		// The finally block disposes a partly built object.
 		bool flag0 = false;
@@ -56,7 +56,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPCableKind aCable
+	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPCableKind aCable
 	{
 		get{
 			return this.cable;
@@ -76,7 +76,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPAlarmState aState
+	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState aState
 	{
 		get{
 			return this.state;
@@ -85,5 +85,40 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 			this.state = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "InterfaceID", aInterfaceID);
+                Module1.SetParameter(nativeAction, "DeviceAddress", aDeviceAddress);
+                Module1.SetParameter(nativeAction, "Cable", (int)aCable);
+                Module1.SetParameter(nativeAction, "Subcell", aSubcell);
+                Module1.SetParameter(nativeAction, "State", (int)aState);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_PPSubcellAlarm; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_PPSubcellAlarm FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PPSubcellAlarm))
+            {
+                GCore_Action_PPSubcellAlarm action = new GCore_Action_PPSubcellAlarm(
+                    Module1.GetString(nativeAction, "InterfaceID"),
+                    Module1.GetInt32(nativeAction, "DeviceAddress").GetValueOrDefault(),
+                    (ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPCableKind)Module1.GetInt32(nativeAction, "Cable").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Subcell").GetValueOrDefault(),
+                    (ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState)Module1.GetInt32(nativeAction, "State").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

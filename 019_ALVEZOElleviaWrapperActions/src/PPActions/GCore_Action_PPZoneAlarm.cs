@@ -11,17 +11,17 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 	private string zoneID;
 	private string interfaceID;
 	private int deviceAddress;
-	private Nullable<ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPCableKind> cable;
+	private Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPCableKind> cable;
 	private Nullable<int> subcell;
-	private ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPAlarmState state;
+	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState state;
 
 	/// <summary>
 	/// The cable and subcell are nullable, so a zone alarm may carry neither of them. Consumers
 	/// must check HasValue before reading the subcell.
 	/// </summary>
-	public GCore_Action_PPZoneAlarm(string initZoneID, string initInterfaceID, int initDeviceAddress, Nullable<ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPCableKind> initCable, Nullable<int> initSubcell, ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPAlarmState initState)
+	public GCore_Action_PPZoneAlarm(string initZoneID, string initInterfaceID, int initDeviceAddress, Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPCableKind> initCable, Nullable<int> initSubcell, ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState initState)
 	{
-		System.Nullable<ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPCableKind> objVal0;
+		System.Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPCableKind> objVal0;
 		System.Nullable<int> objVal1;
 		// If construction throws before the flag is set, the object is disposed.
 		bool flag0 = false;
@@ -74,7 +74,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 		}
 	}
 
-	public Nullable<ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPCableKind> aCable
+	public Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPCableKind> aCable
 	{
 		get{
 			return this.cable;
@@ -94,7 +94,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.PPActions.ElleviaPPAlarmState aState
+	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState aState
 	{
 		get{
 			return this.state;
@@ -103,5 +103,42 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.PPActions
 			this.state = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ZoneID", aZoneID);
+                Module1.SetParameter(nativeAction, "InterfaceID", aInterfaceID);
+                Module1.SetParameter(nativeAction, "DeviceAddress", aDeviceAddress);
+                Module1.SetParameter(nativeAction, "Cable", (int?)aCable);
+                Module1.SetParameter(nativeAction, "Subcell", aSubcell);
+                Module1.SetParameter(nativeAction, "State", (int)aState);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_PPZoneAlarm; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_PPZoneAlarm FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_PPZoneAlarm))
+            {
+                GCore_Action_PPZoneAlarm action = new GCore_Action_PPZoneAlarm(
+                    Module1.GetString(nativeAction, "ZoneID"),
+                    Module1.GetString(nativeAction, "InterfaceID"),
+                    Module1.GetInt32(nativeAction, "DeviceAddress").GetValueOrDefault(),
+                    (Nullable<ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPCableKind>)Module1.GetInt32(nativeAction, "Cable"),
+                    Module1.GetInt32(nativeAction, "Subcell"),
+                    (ALVEZO.Ellevia.Wrapper.Actions.ElleviaPPAlarmState)Module1.GetInt32(nativeAction, "State").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

@@ -109,5 +109,44 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
       get { return this._aAuxillaryData; }
       set { this._aAuxillaryData = value; }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Type", (int)aType);
+              Module1.SetParameter(nativeAction, "ID", aID);
+              Module1.SetParameter(nativeAction, "Description", aDescription);
+              Module1.SetParameter(nativeAction, "Value", aValue);
+              Module1.SetParameter(nativeAction, "LowerLimit", aLowerLimit);
+              Module1.SetParameter(nativeAction, "UpperLimit", aUpperLimit);
+              Module1.SetParameter(nativeAction, "AuxillaryData", aAuxillaryData);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_CANBusData; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_CANBusData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CANBusData))
+          {
+              GCore_Action_CANBusData action = new GCore_Action_CANBusData(
+                  (ElleviaCANBusDataType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "ID"),
+                  Module1.GetString(nativeAction, "Description"),
+                  Module1.GetDouble(nativeAction, "Value").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "LowerLimit").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "UpperLimit").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "AuxillaryData"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 }

@@ -200,5 +200,62 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
       get { return this._aDoubleFieldB; }
       set { this._aDoubleFieldB = value; }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Int64FieldA", aInt64FieldA);
+              Module1.SetParameter(nativeAction, "Int64FieldB", aInt64FieldB);
+              Module1.SetParameter(nativeAction, "Int64FieldC", aInt64FieldC);
+              Module1.SetParameter(nativeAction, "Int64FieldD", aInt64FieldD);
+              Module1.SetParameter(nativeAction, "Int32FieldA", aInt32FieldA);
+              Module1.SetParameter(nativeAction, "Int32FieldB", aInt32FieldB);
+              Module1.SetParameter(nativeAction, "Int32FieldC", aInt32FieldC);
+              Module1.SetParameter(nativeAction, "Int32FieldD", aInt32FieldD);
+              Module1.SetParameter(nativeAction, "StringFieldA", aStringFieldA);
+              Module1.SetParameter(nativeAction, "StringFieldB", aStringFieldB);
+              Module1.SetParameter(nativeAction, "StringFieldC", aStringFieldC);
+              Module1.SetParameter(nativeAction, "StringFieldD", aStringFieldD);
+              Module1.SetParameter(nativeAction, "DateFieldA", aDateFieldA);
+              Module1.SetParameter(nativeAction, "DateFieldB", aDateFieldB);
+              Module1.SetParameter(nativeAction, "DoubleFieldA", aDoubleFieldA);
+              Module1.SetParameter(nativeAction, "DoubleFieldB", aDoubleFieldB);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_CustomActionEx; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_CustomActionEx FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CustomActionEx))
+          {
+              GCore_Action_CustomActionEx action = new GCore_Action_CustomActionEx(
+                  Module1.GetInt64(nativeAction, "Int64FieldA").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "Int64FieldB").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "Int64FieldC").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "Int64FieldD").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "Int32FieldA").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "Int32FieldB").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "Int32FieldC").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "Int32FieldD").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "StringFieldA"),
+                  Module1.GetString(nativeAction, "StringFieldB"),
+                  Module1.GetString(nativeAction, "StringFieldC"),
+                  Module1.GetString(nativeAction, "StringFieldD"),
+                  Module1.GetDateTime(nativeAction, "DateFieldA").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "DateFieldB").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "DoubleFieldA").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "DoubleFieldB").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 }

@@ -56,5 +56,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
       [param:MarshalAs(UnmanagedType.U1)]
       set { this._aReadOnlyModeActive = value; }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "ServerGuid", aServerGuid);
+              Module1.SetParameter(nativeAction, "DatabaseGuid", aDatabaseGuid);
+              Module1.SetParameter(nativeAction, "ReadOnlyModeActive", aReadOnlyModeActive);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_DatabaseReadOnlyModeChanged; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_DatabaseReadOnlyModeChanged FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DatabaseReadOnlyModeChanged))
+          {
+              GCore_Action_DatabaseReadOnlyModeChanged action = new GCore_Action_DatabaseReadOnlyModeChanged(
+                  Module1.GetGuid(nativeAction, "ServerGuid").GetValueOrDefault(),
+                  Module1.GetGuid(nativeAction, "DatabaseGuid").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "ReadOnlyModeActive").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 }

@@ -124,5 +124,46 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
       get { return this._aAudioMBPerSecond; }
       set { this._aAudioMBPerSecond = value; }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "NoVideoRecording", aNoVideoRecording);
+              Module1.SetParameter(nativeAction, "NoAudioRecording", aNoAudioRecording);
+              Module1.SetParameter(nativeAction, "NoRecordingAtAll", aNoRecordingAtAll);
+              Module1.SetParameter(nativeAction, "VideoSamplesPerSecond", aVideoSamplesPerSecond);
+              Module1.SetParameter(nativeAction, "VideoMBPerSecond", aVideoMBPerSecond);
+              Module1.SetParameter(nativeAction, "AudioSamplesPerSecond", aAudioSamplesPerSecond);
+              Module1.SetParameter(nativeAction, "AudioMBPerSecond", aAudioMBPerSecond);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_DatabaseRecordingInfoChannel; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_DatabaseRecordingInfoChannel FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DatabaseRecordingInfoChannel))
+          {
+              GCore_Action_DatabaseRecordingInfoChannel action = new GCore_Action_DatabaseRecordingInfoChannel(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  Module1.GetBoolean(nativeAction, "NoVideoRecording").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "NoAudioRecording").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "NoRecordingAtAll").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "VideoSamplesPerSecond").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "VideoMBPerSecond").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "AudioSamplesPerSecond").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "AudioMBPerSecond").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 }

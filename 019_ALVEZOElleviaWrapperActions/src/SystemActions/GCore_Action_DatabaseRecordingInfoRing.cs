@@ -181,5 +181,56 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
       get { return this._aEstimatedRequiredCapacity; }
       set { this._aEstimatedRequiredCapacity = value; }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "DatabaseRing", (int)aDatabaseRing);
+              Module1.SetParameter(nativeAction, "NoVideoRecording", aNoVideoRecording);
+              Module1.SetParameter(nativeAction, "NoAudioRecording", aNoAudioRecording);
+              Module1.SetParameter(nativeAction, "NoRecordingAtAll", aNoRecordingAtAll);
+              Module1.SetParameter(nativeAction, "VideoSamplesPerSecond", aVideoSamplesPerSecond);
+              Module1.SetParameter(nativeAction, "VideoMBPerSecond", aVideoMBPerSecond);
+              Module1.SetParameter(nativeAction, "AudioSamplesPerSecond", aAudioSamplesPerSecond);
+              Module1.SetParameter(nativeAction, "AudioMBPerSecond", aAudioMBPerSecond);
+              Module1.SetParameter(nativeAction, "WriteWaitTimesPercent", aWriteWaitTimesPercent);
+              Module1.SetParameter(nativeAction, "RingCapacity", aRingCapacity);
+              Module1.SetParameter(nativeAction, "OldestItem", aOldestItem);
+              Module1.SetParameter(nativeAction, "RecordingDepth", aRecordingDepth);
+              Module1.SetParameter(nativeAction, "EstimatedRequiredCapacity", aEstimatedRequiredCapacity);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_DatabaseRecordingInfoRing; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_DatabaseRecordingInfoRing FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DatabaseRecordingInfoRing))
+          {
+              GCore_Action_DatabaseRecordingInfoRing action = new GCore_Action_DatabaseRecordingInfoRing(
+                  (ElleviaPlcDatabaseRing)Module1.GetInt32(nativeAction, "DatabaseRing").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "NoVideoRecording").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "NoAudioRecording").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "NoRecordingAtAll").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "VideoSamplesPerSecond").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "VideoMBPerSecond").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "AudioSamplesPerSecond").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "AudioMBPerSecond").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "WriteWaitTimesPercent").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "RingCapacity").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "OldestItem").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "RecordingDepth"),
+                  Module1.GetInt64(nativeAction, "EstimatedRequiredCapacity"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 }

@@ -221,5 +221,62 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
       get { return this._aRequiredCapacityAvailable; }
       set { this._aRequiredCapacityAvailable = value; }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "NoVideoRecording", aNoVideoRecording);
+              Module1.SetParameter(nativeAction, "NoAudioRecording", aNoAudioRecording);
+              Module1.SetParameter(nativeAction, "NoRecordingAtAll", aNoRecordingAtAll);
+              Module1.SetParameter(nativeAction, "VideoSamplesPerSecond", aVideoSamplesPerSecond);
+              Module1.SetParameter(nativeAction, "VideoMBPerSecond", aVideoMBPerSecond);
+              Module1.SetParameter(nativeAction, "AudioSamplesPerSecond", aAudioSamplesPerSecond);
+              Module1.SetParameter(nativeAction, "AudioMBPerSecond", aAudioMBPerSecond);
+              Module1.SetParameter(nativeAction, "WriteWaitTimesPercent", aWriteWaitTimesPercent);
+              Module1.SetParameter(nativeAction, "TotalCapacity", aTotalCapacity);
+              Module1.SetParameter(nativeAction, "FreeCapacity", aFreeCapacity);
+              Module1.SetParameter(nativeAction, "AllocatedCapacity", aAllocatedCapacity);
+              Module1.SetParameter(nativeAction, "OldestItem", aOldestItem);
+              Module1.SetParameter(nativeAction, "RecordingDepth", aRecordingDepth);
+              Module1.SetParameter(nativeAction, "EstimatedRequiredCapacity", aEstimatedRequiredCapacity);
+              Module1.SetParameter(nativeAction, "RequiredCapacityFactor", aRequiredCapacityFactor);
+              Module1.SetParameter(nativeAction, "RequiredCapacityAvailable", aRequiredCapacityAvailable);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_DatabaseRecordingInfoTotal; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_DatabaseRecordingInfoTotal FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DatabaseRecordingInfoTotal))
+          {
+              GCore_Action_DatabaseRecordingInfoTotal action = new GCore_Action_DatabaseRecordingInfoTotal(
+                  Module1.GetBoolean(nativeAction, "NoVideoRecording").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "NoAudioRecording").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "NoRecordingAtAll").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "VideoSamplesPerSecond").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "VideoMBPerSecond").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "AudioSamplesPerSecond").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "AudioMBPerSecond").GetValueOrDefault(),
+                  Module1.GetDouble(nativeAction, "WriteWaitTimesPercent").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "TotalCapacity").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "FreeCapacity").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "AllocatedCapacity").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "OldestItem"),
+                  Module1.GetDouble(nativeAction, "RecordingDepth"),
+                  Module1.GetInt64(nativeAction, "EstimatedRequiredCapacity"),
+                  Module1.GetDouble(nativeAction, "RequiredCapacityFactor"),
+                  Module1.GetBoolean(nativeAction, "RequiredCapacityAvailable"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 }

@@ -43,5 +43,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
       get { return this._aTotalSize; }
       set { this._aTotalSize = value; }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Status", (int)aStatus);
+              Module1.SetParameter(nativeAction, "TotalSize", aTotalSize);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_DatabaseStarted; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_DatabaseStarted FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_DatabaseStarted))
+          {
+              GCore_Action_DatabaseStarted action = new GCore_Action_DatabaseStarted(
+                  (ElleviaPlcDatabaseStatus)Module1.GetInt32(nativeAction, "Status").GetValueOrDefault(),
+                  Module1.GetInt64(nativeAction, "TotalSize").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 }

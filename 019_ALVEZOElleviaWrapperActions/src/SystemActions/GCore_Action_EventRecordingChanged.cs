@@ -43,5 +43,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
       get { return this._aTypeID; }
       set { this._aTypeID = value; }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "EventID", aEventID);
+              Module1.SetParameter(nativeAction, "TypeID", aTypeID);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_EventRecordingChanged; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_EventRecordingChanged FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_EventRecordingChanged))
+          {
+              GCore_Action_EventRecordingChanged action = new GCore_Action_EventRecordingChanged(
+                  Module1.GetInt64(nativeAction, "EventID").GetValueOrDefault(),
+                  Module1.GetEventType(nativeAction, "TypeID"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 }

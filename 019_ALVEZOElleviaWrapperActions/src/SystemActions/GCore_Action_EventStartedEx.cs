@@ -57,5 +57,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
       get { return this._aForeignKey; }
       set { this._aForeignKey = value; }
     }
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "EventID", aEventID);
+              Module1.SetParameter(nativeAction, "TypeID", aTypeID);
+              Module1.SetParameter(nativeAction, "ForeignKey", aForeignKey);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_EventStartedEx; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_EventStartedEx FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_EventStarted))
+          {
+              GCore_Action_EventStartedEx action = new GCore_Action_EventStartedEx(
+                  Module1.GetInt64(nativeAction, "EventID").GetValueOrDefault(),
+                  Module1.GetEventType(nativeAction, "TypeID"),
+                  Module1.GetInt64(nativeAction, "ForeignKey"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 }

@@ -69,5 +69,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mXMLInfo; }
             set { mXMLInfo = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Notification", (int)aNotification);
+                Module1.SetParameter(nativeAction, "Param", aParam);
+                Module1.SetParameter(nativeAction, "Description", aDescription);
+                Module1.SetParameter(nativeAction, "XMLInfo", aXMLInfo);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_FRCNotification; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_FRCNotification FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_FRCNotification))
+            {
+                GCore_Action_FRCNotification action = new GCore_Action_FRCNotification(
+                    (ElleviaPlcFRCNotification)Module1.GetInt32(nativeAction, "Notification").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Param"),
+                    Module1.GetString(nativeAction, "Description"),
+                    Module1.GetString(nativeAction, "XMLInfo"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -38,5 +38,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mGEMOSstr; }
             set { mGEMOSstr = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "GEMOSkey", aGEMOSkey);
+                Module1.SetParameter(nativeAction, "GEMOSint", aGEMOSint);
+                Module1.SetParameter(nativeAction, "GEMOSstr", aGEMOSstr);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GEMOSalarm; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GEMOSalarm FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GEMOSalarm))
+            {
+                GCore_Action_GEMOSalarm action = new GCore_Action_GEMOSalarm(
+                    Module1.GetInt64(nativeAction, "GEMOSkey").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "GEMOSint").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "GEMOSstr"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -50,5 +50,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mSpeed; }
             set { mSpeed = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Time", aTime);
+                Module1.SetParameter(nativeAction, "Longitude", aLongitude);
+                Module1.SetParameter(nativeAction, "Latitude", aLatitude);
+                Module1.SetParameter(nativeAction, "Speed", aSpeed);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GPSResult; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GPSResult FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GPSResult))
+            {
+                GCore_Action_GPSResult action = new GCore_Action_GPSResult(
+                    Module1.GetDateTime(nativeAction, "Time").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Longitude").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Latitude").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -52,5 +52,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mParam; }
             set { mParam = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Operation", (int)aOperation);
+                Module1.SetParameter(nativeAction, "Port", aPort);
+                Module1.SetParameter(nativeAction, "Param", aParam);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_IPSwitchOperation; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_IPSwitchOperation FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_IPSwitchOperation))
+            {
+                GCore_Action_IPSwitchOperation action = new GCore_Action_IPSwitchOperation(
+                    (ElleviaIPSwitchOps)Module1.GetInt32(nativeAction, "Operation").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Port"),
+                    Module1.GetInt32(nativeAction, "Param"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -63,5 +63,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mNote; }
             set { mNote = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "EventID", aEventID);
+                Module1.SetParameter(nativeAction, "Status", aStatus);
+                Module1.SetParameter(nativeAction, "ForeignKey", aForeignKey);
+                Module1.SetParameter(nativeAction, "Note", aNote);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_InfoEvent; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_InfoEvent FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_InfoEvent))
+            {
+                GCore_Action_InfoEvent action = new GCore_Action_InfoEvent(
+                    Module1.GetInt64(nativeAction, "EventID").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "Status").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "ForeignKey"),
+                    Module1.GetString(nativeAction, "Note"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -60,5 +60,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             [param: MarshalAs(UnmanagedType.U1)]
             set { mConnectionAlive = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Type", (int)aType);
+                Module1.SetParameter(nativeAction, "Address", aAddress);
+                Module1.SetParameter(nativeAction, "ConnectionAlive", aConnectionAlive);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_KeepAliveSignal; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_KeepAliveSignal FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_KeepAliveSignal))
+            {
+                GCore_Action_KeepAliveSignal action = new GCore_Action_KeepAliveSignal(
+                    (ElleviaKeepAliveDeviceType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Address"),
+                    Module1.GetBoolean(nativeAction, "ConnectionAlive").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             {
                 // The native decoder reports whether the message really is this action; on false
                 // nothing is built.
-                if (ElleviaPLC.ElleviaAct_DecodeKillAllEvents(nativeAction))
+                if (Module1.ElleviaAct_DecodeKillAllEvents(nativeAction))
                 {
                     // create a new action object
                     GCore_Action_KillAllEvents action = new GCore_Action_KillAllEvents();
@@ -42,5 +42,13 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             }
         }
 
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            return nativeAction;
+        }
     }
 }

@@ -51,5 +51,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mWarningLevel; }
             set { mWarningLevel = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Time", aTime);
+                Module1.SetParameter(nativeAction, "NVRGUID", aNVRGUID);
+                Module1.SetParameter(nativeAction, "LiveStreamCount", aLiveStreamCount);
+                Module1.SetParameter(nativeAction, "WarningLevel", aWarningLevel);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_LiveStreamProxyConnectionCount; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_LiveStreamProxyConnectionCount FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LiveStreamProxyConnectionCount))
+            {
+                GCore_Action_LiveStreamProxyConnectionCount action = new GCore_Action_LiveStreamProxyConnectionCount(
+                    Module1.GetDateTime(nativeAction, "Time").GetValueOrDefault(),
+                    Module1.GetGuid(nativeAction, "NVRGUID").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "LiveStreamCount").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "WarningLevel").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             {
                 // The native decoder must accept the message before any object is made; otherwise
                 // null is returned.
-                if (ElleviaPLC.ElleviaAct_DecodeRedundantPowerFailure(nativeAction))
+                if (Module1.ElleviaAct_DecodeRedundantPowerFailure(nativeAction))
                 {
                     // create a new action object
                     GCore_Action_RedundantPowerFailure action = new GCore_Action_RedundantPowerFailure();
@@ -39,6 +39,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
                     return null;
                 }
             }
+        }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            return nativeAction;
         }
     }
 }

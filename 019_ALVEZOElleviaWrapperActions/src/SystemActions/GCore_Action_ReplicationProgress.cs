@@ -93,5 +93,46 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mNewestSampleTime; }
             set { mNewestSampleTime = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ServerName", aServerName);
+                Module1.SetParameter(nativeAction, "ServerGuid", aServerGuid);
+                Module1.SetParameter(nativeAction, "DatabaseGuid", aDatabaseGuid);
+                Module1.SetParameter(nativeAction, "CurrentSampleId", aCurrentSampleId);
+                Module1.SetParameter(nativeAction, "CurrentSampleTime", aCurrentSampleTime);
+                Module1.SetParameter(nativeAction, "ReadOnlyModeActive", aReadOnlyModeActive);
+                Module1.SetParameter(nativeAction, "NewestSampleId", aNewestSampleId);
+                Module1.SetParameter(nativeAction, "NewestSampleTime", aNewestSampleTime);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ReplicationProgress; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ReplicationProgress FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ReplicationProgress))
+            {
+                GCore_Action_ReplicationProgress action = new GCore_Action_ReplicationProgress(
+                    Module1.GetString(nativeAction, "ServerName"),
+                    Module1.GetGuid(nativeAction, "ServerGuid").GetValueOrDefault(),
+                    Module1.GetGuid(nativeAction, "DatabaseGuid").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "CurrentSampleId").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "CurrentSampleTime").GetValueOrDefault(),
+                    Module1.GetBoolean(nativeAction, "ReadOnlyModeActive").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "NewestSampleId").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "NewestSampleTime").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -42,5 +42,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mDatabaseGuid; }
             set { mDatabaseGuid = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ServerName", aServerName);
+                Module1.SetParameter(nativeAction, "ServerGuid", aServerGuid);
+                Module1.SetParameter(nativeAction, "DatabaseGuid", aDatabaseGuid);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ReplicationStopped; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ReplicationStopped FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ReplicationStopped))
+            {
+                GCore_Action_ReplicationStopped action = new GCore_Action_ReplicationStopped(
+                    Module1.GetString(nativeAction, "ServerName"),
+                    Module1.GetGuid(nativeAction, "ServerGuid").GetValueOrDefault(),
+                    Module1.GetGuid(nativeAction, "DatabaseGuid").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             {
                 // The object is built only if the native decoder accepts the message as this
                 // action.
-                if (ElleviaPLC.ElleviaAct_DecodeSMRPViewerCleared(nativeAction))
+                if (Module1.ElleviaAct_DecodeSMRPViewerCleared(nativeAction))
                 {
                     // create a new action object
                     GCore_Action_SMRPViewerCleared action = new GCore_Action_SMRPViewerCleared();
@@ -39,6 +39,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
                     return null;
                 }
             }
+        }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            return nativeAction;
         }
     }
 }

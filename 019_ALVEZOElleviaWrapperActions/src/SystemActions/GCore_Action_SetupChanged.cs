@@ -108,5 +108,50 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mClientAccount; }
             set { mClientAccount = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "User", aUser);
+                Module1.SetParameter(nativeAction, "Host", aHost);
+                Module1.SetParameter(nativeAction, "Date", aDate);
+                Module1.SetParameter(nativeAction, "ResourceKind", (int)aResourceKind);
+                Module1.SetParameter(nativeAction, "ResourceID", aResourceID);
+                Module1.SetParameter(nativeAction, "ChangeKind", (int)aChangeKind);
+                Module1.SetParameter(nativeAction, "Details", aDetails);
+                Module1.SetParameter(nativeAction, "ClientHost", aClientHost);
+                Module1.SetParameter(nativeAction, "ClientType", (int?)aClientType);
+                Module1.SetParameter(nativeAction, "ClientAccount", aClientAccount);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SetupChanged; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SetupChanged FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SetupChanged))
+            {
+                GCore_Action_SetupChanged action = new GCore_Action_SetupChanged(
+                    Module1.GetString(nativeAction, "User"),
+                    Module1.GetString(nativeAction, "Host"),
+                    Module1.GetDateTime(nativeAction, "Date").GetValueOrDefault(),
+                    (ElleviaPlcResourceKind)Module1.GetInt32(nativeAction, "ResourceKind").GetValueOrDefault(),
+                    Module1.GetEventType(nativeAction, "ResourceID"),
+                    (ElleviaPlcResourceChangeKind)Module1.GetInt32(nativeAction, "ChangeKind").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Details"),
+                    Module1.GetString(nativeAction, "ClientHost"),
+                    (Nullable<ElleviaPlcClientType>)Module1.GetInt32(nativeAction, "ClientType"),
+                    Module1.GetString(nativeAction, "ClientAccount"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

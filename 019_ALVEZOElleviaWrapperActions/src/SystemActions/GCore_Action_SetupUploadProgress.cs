@@ -58,5 +58,40 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mDate; }
             set { mDate = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "User1", aUser1);
+                Module1.SetParameter(nativeAction, "User2", aUser2);
+                Module1.SetParameter(nativeAction, "Host", aHost);
+                Module1.SetParameter(nativeAction, "Progress", aProgress);
+                Module1.SetParameter(nativeAction, "Date", aDate);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SetupUploadProgress; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SetupUploadProgress FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SetupUploadProgress))
+            {
+                GCore_Action_SetupUploadProgress action = new GCore_Action_SetupUploadProgress(
+                    Module1.GetString(nativeAction, "User1"),
+                    Module1.GetString(nativeAction, "User2"),
+                    Module1.GetString(nativeAction, "Host"),
+                    Module1.GetInt32(nativeAction, "Progress").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "Date").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

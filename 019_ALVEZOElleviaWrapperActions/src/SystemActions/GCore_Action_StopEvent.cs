@@ -25,5 +25,32 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mTypeID; }
             set { mTypeID = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "TypeID", aTypeID);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_StopEvent; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_StopEvent FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_StopEvent))
+            {
+                GCore_Action_StopEvent action = new GCore_Action_StopEvent(
+                    Module1.GetEventType(nativeAction, "TypeID"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -82,5 +82,40 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions
             get { return mXMLInfo; }
             set { mXMLInfo = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Source", (int)aSource);
+                Module1.SetParameter(nativeAction, "Message", (int)aMessage);
+                Module1.SetParameter(nativeAction, "WindowsError", aWindowsError);
+                Module1.SetParameter(nativeAction, "Description", aDescription);
+                Module1.SetParameter(nativeAction, "XMLInfo", aXMLInfo);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SystemError; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SystemError FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SystemError))
+            {
+                GCore_Action_SystemError action = new GCore_Action_SystemError(
+                    (ElleviaPlcMessageSource)Module1.GetInt32(nativeAction, "Source").GetValueOrDefault(),
+                    (ElleviaPlcMessageCode)Module1.GetInt32(nativeAction, "Message").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "WindowsError"),
+                    Module1.GetString(nativeAction, "Description"),
+                    Module1.GetString(nativeAction, "XMLInfo"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -111,6 +111,47 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions // GroupGCoreSystem:Actio
       
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "SetupChanged", aSetupChanged);
+              Module1.SetParameter(nativeAction, "User1", aUser1);
+              Module1.SetParameter(nativeAction, "User2", aUser2);
+              Module1.SetParameter(nativeAction, "Host", aHost);
+              Module1.SetParameter(nativeAction, "TimeRangeChanged", aTimeRangeChanged);
+              Module1.SetParameter(nativeAction, "TimeRange", aTimeRange);
+              Module1.SetParameter(nativeAction, "LicenceChanged", aLicenceChanged);
+              Module1.SetParameter(nativeAction, "Date", aDate);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_SystemSettingsChanged; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_SystemSettingsChanged FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SystemSettingsChanged))
+          {
+              GCore_Action_SystemSettingsChanged action = new GCore_Action_SystemSettingsChanged(
+                  Module1.GetBoolean(nativeAction, "SetupChanged").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "User1"),
+                  Module1.GetString(nativeAction, "User2"),
+                  Module1.GetString(nativeAction, "Host"),
+                  Module1.GetBoolean(nativeAction, "TimeRangeChanged").GetValueOrDefault(),
+                  Module1.GetResource(nativeAction, "TimeRange"),
+                  Module1.GetBoolean(nativeAction, "LicenceChanged").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "Date").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -166,6 +207,33 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions // GroupGCoreSystem:Actio
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Date", aDate);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_SystemStarted; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_SystemStarted FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SystemStarted))
+          {
+              GCore_Action_SystemStarted action = new GCore_Action_SystemStarted(
+                  Module1.GetDateTime(nativeAction, "Date").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -226,6 +294,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions // GroupGCoreSystem:Actio
     public Boolean       aWindowsShutdown { get { return m_WindowsShutdown; } set { m_WindowsShutdown = value; } }
 
     #endregion
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Date", aDate);
+              Module1.SetParameter(nativeAction, "WindowsShutdown", aWindowsShutdown);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_SystemTerminating; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_SystemTerminating FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SystemTerminating))
+          {
+              GCore_Action_SystemTerminating action = new GCore_Action_SystemTerminating(
+                  Module1.GetDateTime(nativeAction, "Date").GetValueOrDefault(),
+                  Module1.GetBoolean(nativeAction, "WindowsShutdown").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -287,6 +384,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions // GroupGCoreSystem:Actio
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "TimerID", aTimerID);
+              Module1.SetParameter(nativeAction, "TimerName", aTimerName);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_SystemTimerStart; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_SystemTimerStart FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SystemTimerStart))
+          {
+              GCore_Action_SystemTimerStart action = new GCore_Action_SystemTimerStart(
+                  Module1.GetInt32(nativeAction, "TimerID").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "TimerName"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -348,6 +474,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions // GroupGCoreSystem:Actio
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "TimerID", aTimerID);
+              Module1.SetParameter(nativeAction, "TimerName", aTimerName);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_SystemTimerStop; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_SystemTimerStop FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SystemTimerStop))
+          {
+              GCore_Action_SystemTimerStop action = new GCore_Action_SystemTimerStop(
+                  Module1.GetInt32(nativeAction, "TimerID").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "TimerName"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -432,6 +587,41 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions // GroupGCoreSystem:Actio
     public String aXMLInfo { get { return m_XMLInfo; } set { m_XMLInfo = value; } }
 
     #endregion
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Source", (int)aSource);
+              Module1.SetParameter(nativeAction, "Message", (int)aMessage);
+              Module1.SetParameter(nativeAction, "WindowsError", aWindowsError);
+              Module1.SetParameter(nativeAction, "Description", aDescription);
+              Module1.SetParameter(nativeAction, "XMLInfo", aXMLInfo);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_SystemWarning; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_SystemWarning FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SystemWarning))
+          {
+              GCore_Action_SystemWarning action = new GCore_Action_SystemWarning(
+                  (ElleviaPlcMessageSource)Module1.GetInt32(nativeAction, "Source").GetValueOrDefault(),
+                  (ElleviaPlcMessageCode)Module1.GetInt32(nativeAction, "Message").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "WindowsError"),
+                  Module1.GetString(nativeAction, "Description"),
+                  Module1.GetString(nativeAction, "XMLInfo"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -492,6 +682,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions // GroupGCoreSystem:Actio
 
     #endregion
     
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "InternalHandle", aInternalHandle);
+              Module1.SetParameter(nativeAction, "Parameter", aParameter);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_TransferBinaryBuffer; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_TransferBinaryBuffer FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TransferBinaryBuffer))
+          {
+              GCore_Action_TransferBinaryBuffer action = new GCore_Action_TransferBinaryBuffer(
+                  Module1.GetGuid(nativeAction, "InternalHandle").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "Parameter"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -557,6 +776,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions // GroupGCoreSystem:Actio
 
     #endregion
     
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "InternalHandle", aInternalHandle);
+              Module1.SetParameter(nativeAction, "Parameter", aParameter);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_TransferBinaryChannelBuffer; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_TransferBinaryChannelBuffer FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_TransferBinaryChannelBuffer))
+          {
+              GCore_Action_TransferBinaryChannelBuffer action = new GCore_Action_TransferBinaryChannelBuffer(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  Module1.GetGuid(nativeAction, "InternalHandle").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "Parameter"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -647,6 +897,43 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions // GroupGCoreSystem:Actio
  
     #endregion
     
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "User1", aUser1);
+              Module1.SetParameter(nativeAction, "User2", aUser2);
+              Module1.SetParameter(nativeAction, "Host", aHost);
+              Module1.SetParameter(nativeAction, "ClientHost", aClientHost);
+              Module1.SetParameter(nativeAction, "ClientType", (int?)aClientType);
+              Module1.SetParameter(nativeAction, "ClientAccount", aClientAccount);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_UserLogin; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_UserLogin FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_UserLogin))
+          {
+              GCore_Action_UserLogin action = new GCore_Action_UserLogin(
+                  Module1.GetString(nativeAction, "User1"),
+                  Module1.GetString(nativeAction, "User2"),
+                  Module1.GetString(nativeAction, "Host"),
+                  Module1.GetString(nativeAction, "ClientHost"),
+                  (Nullable<ElleviaPlcClientType>)Module1.GetInt32(nativeAction, "ClientType"),
+                  Module1.GetString(nativeAction, "ClientAccount"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -744,6 +1031,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions // GroupGCoreSystem:Actio
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "User1", aUser1);
+              Module1.SetParameter(nativeAction, "User2", aUser2);
+              Module1.SetParameter(nativeAction, "Host", aHost);
+              Module1.SetParameter(nativeAction, "RejectReason", (int)aRejectReason);
+              Module1.SetParameter(nativeAction, "ClientHost", aClientHost);
+              Module1.SetParameter(nativeAction, "ClientType", (int?)aClientType);
+              Module1.SetParameter(nativeAction, "ClientAccount", aClientAccount);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_UserLoginFailed; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_UserLoginFailed FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_UserLoginFailed))
+          {
+              GCore_Action_UserLoginFailed action = new GCore_Action_UserLoginFailed(
+                  Module1.GetString(nativeAction, "User1"),
+                  Module1.GetString(nativeAction, "User2"),
+                  Module1.GetString(nativeAction, "Host"),
+                  (ElleviaUserLoginFailureCode)Module1.GetInt32(nativeAction, "RejectReason").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "ClientHost"),
+                  (Nullable<ElleviaPlcClientType>)Module1.GetInt32(nativeAction, "ClientType"),
+                  Module1.GetString(nativeAction, "ClientAccount"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -830,6 +1156,43 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.SystemActions // GroupGCoreSystem:Actio
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "User1", aUser1);
+              Module1.SetParameter(nativeAction, "User2", aUser2);
+              Module1.SetParameter(nativeAction, "Host", aHost);
+              Module1.SetParameter(nativeAction, "ClientHost", aClientHost);
+              Module1.SetParameter(nativeAction, "ClientType", (int?)aClientType);
+              Module1.SetParameter(nativeAction, "ClientAccount", aClientAccount);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_UserLogout; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_UserLogout FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_UserLogout))
+          {
+              GCore_Action_UserLogout action = new GCore_Action_UserLogout(
+                  Module1.GetString(nativeAction, "User1"),
+                  Module1.GetString(nativeAction, "User2"),
+                  Module1.GetString(nativeAction, "Host"),
+                  Module1.GetString(nativeAction, "ClientHost"),
+                  (Nullable<ElleviaPlcClientType>)Module1.GetInt32(nativeAction, "ClientType"),
+                  Module1.GetString(nativeAction, "ClientAccount"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion

@@ -6,11 +6,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
     /// </summary>
     public class GCore_Action_E2VCAAlarmFinished : ElleviaAction
     {
-	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID channel;
+	private ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID channel;
 	private int zoneID;
 	private string zoneName;
 
-	public GCore_Action_E2VCAAlarmFinished(ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID initChannel, int initZoneID, string initZoneName)
+	public GCore_Action_E2VCAAlarmFinished(ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID initChannel, int initZoneID, string initZoneName)
 	{
 		// The object is disposed only if construction throws.
 		bool flag0 = false;
@@ -28,7 +28,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID aChannel
+	public ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID aChannel
 	{
 		get{
 			return this.channel;
@@ -57,5 +57,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			this.zoneName = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "ZoneID", aZoneID);
+                Module1.SetParameter(nativeAction, "ZoneName", aZoneName);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_E2VCAAlarmFinished; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_E2VCAAlarmFinished FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_E2VCAAlarmFinished))
+            {
+                GCore_Action_E2VCAAlarmFinished action = new GCore_Action_E2VCAAlarmFinished(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetInt32(nativeAction, "ZoneID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "ZoneName"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

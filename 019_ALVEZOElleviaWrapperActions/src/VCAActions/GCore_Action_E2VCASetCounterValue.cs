@@ -6,7 +6,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
     /// </summary>
     public class GCore_Action_E2VCASetCounterValue : ElleviaAction
     {
-	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID channel;
+	private ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID channel;
 	private int counterID;
 	private string counterName;
 	private int counterValue;
@@ -14,7 +14,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 	/// <summary>
 	/// The value is stored unchecked, and it may be zero or negative.
 	/// </summary>
-	public GCore_Action_E2VCASetCounterValue(ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID initChannel, int initID, string initName, int initValue)
+	public GCore_Action_E2VCASetCounterValue(ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID initChannel, int initID, string initName, int initValue)
 	{
 		// The object is disposed only if construction throws.
 		bool flag0 = false;
@@ -33,7 +33,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID aChannel
+	public ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID aChannel
 	{
 		get{
 			return this.channel;
@@ -72,5 +72,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			this.counterValue = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "ID", aID);
+                Module1.SetParameter(nativeAction, "Name", aName);
+                Module1.SetParameter(nativeAction, "Value", aValue);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_E2VCASetCounterValue; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_E2VCASetCounterValue FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_E2VCASetCounterValue))
+            {
+                GCore_Action_E2VCASetCounterValue action = new GCore_Action_E2VCASetCounterValue(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetInt32(nativeAction, "ID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Name"),
+                    Module1.GetInt32(nativeAction, "Value").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

@@ -6,7 +6,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
     /// </summary>
     public class GCore_Action_EnterField : ElleviaAction
     {
-	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID channel;
+	private ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID channel;
 	private ALVEZO.Ellevia.Wrapper.Actions.ElleviaVCAType type;
 	private string triggerName;
 	private string objectInfo;
@@ -14,7 +14,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 	/// <summary>
 	/// The trigger name and object info may be null.
 	/// </summary>
-	public GCore_Action_EnterField(ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID initChannel, ALVEZO.Ellevia.Wrapper.Actions.ElleviaVCAType initType, string initTriggerName, string initObjectInfo)
+	public GCore_Action_EnterField(ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID initChannel, ALVEZO.Ellevia.Wrapper.Actions.ElleviaVCAType initType, string initTriggerName, string initObjectInfo)
 	{
 		// The object is disposed only if construction throws.
 		bool flag0 = false;
@@ -33,7 +33,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 		}
 	}
 
-	public ALVEZO.Ellevia.Wrapper.Actions.ElleviaMediaChannelID aChannel
+	public ALVEZO.Ellevia.Wrapper.ElleviaMediaChannelID aChannel
 	{
 		get{
 			return this.channel;
@@ -72,5 +72,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			this.objectInfo = value;
 		}
 	}
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Type", (int)aType);
+                Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+                Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_EnterField; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_EnterField FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_EnterField))
+            {
+                GCore_Action_EnterField action = new GCore_Action_EnterField(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (ALVEZO.Ellevia.Wrapper.Actions.ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "TriggerName"),
+                    Module1.GetString(nativeAction, "ObjectInfo"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
 }
 }

@@ -371,5 +371,74 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
                 this.fResultDataSet = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Name", aName);
+                Module1.SetParameter(nativeAction, "Group", aGroup);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "PersonID", aPersonID);
+                Module1.SetParameter(nativeAction, "ExternalID", aExternalID);
+                Module1.SetParameter(nativeAction, "Confidence", aConfidence);
+                Module1.SetParameter(nativeAction, "Gender", (int)aGender);
+                Module1.SetParameter(nativeAction, "Age", aAge);
+                Module1.SetParameter(nativeAction, "IDClass", (int)aIDClass);
+                Module1.SetParameter(nativeAction, "Time", aTime);
+                Module1.SetParameter(nativeAction, "Info", aInfo);
+                Module1.SetParameter(nativeAction, "Site", aSite);
+                Module1.SetParameter(nativeAction, "Sentiment", aSentiment);
+                Module1.SetParameter(nativeAction, "Liveness", aLiveness);
+                Module1.SetParameter(nativeAction, "LivenessConfirmed", aLivenessConfirmed);
+                Module1.SetParameter(nativeAction, "Smile", aSmile);
+                Module1.SetParameter(nativeAction, "Mask", aMask);
+                Module1.SetParameter(nativeAction, "Direction", aDirection);
+                Module1.SetParameter(nativeAction, "TagID", aTagID);
+                Module1.SetParameter(nativeAction, "ExternalEventID", aExternalEventID);
+                Module1.SetParameter(nativeAction, "ExternalEventType", aExternalEventType);
+                Module1.SetParameter(nativeAction, "ResultDataSet", aResultDataSet);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_FaceRecEvent; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_FaceRecEvent FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_FaceRecEvent))
+            {
+                GCore_Action_FaceRecEvent action = new GCore_Action_FaceRecEvent(
+                    Module1.GetString(nativeAction, "Name"),
+                    Module1.GetString(nativeAction, "Group"),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetString(nativeAction, "PersonID"),
+                    Module1.GetString(nativeAction, "ExternalID"),
+                    Module1.GetInt32(nativeAction, "Confidence").GetValueOrDefault(),
+                    (ElleviaFRGender)Module1.GetInt32(nativeAction, "Gender").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Age").GetValueOrDefault(),
+                    (ElleviaFRIDClass)Module1.GetInt32(nativeAction, "IDClass").GetValueOrDefault(),
+                    Module1.GetDateTime(nativeAction, "Time").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Info"),
+                    Module1.GetString(nativeAction, "Site"),
+                    Module1.GetDouble(nativeAction, "Sentiment").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Liveness").GetValueOrDefault(),
+                    Module1.GetBoolean(nativeAction, "LivenessConfirmed").GetValueOrDefault(),
+                    Module1.GetBoolean(nativeAction, "Smile").GetValueOrDefault(),
+                    Module1.GetBoolean(nativeAction, "Mask").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Direction"),
+                    Module1.GetString(nativeAction, "TagID"),
+                    Module1.GetString(nativeAction, "ExternalEventID"),
+                    Module1.GetInt32(nativeAction, "ExternalEventType").GetValueOrDefault(),
+                    Module1.GetVideoResultDataSet(nativeAction, "ResultDataSet"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

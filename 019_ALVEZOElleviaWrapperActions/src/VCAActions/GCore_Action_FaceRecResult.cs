@@ -289,5 +289,66 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
                 this.fDouble2 = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "ID", aID);
+                Module1.SetParameter(nativeAction, "Name", aName);
+                Module1.SetParameter(nativeAction, "FirstName", aFirstName);
+                Module1.SetParameter(nativeAction, "Group", aGroup);
+                Module1.SetParameter(nativeAction, "Info", aInfo);
+                Module1.SetParameter(nativeAction, "CardNo", aCardNo);
+                Module1.SetParameter(nativeAction, "Confidence", aConfidence);
+                Module1.SetParameter(nativeAction, "Gender", (int)aGender);
+                Module1.SetParameter(nativeAction, "Age", aAge);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Time", aTime);
+                Module1.SetParameter(nativeAction, "ResultDataSet", aResultDataSet);
+                Module1.SetParameter(nativeAction, "String1", aString1);
+                Module1.SetParameter(nativeAction, "String2", aString2);
+                Module1.SetParameter(nativeAction, "Integer1", aInteger1);
+                Module1.SetParameter(nativeAction, "Integer2", aInteger2);
+                Module1.SetParameter(nativeAction, "Double1", aDouble1);
+                Module1.SetParameter(nativeAction, "Double2", aDouble2);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_FaceRecResult; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_FaceRecResult FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_FaceRecResult))
+            {
+                GCore_Action_FaceRecResult action = new GCore_Action_FaceRecResult(
+                    Module1.GetString(nativeAction, "ID"),
+                    Module1.GetString(nativeAction, "Name"),
+                    Module1.GetString(nativeAction, "FirstName"),
+                    Module1.GetString(nativeAction, "Group"),
+                    Module1.GetString(nativeAction, "Info"),
+                    Module1.GetInt64(nativeAction, "CardNo").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Confidence").GetValueOrDefault(),
+                    (ElleviaFRGender)Module1.GetInt32(nativeAction, "Gender").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Age").GetValueOrDefault(),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetDateTime(nativeAction, "Time").GetValueOrDefault(),
+                    Module1.GetVideoResultDataSet(nativeAction, "ResultDataSet"),
+                    Module1.GetString(nativeAction, "String1"),
+                    Module1.GetString(nativeAction, "String2"),
+                    Module1.GetInt64(nativeAction, "Integer1").GetValueOrDefault(),
+                    Module1.GetInt64(nativeAction, "Integer2").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Double1").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "Double2").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -84,5 +84,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
                 this.fObjectInfo = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Type", (int)aType);
+                Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+                Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_FollowRoute; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_FollowRoute FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_FollowRoute))
+            {
+                GCore_Action_FollowRoute action = new GCore_Action_FollowRoute(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "TriggerName"),
+                    Module1.GetString(nativeAction, "ObjectInfo"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -86,5 +86,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
                 this.fAlarmArea = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "AreaID", aAreaID);
+                Module1.SetParameter(nativeAction, "ObjectDirection", aObjectDirection);
+                Module1.SetParameter(nativeAction, "AlarmArea", aAlarmArea);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GTectADAlarm; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GTectADAlarm FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GTectADAlarm))
+            {
+                GCore_Action_GTectADAlarm action = new GCore_Action_GTectADAlarm(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetInt32(nativeAction, "AreaID").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "ObjectDirection").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "AlarmArea"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -116,5 +116,42 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
                 this.fObjectData = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Rule", aRule);
+                Module1.SetParameter(nativeAction, "ObjectCount", aObjectCount);
+                Module1.SetParameter(nativeAction, "ObjectClass", aObjectClass);
+                Module1.SetParameter(nativeAction, "Confidence", aConfidence);
+                Module1.SetParameter(nativeAction, "DetectionMode", aDetectionMode);
+                Module1.SetParameter(nativeAction, "ObjectData", aObjectData);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GTectAIAlarm; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GTectAIAlarm FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GTectAIAlarm))
+            {
+                GCore_Action_GTectAIAlarm action = new GCore_Action_GTectAIAlarm(
+                    Module1.GetResource(nativeAction, "Rule"),
+                    Module1.GetInt32(nativeAction, "ObjectCount").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "ObjectClass"),
+                    Module1.GetDouble(nativeAction, "Confidence").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "DetectionMode"),
+                    Module1.GetString(nativeAction, "ObjectData"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -69,5 +69,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
                 this.fInfoData = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "InfoCode", aInfoCode);
+                Module1.SetParameter(nativeAction, "InfoData", aInfoData);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GTectAIInfo; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GTectAIInfo FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GTectAIInfo))
+            {
+                GCore_Action_GTectAIInfo action = new GCore_Action_GTectAIInfo(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetInt32(nativeAction, "InfoCode").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "InfoData"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

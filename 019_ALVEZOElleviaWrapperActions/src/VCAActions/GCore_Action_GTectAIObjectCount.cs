@@ -55,5 +55,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
                 this.fCountingData = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Rule", aRule);
+                Module1.SetParameter(nativeAction, "CountingData", aCountingData);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GTectAIObjectCount; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GTectAIObjectCount FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GTectAIObjectCount))
+            {
+                GCore_Action_GTectAIObjectCount action = new GCore_Action_GTectAIObjectCount(
+                    Module1.GetResource(nativeAction, "Rule"),
+                    Module1.GetString(nativeAction, "CountingData"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

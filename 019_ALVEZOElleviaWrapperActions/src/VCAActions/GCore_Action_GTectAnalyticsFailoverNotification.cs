@@ -71,5 +71,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
                 this.fState = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "PrimaryServer", aPrimaryServer);
+                Module1.SetParameter(nativeAction, "SecondaryServer", aSecondaryServer);
+                Module1.SetParameter(nativeAction, "State", (int)aState);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GTectAnalyticsFailoverNotification; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GTectAnalyticsFailoverNotification FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GTectAnalyticsFailoverNotification))
+            {
+                GCore_Action_GTectAnalyticsFailoverNotification action = new GCore_Action_GTectAnalyticsFailoverNotification(
+                    Module1.GetString(nativeAction, "PrimaryServer"),
+                    Module1.GetString(nativeAction, "SecondaryServer"),
+                    (ElleviaFailoverState)Module1.GetInt32(nativeAction, "State").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -32,7 +32,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
         /// </summary>
         public static unsafe GCore_Action_GTectAnalyticsLiveCheck FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
         {
-            if(ElleviaAct_DecodeGTectAnalyticsLiveCheck(nativeAction))
+            if(Module1.ElleviaAct_DecodeGTectAnalyticsLiveCheck(nativeAction))
             {
                 GCore_Action_GTectAnalyticsLiveCheck action = new GCore_Action_GTectAnalyticsLiveCheck();
                 // The properties are read from the native action only after the decode has
@@ -41,6 +41,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
                 return action;
             }
             return null;
+        }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            return nativeAction;
         }
     }
 }

@@ -71,5 +71,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
                 this.fContrastThreshold = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "ContrastValue", aContrastValue);
+                Module1.SetParameter(nativeAction, "ContrastThreshold", aContrastThreshold);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GTectContrastReport; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GTectContrastReport FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GTectContrastReport))
+            {
+                GCore_Action_GTectContrastReport action = new GCore_Action_GTectContrastReport(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetDouble(nativeAction, "ContrastValue").GetValueOrDefault(),
+                    Module1.GetDouble(nativeAction, "ContrastThreshold").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -54,5 +54,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
                 this.fReportData = value;
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "ReportData", aReportData);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_GTectVMDReport; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_GTectVMDReport FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GTectVMDReport))
+            {
+                GCore_Action_GTectVMDReport action = new GCore_Action_GTectVMDReport(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetString(nativeAction, "ReportData"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

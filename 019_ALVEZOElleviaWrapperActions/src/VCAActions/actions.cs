@@ -119,6 +119,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			get {return this._ObjectPath;}
 			set {this._ObjectPath = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "GTectVMXAlarmType", (int)aGTectVMXAlarmType);
+				Module1.SetParameter(nativeAction, "Number", aNumber);
+				Module1.SetParameter(nativeAction, "Group", aGroup);
+				Module1.SetParameter(nativeAction, "TrackID", aTrackID);
+				Module1.SetParameter(nativeAction, "AlarmArea", aAlarmArea);
+				Module1.SetParameter(nativeAction, "ObjectPath", aObjectPath);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_GTectVMXAlarm; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_GTectVMXAlarm FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GTectVMXAlarm))
+			{
+				GCore_Action_GTectVMXAlarm action = new GCore_Action_GTectVMXAlarm(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaGTectAlarmReason)Module1.GetInt32(nativeAction, "GTectVMXAlarmType").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "Number").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "Group").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "TrackID").GetValueOrDefault(),
+					Module1.GetRect(nativeAction, "AlarmArea"),
+					Module1.GetString(nativeAction, "ObjectPath"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action GTectVMXAlarmFinished.
@@ -185,6 +224,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			get {return this._Number;}
 			set {this._Number = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "GTectVMXAlarmType", (int)aGTectVMXAlarmType);
+				Module1.SetParameter(nativeAction, "Number", aNumber);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_GTectVMXAlarmFinished; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_GTectVMXAlarmFinished FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GTectVMXAlarmFinished))
+			{
+				GCore_Action_GTectVMXAlarmFinished action = new GCore_Action_GTectVMXAlarmFinished(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaGTectAlarmReason)Module1.GetInt32(nativeAction, "GTectVMXAlarmType").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "Number").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action GTectVMXReport.
@@ -237,6 +307,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 		{ 
 			get {return this._ReportData;}
 			set {this._ReportData = value;} 
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "ReportData", aReportData);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_GTectVMXReport; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_GTectVMXReport FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_GTectVMXReport))
+			{
+				GCore_Action_GTectVMXReport action = new GCore_Action_GTectVMXReport(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					Module1.GetString(nativeAction, "ReportData"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 	/// <summary>
@@ -317,6 +416,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_IdleObject; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_IdleObject FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_IdleObject))
+			{
+				GCore_Action_IdleObject action = new GCore_Action_IdleObject(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action LeaveField.
@@ -388,6 +520,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 		{ 
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LeaveField; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LeaveField FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LeaveField))
+			{
+				GCore_Action_LeaveField action = new GCore_Action_LeaveField(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 	/// <summary>
@@ -550,6 +715,53 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			get {return this._Direction;}
 			set {this._Direction = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "PlateNo", aPlateNo);
+				Module1.SetParameter(nativeAction, "Country", aCountry);
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+				Module1.SetParameter(nativeAction, "ZoneRect", aZoneRect);
+				Module1.SetParameter(nativeAction, "Weight", aWeight);
+				Module1.SetParameter(nativeAction, "City", aCity);
+				Module1.SetParameter(nativeAction, "PlateColour", (int)aPlateColour);
+				Module1.SetParameter(nativeAction, "TextColour", (int)aTextColour);
+				Module1.SetParameter(nativeAction, "PlateSize", (int)aPlateSize);
+				Module1.SetParameter(nativeAction, "Direction", aDirection);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_LPRRecognition; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_LPRRecognition FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_LPRRecognition))
+			{
+				GCore_Action_LPRRecognition action = new GCore_Action_LPRRecognition(
+					Module1.GetString(nativeAction, "PlateNo"),
+					Module1.GetString(nativeAction, "Country"),
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+					Module1.GetRect(nativeAction, "ZoneRect"),
+					Module1.GetInt32(nativeAction, "Weight").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "City"),
+					(ElleviaLPRColor)Module1.GetInt32(nativeAction, "PlateColour").GetValueOrDefault(),
+					(ElleviaLPRColor)Module1.GetInt32(nativeAction, "TextColour").GetValueOrDefault(),
+					(ElleviaLPRPlateSize)Module1.GetInt32(nativeAction, "PlateSize").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "Direction").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action RemovedObject.
@@ -621,6 +833,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 		{ 
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_RemovedObject; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_RemovedObject FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_RemovedObject))
+			{
+				GCore_Action_RemovedObject action = new GCore_Action_RemovedObject(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 	/// <summary>
@@ -720,6 +965,43 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerType", (int)aTriggerType);
+				Module1.SetParameter(nativeAction, "TriggerString", aTriggerString);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAAlarm; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAAlarm FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAAlarm))
+			{
+				GCore_Action_VCAAlarm action = new GCore_Action_VCAAlarm(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					(ElleviaVCATriggerType)Module1.GetInt32(nativeAction, "TriggerType").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerString"),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action VCAAlarmCounter.
@@ -818,6 +1100,43 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "ID", aID);
+				Module1.SetParameter(nativeAction, "Name", aName);
+				Module1.SetParameter(nativeAction, "Value", aValue);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAAlarmCounter; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAAlarmCounter FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAAlarmCounter))
+			{
+				GCore_Action_VCAAlarmCounter action = new GCore_Action_VCAAlarmCounter(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "ID").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "Name"),
+					Module1.GetInt32(nativeAction, "Value").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action VCAAlarmCrowdDetected.
@@ -889,6 +1208,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 		{ 
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAAlarmCrowdDetected; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAAlarmCrowdDetected FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAAlarmCrowdDetected))
+			{
+				GCore_Action_VCAAlarmCrowdDetected action = new GCore_Action_VCAAlarmCrowdDetected(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 	/// <summary>
@@ -962,6 +1314,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAAlarmFire; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAAlarmFire FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAAlarmFire))
+			{
+				GCore_Action_VCAAlarmFire action = new GCore_Action_VCAAlarmFire(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action VCAAlarmLoitering.
@@ -1033,6 +1418,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 		{ 
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAAlarmLoitering; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAAlarmLoitering FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAAlarmLoitering))
+			{
+				GCore_Action_VCAAlarmLoitering action = new GCore_Action_VCAAlarmLoitering(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 	/// <summary>
@@ -1106,6 +1524,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAAlarmObjectInField; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAAlarmObjectInField FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAAlarmObjectInField))
+			{
+				GCore_Action_VCAAlarmObjectInField action = new GCore_Action_VCAAlarmObjectInField(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action VCAAlarmSmoke.
@@ -1178,6 +1629,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAAlarmSmoke; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAAlarmSmoke FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAAlarmSmoke))
+			{
+				GCore_Action_VCAAlarmSmoke action = new GCore_Action_VCAAlarmSmoke(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action VCAAlarmTampering.
@@ -1249,6 +1733,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 		{ 
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAAlarmTampering; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAAlarmTampering FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAAlarmTampering))
+			{
+				GCore_Action_VCAAlarmTampering action = new GCore_Action_VCAAlarmTampering(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 	/// <summary>
@@ -1336,6 +1853,41 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "CountInfo", aCountInfo);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAObjectCount; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAObjectCount FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAObjectCount))
+			{
+				GCore_Action_VCAObjectCount action = new GCore_Action_VCAObjectCount(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "CountInfo"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action VCAStoppedVehicle.
@@ -1408,6 +1960,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
 		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAStoppedVehicle; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAStoppedVehicle FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAStoppedVehicle))
+			{
+				GCore_Action_VCAStoppedVehicle action = new GCore_Action_VCAStoppedVehicle(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 	/// <summary>
 	/// This class encapsulates the action VCAWrongDirection.
@@ -1479,6 +2064,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VCAActions
 		{ 
 			get {return this._ObjectInfo;}
 			set {this._ObjectInfo = value;} 
+		}
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "Type", (int)aType);
+				Module1.SetParameter(nativeAction, "TriggerName", aTriggerName);
+				Module1.SetParameter(nativeAction, "ObjectInfo", aObjectInfo);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAWrongDirection; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAWrongDirection FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAWrongDirection))
+			{
+				GCore_Action_VCAWrongDirection action = new GCore_Action_VCAWrongDirection(
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaVCAType)Module1.GetInt32(nativeAction, "Type").GetValueOrDefault(),
+					Module1.GetString(nativeAction, "TriggerName"),
+					Module1.GetString(nativeAction, "ObjectInfo"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
 		}
 	}
 }

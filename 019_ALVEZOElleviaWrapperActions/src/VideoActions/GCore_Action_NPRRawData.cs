@@ -221,6 +221,65 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
             set { _aType = value; }
         }
         #endregion Properties
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "PlateNo", aPlateNo);
+                Module1.SetParameter(nativeAction, "Country", aCountry);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "ZoneRect", aZoneRect);
+                Module1.SetParameter(nativeAction, "Weight", aWeight);
+                Module1.SetParameter(nativeAction, "ZoneState", aZoneState);
+                Module1.SetParameter(nativeAction, "ZonePlace", aZonePlace);
+                Module1.SetParameter(nativeAction, "Speed", aSpeed);
+                Module1.SetParameter(nativeAction, "Direction", aDirection);
+                Module1.SetParameter(nativeAction, "ZoneIndex", aZoneIndex);
+                Module1.SetParameter(nativeAction, "CurBest", aCurBest);
+                Module1.SetParameter(nativeAction, "PlateWidth", aPlateWidth);
+                Module1.SetParameter(nativeAction, "PlateHeight", aPlateHeight);
+                Module1.SetParameter(nativeAction, "PlateAngle", aPlateAngle);
+                Module1.SetParameter(nativeAction, "SymHeight", aSymHeight);
+                Module1.SetParameter(nativeAction, "Type", aType);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_NPRRawData; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_NPRRawData FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_NPRRawData))
+            {
+                GCore_Action_NPRRawData action = new GCore_Action_NPRRawData(
+                    Module1.GetString(nativeAction, "PlateNo"),
+                    Module1.GetString(nativeAction, "Country"),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetRect(nativeAction, "ZoneRect"),
+                    Module1.GetInt32(nativeAction, "Weight").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "ZoneState").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "ZonePlace").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Direction").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "ZoneIndex").GetValueOrDefault(),
+                    Module1.GetBoolean(nativeAction, "CurBest").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PlateWidth").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PlateHeight").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "PlateAngle").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "SymHeight").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Type"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     #endregion Class Definition
 }

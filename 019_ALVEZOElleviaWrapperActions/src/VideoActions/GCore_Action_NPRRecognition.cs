@@ -164,6 +164,55 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
             set { _aWeight = value; }
         }
         #endregion Properties
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "PlateNo", aPlateNo);
+                Module1.SetParameter(nativeAction, "Country", aCountry);
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+                Module1.SetParameter(nativeAction, "ZoneRect", aZoneRect);
+                Module1.SetParameter(nativeAction, "Restriction", (int)aRestriction);
+                Module1.SetParameter(nativeAction, "Category", aCategory);
+                Module1.SetParameter(nativeAction, "Speed", aSpeed);
+                Module1.SetParameter(nativeAction, "Direction", aDirection);
+                Module1.SetParameter(nativeAction, "ZoneIndex", aZoneIndex);
+                Module1.SetParameter(nativeAction, "Type", aType);
+                Module1.SetParameter(nativeAction, "Weight", aWeight);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_NPRRecognition; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_NPRRecognition FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_NPRRecognition))
+            {
+                GCore_Action_NPRRecognition action = new GCore_Action_NPRRecognition(
+                    Module1.GetString(nativeAction, "PlateNo"),
+                    Module1.GetString(nativeAction, "Country"),
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                    Module1.GetRect(nativeAction, "ZoneRect"),
+                    (ElleviaPlcNPRRestriction)Module1.GetInt32(nativeAction, "Restriction").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Category"),
+                    Module1.GetInt32(nativeAction, "Speed").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Direction").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "ZoneIndex").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "Type"),
+                    Module1.GetInt32(nativeAction, "Weight").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     #endregion Class Definition
 }

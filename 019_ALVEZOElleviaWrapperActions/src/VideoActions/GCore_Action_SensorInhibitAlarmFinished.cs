@@ -57,6 +57,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
             set { _aSensorType = value; }
         }
         #endregion Properties
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "SensorType", (int)aSensorType);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SensorInhibitAlarmFinished; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SensorInhibitAlarmFinished FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SensorInhibitAlarmFinished))
+            {
+                GCore_Action_SensorInhibitAlarmFinished action = new GCore_Action_SensorInhibitAlarmFinished(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (ElleviaVideoSensorKind)Module1.GetInt32(nativeAction, "SensorType").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     #endregion Class Definition
 }

@@ -131,6 +131,47 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
             set { _aAlarmArea = value; }
         }
         #endregion Properties
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "SensorType", (int)aSensorType);
+                Module1.SetParameter(nativeAction, "ADArea", (int?)aADArea);
+                Module1.SetParameter(nativeAction, "ADCell", aADCell);
+                Module1.SetParameter(nativeAction, "VMDGroup", (int?)aVMDGroup);
+                Module1.SetParameter(nativeAction, "VMDZone", aVMDZone);
+                Module1.SetParameter(nativeAction, "VMDCycle", (int?)aVMDCycle);
+                Module1.SetParameter(nativeAction, "AlarmArea", aAlarmArea);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SensorVideoAlarmEx; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SensorVideoAlarmEx FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SensorVideoAlarm))
+            {
+                GCore_Action_SensorVideoAlarmEx action = new GCore_Action_SensorVideoAlarmEx(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (ElleviaVideoSensorKind)Module1.GetInt32(nativeAction, "SensorType").GetValueOrDefault(),
+                    (ElleviaADArea?)Module1.GetInt32(nativeAction, "ADArea"),
+                    Module1.GetInt32(nativeAction, "ADCell"),
+                    (ElleviaVMDGroup?)Module1.GetInt32(nativeAction, "VMDGroup"),
+                    Module1.GetInt32(nativeAction, "VMDZone"),
+                    (ElleviaVMDCycle?)Module1.GetInt32(nativeAction, "VMDCycle"),
+                    Module1.GetRect(nativeAction, "AlarmArea"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     #endregion Class Definition
 }

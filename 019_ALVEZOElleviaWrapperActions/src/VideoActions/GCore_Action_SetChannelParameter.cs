@@ -79,6 +79,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
             set { _aValue = value; }
         }
         #endregion Properties
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Identifier", aIdentifier);
+                Module1.SetParameter(nativeAction, "Key", aKey);
+                Module1.SetParameter(nativeAction, "Value", aValue);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SetChannelParameter; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SetChannelParameter FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SetChannelParameter))
+            {
+                GCore_Action_SetChannelParameter action = new GCore_Action_SetChannelParameter(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetString(nativeAction, "Identifier"),
+                    Module1.GetString(nativeAction, "Key"),
+                    Module1.GetString(nativeAction, "Value"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     #endregion Class Definition
 }

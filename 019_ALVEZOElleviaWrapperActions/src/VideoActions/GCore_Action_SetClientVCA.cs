@@ -72,6 +72,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
             [param:MarshalAs(UnmanagedType.U1)] set { _aEnabled = value; }
         }
         #endregion Properties
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "ClientVCAType", (int)aClientVCAType);
+                Module1.SetParameter(nativeAction, "Enabled", aEnabled);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SetClientVCA; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SetClientVCA FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SetClientVCA))
+            {
+                GCore_Action_SetClientVCA action = new GCore_Action_SetClientVCA(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (ElleviaGTectClientVCAType)Module1.GetInt32(nativeAction, "ClientVCAType").GetValueOrDefault(),
+                    Module1.GetBoolean(nativeAction, "Enabled").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     #endregion Class Definition
 }

@@ -48,6 +48,33 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
             set { _aTimeStamp = value; }
         }
         #endregion Properties
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SetSystemTime; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SetSystemTime FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SetSystemTime))
+            {
+                GCore_Action_SetSystemTime action = new GCore_Action_SetSystemTime(
+                    Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     #endregion Class Definition
 }

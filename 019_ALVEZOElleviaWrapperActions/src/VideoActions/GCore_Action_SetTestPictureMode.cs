@@ -60,6 +60,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
             [param:MarshalAs(UnmanagedType.U1)] set { _aMode = value; }
         }
         #endregion Properties
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "Mode", aMode);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_SetTestPictureMode; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_SetTestPictureMode FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_SetTestPictureMode))
+            {
+                GCore_Action_SetTestPictureMode action = new GCore_Action_SetTestPictureMode(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    Module1.GetBoolean(nativeAction, "Mode").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     #endregion Class Definition
 }

@@ -71,6 +71,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
             [param:MarshalAs(UnmanagedType.U1)] set { _aArmed = value; }
         }
         #endregion Properties
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "SensorType", (int)aSensorType);
+                Module1.SetParameter(nativeAction, "Armed", aArmed);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_VCASetArmed; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_VCASetArmed FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCASetArmed))
+            {
+                GCore_Action_VCASetArmed action = new GCore_Action_VCASetArmed(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (ElleviaVideoSensorKind)Module1.GetInt32(nativeAction, "SensorType").GetValueOrDefault(),
+                    Module1.GetBoolean(nativeAction, "Armed").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     #endregion Class Definition
 }

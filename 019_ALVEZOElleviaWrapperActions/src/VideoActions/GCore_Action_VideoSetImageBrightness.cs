@@ -66,6 +66,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
             set { _aBrightness = value; }
         }
         #endregion Properties
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "SensorType", (int)aSensorType);
+                Module1.SetParameter(nativeAction, "Brightness", aBrightness);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_VideoSetImageBrightness; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_VideoSetImageBrightness FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VideoSetImageBrightness))
+            {
+                GCore_Action_VideoSetImageBrightness action = new GCore_Action_VideoSetImageBrightness(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (ElleviaVideoSensorKind)Module1.GetInt32(nativeAction, "SensorType").GetValueOrDefault(),
+                    Module1.GetInt32(nativeAction, "Brightness").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     #endregion Class Definition
 }

@@ -77,6 +77,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions
             set { _aInterlaceType = value; }
         }
         #endregion Properties
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Channel", aChannel);
+                Module1.SetParameter(nativeAction, "SignalNorm", (int)aSignalNorm);
+                Module1.SetParameter(nativeAction, "SignalType", (int)aSignalType);
+                Module1.SetParameter(nativeAction, "InterlaceType", (int)aInterlaceType);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_VideoSourceChanged; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_VideoSourceChanged FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VideoSourceChanged))
+            {
+                GCore_Action_VideoSourceChanged action = new GCore_Action_VideoSourceChanged(
+                    Module1.GetMediaChannel(nativeAction, "Channel"),
+                    (ElleviaVideoSignalNorm)Module1.GetInt32(nativeAction, "SignalNorm").GetValueOrDefault(),
+                    (ElleviaVideoSignalType)Module1.GetInt32(nativeAction, "SignalType").GetValueOrDefault(),
+                    (ElleviaVideoInterlaceType)Module1.GetInt32(nativeAction, "InterlaceType").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
     #endregion Class Definition
 }

@@ -69,6 +69,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
     public ElleviaVideoSensorKind aExternalSystem { get { return m_ExternalSystem; } set { m_ExternalSystem = value; } }
 
     #endregion
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+              Module1.SetParameter(nativeAction, "ExternalSystem", (int)aExternalSystem);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_ActivateExternalProcess; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_ActivateExternalProcess FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ActivateExternalProcess))
+          {
+              GCore_Action_ActivateExternalProcess action = new GCore_Action_ActivateExternalProcess(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                  (ElleviaVideoSensorKind)Module1.GetInt32(nativeAction, "ExternalSystem").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -131,6 +162,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "ParameterSet", aParameterSet);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_ChangeADParameterSet; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_ChangeADParameterSet FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ChangeADParameterSet))
+          {
+              GCore_Action_ChangeADParameterSet action = new GCore_Action_ChangeADParameterSet(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  Module1.GetResource(nativeAction, "ParameterSet"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -190,6 +250,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "HardwareModule", aHardwareModule);
+              Module1.SetParameter(nativeAction, "CameraProfile", aCameraProfile);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_ChangeCameraProfile; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_ChangeCameraProfile FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ChangeCameraProfile))
+          {
+              GCore_Action_ChangeCameraProfile action = new GCore_Action_ChangeCameraProfile(
+                  Module1.GetResource(nativeAction, "HardwareModule"),
+                  Module1.GetResource(nativeAction, "CameraProfile"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -249,6 +338,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "ParameterSet", aParameterSet);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_ChangeGTectParameterSet; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_ChangeGTectParameterSet FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ChangeGTectParameterSet))
+          {
+              GCore_Action_ChangeGTectParameterSet action = new GCore_Action_ChangeGTectParameterSet(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  Module1.GetResource(nativeAction, "ParameterSet"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -306,6 +424,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "ParameterSet", aParameterSet);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_ChangeSVParameterSet; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_ChangeSVParameterSet FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ChangeSVParameterSet))
+          {
+              GCore_Action_ChangeSVParameterSet action = new GCore_Action_ChangeSVParameterSet(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  Module1.GetResource(nativeAction, "ParameterSet"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -364,6 +511,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "ParameterSet", aParameterSet);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_ChangeVMDParameterSet; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_ChangeVMDParameterSet FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ChangeVMDParameterSet))
+          {
+              GCore_Action_ChangeVMDParameterSet action = new GCore_Action_ChangeVMDParameterSet(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  Module1.GetResource(nativeAction, "ParameterSet"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -464,6 +640,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "SensorType", (int?)aSensorType);
+              Module1.SetParameter(nativeAction, "Source", (int)aSource);
+              Module1.SetParameter(nativeAction, "Message", (int)aMessage);
+              Module1.SetParameter(nativeAction, "WindowsError", aWindowsError);
+              Module1.SetParameter(nativeAction, "Description", aDescription);
+              Module1.SetParameter(nativeAction, "XMLInfo", aXMLInfo);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_ChannelError; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_ChannelError FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ChannelError))
+          {
+              GCore_Action_ChannelError action = new GCore_Action_ChannelError(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  (Nullable<ElleviaVideoSensorKind>)Module1.GetInt32(nativeAction, "SensorType"),
+                  (ElleviaPlcMessageSource)Module1.GetInt32(nativeAction, "Source").GetValueOrDefault(),
+                  (ElleviaPlcMessageCode)Module1.GetInt32(nativeAction, "Message").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "WindowsError"),
+                  Module1.GetString(nativeAction, "Description"),
+                  Module1.GetString(nativeAction, "XMLInfo"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -550,6 +765,43 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
     
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "SensorType", (int?)aSensorType);
+              Module1.SetParameter(nativeAction, "Source", (int)aSource);
+              Module1.SetParameter(nativeAction, "Message", (int)aMessage);
+              Module1.SetParameter(nativeAction, "Description", aDescription);
+              Module1.SetParameter(nativeAction, "XMLInfo", aXMLInfo);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_ChannelInfo; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_ChannelInfo FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ChannelInfo))
+          {
+              GCore_Action_ChannelInfo action = new GCore_Action_ChannelInfo(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  (Nullable<ElleviaVideoSensorKind>)Module1.GetInt32(nativeAction, "SensorType"),
+                  (ElleviaPlcMessageSource)Module1.GetInt32(nativeAction, "Source").GetValueOrDefault(),
+                  (ElleviaPlcMessageCode)Module1.GetInt32(nativeAction, "Message").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "Description"),
+                  Module1.GetString(nativeAction, "XMLInfo"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -612,6 +864,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
     public   DateTimeOffset        aTimeStamp { get { return m_TimeStamp; } set { m_TimeStamp = value; } }
 
     #endregion
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "SensorType", (int)aSensorType);
+              Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_ChannelLiveCheck; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_ChannelLiveCheck FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ChannelLiveCheck))
+          {
+              GCore_Action_ChannelLiveCheck action = new GCore_Action_ChannelLiveCheck(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  (ElleviaVideoSensorKind)Module1.GetInt32(nativeAction, "SensorType").GetValueOrDefault(),
+                  Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -702,6 +985,45 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "SensorType", (int?)aSensorType);
+              Module1.SetParameter(nativeAction, "Source", (int)aSource);
+              Module1.SetParameter(nativeAction, "Message", (int)aMessage);
+              Module1.SetParameter(nativeAction, "WindowsError", aWindowsError);
+              Module1.SetParameter(nativeAction, "Description", aDescription);
+              Module1.SetParameter(nativeAction, "XMLInfo", aXMLInfo);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_ChannelWarning; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_ChannelWarning FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ChannelWarning))
+          {
+              GCore_Action_ChannelWarning action = new GCore_Action_ChannelWarning(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  (Nullable<ElleviaVideoSensorKind>)Module1.GetInt32(nativeAction, "SensorType"),
+                  (ElleviaPlcMessageSource)Module1.GetInt32(nativeAction, "Source").GetValueOrDefault(),
+                  (ElleviaPlcMessageCode)Module1.GetInt32(nativeAction, "Message").GetValueOrDefault(),
+                  Module1.GetInt32(nativeAction, "WindowsError"),
+                  Module1.GetString(nativeAction, "Description"),
+                  Module1.GetString(nativeAction, "XMLInfo"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -762,6 +1084,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "SensorType", (int)aSensorType);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_IASSettingsChanged; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_IASSettingsChanged FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_IASSettingsChanged))
+          {
+              GCore_Action_IASSettingsChanged action = new GCore_Action_IASSettingsChanged(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  (ElleviaVideoSensorKind)Module1.GetInt32(nativeAction, "SensorType").GetValueOrDefault());
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -833,6 +1184,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
     #endregion
 
     
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "URL", aURL);
+              Module1.SetParameter(nativeAction, "User", aUser);
+              Module1.SetParameter(nativeAction, "Password", aPassword);
+              Module1.SetParameter(nativeAction, "POST", aPOST);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_IPCameraRawCommand; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_IPCameraRawCommand FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_IPCameraRawCommand))
+          {
+              GCore_Action_IPCameraRawCommand action = new GCore_Action_IPCameraRawCommand(
+                  Module1.GetString(nativeAction, "URL"),
+                  Module1.GetString(nativeAction, "User"),
+                  Module1.GetString(nativeAction, "Password"),
+                  Module1.GetString(nativeAction, "POST"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -903,6 +1287,41 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
     
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "URL", aURL);
+              Module1.SetParameter(nativeAction, "User", aUser);
+              Module1.SetParameter(nativeAction, "Password", aPassword);
+              Module1.SetParameter(nativeAction, "HTTPMessageBody", aHTTPMessageBody);
+              Module1.SetParameter(nativeAction, "HTTPRequestMethod", (int?)aHTTPRequestMethod);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_IPCameraRawCommandEx; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_IPCameraRawCommandEx FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_IPCameraRawCommandEx))
+          {
+              GCore_Action_IPCameraRawCommandEx action = new GCore_Action_IPCameraRawCommandEx(
+                  Module1.GetString(nativeAction, "URL"),
+                  Module1.GetString(nativeAction, "User"),
+                  Module1.GetString(nativeAction, "Password"),
+                  Module1.GetString(nativeAction, "HTTPMessageBody"),
+                  (Nullable<ElleviaHTTPCommandType>)Module1.GetInt32(nativeAction, "HTTPRequestMethod"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -984,6 +1403,41 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
     
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "PrimaryServer", aPrimaryServer);
+              Module1.SetParameter(nativeAction, "SecondaryServer", aSecondaryServer);
+              Module1.SetParameter(nativeAction, "PrimaryChannel", aPrimaryChannel);
+              Module1.SetParameter(nativeAction, "SecondaryChannel", aSecondaryChannel);
+              Module1.SetParameter(nativeAction, "CameraParameters", aCameraParameters);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_IPCamFailoverNotification; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_IPCamFailoverNotification FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_IPCamFailoverNotification))
+          {
+              GCore_Action_IPCamFailoverNotification action = new GCore_Action_IPCamFailoverNotification(
+                  Module1.GetString(nativeAction, "PrimaryServer"),
+                  Module1.GetString(nativeAction, "SecondaryServer"),
+                  Module1.GetMediaChannel(nativeAction, "PrimaryChannel"),
+                  Module1.GetMediaChannel(nativeAction, "SecondaryChannel"),
+                  Module1.GetString(nativeAction, "CameraParameters"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -1064,6 +1518,41 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "PrimaryServer", aPrimaryServer);
+              Module1.SetParameter(nativeAction, "SecondaryServer", aSecondaryServer);
+              Module1.SetParameter(nativeAction, "PrimaryChannel", aPrimaryChannel);
+              Module1.SetParameter(nativeAction, "SecondaryChannel", aSecondaryChannel);
+              Module1.SetParameter(nativeAction, "CameraParameters", aCameraParameters);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_IPCamFailoverRestore; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_IPCamFailoverRestore FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_IPCamFailoverRestore))
+          {
+              GCore_Action_IPCamFailoverRestore action = new GCore_Action_IPCamFailoverRestore(
+                  Module1.GetString(nativeAction, "PrimaryServer"),
+                  Module1.GetString(nativeAction, "SecondaryServer"),
+                  Module1.GetMediaChannel(nativeAction, "PrimaryChannel"),
+                  Module1.GetMediaChannel(nativeAction, "SecondaryChannel"),
+                  Module1.GetString(nativeAction, "CameraParameters"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion
@@ -1128,6 +1617,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.VideoActions // GroupGCoreVideo:Actions
 
     #endregion
 
+      /// <summary>
+      /// Builds the native action of this action, with its values as parameters.
+      /// </summary>
+      public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+      {
+          ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+          if (nativeAction != null)
+          {
+              Module1.SetParameter(nativeAction, "Channel", aChannel);
+              Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+              Module1.SetParameter(nativeAction, "Parameter", aParameter);
+          }
+          return nativeAction;
+      }
+
+      /// <summary>
+      /// Decodes the native action into a new GCore_Action_MediaChannelSetupInfo; null when it holds another action.
+      /// </summary>
+      public static unsafe GCore_Action_MediaChannelSetupInfo FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+      {
+          if (Module1.IsAction(nativeAction, GCoreActionCode.ac_MediaChannelSetupInfo))
+          {
+              GCore_Action_MediaChannelSetupInfo action = new GCore_Action_MediaChannelSetupInfo(
+                  Module1.GetMediaChannel(nativeAction, "Channel"),
+                  Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+                  Module1.GetString(nativeAction, "Parameter"));
+              action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+              return action;
+          }
+          return null;
+      }
   }
 
   #endregion

@@ -27,5 +27,32 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             get { return _Viewer; }
             set { _Viewer = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_CameraCyclePause; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_CameraCyclePause FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CameraCyclePause))
+            {
+                GCore_Action_CameraCyclePause action = new GCore_Action_CameraCyclePause(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -27,5 +27,32 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             get { return _Viewer; }
             set { _Viewer = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_CameraCycleResume; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_CameraCycleResume FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CameraCycleResume))
+            {
+                GCore_Action_CameraCycleResume action = new GCore_Action_CameraCycleResume(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

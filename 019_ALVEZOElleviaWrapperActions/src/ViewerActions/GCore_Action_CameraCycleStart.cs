@@ -45,5 +45,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             get { return _CycleName; }
             set { _CycleName = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+                Module1.SetParameter(nativeAction, "CycleID", aCycleID);
+                Module1.SetParameter(nativeAction, "CycleName", aCycleName);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_CameraCycleStart; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_CameraCycleStart FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_CameraCycleStart))
+            {
+                GCore_Action_CameraCycleStart action = new GCore_Action_CameraCycleStart(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"),
+                    Module1.GetInt32(nativeAction, "CycleID").GetValueOrDefault(),
+                    Module1.GetString(nativeAction, "CycleName"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -36,5 +36,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             get { return _SelectionMode; }
             set { _SelectionMode = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+                Module1.SetParameter(nativeAction, "SelectionMode", (int)aSelectionMode);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_VCAlarmQueueConfirm; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_VCAlarmQueueConfirm FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAlarmQueueConfirm))
+            {
+                GCore_Action_VCAlarmQueueConfirm action = new GCore_Action_VCAlarmQueueConfirm(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"),
+                    (ElleviaPlcViewerAlarmQueueSelection)Module1.GetInt32(nativeAction, "SelectionMode").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -39,5 +39,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             get { return _AlarmID; }
             set { _AlarmID = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+                Module1.SetParameter(nativeAction, "AlarmID", aAlarmID);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_VCAlarmQueueConfirmByInstance; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_VCAlarmQueueConfirmByInstance FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAlarmQueueConfirmByInstance))
+            {
+                GCore_Action_VCAlarmQueueConfirmByInstance action = new GCore_Action_VCAlarmQueueConfirmByInstance(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"),
+                    Module1.GetInt64(nativeAction, "AlarmID").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

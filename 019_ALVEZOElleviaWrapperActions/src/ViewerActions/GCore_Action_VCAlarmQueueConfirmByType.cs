@@ -44,5 +44,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             get { return _SelectionMode; }
             set { _SelectionMode = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+                Module1.SetParameter(nativeAction, "TypeID", aTypeID);
+                Module1.SetParameter(nativeAction, "SelectionMode", (int)aSelectionMode);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_VCAlarmQueueConfirmByType; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_VCAlarmQueueConfirmByType FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAlarmQueueConfirmByType))
+            {
+                GCore_Action_VCAlarmQueueConfirmByType action = new GCore_Action_VCAlarmQueueConfirmByType(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"),
+                    Module1.GetEventType(nativeAction, "TypeID"),
+                    (ElleviaPlcViewerAlarmQueueSelection)Module1.GetInt32(nativeAction, "SelectionMode").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -37,5 +37,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             get { return _Scene; }
             set { _Scene = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+                Module1.SetParameter(nativeAction, "Scene", aScene);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_VCClearSceneByName; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_VCClearSceneByName FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCClearSceneByName))
+            {
+                GCore_Action_VCClearSceneByName action = new GCore_Action_VCClearSceneByName(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"),
+                    Module1.GetString(nativeAction, "Scene"));
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

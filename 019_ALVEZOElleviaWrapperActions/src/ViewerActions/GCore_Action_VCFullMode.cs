@@ -46,5 +46,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             get { return _SensitiveAreaEnabled; }
             set { _SensitiveAreaEnabled = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+                Module1.SetParameter(nativeAction, "FullMode", aFullMode);
+                Module1.SetParameter(nativeAction, "SensitiveAreaEnabled", aSensitiveAreaEnabled);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_VCFullMode; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_VCFullMode FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCFullMode))
+            {
+                GCore_Action_VCFullMode action = new GCore_Action_VCFullMode(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"),
+                    Module1.GetBoolean(nativeAction, "FullMode").GetValueOrDefault(),
+                    Module1.GetBoolean(nativeAction, "SensitiveAreaEnabled").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

@@ -37,5 +37,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             get { return _AudioLevel; }
             set { _AudioLevel = value; }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+                Module1.SetParameter(nativeAction, "AudioLevel", aAudioLevel);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_VCSetAudioLevel; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_VCSetAudioLevel FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCSetAudioLevel))
+            {
+                GCore_Action_VCSetAudioLevel action = new GCore_Action_VCSetAudioLevel(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"),
+                    Module1.GetInt32(nativeAction, "AudioLevel").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 }

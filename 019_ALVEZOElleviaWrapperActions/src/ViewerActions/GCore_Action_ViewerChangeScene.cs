@@ -47,5 +47,32 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             }
         }
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Viewer", aViewer);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ViewerChangeScene; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ViewerChangeScene FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ViewerChangeScene))
+			{
+				GCore_Action_ViewerChangeScene action = new GCore_Action_ViewerChangeScene(
+					Module1.GetMediaChannel(nativeAction, "Viewer"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 }

@@ -46,5 +46,32 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             }
         }
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Viewer", aViewer);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ViewerClearTextOutput; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ViewerClearTextOutput FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ViewerClearTextOutput))
+			{
+				GCore_Action_ViewerClearTextOutput action = new GCore_Action_ViewerClearTextOutput(
+					Module1.GetMediaChannel(nativeAction, "Viewer"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 }

@@ -80,5 +80,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
                 }
             }
         }
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Viewer", aViewer);
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "PlayMode", (int)aPlayMode);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ViewerConnect; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ViewerConnect FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ViewerConnect))
+			{
+				GCore_Action_ViewerConnect action = new GCore_Action_ViewerConnect(
+					Module1.GetMediaChannel(nativeAction, "Viewer"),
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaPlcViewerPlayMode)Module1.GetInt32(nativeAction, "PlayMode").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 }

@@ -69,5 +69,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
         }
 
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Viewer", aViewer);
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ViewerConnectLive; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ViewerConnectLive FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ViewerConnectLive))
+			{
+				GCore_Action_ViewerConnectLive action = new GCore_Action_ViewerConnectLive(
+					Module1.GetMediaChannel(nativeAction, "Viewer"),
+					Module1.GetMediaChannel(nativeAction, "Channel"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 }

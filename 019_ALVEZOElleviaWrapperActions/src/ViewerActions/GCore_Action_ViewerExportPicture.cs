@@ -68,5 +68,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
                 }
             }
         }
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Viewer", aViewer);
+				Module1.SetParameter(nativeAction, "FilePath", aFilePath);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ViewerExportPicture; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ViewerExportPicture FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ViewerExportPicture))
+			{
+				GCore_Action_ViewerExportPicture action = new GCore_Action_ViewerExportPicture(
+					Module1.GetMediaChannel(nativeAction, "Viewer"),
+					Module1.GetString(nativeAction, "FilePath"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 }

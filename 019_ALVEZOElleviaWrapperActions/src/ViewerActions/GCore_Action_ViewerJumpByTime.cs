@@ -102,5 +102,38 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             }
         }
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Viewer", aViewer);
+				Module1.SetParameter(nativeAction, "Channel", aChannel);
+				Module1.SetParameter(nativeAction, "PlayMode", (int)aPlayMode);
+				Module1.SetParameter(nativeAction, "TimeInSec", aTimeInSec);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ViewerJumpByTime; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ViewerJumpByTime FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ViewerJumpByTime))
+			{
+				GCore_Action_ViewerJumpByTime action = new GCore_Action_ViewerJumpByTime(
+					Module1.GetMediaChannel(nativeAction, "Viewer"),
+					Module1.GetMediaChannel(nativeAction, "Channel"),
+					(ElleviaPlcViewerPlayMode)Module1.GetInt32(nativeAction, "PlayMode").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "TimeInSec").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 }

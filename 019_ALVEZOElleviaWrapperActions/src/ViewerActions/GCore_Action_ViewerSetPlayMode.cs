@@ -82,5 +82,36 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
                 }
             }
         }
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Viewer", aViewer);
+				Module1.SetParameter(nativeAction, "PlayMode", (int)aPlayMode);
+				Module1.SetParameter(nativeAction, "PlaySpeed", aPlaySpeed);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ViewerSetPlayMode; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ViewerSetPlayMode FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ViewerSetPlayMode))
+			{
+				GCore_Action_ViewerSetPlayMode action = new GCore_Action_ViewerSetPlayMode(
+					Module1.GetMediaChannel(nativeAction, "Viewer"),
+					(ElleviaPlcViewerPlayMode)Module1.GetInt32(nativeAction, "PlayMode").GetValueOrDefault(),
+					Module1.GetInt32(nativeAction, "PlaySpeed").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 }

@@ -81,6 +81,37 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
                 }
             }
         }
+        /// <summary>
+        /// Builds the native action of this action, with its values as parameters.
+        /// </summary>
+        public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+        {
+            ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+            if (nativeAction != null)
+            {
+                Module1.SetParameter(nativeAction, "Viewer", aViewer);
+                Module1.SetParameter(nativeAction, "AlarmID", aAlarmID);
+                Module1.SetParameter(nativeAction, "PlayMode", (int)aPlayMode);
+            }
+            return nativeAction;
+        }
+
+        /// <summary>
+        /// Decodes the native action into a new GCore_Action_ViewerShowAlarmByInstance; null when it holds another action.
+        /// </summary>
+        public static unsafe GCore_Action_ViewerShowAlarmByInstance FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+        {
+            if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ViewerShowAlarmByInstance))
+            {
+                GCore_Action_ViewerShowAlarmByInstance action = new GCore_Action_ViewerShowAlarmByInstance(
+                    Module1.GetMediaChannel(nativeAction, "Viewer"),
+                    Module1.GetInt64(nativeAction, "AlarmID").GetValueOrDefault(),
+                    (ElleviaPlcViewerAlarmPlayMode)Module1.GetInt32(nativeAction, "PlayMode").GetValueOrDefault());
+                action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+                return action;
+            }
+            return null;
+        }
     }
 
 }

@@ -99,6 +99,39 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
                 }
             }
         }
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Viewer", aViewer);
+				Module1.SetParameter(nativeAction, "TypeID", aTypeID);
+				Module1.SetParameter(nativeAction, "ForeignKey", aForeignKey);
+				Module1.SetParameter(nativeAction, "PlayMode", (int)aPlayMode);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ViewerShowAlarmByType; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ViewerShowAlarmByType FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ViewerShowAlarmByType))
+			{
+				GCore_Action_ViewerShowAlarmByType action = new GCore_Action_ViewerShowAlarmByType(
+					Module1.GetMediaChannel(nativeAction, "Viewer"),
+					Module1.GetEventType(nativeAction, "TypeID"),
+					Module1.GetInt64(nativeAction, "ForeignKey"),
+					(ElleviaPlcViewerAlarmPlayMode)Module1.GetInt32(nativeAction, "PlayMode").GetValueOrDefault());
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
     }
 
 }

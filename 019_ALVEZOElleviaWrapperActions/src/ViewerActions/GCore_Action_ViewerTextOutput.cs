@@ -68,5 +68,34 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerActions
             }
         }
 
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Viewer", aViewer);
+				Module1.SetParameter(nativeAction, "Text", aText);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ViewerTextOutput; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ViewerTextOutput FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ViewerTextOutput))
+			{
+				GCore_Action_ViewerTextOutput action = new GCore_Action_ViewerTextOutput(
+					Module1.GetMediaChannel(nativeAction, "Viewer"),
+					Module1.GetString(nativeAction, "Text"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 }

@@ -191,5 +191,48 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerNotificationActions
                 }
             }
         }
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "User", aUser);
+				Module1.SetParameter(nativeAction, "Destination", aDestination);
+				Module1.SetParameter(nativeAction, "DestinationType", (int)aDestinationType);
+				Module1.SetParameter(nativeAction, "TimeStamp", aTimeStamp);
+				Module1.SetParameter(nativeAction, "TimeEnd", aTimeEnd);
+				Module1.SetParameter(nativeAction, "Channels", aChannels);
+				Module1.SetParameter(nativeAction, "ClientHost", aClientHost);
+				Module1.SetParameter(nativeAction, "ClientType", (int?)aClientType);
+				Module1.SetParameter(nativeAction, "ClientAccount", aClientAccount);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_ImageExportNotification; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_ImageExportNotification FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_ImageExportNotification))
+			{
+				GCore_Action_ImageExportNotification action = new GCore_Action_ImageExportNotification(
+					Module1.GetString(nativeAction, "User"),
+					Module1.GetString(nativeAction, "Destination"),
+					(ElleviaPlcImageExportType)Module1.GetInt32(nativeAction, "DestinationType").GetValueOrDefault(),
+					Module1.GetDateTime(nativeAction, "TimeStamp").GetValueOrDefault(),
+					Module1.GetDateTime(nativeAction, "TimeEnd"),
+					Module1.GetString(nativeAction, "Channels"),
+					Module1.GetString(nativeAction, "ClientHost"),
+					(ElleviaPlcClientType?)Module1.GetInt32(nativeAction, "ClientType"),
+					Module1.GetString(nativeAction, "ClientAccount"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
     }
 }

@@ -158,5 +158,44 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerNotificationActions
                 }
             }
         }
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Viewer", aViewer);
+				Module1.SetParameter(nativeAction, "Notification", (int)aNotification);
+				Module1.SetParameter(nativeAction, "AlarmID", aAlarmID);
+				Module1.SetParameter(nativeAction, "TypeID", aTypeID);
+				Module1.SetParameter(nativeAction, "ClientHost", aClientHost);
+				Module1.SetParameter(nativeAction, "ClientType", (int?)aClientType);
+				Module1.SetParameter(nativeAction, "ClientAccount", aClientAccount);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCAlarmQueueNotification; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCAlarmQueueNotification FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCAlarmQueueNotification))
+			{
+				GCore_Action_VCAlarmQueueNotification action = new GCore_Action_VCAlarmQueueNotification(
+					Module1.GetMediaChannel(nativeAction, "Viewer"),
+					(ElleviaPlcViewerAlarmState)Module1.GetInt32(nativeAction, "Notification").GetValueOrDefault(),
+					Module1.GetInt64(nativeAction, "AlarmID").GetValueOrDefault(),
+					Module1.GetEventType(nativeAction, "TypeID"),
+					Module1.GetString(nativeAction, "ClientHost"),
+					(ElleviaPlcClientType?)Module1.GetInt32(nativeAction, "ClientType"),
+					Module1.GetString(nativeAction, "ClientAccount"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
     }
 }

@@ -70,6 +70,35 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ViewerNotificationActions
                 }
             }
         }
+		/// <summary>
+		/// Builds the native action of this action, with its values as parameters.
+		/// </summary>
+		public override unsafe ElleviaPLC.CElleviaAction* ToNativeAction()
+		{
+			ElleviaPLC.CElleviaAction* nativeAction = Module1.CreateNativeAction(this);
+			if (nativeAction != null)
+			{
+				Module1.SetParameter(nativeAction, "Viewer", aViewer);
+				Module1.SetParameter(nativeAction, "Map", aMap);
+			}
+			return nativeAction;
+		}
+
+		/// <summary>
+		/// Decodes the native action into a new GCore_Action_VCMapChanged; null when it holds another action.
+		/// </summary>
+		public static unsafe GCore_Action_VCMapChanged FromNativeAction(ElleviaPLC.CElleviaAction* nativeAction)
+		{
+			if (Module1.IsAction(nativeAction, GCoreActionCode.ac_VCMapChanged))
+			{
+				GCore_Action_VCMapChanged action = new GCore_Action_VCMapChanged(
+					Module1.GetMediaChannel(nativeAction, "Viewer"),
+					Module1.GetString(nativeAction, "Map"));
+				action.Properties = action.GetPropertiesFromNativeAction(nativeAction);
+				return action;
+			}
+			return null;
+		}
 	}
 
 }
