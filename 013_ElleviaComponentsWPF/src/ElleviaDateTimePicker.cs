@@ -216,6 +216,10 @@ namespace Ellevia.Components.WPF
         }
         private void OnKeyDown(object sender, KeyEventArgs e)
         {
+            if (IsOpen)
+            {
+                ManageEnterEscapeKeys(e);
+            }
         }
         private void OnMouseDownOutsideCapturedElement(object sender, MouseButtonEventArgs e)
         {
@@ -253,6 +257,7 @@ namespace Ellevia.Components.WPF
         }
         private void CloseDateTimePicker(bool isFocusOnTextBox)
         {
+            IsOpen = false;
             this.ReleaseMouseCapture();
 
             if (isFocusOnTextBox)

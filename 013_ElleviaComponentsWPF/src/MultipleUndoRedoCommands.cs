@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Ellevia.Components.WPF
 {
     /// <summary>
-    /// Group of commands run in insertion order as one undo step.
+    /// Group of commands run newest first as one undo step.
     /// </summary>
     internal class MultipleUndoRedoCommands : IUndoRedoCommand
     {
@@ -18,11 +18,12 @@ namespace Ellevia.Components.WPF
         }
         public IUndoRedoCommand Execute(bool needsRedo = false)
         {
-            // The inverse group collects each item's inverse in the same order.
+            // Runs the last added command first, as single undo steps would. The inverse group
+            // collects the inverses in that order, so it runs them oldest first.
             MultipleUndoRedoCommands result = needsRedo ? new MultipleUndoRedoCommands() : null;
-            foreach (var item in list)
+            for (int i = list.Count - 1; i >= 0; i--)
             {
-                IUndoRedoCommand itemResult = item.Execute(needsRedo);
+                IUndoRedoCommand itemResult = list[i].Execute(needsRedo);
                 if (result != null)
                 {
                     result.Add(itemResult);

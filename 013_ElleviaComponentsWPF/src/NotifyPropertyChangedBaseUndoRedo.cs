@@ -225,8 +225,9 @@ namespace Ellevia.Components.WPF
         public void CombineLastUndoEntries(int count = 2)
         {
 
-            // Replaces the last count entries with one entry that runs them in their original
-            // order. Fewer entries than count, or a blocked list, leaves the list unchanged.
+            // Replaces the last count entries with one entry that runs them newest first, as
+            // single undo steps would. Fewer entries than count, or a blocked list, leaves the list
+            // unchanged.
             List<IUndoRedoCommand> undoList = undoRedoCommandList.ListUndo;
             if (undoList != null)
             {

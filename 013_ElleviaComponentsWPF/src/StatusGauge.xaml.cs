@@ -169,8 +169,8 @@ namespace Ellevia.Components.WPF
                 System.Windows.Point NewPoint = new System.Windows.Point(0, 0);
                 // Half the stroke thickness is added so a stroke centred on the radius stays
                 // inside the control.
-                NewPoint.Y = (Radius.Width) + (Math.Cos(Angle) * Radius.Width) + (StrokeThickness / 2.0);
-                NewPoint.X = (Radius.Height) - (Math.Sin(Angle) * Radius.Height) + (StrokeThickness / 2.0);
+                NewPoint.Y = (Radius.Height) + (Math.Cos(Angle) * Radius.Height) + (StrokeThickness / 2.0);
+                NewPoint.X = (Radius.Width) - (Math.Sin(Angle) * Radius.Width) + (StrokeThickness / 2.0);
                 // The path's start must be the first arc point.
                 if (i == 0)
                     Start = NewPoint;

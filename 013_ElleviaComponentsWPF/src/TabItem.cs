@@ -337,7 +337,7 @@ namespace Ellevia.Components.WPF
             if (tabItemColumnDef != null)
             {
                 // A diff of 0 keeps the column's current width.
-                if (this.diff != 0 && this.diff != double.NaN)
+                if (this.diff != 0 && !double.IsNaN(this.diff))
                 {
                     // Width is diff times localFactor plus columnDefinitionOffset plus offset.
                     // Example: diff 10, localFactor 2 and offset 3 give 23 plus

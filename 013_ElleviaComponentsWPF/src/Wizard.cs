@@ -89,9 +89,9 @@ namespace Ellevia.Components.WPF
                 var templateSearch = this.Template.FindName(controlName, this);
                 if (templateSearch != null)
                 {
-                    if (templateSearch is string)
+                    if ((templateSearch as Button)?.Content is string)
                     {
-                        return templateSearch as string;
+                        return (templateSearch as Button).Content as string;
                     }
                 }
             }
