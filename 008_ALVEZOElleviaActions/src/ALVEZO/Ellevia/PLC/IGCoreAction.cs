@@ -9,7 +9,7 @@ namespace ALVEZO.Ellevia.PLC
     /// Names of actions, classes and parameters are native UTF-16 strings that stay owned by the
     /// library.
     /// </summary>
-    [ComVisible(true)]
+    [ComVisible(true), ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [Guid("98695A16-40A5-4C8F-B1E4-471079C0BFE9")]
     public interface IGCoreAction : IGCoreMessage
@@ -17,7 +17,7 @@ namespace ALVEZO.Ellevia.PLC
         [PreserveSig] new MessageClass GetMessageClass();
         [PreserveSig] new void WriteToTextInternal([MarshalAs(UnmanagedType.BStr)] out string output);
         [PreserveSig] new void WriteToTextPlain([MarshalAs(UnmanagedType.BStr)] out string output);
-        [PreserveSig] new void WriteToBinBuffer([MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] out byte[] output, out Int32 size);
+        [PreserveSig] new void WriteToBinBuffer([MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(BinBufferMarshaler))] out byte[] output, out Int32 size);
 
         [PreserveSig] ActionCode.Code GetActionCode();
         [PreserveSig] ActionClass.Code GetActionClassCode();

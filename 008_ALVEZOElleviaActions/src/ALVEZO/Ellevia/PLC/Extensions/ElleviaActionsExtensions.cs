@@ -1215,15 +1215,15 @@ namespace ALVEZO.Ellevia.PLC.Extensions
 		    internal static List<ActionParameterPlainInfo> GetInfos(IGCoreAction action)
 		    {
 		        var actionEnumerator = new SingleActionParametersEnumerator();
-                // The library is not asked about ActionCode None here, because that code is used
+                // The library is not asked about ActionCode Unavailable here, because that code is used
                 // once in the static constructor to fetch the generic parameter set.
-                if (action.GetActionCode() != ActionCode.Code.None)
+                if (action.GetActionCode() != ActionCode.Unavailable)
                 {
                     ElleviaAct.EnumerateActionParametersInterface(actionEnumerator, action.GetActionCode());
                 }				
                 
                 // The library's parameter list for the action code is preferred. Only when it
-                // returns nothing, as for ActionCode None, are names built from the action's own
+                // returns nothing, as for ActionCode Unavailable, are names built from the action's own
                 // parameters.
                 List<ActionParameterPlainInfo> parameterInfos = actionEnumerator.ParameterInfos.Count > 0 ? actionEnumerator.ParameterInfos : GenerateGenericParameterInfos(action);
 				
@@ -1242,7 +1242,7 @@ namespace ALVEZO.Ellevia.PLC.Extensions
 			static SingleActionParametersEnumerator()
 			{
 				var actionEnumerator = new SingleActionParametersEnumerator();
-				ElleviaAct.EnumerateActionParametersInterface(actionEnumerator, ActionCode.Code.None);
+				ElleviaAct.EnumerateActionParametersInterface(actionEnumerator, ActionCode.Unavailable);
                 GenericParameterInfos = actionEnumerator.ParameterInfos;
 			}
 
