@@ -25,7 +25,7 @@ namespace RalvaFen
                                     bool DeleteJustExpiredRecordsFirst)
 			{
 			return TSqlDBBase.InternalPerformDelete(Connection,
-                                              DeleteJustExpiredRecordsFirst ? TSqlDBBase.TDeleteMode.DeleteExpiredFirst : TSqlDBBase.TDeleteMode.DeleteOldest,
+                                              DeleteJustExpiredRecordsFirst ? TSqlDBBase.TDeleteMode.JustExpiredRecordsFirst : TSqlDBBase.TDeleteMode.ForceDelete,
                                               MinDeleteOperation ? 10000L : 30000L,
                                               null,
                                               true,

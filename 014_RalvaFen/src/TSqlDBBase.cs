@@ -419,6 +419,9 @@ namespace RalvaFen
                 using (var Reader = CmdRead.ExecuteReader())
                 {
                   BulkCopyCmd.DestinationTableName = String.Format("{0}.dbo.VCAData", DstDbName);
+                  // The new table starts with GlobalDataID, so the columns are mapped by name.
+                  for (var i = 0; i < Reader.FieldCount; i++)
+                    BulkCopyCmd.ColumnMappings.Add(Reader.GetName(i), Reader.GetName(i));
                   BulkCopyCmd.WriteToServer(Reader);
                   InfoMsg = String.Format("Copied all records from {0}.VCAData to {1}.VCAData", SrcDbName, DstDbName);
                   EventLog.WriteEntry(AppName, InfoMsg, EventLogEntryType.Information);
@@ -1284,10 +1287,14 @@ namespace RalvaFen
                              PerformDeletePrim(ConnectionDeleteVCA, PreemptiveDeletion, false, true, false);
             else
               IsAnyDeleted = PerformDeletePrim(ConnectionDeleteStd, PreemptiveDeletion, true, true, true);
-            if (IsAnyDeleted)
-              Thread.Sleep(60000);
-            else
-              Thread.Sleep(120000);
+            try
+            {
+              if (IsAnyDeleted)
+                Thread.Sleep(60000);
+              else
+                Thread.Sleep(120000);
+            }
+            catch (ThreadInterruptedException) { return; }
           }
         }
       }
@@ -1716,7 +1723,7 @@ namespace RalvaFen
         using (var VcaDB = this.CreateConnection(SQLDatabaseTarget.VcaDB))
           AVcaDatabaseID = FindDatabaseID(VcaDB, DatabaseGUID);
       else
-        AVcaDatabaseID = StdDatabaseID;
+        AVcaDatabaseID = AStdDatabaseID;
     }
 
     internal bool GetHideOutOfTTLRecords()
@@ -1959,6 +1966,295 @@ namespace RalvaFen
         Global.DbgWriteLine(DebugCategory.AsError, exc.ToString());
         throw;
       }
+    }
+
+    // SQL Server takes at most 1000 value rows and 2100 parameters in one command.
+    private const uint MaxRowsPerCommand = 200;
+    private const int MaxParamsPerCommand = 1800;
+
+    private const string sActionDataInsertRows =
+        "insert into ActionData(DatabaseID, UserID, ActionKind, TTL, ActionTime," +
+        "ActionInt32_A, ActionInt32_B, ActionInt32_C, ActionInt32_D," +
+        "ActionInt64_A, ActionInt64_B, ActionInt64_C, ActionInt64_D," +
+        "ActionDouble_A, ActionDouble_B, ActionTime_A, ActionTime_B," +
+        "ActionString_A, ActionString_B, ActionString_C, ActionString_D, ActionData, DisplayText)";
+
+    /// <summary>
+    /// Writes Count rows in batches, all in one transaction, with the retries of WriteEvent.
+    /// AddRow(Cmd, Index, Row) adds row Index as row Row of the current batch (Row 0 starts a
+    /// batch); ExecuteBatch executes the batch. Each attempt composes everything anew. A
+    /// rolled-back attempt also undoes the KnownUser rows it added, so the cached user IDs are
+    /// dropped then.
+    /// </summary>
+    private void ExecuteWrite(SQLDatabaseTarget DBTarget, int CommandTimeout, uint Count, Action<SqlCommand, uint, uint> AddRow, Action<SqlCommand> ExecuteBatch)
+    {
+      try
+      {
+        using (var Connection = this.CreateConnection(DBTarget))
+        using (var Cmd = Connection.CreateCommand())
+        {
+          Cmd.CommandTimeout = CommandTimeout;
+          var Retry = 0;
+          for (;;)
+          {
+            var Transaction = Connection.BeginTransaction();
+            try
+            {
+              Cmd.Transaction = Transaction;
+              lock (this)
+              {
+                uint Row = 0;
+                for (uint i = 0; i < Count; i++)
+                {
+                  if (Row == 0)
+                    Cmd.Parameters.Clear();
+                  AddRow(Cmd, i, Row++);
+                  if ((i + 1 == Count) || (Row >= MaxRowsPerCommand) || (Cmd.Parameters.Count >= MaxParamsPerCommand))
+                  {
+                    ExecuteBatch(Cmd);
+                    Row = 0;
+                  }
+                }
+              }
+              Transaction.Commit();
+              return;
+            }
+            catch (SqlException exc)
+            {
+              try
+              {
+                Transaction.Rollback();
+              }
+              catch (Exception) { }
+              lock (this)
+                KnownUserList.Clear();
+              if ((Retry >= MaxWriteRetryCount) || !RetryAfterSqlException(exc.Number, Connection, DBTarget))
+                throw;
+            }
+            Retry++;
+          }
+        }
+      }
+      catch (Exception exc)
+      {
+        Global.DbgWriteLine(DebugCategory.AsError, exc.ToString());
+        throw;
+      }
+    }
+
+    /// <summary>
+    /// Inserts the events, with their media channels.
+    /// </summary>
+    public unsafe void WriteEvents(uint EventCount, TWriteEventInternal** Events)
+    {
+      var CmdText = new StringBuilder(4096);
+      ExecuteWrite(SQLDatabaseTarget.StandardDB, StdWriteQueuedCommandTimeout, EventCount, (Cmd, i, Row) =>
+      {
+        if (Row == 0)
+        {
+          CmdText.Clear();
+          CmdText.Append("declare @GlobalEventID BigInt;\n");
+          Cmd.Parameters.AddWithValue("@DatabaseID", StdDatabaseID);
+        }
+        var E = Events[i];
+        var sIdx = Row.ToString();
+        CmdText.Append("insert into Events(DatabaseID,EventID,EventTypeID,StartTime,TTLtime");
+        if (E->PrehistoryTime != null)
+          CmdText.Append(",PrehistTime");
+        if (E->ForeignKey != null)
+          CmdText.Append(",ForeignKey");
+        CmdText.Append(")values(@DatabaseID,@EID" + sIdx + ",@ETID" + sIdx + ",@StartT" + sIdx + ",@TTL" + sIdx);
+        if (E->PrehistoryTime != null)
+          CmdText.Append(",@PrehT" + sIdx);
+        if (E->ForeignKey != null)
+          CmdText.Append(",@FK" + sIdx);
+        CmdText.Append(");\n");
+        var StartTimeOffset = E->StartTime.AsDateTimeOffset();
+        Cmd.Parameters.AddWithValue("@EID" + sIdx, E->EventID);
+        Cmd.Parameters.AddWithValue("@ETID" + sIdx, E->EventTypeID);
+        Cmd.Parameters.AddWithValue("@StartT" + sIdx, StartTimeOffset);
+        Cmd.Parameters.AddWithValue("@TTL" + sIdx, MakeTTLtime(StartTimeOffset.UtcDateTime, E->TTLminutes));
+        if (E->PrehistoryTime != null)
+          Cmd.Parameters.AddWithValue("@PrehT" + sIdx, E->PrehistoryTime->AsDateTimeOffset());
+        if (E->ForeignKey != null)
+          Cmd.Parameters.AddWithValue("@FK" + sIdx, *E->ForeignKey);
+        var ChannelCount = E->MediaChannelCount.ToUInt64();
+        if ((E->MediaChannelList != null) && (ChannelCount > 0))
+        {
+          CmdText.Append("set @GlobalEventID=convert(bigint, scope_identity());insert into EventMediaChannels(GlobalEventID,ChannelID)values");
+          for (ulong c = 0; c < ChannelCount; c++)
+          {
+            var sParam = "@CH" + sIdx + "_" + c.ToString();
+            CmdText.Append((c == 0 ? "(" : ",(") + "@GlobalEventID," + sParam + ")");
+            Cmd.Parameters.AddWithValue(sParam, E->MediaChannelList[c]);
+          }
+          CmdText.Append(";\n");
+        }
+      }, Cmd =>
+      {
+        Cmd.CommandText = CmdText.ToString();
+        Cmd.ExecuteNonQuery();
+      });
+    }
+
+    /// <summary>
+    /// Sets stop time and stop hint of events, and the foreign key where it is assigned.
+    /// </summary>
+    public unsafe void UpdateEvent(uint UpdateCount, TUpdateEventInternal** UpdateEvents)
+    {
+      var CmdText = new StringBuilder(4096);
+      ExecuteWrite(SQLDatabaseTarget.StandardDB, StdWriteQueuedCommandTimeout, UpdateCount, (Cmd, i, Row) =>
+      {
+        if (Row == 0)
+        {
+          CmdText.Clear();
+          Cmd.Parameters.AddWithValue("@DatabaseID", StdDatabaseID);
+        }
+        var U = UpdateEvents[i];
+        var sIdx = Row.ToString();
+        CmdText.Append("update Events set StopHintID=@SHID" + sIdx + ",StopTime=@StopT" + sIdx);
+        if (U->ForeignKeyAssigned)
+        {
+          CmdText.Append(",ForeignKey=@FK" + sIdx);
+          Cmd.Parameters.AddWithValue("@FK" + sIdx, U->ForeignKey);
+        }
+        CmdText.Append(" where DatabaseID=@DatabaseID and EventID=@EID" + sIdx + ";\n");
+        Cmd.Parameters.AddWithValue("@SHID" + sIdx, U->StopHintID);
+        Cmd.Parameters.AddWithValue("@StopT" + sIdx, U->StopTime.AsDateTimeOffset());
+        Cmd.Parameters.AddWithValue("@EID" + sIdx, U->EventID);
+      }, Cmd =>
+      {
+        Cmd.CommandText = CmdText.ToString();
+        Cmd.ExecuteNonQuery();
+      });
+    }
+
+    /// <summary>
+    /// Inserts event data rows; each finds its event by the local EventID of this recorder.
+    /// </summary>
+    public unsafe void WriteEventData(uint EventDataCount, TEventDataInternal** EventData)
+    {
+      TEventIDMap IDMap = null;
+      var RowsText = new StringBuilder(4096);
+      ExecuteWrite(SQLDatabaseTarget.StandardDB, StdWriteQueuedCommandTimeout, EventDataCount, (Cmd, i, Row) =>
+      {
+        if (Row == 0)
+        {
+          IDMap = new TEventIDMap();
+          RowsText.Clear();
+        }
+        else
+          RowsText.Append(',');
+        var ED = EventData[i];
+        var UserID = ResolveUserID(Cmd.Connection, Cmd.Transaction, ref ED->Data);
+        var GIdx = IDMap.RegisterAndDeclare(ED->Data.EventID, StdDatabaseID);
+        RowsText.Append(EventDataInsertRow(Row, &ED->Data, "@GID" + GIdx.ToString(), ED->EventDataID, StdDatabaseID, Cmd.Parameters, UserID, MaxBlobSizeEventData));
+      }, Cmd =>
+      {
+        Cmd.CommandText = IDMap.DeclareText.ToString() + sEventDataInsertRows + "values" + RowsText.ToString() + ";";
+        Cmd.ExecuteNonQuery();
+      });
+    }
+
+    /// <summary>
+    /// Inserts analytics rows into the VCA database. The DataIDs they get are written to
+    /// DataIDResult, as far as DataIDCount allows.
+    /// </summary>
+    public unsafe void StoreVCAData(uint VCADataCount, TVCADataInternal2** VCAData, bool ReplicationMode, uint DataIDCount, Int64* DataIDResult)
+    {
+      var RowsText = new StringBuilder(4096);
+      uint Results = 0;
+      ExecuteWrite(SQLDatabaseTarget.VcaDB, ReplicationMode ? ReplicationCommandTimeout : StdWriteQueuedCommandTimeout, VCADataCount, (Cmd, i, Row) =>
+      {
+        if (Row == 0)
+        {
+          RowsText.Clear();
+          if (i == 0)
+            Results = 0;
+        }
+        VCAInsertRow(RowsText, VCAData[i], Row, ReplicationMode, VcaDatabaseID, Cmd.Parameters, MaxBlobSizeVCAData);
+      }, Cmd =>
+      {
+        Cmd.CommandText = "insert into VCAData(" + (ReplicationMode ? "DataID,DatabaseID" : "DatabaseID") +
+                          ",DataKind,TTL,StartTime,EndTime,ChannelID,XLeft,YTop,XRight,YBottom,Data,BinData)output inserted.DataID " +
+                          RowsText.ToString() + ";";
+        using (var Reader = Cmd.ExecuteReader())
+          while (Reader.Read())
+            if ((DataIDResult != null) && (Results < DataIDCount))
+              DataIDResult[Results++] = Reader.GetInt64(0);
+      });
+    }
+
+    /// <summary>
+    /// Inserts audit trail rows, each with its user and time to live.
+    /// </summary>
+    public unsafe void WriteActionData(uint ActionDataCount, TActionDataInternal** ActionData)
+    {
+      var RowsText = new StringBuilder(4096);
+      ExecuteWrite(SQLDatabaseTarget.StandardDB, StdWriteQueuedCommandTimeout, ActionDataCount, (Cmd, i, Row) =>
+      {
+        if (Row == 0)
+          RowsText.Clear();
+        var AD = ActionData[i];
+        var UserID = ResolveUserID(Cmd.Connection, Cmd.Transaction, ref AD->Data);
+        RowsText.Append(ActionDataInsertRow(AD, Row, StdDatabaseID, Cmd.Parameters, UserID, MaxBlobSizeActionData));
+      }, Cmd =>
+      {
+        Cmd.CommandText = sActionDataInsertRows + RowsText.ToString() + ";";
+        Cmd.ExecuteNonQuery();
+      });
+    }
+
+    /// <summary>
+    /// Copies events and event data of other recorders. An event or event data row that is
+    /// already there is left as it is, so a replay is harmless. An entry without its event refers
+    /// to an event stored before.
+    /// </summary>
+    public unsafe void ReplicateEventAndEventData(uint EventAndEventDataCount, TReplicateEventAndEventData** EventAndEventData)
+    {
+      var CmdText = new StringBuilder(4096);
+      var GIDs = new Dictionary<TEventMapKey, int>();
+      ExecuteWrite(SQLDatabaseTarget.StandardDB, ReplicationCommandTimeout, EventAndEventDataCount, (Cmd, i, Row) =>
+      {
+        if (Row == 0)
+        {
+          CmdText.Clear();
+          GIDs.Clear();
+        }
+        var R = EventAndEventData[i];
+        if ((R->Event == null) && (R->EventData == null))
+          return;
+        var Key = new TEventMapKey((R->Event != null) ? R->Event->EventID : R->EventData->Data.EventID, R->SqlDatabaseId);
+        int GIdx;
+        if (!GIDs.TryGetValue(Key, out GIdx))
+        {
+          GIdx = GIDs.Count;
+          GIDs.Add(Key, GIdx);
+          if (R->Event != null)
+          {
+            CheckInsertEventRow(CmdText, R->SqlDatabaseId, R->Event, GIdx, Cmd.Parameters);
+            CmdText.Append("\n");
+          }
+          else
+            CmdText.Append("declare @GID" + GIdx.ToString() + " bigint=(" + SelectGlobalEventID(Key.LocalEventID, Key.SqlDatabaseID) + ");\n");
+        }
+        if (R->EventData != null)
+        {
+          var sIdx = Row.ToString();
+          var UserID = ResolveUserID(Cmd.Connection, Cmd.Transaction, ref R->EventData->Data);
+          CmdText.Append("if not exists(select EventDataID from EventData where DatabaseID=@DBID" + sIdx + " and EventDataID=@EDID" + sIdx + ")\n" +
+                         sEventDataInsertRows + "values" +
+                         EventDataInsertRow(Row, &R->EventData->Data, "@GID" + GIdx.ToString(), R->EventData->EventDataID, R->SqlDatabaseId, Cmd.Parameters, UserID, MaxBlobSizeEventData) + ";\n");
+          Cmd.Parameters.AddWithValue("@DBID" + sIdx, R->SqlDatabaseId);
+          Cmd.Parameters.AddWithValue("@EDID" + sIdx, R->EventData->EventDataID);
+        }
+      }, Cmd =>
+      {
+        if (CmdText.Length == 0)
+          return;
+        Cmd.CommandText = CmdText.ToString();
+        Cmd.ExecuteNonQuery();
+      });
     }
 
     private static string SelectGlobalEventID(long LocalEventID, int StdDatabaseID)
@@ -2253,8 +2549,18 @@ namespace RalvaFen
       }
     }
 
+    /// <summary>
+    /// Erases the expired rows, or all rows, of this recorder or of every recorder, in the
+    /// standard database and in a separate VCA database.
+    /// </summary>
     private void DatabaseDelete(bool JustOutOfTTLRecords, bool LimitToCurrentDatabase)
     {
+      var Mode = JustOutOfTTLRecords ? TDeleteMode.FullErase_TTL : TDeleteMode.FullErase_All;
+      using (var StdDB = this.CreateConnection(SQLDatabaseTarget.StandardDB))
+        InternalPerformDelete(StdDB, Mode, NormalFreeSpaceSizeKiB, LimitToCurrentDatabase ? StdDatabaseID : (int?)null, true, !HasSeparateVcaDB, true);
+      if (HasSeparateVcaDB)
+        using (var VcaDB = this.CreateConnection(SQLDatabaseTarget.VcaDB))
+          InternalPerformDelete(VcaDB, Mode, NormalFreeSpaceSizeKiB, LimitToCurrentDatabase ? VcaDatabaseID : (int?)null, false, true, false);
     }
   }
 }
