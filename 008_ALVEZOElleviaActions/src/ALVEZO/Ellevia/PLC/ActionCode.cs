@@ -16,10 +16,9 @@ namespace ALVEZO.Ellevia.PLC
 		/// </summary>
 		public enum Code
 		{
-			None = 0,
 			/// <summary>
-			/// Numbering of the actions starts at 1001. None (0), which is also default(Code), means
-			/// no action.
+			/// Numbering starts at 1001, so no member has the value 0. That leaves 0, which is also
+			/// default(Code), free to mean Unavailable.
 			/// </summary>
 			SystemStarted = 1001,
 			SystemTerminating = 1002,
