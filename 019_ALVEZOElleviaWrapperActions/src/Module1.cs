@@ -997,7 +997,7 @@ internal partial class Module1
 
     internal static unsafe ElleviaPLC.CElleviaAction* CreateActionFromBinBuffer(void* Buffer, uint BufferSize, uint* ReadChars)
     {
-        // The expected class is fixed to gmcAction, so the cast to CElleviaAction relies on the native
+        // The expected class is fixed to ElleviaMsgAction, so the cast to CElleviaAction relies on the native
         // side honouring that class.
         return (ElleviaPLC.CElleviaAction*)ElleviaAct_CreateFromBinBuffer(Buffer, BufferSize, ElleviaPLC.ElleviaMessageClass.ElleviaMsgAction, ReadChars);
     }
