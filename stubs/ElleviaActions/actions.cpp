@@ -185,10 +185,12 @@ namespace ElleviaActions
 
   static bool IsNumber(int type) { return type >= ptBoolean && type <= ptFloat; }
 
-  // Converts between the number kinds (boolean, 32/64 bit, float); other kinds must match.
+  // Converts between the number kinds (boolean, 32/64 bit, float); a resource reads as its GUID;
+  // other kinds must match.
   static bool Convert(const TValue& in, int type, TValue& out)
   {
     if (in.Type == type) { out = in; return true; }
+    if (in.Type == ptResource && type == ptGuid) { out = TValue(); out.Type = ptGuid; out.Id = in.Id; return true; }
     if (!IsNumber(in.Type) || !IsNumber(type)) return false;
     out = TValue();
     out.Type = type;

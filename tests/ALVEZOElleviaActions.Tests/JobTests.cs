@@ -105,34 +105,21 @@ namespace ALVEZOElleviaActions.Tests
             Assert.Equal(4, raised.Camera.GlobalNo);
         }
 
-        private class Catalogue : IGCoreActionEnumerateActionClasses, IGCoreActionEnumerateActions, IGCoreActionEnumerateParameters, IGCoreActionEnumerateEnums
-        {
-            public readonly List<TGcoreActionClassPlainInfo> Classes = new List<TGcoreActionClassPlainInfo>();
-            public readonly List<TGCoreActionPlainInfo> Actions = new List<TGCoreActionPlainInfo>();
-            public readonly List<TGCoreParameterPlainInfo> Parameters = new List<TGCoreParameterPlainInfo>();
-            public readonly List<TGCoreEnumPlainInfo> Enums = new List<TGCoreEnumPlainInfo>();
-            public void Enumerate(ref TGcoreActionClassPlainInfo info) => Classes.Add(info);
-            public void Enumerate(ref TGCoreActionPlainInfo info) => Actions.Add(info);
-            public void Enumerate(ref TGCoreParameterPlainInfo info) => Parameters.Add(info);
-            public void Enumerate(ref TGCoreEnumPlainInfo info) => Enums.Add(info);
-        }
-
         [Fact]
         public void TheCatalogueIsEnumerated()
         {
-            var c = new Catalogue();
-            Assert.True(ElleviaAct.EnumerateActionClassesInterface(c));
-            Assert.True(ElleviaAct.EnumerateActionsInterface(c));
-            Assert.True(ElleviaAct.EnumerateActionParametersInterface(c, ActionCode.Code.PanLeft));
-            Assert.True(ElleviaAct.EnumerateEnumValuesInterface(c, ParameterType.Numeric32Bit, ParameterFlag.EnumPlcExportAbort));
+            var catalogue = new TElleviaActionsRegistration();
+            catalogue.Enumerate();
 
-            Assert.Equal(Enum.GetNames(typeof(ActionClass.Code)), c.Classes.Select(i => i.Name));
-            Assert.Equal(Enum.GetValues(typeof(ActionCode.Code)).Cast<ActionCode.Code>().OrderBy(x => x), c.Actions.Select(i => i.ActionCode).OrderBy(x => x));
-            var pan = c.Actions.Single(i => i.ActionCode == ActionCode.Code.PanLeft);
+            Assert.Equal(Enum.GetNames(typeof(ActionClass.Code)), catalogue.ActionClasses.Select(i => i.Name));
+            Assert.Equal(Enum.GetValues(typeof(ActionCode.Code)).Cast<ActionCode.Code>().OrderBy(x => x), catalogue.Actions.Select(i => i.ActionCode).OrderBy(x => x));
+            var pan = catalogue.Actions.Single(i => i.ActionCode == ActionCode.Code.PanLeft);
             Assert.Equal(("PanLeft", "Pan left", ActionClass.Code.CameraControl), (pan.Name, pan.PlainName, pan.ActionClass));
-            Assert.Equal(new[] { ("Camera", ParameterType.MediaChannel), ("Speed", ParameterType.Numeric32Bit) }, c.Parameters.Select(i => (i.Name, i.ParameterType)));
-            Assert.Equal(Enum.GetNames(typeof(PlcExportAbort)), c.Enums.Select(i => i.Name));
-            Assert.Equal(Enum.GetValues(typeof(PlcExportAbort)).Cast<int>(), c.Enums.Select(i => i.EnumValue));
+            Assert.Equal(new[] { ("Camera", ParameterType.MediaChannel), ("Speed", ParameterType.Numeric32Bit) }, pan.Parameters.Select(i => (i.Name, i.ParameterType)));
+            Assert.Contains(catalogue.GenericParameters, i => i.Name == "ClientHost");
+            var abort = catalogue.EnumValues.Where(i => i.EnumType == ParameterFlag.EnumPlcExportAbort).ToList();
+            Assert.Equal(Enum.GetNames(typeof(PlcExportAbort)), abort.Select(i => i.Name));
+            Assert.Equal(Enum.GetValues(typeof(PlcExportAbort)).Cast<int>(), abort.Select(i => i.EnumValue));
         }
 
         [Fact]
@@ -170,6 +157,9 @@ namespace ALVEZOElleviaActions.Tests
             Assert.Equal(1, clone.GetNumberOfParameters());
             Assert.Equal(3, action.Parameters.Length);
 
+            var settings = new ElleviaAction("SystemSettingsChanged");
+            settings.Parameters["TimeRange"].SetAsResource(new TPlcResourceID(new Guid("baa41e7c-9328-427e-943d-a66b44ef2fdb"), "all day"));
+            Assert.Equal("Rest of time", settings.Parameters.AsPlainValue("TimeRange"));
             Assert.Equal("Cam (12)", new TPlcMediaChannelID(1, 12, "Cam").AsPlain());
             Assert.Equal("(1,2)-(3,4)", new TPlcRect { Left = 1, Top = 2, Right = 3, Bottom = 4 }.AsPlain());
         }
