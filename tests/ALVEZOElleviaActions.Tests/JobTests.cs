@@ -39,14 +39,12 @@ namespace ALVEZOElleviaActions.Tests
         [Fact]
         public void EveryTypedActionKeepsItsMandatoryParameters()
         {
-            var typed = typeof(ElleviaAction).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(ElleviaAction)) && t.GetConstructor(Type.EmptyTypes) != null).ToList();
+            var typed = TypedActions().ToList();
             Assert.Equal(428, typed.Count);
             var groups = new HashSet<ActionClass.Code>();
             foreach (var type in typed)
             {
-                var ctor = type.GetConstructors().Where(c => c.GetParameters().All(p => p.ParameterType != typeof(IGCoreAction))).OrderByDescending(c => c.GetParameters().Length).First();
-                var args = ctor.GetParameters().Select(p => Sample(p.ParameterType)).ToArray();
-                var action = (ElleviaAction)ctor.Invoke(args);
+                var action = BuildTyped(type, out var ctor, out var args);
                 var empty = (ElleviaAction)Activator.CreateInstance(type);
                 groups.Add(action.ActionClassCode);
                 Assert.Equal(type.Name, action.ActionName);
@@ -151,6 +149,11 @@ namespace ALVEZOElleviaActions.Tests
             var all = action.EventData.GetEventParametersEx(showAuditParameters: true).Select(t => t.Item1.Key).ToList();
             Assert.Equal(new[] { "Int", "String", "Client host" }, all);
 
+            // A parameter that is both the action's own and generic is listed once.
+            var video = new ElleviaAction("VideoResult");
+            video.Parameters["StringFieldA"].SetAsString("a");
+            Assert.Single(video.Action.GetEventParameters());
+
             var clone = action.Action.Clone();
             clone.RemoveParameters("Int", "ClientHost");
             clone.RemoveParameterIf(() => false, "String");
@@ -172,6 +175,20 @@ namespace ALVEZOElleviaActions.Tests
             Assert.True(ElleviaAct.SetPriorityLevel(ActionPriority.Priority3));
             Assert.True(ElleviaAct.GetPriorityLevel(out ActionPriority level));
             Assert.Equal(ActionPriority.Priority3, level);
+        }
+
+        // The typed action classes (those made by name; the dispatcher's VEPConfigurationChanged is not).
+        internal static IEnumerable<Type> TypedActions()
+        {
+            return typeof(ElleviaAction).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(ElleviaAction)) && t.GetConstructor(Type.EmptyTypes) != null);
+        }
+
+        // A typed action made by its fullest constructor from sample values.
+        internal static ElleviaAction BuildTyped(Type type, out ConstructorInfo ctor, out object[] args)
+        {
+            ctor = type.GetConstructors().Where(c => c.GetParameters().All(p => p.ParameterType != typeof(IGCoreAction))).OrderByDescending(c => c.GetParameters().Length).First();
+            args = ctor.GetParameters().Select(p => Sample(p.ParameterType)).ToArray();
+            return (ElleviaAction)ctor.Invoke(args);
         }
 
         internal static object Sample(Type type)

@@ -16,10 +16,9 @@ namespace ALVEZOElleviaActions.Tests
         public void EveryParameterTypeSurvivesBytesAndText()
         {
             var seen = new System.Collections.Generic.HashSet<Type>();
-            foreach (var type in typeof(ElleviaAction).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(ElleviaAction)) && t.GetConstructor(Type.EmptyTypes) != null))
+            foreach (var type in JobTests.TypedActions())
             {
-                var ctor = type.GetConstructors().Where(c => c.GetParameters().All(p => p.ParameterType != typeof(IGCoreAction))).OrderByDescending(c => c.GetParameters().Length).First();
-                var action = (ElleviaAction)ctor.Invoke(ctor.GetParameters().Select(p => JobTests.Sample(p.ParameterType)).ToArray());
+                var action = JobTests.BuildTyped(type, out var ctor, out var args);
                 var native = type.GetConstructor(new[] { typeof(IGCoreAction) });
                 var fromText = (ElleviaAction)native.Invoke(new object[] { ElleviaAction.Create(action.ActionText).Action });
                 var fromBytes = (ElleviaAction)native.Invoke(new object[] { ElleviaAction.Create(action.BinaryBuffer).Action });

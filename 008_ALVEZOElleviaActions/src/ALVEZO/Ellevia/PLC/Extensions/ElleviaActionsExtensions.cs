@@ -1227,10 +1227,10 @@ namespace ALVEZO.Ellevia.PLC.Extensions
                 // parameters.
                 List<ActionParameterPlainInfo> parameterInfos = actionEnumerator.ParameterInfos.Count > 0 ? actionEnumerator.ParameterInfos : GenerateGenericParameterInfos(action);
 				
-                // The generic infos from the static constructor are appended to every result.
-                // Callers then see those names as well, and the Exists and HasParameter checks
-                // skip any the action lacks.
-                parameterInfos.AddRange(GenericParameterInfos);
+                // The generic infos from the static constructor are appended to every result,
+                // those the action's own list already names excepted. Callers then see those names
+                // as well, and the Exists and HasParameter checks skip any the action lacks.
+                parameterInfos.AddRange(GenericParameterInfos.Where(generic => !parameterInfos.Exists(info => info.Name == generic.Name)).ToList());
 
 				return parameterInfos;
 			}
