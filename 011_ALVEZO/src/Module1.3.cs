@@ -1305,12 +1305,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MoveClassicLevels(std.NativeBlock24J* levels, Ellevia.TElleviaArchiveLevelClassic* _First, Ellevia.TElleviaArchiveLevelClassic* _Last, Ellevia.TElleviaArchiveLevelClassic* _Dest)
     {
-        CopyArchiveLevelClassicRange(_First, _Last, _Dest, (std.xq*)levels);
+        CopyArchiveLevelClassicRange(_First, _Last, _Dest, (std.ArchiveLevelClassicAllocator*)levels);
     }
 
     internal static unsafe Ellevia.TElleviaArchiveLevelClassic* CopyClassicLevels(std.NativeBlock24J* levels, Ellevia.TElleviaArchiveLevelClassic* _First, Ellevia.TElleviaArchiveLevelClassic* _Last, Ellevia.TElleviaArchiveLevelClassic* _Dest)
     {
-        return CopyArchiveLevelClassicRange(_First, _Last, _Dest, (std.xq*)levels);
+        return CopyArchiveLevelClassicRange(_First, _Last, _Dest, (std.ArchiveLevelClassicAllocator*)levels);
     }
 
     /// <summary>
@@ -1379,7 +1379,7 @@ internal partial class Module1
 
     internal static unsafe void CopyClassicLevelsWithTag(std.NativeBlock24J* levels, Ellevia.TElleviaArchiveLevelClassic* _First, Ellevia.TElleviaArchiveLevelClassic* _Last, Ellevia.TElleviaArchiveLevelClassic* _Dest, std.AllocatorTag tag)
     {
-        CopyArchiveLevelClassicRange(_First, _Last, _Dest, (std.xq*)levels);
+        CopyArchiveLevelClassicRange(_First, _Last, _Dest, (std.ArchiveLevelClassicAllocator*)levels);
     }
 
     internal static unsafe ulong GetStringAllocatorCapacity(std.xu* allocator)

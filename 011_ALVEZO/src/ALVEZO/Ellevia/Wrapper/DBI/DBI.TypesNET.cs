@@ -10,7 +10,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
   /// Read-only licence flags; the constructor gives defaults that describe a minimal licence until
   /// real values are filled in.
   /// </summary>
-  public class ElleviaLicenceInfo
+  public partial class ElleviaLicenceInfo
   {
     #region  "Private Attributes"
     private Int64 _StructSize;

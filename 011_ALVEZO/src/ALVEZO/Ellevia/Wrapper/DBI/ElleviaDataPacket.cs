@@ -36,7 +36,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 // idempotent.
                 if (m_NativeElleviaDataPacketHandle != (void*)0)
                 {
-                    ElleviaDataPacket_Destroy(m_NativeElleviaDataPacketHandle);
+                    Module1.ElleviaDataPacket_Destroy(m_NativeElleviaDataPacketHandle);
 
                     m_NativeElleviaDataPacketHandle = null;
                 }

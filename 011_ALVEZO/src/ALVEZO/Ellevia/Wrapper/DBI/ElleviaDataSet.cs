@@ -48,7 +48,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 // double free.
                 if (m_NativeElleviaDataSetHandle != (void*)0)
                 {
-                    ElleviaDataSet_Destroy(m_NativeElleviaDataSetHandle);
+                    Module1.ElleviaDataSet_Destroy(m_NativeElleviaDataSetHandle);
 
                     // Cleared after destroying so that a repeated Dispose does nothing.
                     m_NativeElleviaDataSetHandle = null;

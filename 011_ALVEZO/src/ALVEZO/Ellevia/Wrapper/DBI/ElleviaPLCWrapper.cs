@@ -73,7 +73,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             {
                 CloseCallback();
 
-                ElleviaPLC_Destroy(m_NativeElleviaPLCHandle);
+                Module1.ElleviaPLC_Destroy(m_NativeElleviaPLCHandle);
                 // Clearing the handle makes CleanUp safe to call again.
                 m_NativeElleviaPLCHandle = null;
             }

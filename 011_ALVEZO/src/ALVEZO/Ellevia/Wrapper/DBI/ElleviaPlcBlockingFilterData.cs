@@ -7,7 +7,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
     /// <summary>
     /// Read-only state of one blocking filter.
     /// </summary>
-    public class ElleviaPlcBlockingFilterData : System.IDisposable
+    public partial class ElleviaPlcBlockingFilterData : System.IDisposable
     {
         private ElleviaPlcBlockingFilterData()
         {

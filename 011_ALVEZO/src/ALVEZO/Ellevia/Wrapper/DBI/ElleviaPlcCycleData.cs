@@ -7,7 +7,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
     /// <summary>
     /// Read-only status record for a cycle tied to a viewer.
     /// </summary>
-    public class ElleviaPlcCycleData : System.IDisposable
+    public partial class ElleviaPlcCycleData : System.IDisposable
     {
         private ElleviaPlcCycleData()
         {

@@ -8,7 +8,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
     /// A notification record made of a header and an optional data set. The constructor is private,
     /// so only this type creates it.
     /// </summary>
-    public class ElleviaPlcEventData : System.IDisposable
+    public partial class ElleviaPlcEventData : System.IDisposable
     {
         private ElleviaPlcEventData()
         {

@@ -361,13 +361,13 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 
         private unsafe GLib.TGLibDateTime* _nativeEventTime_B;
 
-        private unsafe ConstructedBlock* _nativeEventString_A;
+        private unsafe std.ConstructedBlock* _nativeEventString_A;
 
-        private unsafe ConstructedBlock* _nativeEventString_B;
+        private unsafe std.ConstructedBlock* _nativeEventString_B;
 
-        private unsafe ConstructedBlock* _nativeEventString_C;
+        private unsafe std.ConstructedBlock* _nativeEventString_C;
 
-        private unsafe ConstructedBlock* _nativeEventString_D;
+        private unsafe std.ConstructedBlock* _nativeEventString_D;
 
 
         #region IDisposable Support
@@ -382,9 +382,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 // Dispose managed state (managed objects).
                 unsafe
                 {
-                    // The check compares against a null reference, so it is always true, and a
-                    // zero pointer still reaches ElleviaGarbageMemory.
-                    if (_EventData != null)
+                    if (_EventData != System.IntPtr.Zero)
                     {
                         // _EventData is left unchanged after the release.
                         Module1.ElleviaGarbageMemory(_EventData.ToPointer());
@@ -394,7 +392,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 {
                     if (_nativeEventString_A != null)
                     {
-                        std.erase(_nativeEventString_A);
+                        Module1.EraseString(_nativeEventString_A);
                         // Setting the pointer to null after erasing means a second Dispose skips
                         // the block instead of erasing it again.
                         _nativeEventString_A = null;
@@ -404,7 +402,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 {
                     if (_nativeEventString_B != null)
                     {
-                        std.erase(_nativeEventString_B);
+                        Module1.EraseString(_nativeEventString_B);
                         _nativeEventString_B = null;
                     }
                 }
@@ -412,7 +410,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 {
                     if (_nativeEventString_C != null)
                     {
-                        std.erase(_nativeEventString_C);
+                        Module1.EraseString(_nativeEventString_C);
                         _nativeEventString_C = null;
                     }
                 }
@@ -420,7 +418,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 {
                     if (_nativeEventString_D != null)
                     {
-                        std.erase(_nativeEventString_D);
+                        Module1.EraseString(_nativeEventString_D);
                         _nativeEventString_D = null;
                     }
                 }
@@ -431,7 +429,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 // Free unmanaged resources (unmanaged objects).
                 unsafe
                 {
-                    if (_EventData != null)
+                    if (_EventData != System.IntPtr.Zero)
                     {
                         Module1.ElleviaGarbageMemory(_EventData.ToPointer());
                     }
@@ -440,7 +438,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 {
                     if (_nativeEventString_A != null)
                     {
-                        std.erase(_nativeEventString_A);
+                        Module1.EraseString(_nativeEventString_A);
                         _nativeEventString_A = null;
                     }
                 }
@@ -448,7 +446,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 {
                     if (_nativeEventString_B != null)
                     {
-                        std.erase(_nativeEventString_B);
+                        Module1.EraseString(_nativeEventString_B);
                         _nativeEventString_B = null;
                     }
                 }
@@ -456,7 +454,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 {
                     if (_nativeEventString_C != null)
                     {
-                        std.erase(_nativeEventString_C);
+                        Module1.EraseString(_nativeEventString_C);
                         _nativeEventString_C = null;
                     }
                 }
@@ -464,7 +462,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 {
                     if (_nativeEventString_D != null)
                     {
-                        std.erase(_nativeEventString_D);
+                        Module1.EraseString(_nativeEventString_D);
                         _nativeEventString_D = null;
                     }
                 }

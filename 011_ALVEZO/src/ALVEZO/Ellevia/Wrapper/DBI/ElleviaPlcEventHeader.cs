@@ -8,7 +8,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
     /// Read-only event header. The constructor is private, so instances are only made and filled
     /// from inside this type.
     /// </summary>
-    public class ElleviaPlcEventHeader : System.IDisposable
+    public partial class ElleviaPlcEventHeader : System.IDisposable
     {
         private ElleviaPlcEventHeader()
         {

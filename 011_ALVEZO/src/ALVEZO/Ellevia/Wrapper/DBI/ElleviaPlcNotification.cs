@@ -5,7 +5,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
     /// <summary>
     /// Owns one native notification and destroys it on Dispose.
     /// </summary>
-    public class ElleviaPlcNotification : System.IDisposable
+    public partial class ElleviaPlcNotification : System.IDisposable
     {
 
         private unsafe global::Ellevia.TElleviaPlcNotification* m_NativeElleviaPlcNotificationHandle;

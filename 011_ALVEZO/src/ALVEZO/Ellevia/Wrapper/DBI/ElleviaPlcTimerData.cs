@@ -7,7 +7,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
     /// <summary>
     /// Read-only timer status record. This Dispose does nothing.
     /// </summary>
-    public class ElleviaPlcTimerData : System.IDisposable
+    public partial class ElleviaPlcTimerData : System.IDisposable
     {
         private ElleviaPlcTimerData()
         {

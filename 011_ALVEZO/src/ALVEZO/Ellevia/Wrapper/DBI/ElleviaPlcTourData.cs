@@ -9,7 +9,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
     /// Read-only tour status record with a private constructor. Its StructSize is a uint, unlike
     /// the long used in the event types.
     /// </summary>
-    public class ElleviaPlcTourData : System.IDisposable
+    public partial class ElleviaPlcTourData : System.IDisposable
     {
 
         private ElleviaPlcTourData()

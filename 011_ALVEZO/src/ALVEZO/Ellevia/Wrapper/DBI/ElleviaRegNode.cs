@@ -9,7 +9,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 	/// <para>Handles DBI functions for registry nodes.</para>
 	/// <para>Allows the manipulation of registries.</para>
 	/// </summary>
-	public class ElleviaRegNode : IDisposable
+	public partial class ElleviaRegNode : IDisposable
 	{
     #region private unsafe Ellevia.TElleviaRegNode* m_NativeElleviaRegNodeHandle
     /// <summary>

@@ -571,10 +571,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// Both the generic overload and the ArrayList overload route through this IList view,
 			// so one internal routine fills either kind of collection.
 			IList UserAccounts_IList = UserAccounts;
-			// The out parameter on the internal routine could replace the IList variable, but
-			// UserAccounts still refers to the list created above. Entries appear in the caller's
-			// list only if the routine adds to that same instance.
-			return this.GetUserAccountsIntern(out UserAccounts_IList);
+			return this.GetUserAccountsIntern(ref UserAccounts_IList);
 		}
 		#endregion
 
@@ -608,7 +605,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// collection type differs.
 			UserAccounts = new ArrayList();
 			IList UserAccounts_IList = UserAccounts;
-			return this.GetUserAccountsIntern(out UserAccounts_IList);
+			return this.GetUserAccountsIntern(ref UserAccounts_IList);
 		}
 		#endregion
 
@@ -640,9 +637,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// when nothing is found.
 			MediaChannels = new List<Guid>();
 			IList MediaChannels_IList = MediaChannels;
-			// Entries reach MediaChannels only if the internal routine adds to the list passed in.
-			// A replacement assigned to the local IList is not seen by the caller.
-			return this.GetMediaChannelsIntern(out MediaChannels_IList);
+			return this.GetMediaChannelsIntern(ref MediaChannels_IList);
 		}
 		#endregion
 
@@ -674,7 +669,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// the Guid entries.
 			MediaChannels = new ArrayList();
 			IList MediaChannels_IList = MediaChannels;
-			return this.GetMediaChannelsIntern(out MediaChannels_IList);
+			return this.GetMediaChannelsIntern(ref MediaChannels_IList);
 		}
 		#endregion
 
@@ -714,7 +709,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			IList DigitalInputs_IList = DigitalInputs;
 			// The caller sees what the internal routine adds to the list created above. A
 			// reassignment of the local IList does not reach DigitalInputs.
-			return this.GetDigitalInputsIntern(out DigitalInputs_IList);
+			return this.GetDigitalInputsIntern(ref DigitalInputs_IList);
 		}
 		#endregion
 
@@ -732,7 +727,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			DigitalInputs = new ArrayList();
 			IList DigitalInputs_IList = DigitalInputs;
-			return this.GetDigitalInputsIntern(out DigitalInputs_IList);
+			return this.GetDigitalInputsIntern(ref DigitalInputs_IList);
 		}
 		#endregion
 
@@ -751,7 +746,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			DigitalOutputs = new List<Guid>();
 			IList DigitalOutputs_IList = DigitalOutputs;
 			// The caller sees only additions made to the list created above.
-			return this.GetDigitalOutputsIntern(out DigitalOutputs_IList);
+			return this.GetDigitalOutputsIntern(ref DigitalOutputs_IList);
 		}
 		#endregion
 
@@ -769,7 +764,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			DigitalOutputs = new ArrayList();
 			IList DigitalOutputs_IList = DigitalOutputs;
-			return this.GetDigitalOutputsIntern(out DigitalOutputs_IList);
+			return this.GetDigitalOutputsIntern(ref DigitalOutputs_IList);
 		}
 		#endregion
 		#endregion        // Öffentliche Mitglieder
@@ -790,7 +785,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			Events = new List<Guid>();
 			IList Events_IList = Events;
 			// The caller sees only additions made to the list created above.
-			return this.GetEventsIntern(out Events_IList);
+			return this.GetEventsIntern(ref Events_IList);
 		}
 		#endregion
 
@@ -808,7 +803,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			Events = new ArrayList();
 			IList Events_IList = Events;
-			return this.GetEventsIntern(out Events_IList);
+			return this.GetEventsIntern(ref Events_IList);
 		}
     #endregion
 
@@ -888,7 +883,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			Alarms = new List<Guid>();
 			IList Alarms_IList = Alarms;
 			// The caller sees only additions made to the list created above.
-			return this.GetAlarmsIntern(out Alarms_IList);
+			return this.GetAlarmsIntern(ref Alarms_IList);
 		}
 		#endregion
 
@@ -906,7 +901,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			Alarms = new ArrayList();
 			IList Alarms_IList = Alarms;
-			return this.GetAlarmsIntern(out Alarms_IList);
+			return this.GetAlarmsIntern(ref Alarms_IList);
 		}
 		#endregion
 
@@ -980,7 +975,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			CenterPLCServerList = new List<Guid>();
 			IList CenterPLCServerList_IList = CenterPLCServerList;
 			// The caller sees only additions made to the list created above.
-			return this.GetCenterPLCServerListIntern(out CenterPLCServerList_IList);
+			return this.GetCenterPLCServerListIntern(ref CenterPLCServerList_IList);
 		}
 		#endregion
 
@@ -998,7 +993,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			CenterPLCServerList = new ArrayList();
 			IList CenterPLCServerList_IList = CenterPLCServerList;
-			return this.GetCenterPLCServerListIntern(out CenterPLCServerList_IList);
+			return this.GetCenterPLCServerListIntern(ref CenterPLCServerList_IList);
 		}
 		#endregion
 		#endregion        // Öffentliche Mitglieder
@@ -1019,7 +1014,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			TourList = new List<Guid>();
 			IList TourList_IList = TourList;
 			// The caller sees only additions made to the list created above.
-			return this.GetTourListIntern(out TourList_IList);
+			return this.GetTourListIntern(ref TourList_IList);
 		}
 		#endregion
 
@@ -1037,7 +1032,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			TourList = new ArrayList();
 			IList TourList_IList = TourList;
-			return this.GetTourListIntern(out TourList_IList);
+			return this.GetTourListIntern(ref TourList_IList);
 		}
 		#endregion
 		#endregion        // Öffentliche Mitglieder
@@ -1071,7 +1066,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			TourPositionList = new List<Guid>();
 			IList TourPositionList_IList = TourPositionList;
 			// The caller sees only additions made to the list created above.
-			return this.GetTourPositionListIntern(Tour, out TourPositionList_IList);
+			return this.GetTourPositionListIntern(Tour, ref TourPositionList_IList);
 		}
 		#endregion
 
@@ -1104,7 +1099,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			TourPositionList = new ArrayList();
 			IList TourPositionList_IList = TourPositionList;
-			return this.GetTourPositionListIntern(Tour, out TourPositionList_IList);
+			return this.GetTourPositionListIntern(Tour, ref TourPositionList_IList);
 		}
 		#endregion
 
@@ -1124,7 +1119,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			CycleList = new List<Guid>();
 			IList CycleList_IList = CycleList;
 			// The caller sees only additions made to the list created above.
-			return this.GetCycleListIntern(out CycleList_IList);
+			return this.GetCycleListIntern(ref CycleList_IList);
 		}
 		#endregion
 
@@ -1142,7 +1137,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			CycleList = new ArrayList();
 			IList CycleList_IList = CycleList;
-			return this.GetCycleListIntern(out CycleList_IList);
+			return this.GetCycleListIntern(ref CycleList_IList);
 		}
 		#endregion
 		#endregion        // Öffentliche Mitglieder
@@ -1163,7 +1158,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			CycleChannelList = new List<Guid>();
 			IList CycleChannelList_IList = CycleChannelList;
 			// The caller sees only additions made to the list created above.
-			return this.GetCycleChannelListIntern(Cycle, out CycleChannelList_IList);
+			return this.GetCycleChannelListIntern(Cycle, ref CycleChannelList_IList);
 		}
 		#endregion
 
@@ -1181,7 +1176,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			CycleChannelList = new ArrayList();
 			IList CycleChannelList_IList = CycleChannelList;
-			return this.GetCycleChannelListIntern(Cycle, out CycleChannelList_IList);
+			return this.GetCycleChannelListIntern(Cycle, ref CycleChannelList_IList);
 		}
 		#endregion
 
@@ -1201,7 +1196,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			TimerList = new List<Guid>();
 			IList TimerList_IList = TimerList;
 			// The caller sees only additions made to the list created above.
-			return this.GetTimerListIntern(out TimerList_IList);
+			return this.GetTimerListIntern(ref TimerList_IList);
 		}
 		#endregion
 
@@ -1219,7 +1214,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			TimerList = new ArrayList();
 			IList TimerList_IList = TimerList;
-			return this.GetTimerListIntern(out TimerList_IList);
+			return this.GetTimerListIntern(ref TimerList_IList);
 		}
 		#endregion
 		#endregion        // Öffentliche Mitglieder
@@ -1239,7 +1234,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			TimerMainTickList = new List<Guid>();
 			IList TimerMainTickList_IList = TimerMainTickList;
 			// The caller sees only additions made to the list created above.
-			return this.GetTimerMainTickListIntern(Timer, out TimerMainTickList_IList);
+			return this.GetTimerMainTickListIntern(Timer, ref TimerMainTickList_IList);
 		}
 		#endregion
 
@@ -1257,7 +1252,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			TimerMainTickList = new ArrayList();
 			IList TimerMainTickList_IList = TimerMainTickList;
-			return this.GetTimerMainTickListIntern(Timer, out TimerMainTickList_IList);
+			return this.GetTimerMainTickListIntern(Timer, ref TimerMainTickList_IList);
 		}
 		#endregion
 
@@ -1277,7 +1272,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			IList TimerEmbeddedTickList_IList = TimerEmbeddedTickList;
 			// The embedded ticks come from a separate internal routine from the main ticks,
 			// although both sets of docs describe them the same way.
-			return this.GetTimerEmbeddedTickListIntern(Timer, out TimerEmbeddedTickList_IList);
+			return this.GetTimerEmbeddedTickListIntern(Timer, ref TimerEmbeddedTickList_IList);
 		}
 		#endregion
 
@@ -1295,7 +1290,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			TimerEmbeddedTickList = new ArrayList();
 			IList TimerEmbeddedTickList_IList = TimerEmbeddedTickList;
-			return this.GetTimerEmbeddedTickListIntern(Timer, out TimerEmbeddedTickList_IList);
+			return this.GetTimerEmbeddedTickListIntern(Timer, ref TimerEmbeddedTickList_IList);
 		}
 		#endregion
 
@@ -1315,7 +1310,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			FilterList = new List<Guid>();
 			IList FilterList_IList = FilterList;
 			// The caller sees only additions made to the list created above.
-			return this.GetFilterListIntern(out FilterList_IList);
+			return this.GetFilterListIntern(ref FilterList_IList);
 		}
 		#endregion
 
@@ -1333,7 +1328,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			FilterList = new ArrayList();
 			IList FilterList_IList = FilterList;
-			return this.GetFilterListIntern(out FilterList_IList);
+			return this.GetFilterListIntern(ref FilterList_IList);
 		}
 		#endregion
 		#endregion        // Öffentliche Mitglieder
@@ -1366,7 +1361,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			FilterActionList = new List<Guid>();
 			IList FilterActionList_IList = FilterActionList;
 			// The caller sees only additions made to the list created above.
-			return this.GetFilterActionListIntern(Filter, out FilterActionList_IList);
+			return this.GetFilterActionListIntern(Filter, ref FilterActionList_IList);
 		}
 		#endregion
 
@@ -1397,7 +1392,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			FilterActionList = new ArrayList();
 			IList FilterActionList_IList = FilterActionList;
-			return this.GetFilterActionListIntern(Filter, out FilterActionList_IList);
+			return this.GetFilterActionListIntern(Filter, ref FilterActionList_IList);
 		}
 		#endregion
 
@@ -1418,7 +1413,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			IList RemoteServerList_IList = RemoteServerList;
 			// This calls a different internal routine from GetCenterPLCServerList, even though
 			// both are documented as listing remote servers.
-			return this.GetRemoteServerListIntern(out RemoteServerList_IList);
+			return this.GetRemoteServerListIntern(ref RemoteServerList_IList);
 		}
 		#endregion
 
@@ -1436,7 +1431,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			RemoteServerList = new ArrayList();
 			IList RemoteServerList_IList = RemoteServerList;
-			return this.GetRemoteServerListIntern(out RemoteServerList_IList);
+			return this.GetRemoteServerListIntern(ref RemoteServerList_IList);
 		}
 		#endregion
 		#endregion        // Öffentliche Mitglieder
@@ -1457,7 +1452,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			RSMediaChannelList = new List<Guid>();
 			IList RSMediaChannelList_IList = RSMediaChannelList;
 			// The caller sees only additions made to the list created above.
-			return this.GetRSMediaChannelListIntern(RemoteServer, out RSMediaChannelList_IList);
+			return this.GetRSMediaChannelListIntern(RemoteServer, ref RSMediaChannelList_IList);
 		}
 		#endregion
 
@@ -1475,7 +1470,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			RSMediaChannelList = new ArrayList();
 			IList RSMediaChannelList_IList = RSMediaChannelList;
-			return this.GetRSMediaChannelListIntern(RemoteServer, out RSMediaChannelList_IList);
+			return this.GetRSMediaChannelListIntern(RemoteServer, ref RSMediaChannelList_IList);
 		}
 		#endregion
 
@@ -1495,7 +1490,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			RSEventList = new List<Guid>();
 			IList RSEventList_IList = RSEventList;
 			// The caller sees only additions made to the list created above.
-			return this.GetRSEventListIntern(RemoteServer, out RSEventList_IList);
+			return this.GetRSEventListIntern(RemoteServer, ref RSEventList_IList);
 		}
 		#endregion
 
@@ -1513,7 +1508,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			RSEventList = new ArrayList();
 			IList RSEventList_IList = RSEventList;
-			return this.GetRSEventListIntern(RemoteServer, out RSEventList_IList);
+			return this.GetRSEventListIntern(RemoteServer, ref RSEventList_IList);
 		}
 		#endregion
 
@@ -1533,7 +1528,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			RSRingBufferList = new List<Guid>();
 			IList RSRingBufferList_IList = RSRingBufferList;
 			// The caller sees only additions made to the list created above.
-			return this.GetRSRingBufferListIntern(RemoteServer, out RSRingBufferList_IList);
+			return this.GetRSRingBufferListIntern(RemoteServer, ref RSRingBufferList_IList);
 		}
 		#endregion
 
@@ -1551,7 +1546,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 			// The ArrayList variant has identical semantics to the List<Guid> overload.
 			RSRingBufferList = new ArrayList();
 			IList RSRingBufferList_IList = RSRingBufferList;
-			return this.GetRSRingBufferListIntern(RemoteServer, out RSRingBufferList_IList);
+			return this.GetRSRingBufferListIntern(RemoteServer, ref RSRingBufferList_IList);
 		}
 		#endregion
 	}

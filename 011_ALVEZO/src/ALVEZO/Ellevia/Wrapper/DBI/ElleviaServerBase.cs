@@ -45,7 +45,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                     // is cleared without freeing it.
                     if (finalize)
                     {
-                        ElleviaServer_Destroy(m_NativeElleviaServerHandle);
+                        Module1.ElleviaServer_Destroy(m_NativeElleviaServerHandle);
                     }
 
                     // Nulling the handle even without destroying it means later calls see no
