@@ -788,7 +788,19 @@ namespace ElleviaActions
     std::string body = s.substr(open + 1, s.size() - open - 2);
     if (!Trim(body).empty())
     {
+      // A part that does not start with "Name=" belongs to the value before it: an unquoted
+      // string may hold commas.
+      std::vector<std::string> parts;
       for (auto& part : Split(body, ','))
+      {
+        size_t eq = part.find('=');
+        std::string name = Trim(part.substr(0, eq == std::string::npos ? 0 : eq));
+        bool named = eq != std::string::npos && !name.empty() && name.find_first_not_of(
+          "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789_") == std::string::npos;
+        if (!named && !parts.empty()) parts.back() += "," + part;
+        else parts.push_back(part);
+      }
+      for (auto& part : parts)
       {
         size_t eq = part.find('=');
         std::string name = Trim(part.substr(0, eq));

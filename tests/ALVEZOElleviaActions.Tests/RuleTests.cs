@@ -38,8 +38,8 @@ namespace ALVEZOElleviaActions.Tests
         {
             // The forms part 003 writes: numbers, raw strings, local times, upper-case GUIDs,
             // event names, channel numbers and six-digit rectangle edges.
-            var action = ElleviaAction.Create("@ CustomAction(Int=12,String=two words)");
-            Assert.Equal("two words", action.Parameters["String"].AsString());
+            var action = ElleviaAction.Create("@ CustomAction(Int=12,String=two words, one comma)");
+            Assert.Equal("two words, one comma", action.Parameters["String"].AsString());
             Assert.Equal(12, action.Parameters["Int"].AsNumeric64Bit());
             Assert.Equal(MessageClass.ElleviaAction, action.Action.GetMessageClass());
 
