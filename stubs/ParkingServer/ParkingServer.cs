@@ -87,7 +87,11 @@ namespace ParkingServer
             Add("User", "userId", Rec.Of("customerId", 1, "userId", 1, "lastName", "Miller", "firstName", "Ann"));
             Add("ContractParkerCard", "torvozoTicketId", Rec.Of("torvozoTicketId", "00000000000000000000001", "userId", 1, "articleId", 1, "validFrom", day, "expires", day.AddYears(1)));
             Add("Reservation", "reservationKey");
-            Add("CardBatch", "ticketFrom");
+            Add("CardBatch", "ticketFrom", Rec.Of("facilityId", 1, "invoiceId", 77, "invoiceDate", day, "ticketFrom", 100, "ticketUntil", 199));
+            Add("ShiftReport", "deviceId", Rec.Of("deviceId", 3, "personalId", 7, "shiftRunning", true, "amountCash", 120m, "cashTurnover", 340m));
+            Add("TransactionHistory", "deviceId", Rec.Of("deviceId", 3, "transactionNumbers", new List<object> { 11, 12 }));
+            Add("SystemEvent", "code", Rec.Of("code", 501, "component", "Entry 1", "eventClass", 1, "category", 1, "remarks", "Barrier open too long"));
+            Add("Ticket", "key", Rec.Of("key", "00000000000000000000009", "ticketType", 0, "isPresent", true, "carParkId", 1, "entryDeviceId", 1));
         }
 
         public void Start()
@@ -229,6 +233,17 @@ namespace ParkingServer
             }
 
             Table table = TableOf(f.Name, group);
+            if (name.StartsWith("ManualEntryOf", StringComparison.Ordinal))
+            {
+                // a manual entry opens a parking transaction: the ticket is present from then on
+                Rec ticket = new Rec(d);
+                ticket["key"] = d.Get("torvozoTicketId") ?? d.Get("creditCardNumber") ?? d.Get("elpNumber") ?? d.Get("cardSystemAndSerialNumber");
+                ticket["isPresent"] = true;
+                lock (Tables["Ticket"].Rows) Tables["Ticket"].Rows.Add(ticket);
+                Reply(c, f, "Acknowledge1", null);
+                return;
+            }
+            if (name == "CloseParkingTransaction") { name = "DeleteTicket"; table = Tables["Ticket"]; }
             XPathNavigator next = codec.Message(group, version, number + 1);
             string nextName = next == null ? "" : next.GetAttribute("name", "");
             if (name.StartsWith("Create", StringComparison.Ordinal) && table != null)
@@ -244,15 +259,22 @@ namespace ParkingServer
                 Reply(c, f, nextName.Contains("Created") ? nextName : "Acknowledge1", row);
                 return;
             }
-            if (name.StartsWith("Request", StringComparison.Ordinal) || (name.StartsWith("Produce", StringComparison.Ordinal) && nextName.Contains("Produced")))
+            if (name.StartsWith("Produce", StringComparison.Ordinal) && nextName.Contains("Produced"))
+            {
+                // the ticket is reported as produced right after the order is taken
+                Reply(c, f, "Acknowledge1", null);
+                Send(c, Kind.Request, Interlocked.Increment(ref consecutive), next, Fill(next, d, null, true));
+                return;
+            }
+            if (name.StartsWith("Request", StringComparison.Ordinal))
             {
                 List<Rec> rows = Match(table, d);
-                if (table != null && rows.Count == 0 && Keys(table, d).Any() && !HasList(next))
+                if (table != null && rows.Count == 0 && Keys(table, d).Any() && !Lists(next, table) && !name.Contains("Presence"))
                 {
                     Reply(c, f, "NotAcknowledge1", Rec.Of("errorCode", UnknownRecord));
                     return;
                 }
-                Reply(c, f, nextName, Fill(next, d, HasList(next) ? null : rows.FirstOrDefault(), false));
+                Reply(c, f, nextName, Fill(next, d, Lists(next, table) ? null : rows.FirstOrDefault(), false));
                 return;
             }
             // commands: remove, or record the change on the row(s) named
@@ -266,13 +288,13 @@ namespace ParkingServer
                 }
                 lock (table.Rows)
                 {
-                    if (name.StartsWith("Delete", StringComparison.Ordinal) && Tables.Values.Count(t => name.Contains(t.Name)) == 1)
+                    if (name == "Delete" + table.Name)
                         table.Rows.RemoveAll(rows.Contains);
                     else
                         foreach (Rec row in rows)
                         {
                             foreach (KeyValuePair<string, object> kv in d)
-                                if (kv.Value != null && !IsKey(table, kv.Key)) row[kv.Key] = kv.Value;
+                                if (kv.Value != null && !IsKey(table, kv.Key)) row[kv.Key == "newLevel" ? "currentLevel" : kv.Key] = kv.Value;
                             row["lastCommand"] = name;
                         }
                 }
@@ -294,9 +316,13 @@ namespace ParkingServer
             return string.Equals(Convert.ToString(a, CultureInfo.InvariantCulture), Convert.ToString(b, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase);
         }
 
-        static bool HasList(XPathNavigator def)
+        /// <summary>Whether the message lists rows of the table (then the rows go into the list, not into its fields).</summary>
+        bool Lists(XPathNavigator def, Table table)
         {
-            return def != null && def.SelectSingleNode("List") != null;
+            XPathNodeIterator it = def.Select("List");
+            while (it.MoveNext())
+                if (TableOf(it.Current.GetAttribute("itemtype", "").Substring(1), -1) == table) return true;
+            return false;
         }
 
         /// <summary>The kind a message or item type is about: device and car-park commands by their group, else the longest table name in it.</summary>
@@ -324,7 +350,9 @@ namespace ParkingServer
 
         static IEnumerable<string> Keys(Table t, Rec request)
         {
-            return request.Where(kv => IsKey(t, kv.Key) && kv.Value != null && !kv.Value.Equals(0) && !kv.Value.Equals("")).Select(kv => kv.Key);
+            lock (t.Rows)
+                return request.Where(kv => IsKey(t, kv.Key) && kv.Value != null && !kv.Value.Equals(0) && !kv.Value.Equals("")
+                    && (kv.Key.Equals(t.Key, StringComparison.OrdinalIgnoreCase) || t.Rows.Any(row => Column(t, row, kv.Key) != null))).Select(kv => kv.Key).ToList();
         }
 
         static bool Equal(object a, object b)
@@ -366,6 +394,7 @@ namespace ParkingServer
                 if (v == null && row != null) v = row.Get(name);
                 if (v == null && row != null && own != null && name.EndsWith("Id", StringComparison.Ordinal) && Column(own, row, name) == own.Key) v = row.Get(own.Key);
                 if (v == null && f.Name != "List" && request != null) v = request.Get(name);
+                if (name == "facilityId") v = FacilityId;
                 if (f.Name == "List")
                 {
                     IList items = v as IList;
