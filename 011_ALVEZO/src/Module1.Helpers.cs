@@ -444,9 +444,9 @@ internal partial class Module1
     /// <summary>Stores a message into a vector block as binary bytes; returns the byte count.</summary>
     private static unsafe uint StoreMessageInVector(void* vector, void* message, bool action, int textKind)
     {
-        uint needed = 0;
-        // textKind: 0 = binary, 1 = narrow text, 2 = wide text.
-        for (uint size = 256; ; size *= 2) {
+        // textKind: 0 = binary, 1 = narrow text, 2 = wide text. A store that does not fit reports
+        // the size it needs in written.
+        for (uint size = 256; ; ) {
             byte* temp = (byte*)@new(size * 2);
             bool ok;
             uint written = 0;
@@ -459,8 +459,8 @@ internal partial class Module1
                             : GCore_Action_StoreToTextBufferA((ElleviaPLC.TElleviaMessage*)message, (sbyte*)temp, size, true, true, &written);
             }
             else {
-                ok = action ? ElleviaAct_StoreToTextBufferW((ElleviaPLC.CElleviaMessage*)message, (char*)temp, size, true, true, &written)
-                            : GCore_Action_StoreToTextBufferW((ElleviaPLC.TElleviaMessage*)message, (char*)temp, size, true, true, &written);
+                ok = action ? ElleviaAct_StoreToTextBufferW((ElleviaPLC.CElleviaMessage*)message, (char*)temp, size, true, false, &written)
+                            : GCore_Action_StoreToTextBufferW((ElleviaPLC.TElleviaMessage*)message, (char*)temp, size, true, false, &written);
             }
             if (ok) {
                 ulong bytes = textKind == 2 ? written * 2ul : written;
@@ -471,9 +471,10 @@ internal partial class Module1
                 return written;
             }
             delete(temp);
-            if (size > (1u << 24)) {
-                RaiseFunctionError(null);
+            if (written <= size) {
+                throw new ElleviaException("The action library could not store the message.");
             }
+            size = written;
         }
     }
 
@@ -505,8 +506,8 @@ internal partial class Module1
         ulong length = ((ulong*)block)[2];
         if (wide) {
             char* text = (char*)StringData(block, 2);
-            return action ? (void*)ElleviaAct_CreateFromTextBufferW(text, (uint)length, (ElleviaPLC.ElleviaMessageClass)expectedClass, true, &read)
-                          : (void*)GCore_Action_CreateFromTextBufferW(text, (uint)length, expectedClass, true, &read);
+            return action ? (void*)ElleviaAct_CreateFromTextBufferW(text, (uint)length, (ElleviaPLC.ElleviaMessageClass)expectedClass, false, &read)
+                          : (void*)GCore_Action_CreateFromTextBufferW(text, (uint)length, expectedClass, false, &read);
         }
         sbyte* narrow = (sbyte*)StringData(block, 1);
         return action ? (void*)ElleviaAct_CreateFromTextBufferA(narrow, (uint)length, (ElleviaPLC.ElleviaMessageClass)expectedClass, true, &read)

@@ -68,6 +68,12 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             }
         }
 
+        /// <summary>Sends an action of part 008 as its binary form.</summary>
+        public void SendAction(ALVEZO.Ellevia.Actions.ElleviaAction Action)
+        {
+            SendAction(Action.BinaryBuffer);
+        }
+
         public unsafe void SubscribeActionsAll() => Module1.SubscribePlcActionsAll(m_NativeElleviaPLCHandle);
         public unsafe void SubscribeEventsAll() => Module1.SubscribePlcEventsAll(m_NativeElleviaPLCHandle);
         public unsafe void SubscribeToursAll() => Module1.SubscribeToursAll(m_NativeElleviaPLCHandle);
