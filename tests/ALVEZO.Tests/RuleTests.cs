@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using ALVEZO.Ellevia.Actions;
+using ALVEZO.Ellevia.Exceptions;
+using ALVEZO.Ellevia.Wrapper.DBI;
+using Xunit;
+
+namespace ALVEZO.Tests
+{
+    /// <summary>The rules that the jobs rest on: refusals, missing nodes, shared state, subscriptions, packet ends.</summary>
+    [Collection("Stand-in server")]
+    public class RuleTests
+    {
+        [Theory]
+        [InlineData("127.0.0.1", "sysadmin", "wrong", ElleviaServerConnectResult.WrongUserOrPassword)]
+        [InlineData("127.0.0.1", "guest", "masterkey", ElleviaServerConnectResult.WrongUserOrPassword)]
+        [InlineData("127.0.0.9", "sysadmin", "masterkey", ElleviaServerConnectResult.NetworkFailed)]
+        public void RefusedConnectionStaysUnconnected(string address, string user, string password, ElleviaServerConnectResult expected)
+        {
+            using (var server = new ElleviaServer(new ElleviaServerConnectParams(address, user, password)))
+            {
+                Assert.Equal(expected, server.Connect());
+                Assert.False(server.IsConnected);
+                Assert.Equal(expected, server.GetConnectResult());
+                Assert.Throws<ElleviaDBIException>(() => server.GetServerInfo());
+            }
+        }
+
+        [Fact]
+        public void CancelledConnectIsNotConnected()
+        {
+            using (var server = new ElleviaServer(new ElleviaServerConnectParams(JobTests.Address, JobTests.User, JobTests.Password)))
+            {
+                server.ConnectProgress += (s, e) => e.DoCancel = e.Progress == 1;
+                Assert.Equal(ElleviaServerConnectResult.Cancelled, server.Connect());
+                Assert.False(server.IsConnected);
+            }
+        }
+
+        [Fact]
+        public void MissingNodesAndValuesAreReported()
+        {
+            using (var server = JobTests.Connect())
+            using (var registry = server.CreateRegistry())
+            {
+                Assert.Throws<ElleviaDBIException>(() => registry.ReadNodes(new[] { new ElleviaRegistryReadRequest("System/NoSuchNode", 0) }));
+                registry.ReadSetup(false);
+                Assert.Null(registry.FindNode("System/NoSuchNode"));
+                Assert.Equal(ElleviaRegistryMacroResult.NodeNotFound, registry.GetTourPositionList(Guid.NewGuid(), out List<Guid> positions));
+                Assert.Empty(positions);
+                ElleviaRegNode hardware = registry.FindNode("Hardware/HardwareModules").SubNodeByIndex(0);
+                Assert.False(hardware.ValueExists("NoSuchValue"));
+                Assert.Equal(1.5, hardware.ReadDouble("Gain"));
+                var missing = Assert.Throws<ElleviaDBIException>(() => hardware.ReadInt32("NoSuchValue"));
+                Assert.Contains("NoSuchValue", missing.Message);
+                Assert.Throws<ElleviaDBIException>(() => hardware.ReadInt32("serialnumber"));
+            }
+        }
+
+        [Fact]
+        public void RegistryWriteIsReadBackThroughASecondConnection()
+        {
+            string name = "Camera " + Guid.NewGuid().ToString("N");
+            using (var first = JobTests.Connect())
+            using (var writer = first.CreateRegistry())
+            {
+                writer.ReadSetup(false);
+                ElleviaRegNode lobby = writer.FindNode(new Guid("11111111-2222-4333-8444-555555555503"));
+                lobby.WriteString("Name", name);
+                lobby.WriteInt64("Frames", 1L << 40);
+                writer.WriteNodes(new[] { new ElleviaRegistryWriteRequest(ElleviaRegistry.MediaChannelsPath, 0) }, false);
+            }
+            using (var second = JobTests.Connect())
+            using (var reader = second.CreateRegistry())
+            {
+                reader.ReadNodes(new[] { new ElleviaRegistryReadRequest(ElleviaRegistry.MediaChannelsPath, 0) });
+                ElleviaRegNode lobby = reader.FindNode(new Guid("11111111-2222-4333-8444-555555555503"));
+                Assert.Equal(name, lobby.ReadString("Name"));
+                Assert.Equal(1L << 40, lobby.ReadInt64("Frames"));
+                Assert.Equal(new Guid("11111111-2222-4333-8444-555555555503"), lobby.NodeID);
+            }
+        }
+
+        [Fact]
+        public void UnsubscribedOrClosedCallbackNoLongerFires()
+        {
+            using (var sender = JobTests.Connect())
+            using (var listener = JobTests.Connect())
+            using (var sendingPlc = sender.CreatePLC())
+            using (var plc = listener.CreatePLC())
+            {
+                int actions = 0;
+                plc.PLCCallback += (s, e) => { if (e.PlcNotification.GetNotificationType() == ElleviaPlcNotificationType.Action) actions++; e.PlcNotification.Dispose(); };
+                plc.OpenPushCallback();
+                plc.SubscribeActionsAll();
+                sendingPlc.SendAction(new ElleviaAction("CustomAction"));
+                Assert.Equal(1, actions);
+
+                plc.UnsubscribeAll(true, false);
+                sendingPlc.SendAction(new ElleviaAction("CustomAction"));
+                Assert.Equal(1, actions);
+
+                plc.SubscribeActionsAll();
+                plc.CloseCallback();
+                sendingPlc.SendAction(new ElleviaAction("CustomAction"));
+                Assert.Equal(1, actions);
+            }
+        }
+
+        [Fact]
+        public void UnknownTourAndNotAnActionAreRefused()
+        {
+            using (var server = JobTests.Connect())
+            using (var plc = server.CreatePLC())
+            {
+                Assert.Throws<ElleviaDBIException>(() => plc.StartTour(1, 99));
+                Assert.Throws<ElleviaDBIException>(() => plc.NextTourPosition(42));
+                Assert.Throws<ElleviaDBIException>(() => plc.SendAction(new byte[] { 1, 2, 3 }));
+            }
+        }
+
+        [Fact]
+        public void FetchPastTheEndDeliversNoRows()
+        {
+            using (var server = JobTests.Connect())
+            using (var dataSet = server.CreateDataSet())
+            using (var packet = server.CreateDataPacket())
+            {
+                server.SendDirectImageFeedPicture(new byte[] { 9 }, 1);
+                dataSet.SetSQLStatement("select PictureID, Size from Pictures where MediaChannel = 1");
+                dataSet.Open();
+                Assert.False(packet.Accept(out _, 0));
+                packet.Fetch(dataSet, ElleviaSQLFetchMode.sfmFetchFirst);
+                Assert.True(packet.Accept(out ElleviaDataPacketState all, -1));
+                Assert.True(all.Eof);
+                Assert.True(packet.AsInt(out int size, all.RecordCount - 1, dataSet.FieldByName("Size").FieldIndex));
+                Assert.Equal(1, size);
+
+                packet.Fetch(dataSet, ElleviaSQLFetchMode.sfmFetchNext);
+                Assert.True(packet.Accept(out ElleviaDataPacketState past, -1));
+                Assert.Equal(0, past.RecordCount);
+                Assert.False(packet.AsInt64(out _, 0, 0));
+                Assert.Throws<ElleviaDBIException>(() => dataSet.FieldByName("NoSuchField"));
+            }
+        }
+
+        [Fact]
+        public void DatabaseFileOperationsFollowTheDatabaseState()
+        {
+            using (var server = JobTests.Connect())
+            {
+                server.DbeFileOperation(out ElleviaDbeFileOperationResult result, ElleviaDbeFileOperation.dfoEraseFile, "/data/ellevia");
+                Assert.Equal(ElleviaDbeFileOperationResultCode.dforDatabaseAlreadyOpen, result.ResultCode);
+                server.DbeFileOperation(out result, ElleviaDbeFileOperation.dfoStopDatabase);
+                Assert.Equal(ElleviaDbeDatabaseState.DbeStateDown, result.DatabaseState);
+                server.DbeFileOperation(out result, ElleviaDbeFileOperation.dfoCreateFile, "/elsewhere", 1L << 30);
+                Assert.Equal(ElleviaDbeFileOperationResultCode.dforInvalidFilePath, result.ResultCode);
+                server.DbeFileOperation(out result, ElleviaDbeFileOperation.dfoStartDatabase);
+                Assert.Equal(ElleviaDbeDatabaseState.DbeStateRunning, result.DatabaseState);
+                server.DbeFileOperation(out result, ElleviaDbeFileOperation.dfoStartDatabase);
+                Assert.Equal(ElleviaDbeFileOperationResultCode.dforDatabaseAlreadyOpen, result.ResultCode);
+            }
+        }
+    }
+}
