@@ -9,13 +9,13 @@ using Xunit;
 
 namespace TorvoZoParkingHci.Tests
 {
-    /// <summary>One test per job of the library, each through Facility against the parking-server stand-in.</summary>
-    public class JobTests : IDisposable
+    /// <summary>A parking-server stand-in on this machine per test, and the facilities connected to it.</summary>
+    public abstract class StandIn : IDisposable
     {
         protected readonly ParkingServer.ParkingServer server = new ParkingServer.ParkingServer(IPAddress.Loopback, 0);
         readonly List<Facility> open = new List<Facility>();
 
-        public JobTests()
+        protected StandIn()
         {
             server.Start();
         }
@@ -47,6 +47,11 @@ namespace TorvoZoParkingHci.Tests
             Assert.True(condition());
         }
 
+    }
+
+    /// <summary>One test per job of the library, each through Facility against the parking-server stand-in.</summary>
+    public class JobTests : StandIn
+    {
         [Fact]
         public void ConnectsProbesAndCloses()
         {
