@@ -5,8 +5,8 @@
 // part 008's entry points (created with one reference, freed by Release). All use the one binary
 // and text form of actions.h.
 //
-// Expected class (ALVEZO.Ellevia.PLC.MessageClass): 0 any message, 3 an action, 4 a match action;
-// 1 and 2 (as part 019 passes them) count as 3 and 4. A message of another class is not read.
+// Expected class (ALVEZO.Ellevia.PLC.MessageClass): 0 any message, 3 an action, 4 a match action.
+// A message of another class is not read.
 // Text buffers: A holds UTF-8 bytes (UseUTF8Encoding) or ANSI bytes (Latin-1; a character it
 // lacks is written as '?'); W holds UTF-16 units, or with UseUTF8Encoding UTF-8 bytes (as
 // ElleviaAct_CreateFromTextBufferW reads them). A text ends after BufferSize units or at a NUL.
@@ -33,7 +33,6 @@ namespace
 
   bool IsClass(bool match, uint32_t expected)
   {
-    if (expected == 1 || expected == 2) expected += 2;
     return expected == ClassAny || expected == (match ? ClassMatchAction : ClassAction);
   }
 

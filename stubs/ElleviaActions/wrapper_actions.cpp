@@ -28,7 +28,7 @@ namespace
   struct TEventDataRecord { void* Data; uint32_t Size; };
 
   // ElleviaPLC.ElleviaMessageClass: the kind byte of the binary form.
-  const int32_t MsgAction = 1, MsgMatchAction = 2;
+  const int32_t MsgAction = 3, MsgMatchAction = 4;
 
   // What an entry point hands out that must live as long as the action (or the next call).
   struct TScratch

@@ -55,6 +55,6 @@ namespace ElleviaPLC
   /// <summary>Message classes of the binary form.</summary>
   internal enum ElleviaMessageClass
   {
-    ElleviaMsgAction = 1
+    ElleviaMsgAction = 3
   }
 }
