@@ -641,3 +641,62 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool ConcurrentSearch_Fetch(Ellevia.TConcurrentSearch* e, uint* Item, long* ChannelID, long* PictureID, long* TimeUtcMs);
 }
+
+/// <summary>Links, byte values, value enumeration and deletion of registry nodes.</summary>
+internal partial class Module1
+{
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ElleviaRegNode_WriteLink(Ellevia.TElleviaRegNode* Node, sbyte* ValueName, Guid* Target, int Integrity);
+
+    /// <summary>The linked node, or null (Target gets the linked ID; Guid.Empty for an empty link).</summary>
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe Ellevia.TElleviaRegNode* ElleviaRegNode_ReadLink(Ellevia.TElleviaRegNode* Node, sbyte* ValueName, Guid* Target);
+
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ElleviaRegNode_WriteBytes(Ellevia.TElleviaRegNode* Node, sbyte* ValueName, byte* Value, int Size);
+
+    /// <summary>Copies a byte value; returns its size, or -1.</summary>
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int ElleviaRegNode_ReadBytes(Ellevia.TElleviaRegNode* Node, sbyte* ValueName, byte* Value, int Size);
+
+    /// <summary>The ElleviaNodeType of a value (0 when it is missing).</summary>
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int ElleviaRegNode_ValueType(Ellevia.TElleviaRegNode* Node, sbyte* ValueName);
+
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int ElleviaRegNode_ValueCount(Ellevia.TElleviaRegNode* Node);
+
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int ElleviaRegNode_ValueName(Ellevia.TElleviaRegNode* Node, int Index, char* Text, int TextSize);
+
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ElleviaRegNode_DeleteSelf(Ellevia.TElleviaRegNode* Node);
+
+    /// <summary>Deletes the node with this ID anywhere in the registry.</summary>
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ElleviaRegistry_DeleteNode(Ellevia.TElleviaRegistry* Registry, Guid* NodeID);
+
+    /// <summary>
+    /// The Index-th link (counting from *Index) that points at Target: the node holding it and the
+    /// value's name; *Index moves past it. False when there is none.
+    /// </summary>
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ElleviaRegistry_FindLink(Ellevia.TElleviaRegistry* Registry, Guid* Target, int* Index, Ellevia.TElleviaRegNode** Node, char* ValueName, int ValueNameSize);
+
+    /// <summary>The rights of User ("" = the connected user), as ElleviaUserRights flags.</summary>
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ElleviaServer_GetUserRights(Ellevia.TElleviaServer* e, char* User, uint* Rights);
+}
+
+internal partial class Module1
+{
+    /// <summary>Finds or creates the top node with this name.</summary>
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe Ellevia.TElleviaRegNode* ElleviaRegistry_CreateRootNode(Ellevia.TElleviaRegistry* Registry, sbyte* Name);
+}

@@ -74,6 +74,8 @@ namespace
       out << "  " << v.first << " = " << v.second.Type << " ";
       if (v.second.Type == 'd') out << v.second.Real;
       else if (v.second.Type == 's') out << Narrow(v.second.Text);
+      else if (v.second.Type == 'x' || v.second.Type == 'k')
+        for (char16_t c : v.second.Text) { char hex[3]; snprintf(hex, sizeof(hex), "%02x", (unsigned)(c & 0xFF)); out << hex; }
       else out << v.second.Int;
       out << "\n";
     }
@@ -102,6 +104,8 @@ namespace
       std::string data = rest.size() > 2 ? rest.substr(2) : "";
       if (v.Type == 'd') v.Real = atof(data.c_str());
       else if (v.Type == 's') v.Text = Widen(data);
+      else if (v.Type == 'x' || v.Type == 'k')
+        for (size_t i = 0; i + 1 < data.size(); i += 2) v.Text.push_back((char16_t)strtoul(data.substr(i, 2).c_str(), nullptr, 16));
       else v.Int = strtoll(data.c_str(), nullptr, 10);
       node->Values.emplace_back(name, v);
     }
@@ -348,6 +352,112 @@ extern "C"
       if (Lower(v.first) == Lower(name)) { v.first = newName; return true; }
     Fail(ValueNotFound, std::string("Value not found: ") + name);
     return false;
+  }
+
+  // A link holds the target's ID (as 16 characters, one per byte) and its integrity rule in Int.
+  bool ElleviaRegNode_WriteLink(Node* n, const char* name, const Guid* target, int32_t integrity)
+  {
+    Value v;
+    v.Type = 'k';
+    v.Int = integrity;
+    v.Text.assign(target->Bytes, target->Bytes + 16);
+    SetValue(n, name, v);
+    return true;
+  }
+
+  Node* ElleviaRegNode_ReadLink(Node* n, const char* name, Guid* target)
+  {
+    memset(target, 0, sizeof(Guid));
+    Value* v = ValueOf(n, name);
+    if (!v) return nullptr;
+    if (v->Type != 'k') { Fail(WrongType, std::string("Value is no link: ") + name); return nullptr; }
+    for (int i = 0; i < 16; i++) target->Bytes[i] = (uint8_t)v->Text[i];
+    static const Guid empty{};
+    if (memcmp(target, &empty, sizeof(Guid)) == 0) return nullptr;
+    Node* root = n;
+    while (root->Parent) root = root->Parent;
+    Node* found = FindById(root, *target);
+    if (!found) Fail(NodeNotFound, std::string("The link points at no node: ") + name);
+    return found;
+  }
+
+  bool ElleviaRegNode_WriteBytes(Node* n, const char* name, const uint8_t* data, int32_t size)
+  {
+    Value v;
+    v.Type = 'x';
+    v.Text.assign(data, data + size);
+    SetValue(n, name, v);
+    return true;
+  }
+
+  int32_t ElleviaRegNode_ReadBytes(Node* n, const char* name, uint8_t* data, int32_t size)
+  {
+    Value* v = ValueOf(n, name);
+    if (!v) return -1;
+    if (v->Type != 'x') { Fail(WrongType, std::string("Value is no byte value: ") + name); return -1; }
+    for (int32_t i = 0; data && i < size && i < (int32_t)v->Text.size(); i++) data[i] = (uint8_t)v->Text[i];
+    return (int32_t)v->Text.size();
+  }
+
+  // ElleviaNodeType of a value.
+  int32_t ElleviaRegNode_ValueType(Node* n, const char* name)
+  {
+    Value* v = n->FindValue(name);
+    if (!v) { Fail(ValueNotFound, std::string("Value not found: ") + name); return 0; }
+    switch (v->Type)
+    {
+      case 'b': return 2;
+      case 'i': case 'u': return 5;
+      case 'l': return 6;
+      case 'd': return 11;
+      case 'x': return 13;
+      case 'k': return 14 + (int32_t)v->Int;
+      default: return 18;
+    }
+  }
+
+  int32_t ElleviaRegNode_ValueCount(Node* n) { return (int32_t)n->Values.size(); }
+
+  int32_t ElleviaRegNode_ValueName(Node* n, int32_t index, char16_t* text, int32_t size)
+  {
+    ustring name = index >= 0 && index < (int32_t)n->Values.size() ? Widen(n->Values[index].first) : ustring();
+    CopyW(text, (size_t)size, name);
+    return (int32_t)name.size();
+  }
+
+  bool ElleviaRegNode_DeleteSelf(Node* n)
+  {
+    if (!n->Parent) { Fail(7, "The root cannot be deleted."); return false; }
+    return ElleviaRegNode_DeleteSubNode(n->Parent, n->Name.c_str());
+  }
+
+  bool ElleviaRegistry_DeleteNode(Registry* r, const Guid* id)
+  {
+    Node* node = FindById(&r->Root, *id);
+    if (!node || !node->Parent) return NotFound("(node ID)") != nullptr;
+    return ElleviaRegNode_DeleteSubNode(node->Parent, node->Name.c_str());
+  }
+
+  Node* ElleviaRegistry_CreateRootNode(Registry* r, const char* name) { return r->Root.Create(name); }
+
+  // The *index-th link to target in tree order, counting from 0.
+  bool ElleviaRegistry_FindLink(Registry* r, const Guid* target, int32_t* index, Node** node, char16_t* name, int32_t size)
+  {
+    int32_t seen = 0;
+    std::function<bool(Node*)> walk = [&](Node* n) {
+      for (auto& v : n->Values)
+        if (v.second.Type == 'k' && v.second.Text.size() == 16)
+        {
+          bool same = true;
+          for (int i = 0; i < 16; i++) same = same && (uint8_t)v.second.Text[i] == target->Bytes[i];
+          if (same && seen++ == *index) { *node = n; CopyW(name, (size_t)size, Widen(v.first)); return true; }
+        }
+      for (auto& child : n->Children) if (walk(child.get())) return true;
+      return false;
+    };
+    if (!walk(&r->Root)) { Fail(NodeNotFound, "No further link points at the node."); return false; }
+    (*index)++;
+    return true;
   }
 
   // A date is an Int64 value: UTC milliseconds since 1601 (the low 48 bits of the result).

@@ -94,6 +94,17 @@ extern "C"
     return true;
   }
 
+  // The one user of a server is its administrator (ElleviaUserRights.Grt_Administrator).
+  bool ElleviaServer_GetUserRights(Connection* c, const char16_t* user, uint32_t* rights)
+  {
+    std::lock_guard<std::mutex> lock(Lock());
+    Server* s = Connected(c);
+    if (!s) return false;
+    std::string name = user && *user ? Narrow(user) : Narrow(c->User);
+    *rights = Lower(name) == Lower(s->User) ? 1u : 0u;
+    return true;
+  }
+
   bool ElleviaServer_Ping(Connection* c, uint32_t) { return Connected(c) != nullptr; }
 
   bool ElleviaServer_GetServerInfo(Connection* c, TServerInfo* i)

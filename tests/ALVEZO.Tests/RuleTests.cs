@@ -82,6 +82,44 @@ namespace ALVEZO.Tests
         }
 
         [Fact]
+        public void LinksFindTheirTargetAndDeletedResourcesAreGone()
+        {
+            using (var server = JobTests.Connect())
+            using (var registry = server.CreateRegistry())
+            {
+                registry.ReadSetup(false);
+                Guid hardware = Guid.Empty;
+                registry.SetHardwareModuleSettings(ref hardware, "SN-9", true, "Camera 9", "IP camera", "plugin");
+                ElleviaRegNode module = registry.FindNode(hardware);
+                module.WriteBytes("key", new byte[] { 0, 1, 255 });
+                module.GetSubNode("params", true).WriteDouble("gain", 0.25);
+                ElleviaRegNode copy = registry.GetNode("System/Copies", true).CreateSubNodeAutoName();
+                copy.CreateFromGscXML(module.AsGscXML(), true);
+                Assert.Equal(new byte[] { 0, 1, 255 }, copy.ReadBytes("key"));
+                Assert.Equal("SN-9", copy.ReadString("serialnumber"));
+                Assert.Equal(0.25, copy.FindSubNode("params").ReadDouble("gain"));
+                registry.SetHardwareDSPSettings(hardware, out Guid moduleChannel, 0, "fwtInitBoard:latest");
+                var channel = new Guid("11111111-2222-4333-8444-555555555501");
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.SetMediaChannelHardwareAssignment(channel, moduleChannel));
+                registry.GetMediaChannelHardwareAssignment(channel, out Guid assigned);
+                Assert.Equal(moduleChannel, assigned);
+
+                int index = 0;
+                ElleviaRegNode holder = null;
+                string link = null;
+                Assert.True(registry.FindFirstNodeLink(registry.FindNode(moduleChannel), ref index, ref holder, ref link));
+                Assert.Equal(channel, holder.NodeID);
+                Assert.Equal("HardwareLink", link);
+                Assert.False(registry.FindNextNodeLink(registry.FindNode(moduleChannel), ref index, ref holder, ref link));
+
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.DeleteResource(moduleChannel));
+                Assert.Null(registry.FindNode(moduleChannel));
+                Assert.Throws<ElleviaDBIException>(() => registry.FindNode(channel).ReadLink("HardwareLink"));
+                Assert.Equal(ElleviaRegistryMacroResult.NodeNotFound, registry.DeleteResource(moduleChannel));
+            }
+        }
+
+        [Fact]
         public void UnsubscribedOrClosedCallbackNoLongerFires()
         {
             using (var sender = JobTests.Connect())
