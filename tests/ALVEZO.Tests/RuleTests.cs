@@ -120,6 +120,32 @@ namespace ALVEZO.Tests
         }
 
         [Fact]
+        public void PlcResourcesAreNumberedInOrder()
+        {
+            using (var server = JobTests.Connect())
+            using (var registry = server.CreateRegistry())
+            {
+                registry.ReadSetup(false);
+                var tour = new Guid("33333333-4444-4555-8666-777777777701");
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.GetTourSettings(tour, out string name, out _, out long tourID, out int dwell, out bool active));
+                Assert.Equal(("Perimeter", 1L, 10, true), (name, tourID, dwell, active));
+                Guid position = Guid.Empty;
+                int order = 0;
+                registry.SetTourPositionSettings(tour, ref position, ref order, 7);
+                Assert.Equal(3, order);
+                registry.GetTourPositionList(tour, out List<Guid> positions);
+                Assert.Equal(position, positions[2]);
+                Assert.Equal(ElleviaRegistryMacroResult.NodeNotFound, registry.SetTourPositionSettings(Guid.NewGuid(), ref position, ref order, 1));
+
+                Guid first = Guid.Empty, second = Guid.Empty;
+                long firstID = 0, secondID = 0;
+                registry.SetFilterSettings(ref first, "A", "", ref firstID);
+                registry.SetFilterSettings(ref second, "B", "", ref secondID);
+                Assert.Equal(firstID + 1, secondID);
+            }
+        }
+
+        [Fact]
         public void UnsubscribedOrClosedCallbackNoLongerFires()
         {
             using (var sender = JobTests.Connect())
