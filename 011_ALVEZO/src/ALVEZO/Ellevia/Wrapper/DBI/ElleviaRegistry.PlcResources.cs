@@ -30,23 +30,30 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         }
 
         public ElleviaRegistryMacroResult GetTourSettings(Guid Tour, out string Name, out string Description, out long TourID, out int DwellTime, out bool Active)
+            => GetSequence("System/Tours", "TourID", "DwellTime", Tour, out Name, out Description, out TourID, out DwellTime, out Active);
+
+        public ElleviaRegistryMacroResult SetTourSettings(ref Guid Tour, string Name, string Description, long TourID, int DwellTime, bool Active)
+            => SetSequence("System/Tours", "TourID", "DwellTime", ref Tour, Name, Description, TourID, DwellTime, Active);
+
+        /// <summary>A tour or a cycle: name, description, ID, the time of one step and whether it is active.</summary>
+        private ElleviaRegistryMacroResult GetSequence(string Path, string IdName, string TimeName, Guid Id, out string Name, out string Description, out long SequenceID, out int Time, out bool Active)
         {
-            ElleviaRegNode node = Member("System/Tours", Tour);
+            ElleviaRegNode node = Member(Path, Id);
             Name = node != null ? ReadOr(node, "Name") : null;
             Description = node != null ? ReadOr(node, "Description") : null;
-            TourID = node != null && node.ValueExists("TourID") ? node.ReadInt64("TourID") : 0;
-            DwellTime = node != null && node.ValueExists("DwellTime") ? node.ReadInt32("DwellTime") : 0;
+            SequenceID = node != null && node.ValueExists(IdName) ? node.ReadInt64(IdName) : 0;
+            Time = node != null && node.ValueExists(TimeName) ? node.ReadInt32(TimeName) : 0;
             Active = node != null && node.ValueExists("Active") && node.ReadBool("Active");
             return node != null ? ElleviaRegistryMacroResult.Ok : ElleviaRegistryMacroResult.NodeNotFound;
         }
 
-        public ElleviaRegistryMacroResult SetTourSettings(ref Guid Tour, string Name, string Description, long TourID, int DwellTime, bool Active)
+        private ElleviaRegistryMacroResult SetSequence(string Path, string IdName, string TimeName, ref Guid Id, string Name, string Description, long SequenceID, int Time, bool Active)
         {
-            ElleviaRegNode node = NewOrMember("System/Tours", ref Tour);
+            ElleviaRegNode node = NewOrMember(Path, ref Id);
             node.WriteString("Name", Name ?? "");
             node.WriteString("Description", Description ?? "");
-            node.WriteInt64("TourID", TourID);
-            node.WriteInt32("DwellTime", DwellTime);
+            node.WriteInt64(IdName, SequenceID);
+            node.WriteInt32(TimeName, Time);
             node.WriteBool("Active", Active);
             return ElleviaRegistryMacroResult.Ok;
         }
@@ -72,26 +79,10 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         }
 
         public ElleviaRegistryMacroResult GetCycleSettings(Guid Cycle, out string Name, out string Description, out long CycleID, out int CycleTime, out bool Active)
-        {
-            ElleviaRegNode node = Member("System/Cycles", Cycle);
-            Name = node != null ? ReadOr(node, "Name") : null;
-            Description = node != null ? ReadOr(node, "Description") : null;
-            CycleID = node != null && node.ValueExists("CycleID") ? node.ReadInt64("CycleID") : 0;
-            CycleTime = node != null && node.ValueExists("CycleTime") ? node.ReadInt32("CycleTime") : 0;
-            Active = node != null && node.ValueExists("Active") && node.ReadBool("Active");
-            return node != null ? ElleviaRegistryMacroResult.Ok : ElleviaRegistryMacroResult.NodeNotFound;
-        }
+            => GetSequence("System/Cycles", "CycleID", "CycleTime", Cycle, out Name, out Description, out CycleID, out CycleTime, out Active);
 
         public ElleviaRegistryMacroResult SetCycleSettings(ref Guid Cycle, string Name, string Description, long CycleID, int CycleTime, bool Active)
-        {
-            ElleviaRegNode node = NewOrMember("System/Cycles", ref Cycle);
-            node.WriteString("Name", Name ?? "");
-            node.WriteString("Description", Description ?? "");
-            node.WriteInt64("CycleID", CycleID);
-            node.WriteInt32("CycleTime", CycleTime);
-            node.WriteBool("Active", Active);
-            return ElleviaRegistryMacroResult.Ok;
-        }
+            => SetSequence("System/Cycles", "CycleID", "CycleTime", ref Cycle, Name, Description, CycleID, CycleTime, Active);
 
         public ElleviaRegistryMacroResult GetCycleChannelSettings(Guid CycleChannel, out Guid MediaChannel, out int Order)
         {
