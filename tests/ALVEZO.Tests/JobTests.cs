@@ -282,19 +282,36 @@ namespace ALVEZO.Tests
         }
 
         [Fact]
-        public void SettingsReadFromTheRegistry()
+        public void SettingsWrittenToTheRegistryAreReadBack()
         {
             using (var server = Connect())
             using (var registry = server.CreateRegistry())
             {
                 registry.ReadSetup(false);
                 var channel = new Guid("11111111-2222-4333-8444-555555555502");
-                ElleviaRegNode recording = registry.FindNode(ElleviaRegistry.MediaChannelsPath + "/" + channel.ToString("B")).CreateSubNode("Recording").CreateSubNode(ElleviaRegistry.RestOfTimeGUID.ToString("B"));
-                recording.WriteUInt32("RingBuffer", 2);
-                recording.WriteInt32("MediaTaskMode", (int)ElleviaMediaTaskMode.mtmTaskUseBoth);
-                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.GetPermanentRecordingSettings(channel, out ElleviaMediaTask task, out uint ring));
+                var task = new ElleviaMediaTask { MediaTaskMode = ElleviaMediaTaskMode.mtmTaskUseBoth, UserParam = 42, PrivacyZonesMode = ElleviaPrivacyZonesMode.pzmEnabled };
+                task.DefaultTask.VideoProfileID = 3;
+                task.ActivityTask.FrameDistanceInMilliseconds = 40;
+                task.ActivityTask.TaskFlags = ElleviaRecordingTaskFlags.rtfRecordVideo;
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.SetPermanentRecordingSettings(channel, ElleviaRegistry.RestOfTimeGUID, task, true, 2));
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.GetPermanentRecordingSettings(channel, out ElleviaMediaTask read, out uint ring));
                 Assert.Equal(2u, ring);
-                Assert.Equal(ElleviaMediaTaskMode.mtmTaskUseBoth, task.MediaTaskMode);
+                Assert.Equal((ElleviaMediaTaskMode.mtmTaskUseBoth, 42L, ElleviaPrivacyZonesMode.pzmEnabled), (read.MediaTaskMode, read.UserParam, read.PrivacyZonesMode));
+                Assert.Equal((3, -1), (read.DefaultTask.VideoProfileID, read.DefaultTask.AudioProfileID));
+                Assert.Equal((40L, ElleviaRecordingTaskFlags.rtfRecordVideo), (read.ActivityTask.FrameDistanceInMilliseconds, read.ActivityTask.TaskFlags));
+
+                Guid alarm = Guid.Empty;
+                var settings = new ElleviaEventSettings { EventTypeID = 100, RetriggerMode = ElleviaEventRetriggerMode.ertmRetriggerInstance, PersistentEvent = true, DefaultTask = channel };
+                registry.SetEventSettings(ref alarm, settings, "Alarm", "at the door", "");
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.GetEventSettings(alarm, out ElleviaEventSettings back, out string name, out string description, out _));
+                Assert.Equal(("Alarm", "at the door", 100L, true, channel), (name, description, back.EventTypeID, back.PersistentEvent, back.DefaultTask));
+                Assert.Equal(settings.RetriggerMode, back.RetriggerMode);
+
+                var ad = new ElleviaADParams(5, 20, 30, 2, 0, 7, 0, 1500, ElleviaActivityFlags.acfIgnoreFrameRateOnFirstDefaultModePic, true);
+                ad.CellParam[1583] = 9;
+                registry.SetADParams(channel, ad);
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.GetADParams(channel, out ElleviaADParams adBack));
+                Assert.Equal((20, 1500, (short)9), (adBack.MotionThreshold, adBack.AlarmDuration, adBack.CellParam[1583]));
             }
         }
 

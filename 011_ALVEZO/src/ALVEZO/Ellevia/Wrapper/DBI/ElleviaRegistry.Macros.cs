@@ -180,8 +180,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             Name = ReadOr(node, "Name");
             Description = ReadOr(node, "Description");
             Group = ReadOr(node, "Group");
-            Settings.EventTypeID = node.ValueExists("EventTypeID") ? node.ReadInt64("EventTypeID") : 0;
-            Settings.RingBuffer = node.ValueExists("RingBuffer") ? node.ReadInt64("RingBuffer") : 0;
+            ReadProperties(node, Settings);
             return ElleviaRegistryMacroResult.Ok;
         }
 

@@ -152,22 +152,6 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         private ElleviaRegistryMacroResult GetRSRingBufferListIntern(Guid RemoteServer, ref IList List) => ListMembers(Member("System/RemoteServers", RemoteServer, "RingBuffers"), List);
 
         /// <summary>
-        /// Reads the recording settings of a media channel for an event (RestOfTimeGUID: permanent recording).
-        /// </summary>
-        public ElleviaRegistryMacroResult GetPermanentRecordingSettings(Guid MediaChannel, Guid Event, out ElleviaMediaTask Params, out uint RingBuffer)
-        {
-            Params = new ElleviaMediaTask();
-            RingBuffer = 0;
-            ElleviaRegNode node = FindNode(Member(MediaChannelsPath, MediaChannel, "Recording/" + Event.ToString("B")));
-            if (node == null)
-                return ElleviaRegistryMacroResult.NodeNotFound;
-            RingBuffer = node.ValueExists("RingBuffer") ? node.ReadUInt32("RingBuffer") : 0u;
-            Params.MediaTaskMode = node.ValueExists("MediaTaskMode") ? (ElleviaMediaTaskMode)node.ReadInt32("MediaTaskMode") : Params.MediaTaskMode;
-            Params.UserParam = node.ValueExists("UserParam") ? node.ReadInt64("UserParam") : 0;
-            return ElleviaRegistryMacroResult.Ok;
-        }
-
-        /// <summary>
         /// Writes the settings, name and description of an event; a new event (Guid.Empty) gets a new GUID.
         /// </summary>
         public ElleviaRegistryMacroResult SetEventSettings(ref Guid Event, ElleviaEventSettings Settings, string Name, string Description, string BackupToSubFolder, string Reserved)
@@ -182,8 +166,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             ElleviaRegNode node = events.GetSubNode(Event.ToString("B"), true);
             node.WriteString("Name", Name ?? "");
             node.WriteString("Description", Description ?? "");
-            node.WriteInt64("EventTypeID", Settings.EventTypeID);
-            node.WriteInt64("RingBuffer", Settings.RingBuffer);
+            WriteProperties(node, Settings);
             return ElleviaRegistryMacroResult.Ok;
         }
     }
