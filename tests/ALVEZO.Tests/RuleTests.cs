@@ -146,6 +146,48 @@ namespace ALVEZO.Tests
         }
 
         [Fact]
+        public void EventRecordingChannelsAndAlarmsHangOnTheirEvent()
+        {
+            using (var server = JobTests.Connect())
+            using (var registry = server.CreateRegistry())
+            {
+                registry.ReadSetup(false);
+                Guid alarmEvent = ElleviaRegistry.NewResourceGUID;
+                registry.SetEventSettings(ref alarmEvent, new ElleviaEventSettings(), "Door", "", "");
+                Assert.NotEqual(ElleviaRegistry.NewResourceGUID, alarmEvent);
+                Guid task = registry.FindNode(alarmEvent).GetSubNode("DefaultTask", true).NodeID;
+                var channel = new Guid("11111111-2222-4333-8444-555555555503");
+                Guid recording = ElleviaRegistry.NewResourceGUID;
+                registry.SetRecordingChannelSettings(task, ref recording, channel, ElleviaEventRecordingMode.ercmStartRecording, false, 1000, new ElleviaMediaTask { UserParam = 5 });
+                registry.GetRecordingChannels(task, out List<Guid> recordings);
+                Assert.Equal(new[] { recording }, recordings);
+                registry.GetRecordingChannelSettings(recording, out Guid recorded, out ElleviaEventRecordingMode mode, out _, out long interval, out ElleviaMediaTask media);
+                Assert.Equal((channel, ElleviaEventRecordingMode.ercmStartRecording, 1000L, 5L), (recorded, mode, interval, media.UserParam));
+
+                Guid range = new Guid("88888888-9999-4AAA-8BBB-CCCCCCCCCC01");
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.SetEventActiveInTimeRange(alarmEvent, range, true));
+                Assert.Equal(ElleviaRegistryMacroResult.NodeNotFound, registry.SetEventActiveInTimeRange(alarmEvent, Guid.NewGuid(), true));
+                Guid start = ElleviaRegistry.NewResourceGUID, onStart = ElleviaRegistry.NewResourceGUID, onStart2 = ElleviaRegistry.NewResourceGUID;
+                int first = -1, second = -1;
+                registry.SetEventStartByActionSettings(alarmEvent, ref start, "InputContact(Contact=1)");
+                registry.SetEventOnStartActionSettings(alarmEvent, ref onStart, ref first, "CustomAction(Int=1)");
+                registry.SetEventOnStartActionSettings(alarmEvent, ref onStart2, ref second, "CustomAction(Int=2)");
+                Assert.Equal((1, 2), (first, second));
+
+                Guid alarm = ElleviaRegistry.NewResourceGUID;
+                registry.SetAlarmSettings(ref alarm, true, alarmEvent, "Door alarm", false, "Scene", 3, "Check the door");
+                Guid position = ElleviaRegistry.NewResourceGUID;
+                int sequence = -1;
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.SetAlarmMediaChannelSettings(alarm, ref position, recording, ref sequence, true, false, (ElleviaAlarmPlayMode)0));
+                registry.GetAlarmSettings(alarm, out bool active, out Guid owner, out string name, out _, out _, out int priority, out _);
+                Assert.Equal((true, alarmEvent, "Door alarm", 3), (active, owner, name, priority));
+                var shown = new List<Guid>();
+                registry.GetAlarmMediaChannels(alarm, ref shown);
+                Assert.Equal(new[] { position }, shown);
+            }
+        }
+
+        [Fact]
         public void UnsubscribedOrClosedCallbackNoLongerFires()
         {
             using (var sender = JobTests.Connect())

@@ -84,7 +84,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         /// <summary>Writes a hardware module; a new one (Guid.Empty) gets a new GUID.</summary>
         public ElleviaRegistryMacroResult SetHardwareModuleSettings(ref Guid HardwareModule, string SerialNumber, bool Enabled, string Name, string ModuleType, string SubType)
         {
-            if (HardwareModule == Guid.Empty)
+            if (HardwareModule == Guid.Empty || HardwareModule == NewResourceGUID)
                 HardwareModule = Guid.NewGuid();
             ElleviaRegNode node = GetNode(HardwareModulesPath, true).GetSubNode(HardwareModule.ToString("B"), true);
             node.WriteString("serialnumber", SerialNumber ?? "");
@@ -128,7 +128,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         /// <summary>Writes a media channel; a new one (Guid.Empty) gets a new GUID.</summary>
         public ElleviaRegistryMacroResult SetMediaChannelSettings(ref Guid MediaChannel, long GlobalNumber, bool Enabled, string Name, string Description)
         {
-            if (MediaChannel == Guid.Empty)
+            if (MediaChannel == Guid.Empty || MediaChannel == NewResourceGUID)
                 MediaChannel = Guid.NewGuid();
             ElleviaRegNode node = GetNode(MediaChannelsPath, true).GetSubNode(MediaChannel.ToString("B"), true);
             node.WriteInt32("GlobalNumber", (int)GlobalNumber);

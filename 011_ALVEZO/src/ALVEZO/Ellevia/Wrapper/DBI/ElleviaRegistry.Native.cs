@@ -161,7 +161,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             ElleviaRegNode events = FindNode("System/Events");
             if (events == null)
                 return ElleviaRegistryMacroResult.NodeNotFound;
-            if (Event == Guid.Empty)
+            if (Event == Guid.Empty || Event == NewResourceGUID)
                 Event = Guid.NewGuid();
             ElleviaRegNode node = events.GetSubNode(Event.ToString("B"), true);
             node.WriteString("Name", Name ?? "");

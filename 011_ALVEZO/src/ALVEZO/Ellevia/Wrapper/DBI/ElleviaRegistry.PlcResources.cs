@@ -15,10 +15,10 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             return FindNode(Path + "/" + Id.ToString("B"));
         }
 
-        /// <summary>The member node Id below Path, created; a new member (Guid.Empty) gets a new GUID.</summary>
+        /// <summary>The member node Id below Path, created; a new member (Guid.Empty or NewResourceGUID) gets a new GUID.</summary>
         private ElleviaRegNode NewOrMember(string Path, ref Guid Id)
         {
-            if (Id == Guid.Empty)
+            if (Id == Guid.Empty || Id == NewResourceGUID)
                 Id = Guid.NewGuid();
             return GetNode(Path, true).GetSubNode(Id.ToString("B"), true);
         }
