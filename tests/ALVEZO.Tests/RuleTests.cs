@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ALVEZO.Ellevia.Actions;
 using ALVEZO.Ellevia.Exceptions;
 using ALVEZO.Ellevia.Wrapper.DBI;
@@ -184,6 +185,33 @@ namespace ALVEZO.Tests
                 var shown = new List<Guid>();
                 registry.GetAlarmMediaChannels(alarm, ref shown);
                 Assert.Equal(new[] { position }, shown);
+            }
+        }
+
+        [Fact]
+        public void RemoteServerChannelsMapToLocalOnesAndRingBuffersKeepTheirLevels()
+        {
+            using (var server = JobTests.Connect())
+            using (var registry = server.CreateRegistry())
+            {
+                registry.ReadSetup(false);
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.GetRingBufferClassicSettings(0u, out List<ElleviaArchiveLevelClassic> levels, 1u));
+                Assert.Equal(1440L, levels.Single().DepthInMinutes);
+
+                Guid remote = ElleviaRegistry.NewResourceGUID;
+                registry.SetRemoteServerSettings(ref remote, 1000, 7, "Branch", "127.0.0.1", "sysadmin", "masterkey", true, false);
+                Guid rsChannel = Guid.Empty;
+                var local = new Guid("11111111-2222-4333-8444-555555555502");
+                registry.SetRSMediaChannelSettings(remote, ref rsChannel, "Gate", 12, 4, local, ElleviaRegistry.NotAssignedGUID);
+                registry.GetRSMediaChannelList(remote, out List<Guid> channels);
+                Assert.Equal(new[] { rsChannel }, channels);
+                registry.GetRSMediaChannelSettings(rsChannel, out string nameRemote, out string nameLocal, out long idRemote, out _, out _, out long globalLocal);
+                Assert.Equal(("Gate", "Parking", 12L, 2L), (nameRemote, nameLocal, idRemote, globalLocal));
+
+                registry.SetRSRingBufferClassicSettings(remote, 0u, new List<ElleviaArchiveLevelClassic> { new ElleviaArchiveLevelClassic(60, 1, false), new ElleviaArchiveLevelClassic(120, 0, true) });
+                registry.GetRSRingBufferClassicSettings(remote, 0u, out List<ElleviaArchiveLevelClassic> remoteLevels, 5, 0);
+                Assert.Equal(new[] { 60L, 120L }, remoteLevels.Select(l => l.DepthInMinutes));
+                Assert.Equal(ElleviaRegistryMacroResult.NodeNotFound, registry.GetRSRingBufferSettings(remote, 3u, out _, out _));
             }
         }
 
