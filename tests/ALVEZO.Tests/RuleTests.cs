@@ -216,6 +216,31 @@ namespace ALVEZO.Tests
         }
 
         [Fact]
+        public void FailoverHostnamesCountFromOneAndFindTheirAnalyticHost()
+        {
+            using (var server = JobTests.Connect())
+            using (var registry = server.CreateRegistry())
+            {
+                registry.ReadSetup(false);
+                registry.GetGTectFailoverHosts(out List<Guid> hosts);
+                Guid host = hosts.Single();
+                registry.AddGTectFailoverHostname(host, "backup-1");
+                registry.AddGTectFailoverHostname(host, "localhost");
+                registry.GetGTectFailoverHostnameCount(host, out long count);
+                Assert.Equal(2, count);
+                Assert.Equal(ElleviaRegistryMacroResult.NodeNotFound, registry.GetGTectFailoverHostname(host, 0, out _));
+                registry.GetGTectFailoverHostname(host, 2, out string second);
+                Assert.Equal("localhost", second);
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.GetGTectFailoverHost(host, 2, out Guid analytic));
+                Assert.Equal(new Guid("99999999-AAAA-4BBB-8CCC-DDDDDDDDDD01"), analytic);
+                Assert.Equal(ElleviaRegistryMacroResult.NodeNotFound, registry.GetGTectFailoverHost(host, 1, out _));
+                registry.RemoveGTectFailoverHostname(host, "backup-1");
+                registry.GetGTectFailoverHostname(host, 1, out string first);
+                Assert.Equal("localhost", first);
+            }
+        }
+
+        [Fact]
         public void UnsubscribedOrClosedCallbackNoLongerFires()
         {
             using (var sender = JobTests.Connect())
