@@ -700,3 +700,15 @@ internal partial class Module1
     [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe Ellevia.TElleviaRegNode* ElleviaRegistry_CreateRootNode(Ellevia.TElleviaRegistry* Registry, sbyte* Name);
 }
+
+internal partial class Module1
+{
+    /// <summary>A field of a row as bytes (owned by the packet); false for a row past the end or an unknown field.</summary>
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ElleviaDataPacket_AsBlob(Ellevia.TElleviaDataPacket* e, int Row, int Field, void** Data, long* Size);
+
+    /// <summary>The index of the column with this name in the fetched rows, or -1.</summary>
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int ElleviaDataPacket_FieldIndex(Ellevia.TElleviaDataPacket* e, sbyte* Name);
+}

@@ -48,9 +48,9 @@ namespace
     {
       char c = text[i];
       if (isspace((unsigned char)c)) { i++; continue; }
-      if (c == '\'')
+      if (c == '\'' || c == '"')
       {
-        size_t end = text.find('\'', i + 1);
+        size_t end = text.find(c, i + 1);
         if (end == std::string::npos) end = text.size();
         words.push_back(text.substr(i, end - i + 1));
         i = end + 1;
@@ -64,7 +64,7 @@ namespace
       else
       {
         size_t start = i;
-        while (i < text.size() && !isspace((unsigned char)text[i]) && !strchr("=<>,*'", text[i])) i++;
+        while (i < text.size() && !isspace((unsigned char)text[i]) && !strchr("=<>,*'\"", text[i])) i++;
         words.push_back(text.substr(start, i - start));
       }
     }
@@ -88,6 +88,7 @@ struct DataPacket
 {
   Connection* Owner;
   DataSet* Source = nullptr;
+  std::vector<std::string> Columns;
   std::vector<std::vector<std::string>> Rows;
   bool Fetched = false, Eof = false;
 };
@@ -96,32 +97,60 @@ namespace
 {
   std::string Text(int64_t v) { return std::to_string(v); }
 
-  // The tables: Events (one row per event started by an action) and Pictures (one per picture fed).
+  // The tables: Events (one row per event that an action started), Samples (one per picture fed
+  // to a channel; Sampledata holds its bytes) and EventData (no additional event data is recorded).
   bool Table(Server* s, const std::string& name, std::vector<std::string>& columns, std::vector<std::vector<std::string>>& rows)
   {
+    auto list = [](const std::vector<int64_t>& ids) {
+      std::string text;
+      for (size_t i = 0; i < ids.size(); i++) text += (i ? "," : "") + Text(ids[i]);
+      return text;
+    };
     if (Lower(name) == "events")
     {
       columns = { "EventID", "EventTypeID", "EventName", "StartTime", "StopTime", "MediaChannels" };
       for (auto& e : s->Events)
+        rows.push_back({ Text(e.Id), Text(e.TypeId), e.Name, Text(e.StartUtcMs), Text(e.StopUtcMs), list(e.Channels) });
+      return true;
+    }
+    if (Lower(name) == "samples")
+    {
+      columns = { "SampleID", "ChannelID", "Time", "MediaClass", "Sampledata", "EventIDs", "Backlink" };
+      for (auto& p : s->Pictures)
       {
-        std::string channels;
-        for (size_t i = 0; i < e.Channels.size(); i++) channels += (i ? "," : "") + Text(e.Channels[i]);
-        rows.push_back({ Text(e.Id), Text(e.TypeId), e.Name, Text(e.StartUtcMs), Text(e.StopUtcMs), channels });
+        std::vector<int64_t> events;
+        for (auto& e : s->Events)
+          if (std::find(e.Channels.begin(), e.Channels.end(), p.Channel) != e.Channels.end() && e.StartUtcMs <= p.TimeUtcMs && (!e.StopUtcMs || p.TimeUtcMs <= e.StopUtcMs))
+            events.push_back(e.Id);
+        rows.push_back({ Text(p.Id), Text(p.Channel), Text(p.TimeUtcMs), "0", std::string(p.Data.begin(), p.Data.end()), list(events), "0" });
       }
       return true;
     }
-    if (Lower(name) == "pictures")
+    if (Lower(name) == "eventdata")
     {
-      columns = { "PictureID", "MediaChannel", "Time", "Size" };
-      for (auto& p : s->Pictures) rows.push_back({ Text(p.Id), Text(p.Channel), Text(p.TimeUtcMs), Text((int64_t)p.Data.size()) });
+      columns = { "EventDataID", "EventID", "EventData" };
       return true;
     }
     Fail(10, "Unknown table: " + name);
     return false;
   }
 
+  // "yyyy/MM/dd HH:mm:ss,fff" (UTC) as milliseconds since 1601.
+  bool ParseTime(const std::string& text, int64_t& ms)
+  {
+    int y, mo, d, h = 0, mi = 0, sec = 0, f = 0;
+    if (sscanf(text.c_str(), "%d/%d/%d %d:%d:%d,%d", &y, &mo, &d, &h, &mi, &sec, &f) < 3) return false;
+    y -= mo <= 2;
+    int64_t era = (y >= 0 ? y : y - 399) / 400, yoe = y - era * 400;
+    int64_t doy = (153 * (mo + (mo > 2 ? -3 : 9)) + 2) / 5 + d - 1, doe = yoe * 365 + yoe / 4 - yoe / 100 + doy;
+    int64_t days = era * 146097 + doe - 719468;   // days since 1970-01-01
+    ms = ((days * 86400 + h * 3600 + mi * 60 + sec) * 1000 + f) + 11644473600000LL;
+    return true;
+  }
+
   int Column(const std::vector<std::string>& columns, std::string name)
   {
+    if (Lower(name.substr(0, 4)) == "utc(" && name.back() == ')') name = name.substr(4, name.size() - 5);
     size_t dot = name.find('.');
     if (dot != std::string::npos) name = name.substr(dot + 1);
     for (size_t i = 0; i < columns.size(); i++) if (Lower(columns[i]) == Lower(name)) return (int)i;
@@ -130,7 +159,9 @@ namespace
 
   bool Compare(const std::string& cell, const std::string& op, std::string value)
   {
-    if (value.size() >= 2 && value[0] == '\'') value = value.substr(1, value.size() - 2);
+    if (value.size() >= 2 && (value[0] == '\'' || value[0] == '"')) value = value.substr(1, value.size() - 2);
+    int64_t time;
+    if (value.find('/') != std::string::npos && ParseTime(value, time)) value = std::to_string(time);
     char* end = nullptr;
     long long a = strtoll(cell.c_str(), &end, 10);
     bool numeric = !cell.empty() && !*end;
@@ -146,7 +177,8 @@ namespace
     return c >= 0;
   }
 
-  // select <* | columns> from <table> [where <column> <op> <value> [and ...]] [order by <column> [asc|desc]]
+  // select <* | columns> from <table> [where|with <column> <op> <value> [and ...]] [order by <column> [asc|desc]]
+  // (a column may be written UTC(column); a time value "yyyy/MM/dd HH:mm:ss,fff")
   bool Run(DataSet* d)
   {
     Server* s = TargetOf(d->Owner);
@@ -159,7 +191,7 @@ namespace
     std::vector<std::vector<std::string>> rows;
     if (!Table(s, w[from + 1], columns, rows)) return false;
     size_t i = from + 2;
-    if (i < w.size() && Lower(w[i]) == "where")
+    if (i < w.size() && (Lower(w[i]) == "where" || Lower(w[i]) == "with"))
     {
       for (i++; i + 2 < w.size(); )
       {
@@ -454,6 +486,7 @@ extern "C"
     begin = std::min(begin, d->Rows.size());
     size_t end = std::min(d->Rows.size(), begin + count);
     p->Rows.assign(d->Rows.begin() + begin, d->Rows.begin() + end);
+    p->Columns = d->Columns;
     d->Cursor = end;
     p->Source = d;
     p->Fetched = true;
@@ -493,6 +526,17 @@ extern "C"
     CopyW(text, (size_t)size, w);
     return (int32_t)w.size();
   }
+
+  bool ElleviaDataPacket_AsBlob(DataPacket* p, int32_t row, int32_t field, const void** data, int64_t* size)
+  {
+    const std::string* cell = Cell(p, row, field);
+    if (!cell) return false;
+    *data = cell->data();
+    *size = (int64_t)cell->size();
+    return true;
+  }
+
+  int32_t ElleviaDataPacket_FieldIndex(DataPacket* p, const char* name) { return Column(p->Columns, name); }
 
   bool ElleviaDBI_OpenDeviceBrowser(void (*callback)(void*, const TDeviceInfo*, bool), void* instance)
   {

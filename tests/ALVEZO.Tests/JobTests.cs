@@ -183,6 +183,7 @@ namespace ALVEZO.Tests
                 Assert.True(stream.GetData(out ElleviaLiveStreamData peeked));
                 Assert.Equal(jpeg, peeked.MediaDesc.Data);
                 Assert.Equal(1, peeked.MediaChannelID);
+                Assert.True(peeked.MediaDesc.SubHdr.IsVideoHdr);
 
                 stream.Start();
                 Assert.True(stream.GetData(out ElleviaLiveStreamData enabled));
@@ -190,7 +191,7 @@ namespace ALVEZO.Tests
                 Assert.True(stream.GetData(out ElleviaLiveStreamData first));
                 Assert.True(stream.GetData(out ElleviaLiveStreamData second));
                 Assert.True(second.BlockCounter > first.BlockCounter);
-                Assert.True(second.MediaDesc.TimeStamp >= first.MediaDesc.TimeStamp);
+                Assert.True(second.MediaDesc.MediaHdr.SystemTime >= first.MediaDesc.MediaHdr.SystemTime);
                 stream.Stop();
                 Assert.True(stream.GetData(out ElleviaLiveStreamData disabled));
                 Assert.Equal(ElleviaLiveStreamNotificationKind.lsnStreamTaskDisabled, disabled.Notification.Notification);

@@ -285,15 +285,17 @@ namespace ALVEZO.Tests
             using (var dataSet = server.CreateDataSet())
             using (var packet = server.CreateDataPacket())
             {
-                server.SendDirectImageFeedPicture(new byte[] { 9 }, 1);
-                dataSet.SetSQLStatement("select PictureID, Size from Pictures where MediaChannel = 1");
+                DateTimeOffset before = DateTimeOffset.UtcNow.AddSeconds(-1);
+                long sample = server.SendDirectImageFeedPicture(new byte[] { 9, 0, 8 }, 1).PictureID;
+                dataSet.SetSQLStatement(string.Format("select SampleID, ChannelID, Time, MediaClass, Sampledata from samples with Samples.ChannelID = 1 and UTC(Samples.Time) >= \"{0:yyyy\\/MM\\/dd HH:mm:ss,fff}\"", before.UtcDateTime));
                 dataSet.Open();
                 Assert.False(packet.Accept(out _, 0));
                 packet.Fetch(dataSet, ElleviaSQLFetchMode.sfmFetchFirst);
                 Assert.True(packet.Accept(out ElleviaDataPacketState all, -1));
                 Assert.True(all.Eof);
-                Assert.True(packet.AsInt(out int size, all.RecordCount - 1, dataSet.FieldByName("Size").FieldIndex));
-                Assert.Equal(1, size);
+                Assert.True(packet.AsMediaData(out ElleviaMediaDesc media, all.RecordCount - 1, dataSet.FieldByName("Samples.Sampledata").FieldIndex));
+                Assert.Equal(new byte[] { 9, 0, 8 }, media.Data);
+                Assert.Equal((sample, 1L), (media.MediaHdr.MediaID, media.MediaHdr.ChannelID));
 
                 packet.Fetch(dataSet, ElleviaSQLFetchMode.sfmFetchNext);
                 Assert.True(packet.Accept(out ElleviaDataPacketState past, -1));

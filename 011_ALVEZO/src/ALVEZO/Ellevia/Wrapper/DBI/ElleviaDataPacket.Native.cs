@@ -124,3 +124,56 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         }
     }
 }
+
+namespace ALVEZO.Ellevia.Wrapper.DBI
+{
+    /// <summary>
+    /// A blob field of a packet row: its data (owned by the packet) and size.
+    /// </summary>
+    public struct ElleviaDBIBlobFieldPtr
+    {
+        public IntPtr Data;
+        public long Size;
+    }
+
+    public partial class ElleviaDataPacket
+    {
+        public unsafe Boolean AsBlob(out ElleviaDBIBlobFieldPtr Blob, int Row, int Field)
+        {
+            void* data = null;
+            long size = 0;
+            bool ok = Module1.ElleviaDataPacket_AsBlob(m_NativeElleviaDataPacketHandle, Row, Field, &data, &size);
+            Blob = new ElleviaDBIBlobFieldPtr { Data = new IntPtr(data), Size = size };
+            return ok;
+        }
+
+        /// <summary>
+        /// The sample in a row of the samples table: the blob Field is its data; the row's SampleID,
+        /// ChannelID, MediaClass and Time fields fill its header.
+        /// </summary>
+        public Boolean AsMediaData(out ElleviaMediaDesc MediaDesc, int Row, int Field)
+        {
+            MediaDesc = null;
+            if (!AsBlob(out ElleviaDBIBlobFieldPtr blob, Row, Field))
+                return false;
+            byte[] data = new byte[blob.Size];
+            System.Runtime.InteropServices.Marshal.Copy(blob.Data, data, 0, data.Length);
+            AsInt64(out long id, Row, FieldOf("SampleID"));
+            AsInt64(out long channel, Row, FieldOf("ChannelID"));
+            AsInt(out int mediaClass, Row, FieldOf("MediaClass"));
+            AsDateTime(out DateTimeOffset time, Row, FieldOf("Time"));
+            MediaDesc = ElleviaMediaDesc.Video(id, channel, (ElleviaMediaClass)mediaClass, time, 0, 0, data);
+            return true;
+        }
+
+        /// <summary>The index of a column of the fetched rows (-1 when the query has none).</summary>
+        private unsafe int FieldOf(string Name)
+        {
+            byte[] name = System.Text.Encoding.UTF8.GetBytes(Name + "\0");
+            fixed (byte* n = name)
+            {
+                return Module1.ElleviaDataPacket_FieldIndex(m_NativeElleviaDataPacketHandle, (sbyte*)n);
+            }
+        }
+    }
+}

@@ -79,15 +79,8 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             byte[] bytes = new byte[data.DataSize];
             if (data.DataSize > 0)
                 Marshal.Copy(new IntPtr(data.Data), bytes, 0, bytes.Length);
-            ElleviaMediaDesc desc = new ElleviaMediaDesc
-            {
-                MediaID = data.MediaID,
-                TimeStamp = ElleviaServer.FromUtcMilliseconds(data.TimeUtcMs),
-                MediaClass = (ElleviaMediaClass)data.MediaClass,
-                Width = data.Width,
-                Height = data.Height,
-                Data = bytes
-            };
+            ElleviaMediaDesc desc = ElleviaMediaDesc.Video(data.MediaID, data.MediaChannelID, (ElleviaMediaClass)data.MediaClass,
+                ElleviaServer.FromUtcMilliseconds(data.TimeUtcMs), data.Width, data.Height, bytes);
             Data = new ElleviaLiveStreamData(data.StructSize, (ElleviaMediaTaskMode)data.TaskMode, data.MediaChannelID, data.BlockCounter,
                 new ElleviaLiveStreamNotification(data.StructSize, (ElleviaLiveStreamNotificationKind)data.NotificationKind), desc);
             Module1.DoneLiveStreamData(m_NativeLiveStreamHandle, &data, true, 0, 0u);
