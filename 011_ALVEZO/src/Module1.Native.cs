@@ -712,3 +712,16 @@ internal partial class Module1
     [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int ElleviaDataPacket_FieldIndex(Ellevia.TElleviaDataPacket* e, sbyte* Name);
 }
+
+internal partial class Module1
+{
+    /// <summary>Starts an event of the type; EventID gets its number.</summary>
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ElleviaPLC_StartEvent(Ellevia.TElleviaPLC* e, long EventTypeID, long ForeignKey, [MarshalAs(UnmanagedType.U1)] bool HasForeignKey, long* EventID);
+
+    /// <summary>Stops the running events of the type; EventID gets the last one's number.</summary>
+    [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ElleviaPLC_StopEventByTypeID(Ellevia.TElleviaPLC* e, long EventTypeID, long* EventID);
+}

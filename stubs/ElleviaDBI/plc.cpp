@@ -286,6 +286,47 @@ extern "C"
     return true;
   }
 
+  // Starts an event of the type directly (not through an action) and notifies the event subscribers.
+  bool ElleviaPLC_StartEvent(Plc* p, int64_t typeId, int64_t, bool, int64_t* eventId)
+  {
+    Server* s;
+    Notification n;
+    {
+      std::lock_guard<std::mutex> lock(Lock());
+      s = TargetOf(p);
+      if (!s) return false;
+      const EventType* type = nullptr;
+      for (auto& t : s->EventTypes) if (t.Id == typeId) type = &t;
+      if (!type) { Fail(2, "Unknown event type."); return false; }
+      s->Events.push_back({ s->NextEventId++, type->Id, type->Name, NowUtcMs(), 0, type->Channels });
+      *eventId = s->Events.back().Id;
+      n = EventNotification(s->Events.back(), 0);
+    }
+    Deliver(s, &Plc::Events, n);
+    return true;
+  }
+
+  bool ElleviaPLC_StopEventByTypeID(Plc* p, int64_t typeId, int64_t* eventId)
+  {
+    Server* s;
+    std::vector<Notification> stopped;
+    {
+      std::lock_guard<std::mutex> lock(Lock());
+      s = TargetOf(p);
+      if (!s) return false;
+      for (auto& e : s->Events)
+        if (e.TypeId == typeId && e.StopUtcMs == 0)
+        {
+          e.StopUtcMs = NowUtcMs();
+          *eventId = e.Id;
+          stopped.push_back(EventNotification(e, 1));
+        }
+      if (stopped.empty()) { Fail(2, "No event of the type runs."); return false; }
+    }
+    for (auto& n : stopped) Deliver(s, &Plc::Events, n);
+    return true;
+  }
+
   bool ElleviaPLC_StartTourByID(Plc* p, int32_t globalNo, int32_t id) { return Run(p, true, globalNo, id, nullptr, 0); }
   bool ElleviaPLC_StartTourByName(Plc* p, int32_t globalNo, const char16_t* name) { return Run(p, true, globalNo, 0, name, 0); }
   bool ElleviaPLC_PauseTour(Plc* p, int32_t globalNo) { return Run(p, true, globalNo, 0, nullptr, 1); }

@@ -177,25 +177,29 @@ namespace ALVEZO.Tests
                 server.SendDirectImageFeedPicture(jpeg, 1);
                 var descriptor = new ElleviaLiveStreamDescriptor(ElleviaMediaEmulationLevel.elNone, ElleviaMediaMask.mmVideo, 0, 1);
                 stream.Open(ref descriptor, ElleviaLiveStreamConnectionType.ctTCPUnicast, out IntPtr notify, out ElleviaMediaTaskMode mode);
-                Assert.False(stream.GetData(out _));
+                var data = new ElleviaLiveStreamData();
+                Assert.False(stream.GetData(ref data));
 
                 stream.PeekPicture();
-                Assert.True(stream.GetData(out ElleviaLiveStreamData peeked));
-                Assert.Equal(jpeg, peeked.MediaDesc.Data);
-                Assert.Equal(1, peeked.MediaChannelID);
-                Assert.True(peeked.MediaDesc.SubHdr.IsVideoHdr);
+                Assert.True(stream.GetData(ref data));
+                Assert.Equal(jpeg, data.MediaDesc.Data);
+                Assert.Equal(1, data.MediaChannelID);
+                Assert.True(data.MediaDesc.SubHdr.IsVideoHdr);
+                stream.DoneData(data, true, ElleviaLiveStreamStatisticsMode.lsmAuto, 40);
 
                 stream.Start();
-                Assert.True(stream.GetData(out ElleviaLiveStreamData enabled));
-                Assert.Equal(ElleviaLiveStreamNotificationKind.lsnStreamTaskEnabled, enabled.Notification.Notification);
-                Assert.True(stream.GetData(out ElleviaLiveStreamData first));
-                Assert.True(stream.GetData(out ElleviaLiveStreamData second));
+                Assert.True(stream.GetData(ref data));
+                Assert.Equal(ElleviaLiveStreamNotificationKind.lsnStreamTaskEnabled, data.Notification.Notification);
+                var first = new ElleviaLiveStreamData();
+                var second = new ElleviaLiveStreamData();
+                Assert.True(stream.GetData(ref first));
+                Assert.True(stream.GetData(ref second));
                 Assert.True(second.BlockCounter > first.BlockCounter);
                 Assert.True(second.MediaDesc.MediaHdr.SystemTime >= first.MediaDesc.MediaHdr.SystemTime);
                 stream.Stop();
-                Assert.True(stream.GetData(out ElleviaLiveStreamData disabled));
-                Assert.Equal(ElleviaLiveStreamNotificationKind.lsnStreamTaskDisabled, disabled.Notification.Notification);
-                Assert.False(stream.GetData(out _));
+                Assert.True(stream.GetData(ref data));
+                Assert.Equal(ElleviaLiveStreamNotificationKind.lsnStreamTaskDisabled, data.Notification.Notification);
+                Assert.False(stream.GetData(ref data));
             }
         }
 

@@ -267,7 +267,7 @@ namespace ALVEZO.Tests
         }
 
         [Fact]
-        public void UnknownTourAndNotAnActionAreRefused()
+        public void UnknownTourEventAndNotAnActionAreRefused()
         {
             using (var server = JobTests.Connect())
             using (var plc = server.CreatePLC())
@@ -275,6 +275,13 @@ namespace ALVEZO.Tests
                 Assert.Throws<ElleviaDBIException>(() => plc.StartTour(1, 99));
                 Assert.Throws<ElleviaDBIException>(() => plc.NextTourPosition(42));
                 Assert.Throws<ElleviaDBIException>(() => plc.SendAction(new byte[] { 1, 2, 3 }));
+                Assert.Throws<ElleviaDBIException>(() => plc.StartEvent(99, null, new ElleviaPlcEventCommandResult()));
+                var started = new ElleviaPlcEventCommandResult();
+                plc.StartEvent(100, null, started);
+                var stopped = new ElleviaPlcEventCommandResult();
+                plc.StopEventByTypeID(100, null, stopped);
+                Assert.Equal(started.EventID, stopped.EventID);
+                Assert.Throws<ElleviaDBIException>(() => plc.StopEventByTypeID(100, null, stopped));
             }
         }
 

@@ -19,8 +19,13 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             }
         }
 
-        private unsafe void Destroy()
+        /// <summary>Deliveries taken by GetData that wait for DoneData.</summary>
+        private readonly System.Collections.Generic.Dictionary<ElleviaLiveStreamData, TLiveStreamData> m_Taken = new System.Collections.Generic.Dictionary<ElleviaLiveStreamData, TLiveStreamData>();
+
+        public unsafe void Destroy()
         {
+            foreach (ElleviaLiveStreamData taken in new System.Collections.Generic.List<ElleviaLiveStreamData>(m_Taken.Keys))
+                DoneData(taken, true, ElleviaLiveStreamStatisticsMode.lsmAuto, 0);
             if (m_NativeLiveStreamHandle != null)
             {
                 Module1.ElleviaLiveStream_Destroy(m_NativeLiveStreamHandle);
@@ -66,14 +71,13 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         public unsafe void PeekPicture() => Module1.PeekLiveStreamPicture(m_NativeLiveStreamHandle);
 
         /// <summary>
-        /// Takes the next delivery; false when none waits.
+        /// Takes the next delivery; false when none waits. Hand it back with DoneData.
         /// </summary>
-        public unsafe bool GetData(out ElleviaLiveStreamData Data)
+        public unsafe bool GetData(ref ElleviaLiveStreamData Data)
         {
             TLiveStreamData data;
             if (!Module1.ElleviaLiveStream_GetData(m_NativeLiveStreamHandle, &data))
             {
-                Data = null;
                 return false;
             }
             byte[] bytes = new byte[data.DataSize];
@@ -83,8 +87,19 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 ElleviaServer.FromUtcMilliseconds(data.TimeUtcMs), data.Width, data.Height, bytes);
             Data = new ElleviaLiveStreamData(data.StructSize, (ElleviaMediaTaskMode)data.TaskMode, data.MediaChannelID, data.BlockCounter,
                 new ElleviaLiveStreamNotification(data.StructSize, (ElleviaLiveStreamNotificationKind)data.NotificationKind), desc);
-            Module1.DoneLiveStreamData(m_NativeLiveStreamHandle, &data, true, 0, 0u);
+            m_Taken[Data] = data;
             return true;
+        }
+
+        /// <summary>
+        /// Hands a delivery of GetData back; its native data is released when DoReleaseData is set.
+        /// </summary>
+        public unsafe void DoneData(ElleviaLiveStreamData Data, bool DoReleaseData, ElleviaLiveStreamStatisticsMode StatisticsMode, int AverageFrameDistanceInMs)
+        {
+            if (Data == null || !m_Taken.TryGetValue(Data, out TLiveStreamData data))
+                return;
+            m_Taken.Remove(Data);
+            Module1.DoneLiveStreamData(m_NativeLiveStreamHandle, &data, DoReleaseData, (LiveStreamStatisticsMode)StatisticsMode, (uint)AverageFrameDistanceInMs);
         }
     }
 }

@@ -107,6 +107,28 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         public unsafe void StopTimer(int TimerID) => Module1.StopTimer(m_NativeElleviaPLCHandle, TimerID);
         public unsafe void StopTimer(string TimerName) { fixed (char* n = TimerName) Module1.StopTimer(m_NativeElleviaPLCHandle, n); }
 
+        /// <summary>Starts an event of the event type (ForeignKey: the caller's key, or null); Result gets the event's ID.</summary>
+        public unsafe void StartEvent(long EventTypeID, long? ForeignKey, ElleviaPlcEventCommandResult Result)
+        {
+            long eventID = 0;
+            if (!Module1.ElleviaPLC_StartEvent(m_NativeElleviaPLCHandle, EventTypeID, ForeignKey ?? 0, ForeignKey.HasValue, &eventID))
+            {
+                Module1.RaiseLastDbiError();
+            }
+            Result?.SetEvent(eventID);
+        }
+
+        /// <summary>Stops the running events of the event type; Result gets the last one's ID.</summary>
+        public unsafe void StopEventByTypeID(long EventTypeID, long? ForeignKey, ElleviaPlcEventCommandResult Result)
+        {
+            long eventID = 0;
+            if (!Module1.ElleviaPLC_StopEventByTypeID(m_NativeElleviaPLCHandle, EventTypeID, &eventID))
+            {
+                Module1.RaiseLastDbiError();
+            }
+            Result?.SetEvent(eventID);
+        }
+
         /// <summary>Activates (or deactivates) the blocking filters with these IDs.</summary>
         public unsafe void SetBlockingFilter(Guid[] FilterIDs, bool Active)
         {
@@ -130,6 +152,15 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 TElleviaPlcBlockingFilterAsString filter = new TElleviaPlcBlockingFilterAsString { FilterName = n, Active = Active ? 1 : 0 };
                 Module1.SetBlockingFilter(m_NativeElleviaPLCHandle, 1u, &filter);
             }
+        }
+    }
+
+    public partial class ElleviaPlcEventCommandResult
+    {
+        internal void SetEvent(long EventID)
+        {
+            _StructSize = sizeof(long) * 2 + sizeof(int);
+            _EventID = EventID;
         }
     }
 }

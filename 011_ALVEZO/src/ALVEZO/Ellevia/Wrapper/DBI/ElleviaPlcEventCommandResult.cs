@@ -8,7 +8,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
     /// Ids returned by an event command, all zero until set. No setters exist, so only code inside
     /// this type can fill them.
     /// </summary>
-    public class ElleviaPlcEventCommandResult : System.IDisposable
+    public partial class ElleviaPlcEventCommandResult : System.IDisposable
     {
         public ElleviaPlcEventCommandResult()
             : base()
