@@ -263,7 +263,7 @@ namespace ALVEZO.Tests
         {
             using (var server = Connect())
             {
-                DateTimeOffset start = DateTimeOffset.UtcNow.AddSeconds(-1);
+                DateTimeOffset start = DateTimeOffset.UtcNow;
                 long first = server.SendDirectImageFeedPicture(new byte[] { 1 }, 3).PictureID;
                 long second = server.SendDirectImageFeedPicture(new byte[] { 2 }, 2).PictureID;
 
