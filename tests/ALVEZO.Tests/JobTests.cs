@@ -330,15 +330,33 @@ namespace ALVEZO.Tests
                 ElleviaPLC.CElleviaAction* action = Module1.CreateActionFromBinary(p, (uint)bytes.Length, &read);
                 Assert.True(action != null);
                 Assert.Equal((uint)bytes.Length, read);
-                ElleviaPLC.ByteBuffer* buffer = (ElleviaPLC.ByteBuffer*)Module1.@new(24);
-                *(long*)buffer = 0; ((long*)buffer)[1] = 0; ((long*)buffer)[2] = 0;
-                uint written = Module1.ReadCMessageIntoAan(buffer, (ElleviaPLC.CElleviaMessage*)action);
-                byte[] copy = new byte[written];
-                System.Runtime.InteropServices.Marshal.Copy(new IntPtr(*(byte**)buffer), copy, 0, copy.Length);
-                Assert.Equal(bytes, copy);
-                Module1.DestroyByteVectorCore(buffer);
-                Module1.delete(buffer);
+                Assert.Equal(bytes, ReadVector(v => Module1.ReadCMessageIntoAan((ElleviaPLC.ByteBuffer*)v, (ElleviaPLC.CElleviaMessage*)action), 1));
+
+                byte[] text = ReadVector(v => Module1.ReadCMessageIntoAao((ElleviaPLC.WideStringBuffer*)v, (ElleviaPLC.CElleviaMessage*)action), 2);
+                string plain = System.Text.Encoding.Unicode.GetString(text);
+                Assert.StartsWith("SensorVideoAlarm", plain);
+                fixed (char* t = plain)
+                {
+                    ElleviaPLC.CElleviaAction* fromText = Module1.CreateActionFromWideText(t, (uint)plain.Length, false, &read);
+                    Assert.Equal(bytes, ReadVector(v => Module1.ReadCMessageIntoAan((ElleviaPLC.ByteBuffer*)v, (ElleviaPLC.CElleviaMessage*)fromText), 1));
+                }
+
+                ElleviaPLC.TElleviaAction* gcore = Module1.CreateTActionFromBinary(p, (uint)bytes.Length, &read);
+                Assert.Equal(bytes, ReadVector(v => Module1.ReadMessageIntoOy((std.NativeBlock24AA*)v, (ElleviaPLC.TElleviaMessage*)gcore), 1));
             }
+        }
+
+        /// <summary>Lets Store fill a vector block (begin, end, capacity) and returns its content.</summary>
+        private static unsafe byte[] ReadVector(Func<IntPtr, uint> Store, int UnitSize)
+        {
+            long* vector = stackalloc long[3];
+            vector[0] = vector[1] = vector[2] = 0;
+            uint units = Store(new IntPtr(vector));
+            byte[] content = new byte[units * UnitSize];
+            System.Runtime.InteropServices.Marshal.Copy(new IntPtr(vector[0]), content, 0, content.Length);
+            Assert.Equal(content.Length, vector[1] - vector[0]);
+            Module1.DestroyByteVectorCore(vector);
+            return content;
         }
     }
 }
