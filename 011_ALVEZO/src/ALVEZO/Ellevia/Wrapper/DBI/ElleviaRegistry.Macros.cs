@@ -172,13 +172,23 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 
         public ElleviaRegistryMacroResult GetEventSettings(Guid Event, out ElleviaEventSettings Settings, out string Name, out string Description, out string Group)
         {
+            return GetEventSettings(Event, out Settings, out Name, out Description, out _, out Group);
+        }
+
+        /// <summary>
+        /// Reads the settings, name, description, backup folder and group of an event (as
+        /// SetEventSettings wrote them).
+        /// </summary>
+        public ElleviaRegistryMacroResult GetEventSettings(Guid Event, out ElleviaEventSettings Settings, out string Name, out string Description, out string BackupToSubFolder, out string Group)
+        {
             Settings = new ElleviaEventSettings();
-            Name = Description = Group = null;
+            Name = Description = BackupToSubFolder = Group = null;
             ElleviaRegNode node = FindNode("System/Events/" + Event.ToString("B"));
             if (node == null)
                 return ElleviaRegistryMacroResult.NodeNotFound;
             Name = ReadOr(node, "Name");
             Description = ReadOr(node, "Description");
+            BackupToSubFolder = ReadOr(node, "BackupToSubFolder");
             Group = ReadOr(node, "Group");
             ReadProperties(node, Settings);
             return ElleviaRegistryMacroResult.Ok;

@@ -152,9 +152,10 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         private ElleviaRegistryMacroResult GetRSRingBufferListIntern(Guid RemoteServer, ref IList List) => ListMembers(Member("System/RemoteServers", RemoteServer, "RingBuffers"), List);
 
         /// <summary>
-        /// Writes the settings, name and description of an event; a new event (Guid.Empty) gets a new GUID.
+        /// Writes the settings, name, description, backup folder and group of an event; a new event
+        /// (Guid.Empty or NewResourceGUID) gets a new GUID.
         /// </summary>
-        public ElleviaRegistryMacroResult SetEventSettings(ref Guid Event, ElleviaEventSettings Settings, string Name, string Description, string BackupToSubFolder, string Reserved)
+        public ElleviaRegistryMacroResult SetEventSettings(ref Guid Event, ElleviaEventSettings Settings, string Name, string Description, string BackupToSubFolder, string Group)
         {
             if (BackupToSubFolder == null)
                 return ElleviaRegistryMacroResult.InvalidParameter;
@@ -166,6 +167,8 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             ElleviaRegNode node = events.GetSubNode(Event.ToString("B"), true);
             node.WriteString("Name", Name ?? "");
             node.WriteString("Description", Description ?? "");
+            node.WriteString("BackupToSubFolder", BackupToSubFolder);
+            node.WriteString("Group", Group ?? "");
             WriteProperties(node, Settings);
             return ElleviaRegistryMacroResult.Ok;
         }

@@ -16,16 +16,16 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 
         private ElleviaRegNode RemoteServerNode(Guid RemoteServer) => Member("System/RemoteServers", RemoteServer);
 
-        public ElleviaRegistryMacroResult GetRingBufferSettings(uint Index, out string Name, out ElleviaRingBufferMode Mode)
+        public ElleviaRegistryMacroResult GetRingBufferSettings(long Index, out string Name, out ElleviaRingBufferMode Mode)
             => ReadRingBuffer(FindNode(RingBufferPath((int)Index)), out Name, out Mode);
 
-        public ElleviaRegistryMacroResult GetRingBufferClassicSettings(uint Index, out List<ElleviaArchiveLevelClassic> Levels, uint LevelCount)
+        public ElleviaRegistryMacroResult GetRingBufferClassicSettings(long Index, out List<ElleviaArchiveLevelClassic> Levels, long LevelCount)
         {
-            Levels = ReadLevels(FindNode(RingBufferPath((int)Index)), (int)LevelCount, false).ConvertAll(l => (ElleviaArchiveLevelClassic)l);
+            Levels = ReadLevels(FindNode(RingBufferPath((int)Index)), (int)Math.Min(LevelCount, int.MaxValue), false).ConvertAll(l => (ElleviaArchiveLevelClassic)l);
             return FindNode(RingBufferPath((int)Index)) != null ? ElleviaRegistryMacroResult.Ok : ElleviaRegistryMacroResult.NodeNotFound;
         }
 
-        public ElleviaRegistryMacroResult GetRingBufferFLTMSettings(uint Index, out List<ElleviaArchiveLevelFLTM> Levels)
+        public ElleviaRegistryMacroResult GetRingBufferFLTMSettings(long Index, out List<ElleviaArchiveLevelFLTM> Levels)
         {
             Levels = ReadLevels(FindNode(RingBufferPath((int)Index)), int.MaxValue, true).ConvertAll(l => (ElleviaArchiveLevelFLTM)l);
             return FindNode(RingBufferPath((int)Index)) != null ? ElleviaRegistryMacroResult.Ok : ElleviaRegistryMacroResult.NodeNotFound;
@@ -184,16 +184,16 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             return node != null ? ElleviaRegistryMacroResult.Ok : ElleviaRegistryMacroResult.NodeNotFound;
         }
 
-        private ElleviaRegNode RSRingBuffer(Guid RemoteServer, uint Index, bool Create)
+        private ElleviaRegNode RSRingBuffer(Guid RemoteServer, long Index, bool Create)
         {
             ElleviaRegNode server = RemoteServerNode(RemoteServer);
             return server == null ? null : Create ? server.GetSubNode("RingBuffers", true).GetSubNode(Index.ToString(), true) : server.FindSubNode("RingBuffers/" + Index);
         }
 
-        public ElleviaRegistryMacroResult GetRSRingBufferSettings(Guid RemoteServer, uint Index, out string Name, out ElleviaRingBufferMode Mode)
+        public ElleviaRegistryMacroResult GetRSRingBufferSettings(Guid RemoteServer, long Index, out string Name, out ElleviaRingBufferMode Mode)
             => ReadRingBuffer(RSRingBuffer(RemoteServer, Index, false), out Name, out Mode);
 
-        public ElleviaRegistryMacroResult SetRSRingBufferSettings(Guid RemoteServer, uint Index, string Name, ElleviaRingBufferMode Mode)
+        public ElleviaRegistryMacroResult SetRSRingBufferSettings(Guid RemoteServer, long Index, string Name, ElleviaRingBufferMode Mode)
         {
             ElleviaRegNode node = RSRingBuffer(RemoteServer, Index, true);
             if (node == null)
@@ -203,14 +203,14 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             return ElleviaRegistryMacroResult.Ok;
         }
 
-        public ElleviaRegistryMacroResult GetRSRingBufferClassicSettings(Guid RemoteServer, uint Index, out List<ElleviaArchiveLevelClassic> Levels, int LevelCount, int Reserved)
+        public ElleviaRegistryMacroResult GetRSRingBufferClassicSettings(Guid RemoteServer, long Index, out List<ElleviaArchiveLevelClassic> Levels, int LevelCount, int Reserved)
         {
             ElleviaRegNode node = RSRingBuffer(RemoteServer, Index, false);
             Levels = ReadLevels(node, LevelCount, false);
             return node != null ? ElleviaRegistryMacroResult.Ok : ElleviaRegistryMacroResult.NodeNotFound;
         }
 
-        public ElleviaRegistryMacroResult SetRSRingBufferClassicSettings(Guid RemoteServer, uint Index, List<ElleviaArchiveLevelClassic> Levels)
+        public ElleviaRegistryMacroResult SetRSRingBufferClassicSettings(Guid RemoteServer, long Index, List<ElleviaArchiveLevelClassic> Levels)
         {
             ElleviaRegNode node = RSRingBuffer(RemoteServer, Index, true);
             if (node == null)
