@@ -274,6 +274,12 @@ namespace ALVEZO.Tests
                     Assert.Equal(3, item.ChannelID);
                     Assert.False(mos.FetchResult(out _));
                 }
+                using (var cached = new CachedMetaDataMOS())
+                {
+                    cached.Setup(server, new CachedMetaDataMOSFilter { MediaChannel = 2, ScanStart = start });
+                    Assert.True(cached.FetchResult(out MetaDataMOSItemDesc item));
+                    Assert.Equal(2, item.ChannelID);
+                }
                 using (var search = new ConcurrentSearch())
                 {
                     uint a = search.AddSearchItem(server, 3, false, start, null, 0, 0, 1);
