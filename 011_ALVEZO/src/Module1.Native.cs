@@ -703,7 +703,7 @@ internal partial class Module1
 
 internal partial class Module1
 {
-    /// <summary>A field of a row as bytes (owned by the packet); false for a row past the end or an unknown field.</summary>
+    /// <summary>A copy of a field of a row as bytes (release it with ElleviaDBI_ReleaseReference); false for a row past the end or an unknown field.</summary>
     [DllImport(DbiLib, CallingConvention = CallingConvention.Cdecl)]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool ElleviaDataPacket_AsBlob(Ellevia.TElleviaDataPacket* e, int Row, int Field, void** Data, long* Size);

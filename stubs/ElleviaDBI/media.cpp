@@ -527,11 +527,13 @@ extern "C"
     return (int32_t)w.size();
   }
 
-  bool ElleviaDataPacket_AsBlob(DataPacket* p, int32_t row, int32_t field, const void** data, int64_t* size)
+  // The blob is a copy that the caller releases with ElleviaDBI_ReleaseReference.
+  bool ElleviaDataPacket_AsBlob(DataPacket* p, int32_t row, int32_t field, void** data, int64_t* size)
   {
     const std::string* cell = Cell(p, row, field);
     if (!cell) return false;
-    *data = cell->data();
+    *data = malloc(cell->size() + 1);
+    memcpy(*data, cell->data(), cell->size());
     *size = (int64_t)cell->size();
     return true;
   }

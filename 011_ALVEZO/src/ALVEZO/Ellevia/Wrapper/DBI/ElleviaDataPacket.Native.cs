@@ -128,7 +128,8 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 namespace ALVEZO.Ellevia.Wrapper.DBI
 {
     /// <summary>
-    /// A blob field of a packet row: its data (owned by the packet) and size.
+    /// A blob field of a packet row: a copy of its data, which the receiver releases (an
+    /// ElleviaPlcEventDataSet holding it does so when disposed), and its size.
     /// </summary>
     public struct ElleviaDBIBlobFieldPtr
     {
@@ -158,6 +159,10 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
                 return false;
             byte[] data = new byte[blob.Size];
             System.Runtime.InteropServices.Marshal.Copy(blob.Data, data, 0, data.Length);
+            unsafe
+            {
+                Module1.ElleviaGarbageMemory(blob.Data.ToPointer());
+            }
             AsInt64(out long id, Row, FieldOf("SampleID"));
             AsInt64(out long channel, Row, FieldOf("ChannelID"));
             AsInt(out int mediaClass, Row, FieldOf("MediaClass"));
