@@ -47,7 +47,14 @@ extern "C"
 {
   Connection* ElleviaServer_Create() { return new Connection(); }
 
-  void ElleviaServer_Destroy(Connection* c) { delete c; }
+  // The connection stays allocated, disconnected: registries, PLCs and streams made on it may
+  // outlive it and then see it as not connected.
+  void ElleviaServer_Destroy(Connection* c)
+  {
+    std::lock_guard<std::mutex> lock(Lock());
+    c->Target = nullptr;
+    c->LastResult = crNotConnected;
+  }
 
   bool ElleviaServer_SetConnectParams(Connection* c, const TConnectParams* p)
   {
