@@ -546,7 +546,8 @@ internal partial class Module1
     internal static unsafe delegate*<void>* fdd, fdh;
     internal static ulong fde;
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
-    internal static unsafe void* __scrt_native_dllmain_reason = (void*)ulong.MaxValue;
+    /// <summary>No DllMain call is running (the value before and after one: not set).</summary>
+    internal static unsafe void* __scrt_native_dllmain_reason = (void*)uint.MaxValue;
 
     private static readonly List<IntPtr> ExitHandlers = new List<IntPtr>();
 
