@@ -1,35 +1,37 @@
 // Native types of the client library (its C API structs and handles). The handles are opaque:
-// their content lives in the library. Enumerations are passed by value as 32-bit integers.
+// their content lives in the library. Enumerations are passed by value as 32-bit integers. They are
+// this part's own; only the two that its public members show (the server handle, the fetch state)
+// are public.
 using System.Runtime.InteropServices;
 
 namespace Ellevia
 {
-    public enum InitObjectWithDefaultValuesEnum { InitObjectWithDefaultValues = 1 }
-    public enum LiveStreamStatisticsMode {  }
-    public struct PluginSettingsResolution { }
-    public struct TCachedMetaDataMOS { }
+    internal enum InitObjectWithDefaultValuesEnum { InitObjectWithDefaultValues = 1 }
+    internal enum LiveStreamStatisticsMode {  }
+    internal struct PluginSettingsResolution { }
+    internal struct TCachedMetaDataMOS { }
     [StructLayout(LayoutKind.Sequential)]
-    public struct TCachedMetaDataMOSFilter
+    internal struct TCachedMetaDataMOSFilter
     {
         public int DataClass;
         public long ScanStartUtcMs;
         public long MediaChannel;
         public long CacheSize;
     }
-    public struct TConcurrentSearch { }
-    public struct TConcurrentSearchResult { }
-    public enum TDataSetOptions {  }
-    public enum TDbeFileOperation {  }
+    internal struct TConcurrentSearch { }
+    internal struct TConcurrentSearchResult { }
+    internal enum TDataSetOptions {  }
+    internal enum TDbeFileOperation {  }
     [StructLayout(LayoutKind.Sequential)]
-    public struct TDbeFileOperationResult
+    internal struct TDbeFileOperationResult
     {
         public int ResultCode;
         public int DatabaseState;
         public long FileSize;
     }
-    public struct TDbeGTectFailoverHostState { }
+    internal struct TDbeGTectFailoverHostState { }
     [StructLayout(LayoutKind.Sequential)]
-    public struct TDbeRingBufferStatistics
+    internal struct TDbeRingBufferStatistics
     {
         public long ChannelID;
         public long AllocatedPages;
@@ -37,13 +39,13 @@ namespace Ellevia
         public long OldestTimeUtcMs;
         public long NewestTimeUtcMs;
     }
-    public enum TDirectImageFeedType {  }
-    public struct TElleviaArchiveLevelClassic { }
-    public struct TElleviaArchiveLevelFLTM { }
-    public struct TElleviaDataPacket { }
-    public struct TElleviaDataSet { }
+    internal enum TDirectImageFeedType {  }
+    internal struct TElleviaArchiveLevelClassic { }
+    internal struct TElleviaArchiveLevelFLTM { }
+    internal struct TElleviaDataPacket { }
+    internal struct TElleviaDataSet { }
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-    public unsafe struct TElleviaDeviceBrowserInfoW
+    internal unsafe struct TElleviaDeviceBrowserInfoW
     {
         public fixed char Name[64];
         public fixed char Address[64];
@@ -52,39 +54,39 @@ namespace Ellevia
     }
     /// <summary>Licence information: the struct size, then one 64-bit count per licenced feature.</summary>
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaLicenceInfo
+    internal unsafe struct TElleviaLicenceInfo
     {
         public long StructSize;
         public fixed long Features[32];
         public System.Guid PlatformID;
         public System.Guid DonglePlatformID;
     }
-    public struct TElleviaLiveStream { }
-    public struct TElleviaMediaChannelState { }
-    public struct TElleviaMediaDesc { }
-    public struct TElleviaMediaTask { }
-    public struct TElleviaPLC { }
+    internal struct TElleviaLiveStream { }
+    internal struct TElleviaMediaChannelState { }
+    internal struct TElleviaMediaDesc { }
+    internal struct TElleviaMediaTask { }
+    internal struct TElleviaPLC { }
     /// <summary>The bytes of the action that a notification carries (owned by the notification).</summary>
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaPlcActionData
+    internal unsafe struct TElleviaPlcActionData
     {
         public uint Size;
         public void* Data;
     }
     [StructLayout(LayoutKind.Sequential)]
-    public struct TElleviaPlcBlockingFilterAsGuid
+    internal struct TElleviaPlcBlockingFilterAsGuid
     {
         public System.Guid FilterID;
         public int Active;
     }
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaPlcBlockingFilterAsString
+    internal unsafe struct TElleviaPlcBlockingFilterAsString
     {
         public char* FilterName;
         public int Active;
     }
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaPlcBlockingFilterData
+    internal unsafe struct TElleviaPlcBlockingFilterData
     {
         public uint StructSize;
         public fixed char FilterName[64];
@@ -92,7 +94,7 @@ namespace Ellevia
         public int Active;
     }
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaPlcCycleData
+    internal unsafe struct TElleviaPlcCycleData
     {
         public uint StructSize;
         public fixed char Name[64];
@@ -104,7 +106,7 @@ namespace Ellevia
     }
     /// <summary>An event notification: its kind (started, stopped, ...) and the event header; a stop time of 0 means none.</summary>
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaPlcEventData
+    internal unsafe struct TElleviaPlcEventData
     {
         public long StructSize;
         public int NotificationType;
@@ -114,9 +116,9 @@ namespace Ellevia
         public long StartTimeUtcMs;
         public long StopTimeUtcMs;
     }
-    public struct TElleviaPlcNotification { }
+    internal struct TElleviaPlcNotification { }
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaPlcTimerData
+    internal unsafe struct TElleviaPlcTimerData
     {
         public uint StructSize;
         public fixed char Name[64];
@@ -124,7 +126,7 @@ namespace Ellevia
         public int Running;
     }
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaPlcTourData
+    internal unsafe struct TElleviaPlcTourData
     {
         public uint StructSize;
         public fixed char Name[64];
@@ -134,14 +136,14 @@ namespace Ellevia
         public int Position;
         public int NotificationType;
     }
-    public struct TElleviaRecordingTask { }
-    public struct TElleviaRegNode { }
-    public struct TElleviaRegVariantValue { }
-    public struct TElleviaRegistry { }
-    public struct TElleviaSQLFieldDefs { }
+    internal struct TElleviaRecordingTask { }
+    internal struct TElleviaRegNode { }
+    internal struct TElleviaRegVariantValue { }
+    internal struct TElleviaRegistry { }
+    internal struct TElleviaSQLFieldDefs { }
     public struct TElleviaServer { }
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaServerConnectParams
+    internal unsafe struct TElleviaServerConnectParams
     {
         public char* Address;
         public char* Username;
@@ -149,9 +151,9 @@ namespace Ellevia
         public char* ClientType;
         public uint KeepAliveIntervallMs;
     }
-    public struct TElleviaServerFileParams { }
+    internal struct TElleviaServerFileParams { }
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaServerInfo
+    internal unsafe struct TElleviaServerInfo
     {
         public int StructVersion;
         public int ServerOperationMode;
@@ -166,7 +168,7 @@ namespace Ellevia
         public fixed char ServerName[64];
     }
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaServerVolumeInfo
+    internal unsafe struct TElleviaServerVolumeInfo
     {
         public fixed char VolumeRoot[64];
         public System.Guid VolumeID;
@@ -176,24 +178,24 @@ namespace Ellevia
     }
     /// <summary>Asks for the subtree under a path (names separated by '/').</summary>
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaSetupReadRequest
+    internal unsafe struct TElleviaSetupReadRequest
     {
         public char* NodeName;
         public long Flags;
     }
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TElleviaSetupWriteRequest
+    internal unsafe struct TElleviaSetupWriteRequest
     {
         public char* NodeName;
         public long Flags;
     }
-    public struct TElleviaWriteNodesEx { }
-    public enum THardwareInfoType {  }
-    public struct TIPCFilterList { }
-    public enum TLiveStreamConnectionType {  }
+    internal struct TElleviaWriteNodesEx { }
+    internal enum THardwareInfoType {  }
+    internal struct TIPCFilterList { }
+    internal enum TLiveStreamConnectionType {  }
     /// <summary>One delivery of a live stream: a picture (Data, owned by the stream until DoneData) or a notification.</summary>
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TLiveStreamData
+    internal unsafe struct TLiveStreamData
     {
         public long StructSize;
         public int TaskMode;
@@ -209,7 +211,7 @@ namespace Ellevia
         public void* Data;
     }
     [StructLayout(LayoutKind.Sequential)]
-    public struct TLiveStreamDescriptor
+    internal struct TLiveStreamDescriptor
     {
         public int EmulationLevel;
         public int MediaMask;
@@ -217,34 +219,34 @@ namespace Ellevia
         public long MediaChannelID;
     }
     [StructLayout(LayoutKind.Sequential)]
-    public struct TLiveStreamParameter
+    internal struct TLiveStreamParameter
     {
         public long VideoWidth;
         public long VideoHeight;
         public long VideoQuality;
         public int FrameDistance;
     }
-    public enum TMediaTaskMode {  }
-    public struct TMetaDataMOS { }
-    public struct TMetaDataMOSXMLValueFilter { }
-    public struct TProfileAudio { }
-    public struct TProfileGscMpeg { }
-    public struct TProfileH264 { }
-    public struct TProfilePlugin { }
+    internal enum TMediaTaskMode {  }
+    internal struct TMetaDataMOS { }
+    internal struct TMetaDataMOSXMLValueFilter { }
+    internal struct TProfileAudio { }
+    internal struct TProfileGscMpeg { }
+    internal struct TProfileH264 { }
+    internal struct TProfilePlugin { }
     public enum TSQLFetchState {  }
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct TSQLFieldDef
+    internal unsafe struct TSQLFieldDef
     {
         public int FieldIndex;
         public int Width;
         public fixed char Name[64];
     }
     [StructLayout(LayoutKind.Sequential)]
-    public struct TSendDirectImageFeedPictureReturnValue
+    internal struct TSendDirectImageFeedPictureReturnValue
     {
         public long PictureID;
         public long PictureTimeUtcMs;
     }
-    public struct TTemplateCommand { }
-    public struct TVCADataInW { }
+    internal struct TTemplateCommand { }
+    internal struct TVCADataInW { }
 }
