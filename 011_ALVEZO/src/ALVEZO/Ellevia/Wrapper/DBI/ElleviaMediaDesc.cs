@@ -140,7 +140,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
     /// One-slot holder of the GCHandle of a PLC callback delegate that native code hands back.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public struct PLCCallbackWrapper
+    internal struct PLCCallbackWrapper
     {
         private long nativeHandle;
     }
