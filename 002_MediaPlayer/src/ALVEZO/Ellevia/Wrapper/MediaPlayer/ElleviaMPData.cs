@@ -12,7 +12,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
     /// Initialize first, so every field starts from the same defaults before any caller-specific
     /// values are applied.
     /// </summary>
-    public class ElleviaViewerConnectData : IDisposable //V2.2
+    public partial class ElleviaViewerConnectData : IDisposable //V2.2
     {
         //Felder
         private ElleviaConnectionType _ServerType;
@@ -160,7 +160,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
     /// setters mean values can only be filled from outside normal C# construction, such as by the
     /// native player or reflection.
     /// </summary>
-    public class ElleviaViewerViewerStatus : IDisposable //v2.2
+    public partial class ElleviaViewerViewerStatus : IDisposable //v2.2
     {
         //Felder
 
@@ -334,7 +334,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
     /// Read-only metadata for one picture. As with the viewer status, the private constructor
     /// leaves filling the fields to the native side.
     /// </summary>
-    public class ElleviaPicData : IDisposable
+    public partial class ElleviaPicData : IDisposable
     {
         //Felder
         private int _MOSValue;
@@ -430,7 +430,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
     /// Image adjustment settings. Unlike most classes here, it can be created by callers and all
     /// its values can be set.
     /// </summary>
-    public class ElleviaPicAdjustParams : IDisposable
+    public partial class ElleviaPicAdjustParams : IDisposable
     {
         //Felder
         private int _Brightness;
@@ -606,7 +606,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
     /// On-screen text styling. The private constructor means instances come from the native side,
     /// which callers may then adjust through the setters.
     /// </summary>
-    public class ElleviaViewTextParams : IDisposable
+    public partial class ElleviaViewTextParams : IDisposable
     {
         //Felder
         private long _Color;
@@ -834,7 +834,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
     /// Playback tuning, created only from the native side through the private constructor and
     /// adjusted by callers through the setters.
     /// </summary>
-    public class ElleviaPlayerParams : IDisposable
+    public partial class ElleviaPlayerParams : IDisposable
     {
         //Felder
         [MarshalAs(UnmanagedType.U1)]
@@ -1090,7 +1090,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
     /// Read-only description of one media channel, filled from the native side through the private
     /// constructor.
     /// </summary>
-    public class ElleviaMediaChannelData : IDisposable //V2.2
+    public partial class ElleviaMediaChannelData : IDisposable //V2.2
     {
         //Felder
         private long _ChannelID;
@@ -1160,7 +1160,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
     /// Picture export options that callers can create and fill. The constructor gives a BMP
     /// destination, default time mode, empty strings and every flag off.
     /// </summary>
-    public class ElleviaMPPictureExportParams : IDisposable
+    public partial class ElleviaMPPictureExportParams : IDisposable
     {
         //Felder
         private ElleviaExportDestType _DestType;

@@ -1,0 +1,29 @@
+// Windows SDK types and the module's one-pointer slots (each holds a GCHandle of a delegate or of a
+// string that native code hands back as "instance").
+using System.Runtime.InteropServices;
+
+internal struct HWND__ { }
+
+[StructLayout(LayoutKind.Sequential)]
+internal struct tagRECT
+{
+    internal int left;
+    internal int top;
+    internal int right;
+    internal int bottom;
+}
+
+/// <summary>The decompressor's render callback, a COM interface reached by pointer.</summary>
+internal struct IDecompressorRenderCallback { }
+
+internal struct sc { private System.IntPtr slot; }
+internal struct ek { private System.IntPtr slot; }
+internal struct el { private System.IntPtr slot; }
+internal struct em { private System.IntPtr slot; }
+internal struct en { private System.IntPtr slot; }
+internal struct eo { private System.IntPtr slot; }
+internal struct ep { private System.IntPtr slot; }
+internal struct eq { private System.IntPtr slot; }
+internal struct er { private System.IntPtr slot; }
+internal struct es { private System.IntPtr slot; }
+internal struct qv { private System.IntPtr slot; }
