@@ -161,13 +161,7 @@ internal partial class Module1
         *(long*)e = (milliseconds & 0xFFFFFFFFFFFFL) | ((long)(ushort)bias << 48);
     }
 
-    /// <summary>A time the player hands out (UTC milliseconds since 1601), in local time.</summary>
-    internal static DateTimeOffset TimeFromUtcMs(long milliseconds)
-    {
-        return DateTimeOffset.FromFileTime(milliseconds * 10000);
-    }
-
-    /// <summary>A time as the player takes it; times before 1601 (an unset time) give 0.</summary>
+    /// <summary>A time as the player takes it (UTC milliseconds since 1601); times before 1601 (an unset time) give 0.</summary>
     internal static long UtcMsFromTime(DateTimeOffset time)
     {
         return time.UtcDateTime.Year < 1601 ? 0 : (time.ToFileTime() + 5000) / 10000;

@@ -65,7 +65,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
             byte[] data = new byte[m->DataSize];
             if (m->DataSize != 0)
                 System.Runtime.InteropServices.Marshal.Copy(new IntPtr(m->Data), data, 0, data.Length);
-            return ElleviaMediaDesc.Video(m->MediaID, m->ChannelID, (ElleviaMediaClass)m->MediaClass, Module1.TimeFromUtcMs(m->TimeUtcMs), m->Width, m->Height, data);
+            return ElleviaMediaDesc.Video(m->MediaID, m->ChannelID, (ElleviaMediaClass)m->MediaClass, ElleviaServer.FromUtcMilliseconds(m->TimeUtcMs), m->Width, m->Height, data);
         }
 
         internal static unsafe ElleviaPicData FromNative(TPicData* p)
@@ -74,7 +74,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
             {
                 _MOSValue = p->MOSValue,
                 _ElleviaMediaDesc = MediaDescFromNative(p->MediaDesc),
-                _GLibPicTime = Module1.TimeFromUtcMs(p->PicTimeUtcMs),
+                _GLibPicTime = ElleviaServer.FromUtcMilliseconds(p->PicTimeUtcMs),
                 _PicID = p->PicID,
                 _EventID = p->EventID,
                 _EventTypeID = p->EventTypeID,

@@ -33,10 +33,13 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
             Module1.GetNewDataCallback((ek*)Instance)(new NewDataCallbackEventArgs(ElleviaPicData.MediaDescFromNative(MediaDesc)));
         }
 
-        /// <summary>Entry for custom drawing: the picture's pixels are drawn on through a Graphics.</summary>
+        /// <summary>
+        /// Entry for custom drawing: the picture's pixels are drawn on in place through a Graphics (as
+        /// premultiplied pixels, which opaque pictures are byte for byte).
+        /// </summary>
         private static unsafe void OnNativeCustomDraw(void* Instance, TCustomDrawData* Data)
         {
-            using (Bitmap picture = new Bitmap(Data->Width, Data->Height, Data->Pitch, PixelFormat.Format32bppArgb, new IntPtr(Data->Pixels)))
+            using (Bitmap picture = new Bitmap(Data->Width, Data->Height, Data->Pitch, PixelFormat.Format32bppPArgb, new IntPtr(Data->Pixels)))
             using (Graphics dc = Graphics.FromImage(picture))
             {
                 CustomDrawCallbackEventArgs e = new CustomDrawCallbackEventArgs(dc, ToRectangle(Data->SrcRect), ToRectangle(Data->ClientRect), ElleviaPicData.FromNative(&Data->PicData));
