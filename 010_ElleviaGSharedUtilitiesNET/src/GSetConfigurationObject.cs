@@ -79,13 +79,10 @@ namespace Ellevia.GSharedUtilitiesNET
 		/// </summary>
 		public IReadOnlyList<RingBufferClassic> RingBuffer => SafeReadAndReturn(_manager?.GetElleviaServer(), GetRegistry(), (s, r) => s.GetRingBuffer(r));
 		public IReadOnlyList<VCAMediaChannelInfoStruct> VCAMediaChannels => SafeReadAndReturn(GetRegistry(), r => r.GetVCAMediaChannels());
-		/// <summary>
-		/// This reads ASTYPE_CPA while CPAParameterSets reads ASTYPE_CPA2.
-		/// </summary>
-		public IReadOnlyList<ParameterSetInfoStruct> ADParameterSets => SafeReadAndReturn(GetRegistry(), r => r.GetParameterSets(ElleviaIASSettingTypes.ASTYPE_CPA), GetDefaultParameterSets);
-        public IReadOnlyList<ParameterSetInfoStruct> CPAParameterSets => SafeReadAndReturn(GetRegistry(), r => r.GetParameterSets(ElleviaIASSettingTypes.ASTYPE_CPA2), GetDefaultParameterSets);
-        public IReadOnlyList<ParameterSetInfoStruct> VMDParameterSets => SafeReadAndReturn(GetRegistry(), r => r.GetParameterSets(ElleviaIASSettingTypes.ASTYPE_VMD), GetDefaultParameterSets);
-        public IReadOnlyList<ParameterSetInfoStruct> VMXParameterSets => SafeReadAndReturn(GetRegistry(), r => r.GetParameterSets(ElleviaIASSettingTypes.ASTYPE_VMX), GetDefaultParameterSets);
+		public IReadOnlyList<ParameterSetInfoStruct> ADParameterSets => SafeReadAndReturn(GetRegistry(), r => r.GetParameterSets(ElleviaIASSettingTypes.ptAD), GetDefaultParameterSets);
+        public IReadOnlyList<ParameterSetInfoStruct> CPAParameterSets => SafeReadAndReturn(GetRegistry(), r => r.GetParameterSets(ElleviaIASSettingTypes.ptCPA), GetDefaultParameterSets);
+        public IReadOnlyList<ParameterSetInfoStruct> VMDParameterSets => SafeReadAndReturn(GetRegistry(), r => r.GetParameterSets(ElleviaIASSettingTypes.ptVMD), GetDefaultParameterSets);
+        public IReadOnlyList<ParameterSetInfoStruct> VMXParameterSets => SafeReadAndReturn(GetRegistry(), r => r.GetParameterSets(ElleviaIASSettingTypes.ptVMX), GetDefaultParameterSets);
 		public IReadOnlyList<AnalyticHost> AnalyticHosts => SafeReadAndReturn(GetRegistry(), r => r.GetAnalyticHosts());
         public IReadOnlyList<AILogicRuleInfo> AILogicRuleInfos => SafeReadAndReturn(GetRegistry(), r => r.GetAILogicRuleInfos());
         public IReadOnlyList<QualityProfile> VideoProfiles => SafeReadAndReturn(GetRegistry(), r => r.GetVideoProfiles());
@@ -105,12 +102,8 @@ namespace Ellevia.GSharedUtilitiesNET
         #region Public Methods
 
 
-        /// <summary>
-        /// Uses the constructor-supplied registry directly. With the manager constructor that field
-        /// is null and the call throws.
-        /// </summary>
         public List<ParameterSetInfoStruct> GetParamaterSetsForMediaChannel(MediaChannelInfoStruct mediaChannel, ElleviaIASSettingTypes settingsType)
-            => _registry.GetParamaterSetsForMediaChannel(mediaChannel, settingsType);
+            => GetRegistry().GetParamaterSetsForMediaChannel(mediaChannel, settingsType);
 
 
         #endregion

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using VcaUtilitiesWrapper;
 
 namespace Ellevia.GSharedUtilitiesNET.Extensions
 {
@@ -17,7 +16,7 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             var retVal = new List<MediaChannelInfoStruct>();
 
-            if (registry.GetMediaChannels(out List<Guid> mediaChannels) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetMediaChannels(out List<Guid> mediaChannels) == ElleviaRegistryMacroResult.Ok)
             {
                 foreach (var mediaChannel in mediaChannels)
                 {
@@ -39,7 +38,7 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
             ElleviaRegistryMacroResult result;
 
             result = registry.GetMediaChannelSettings(mediaChannelGuid, out long mappedID, out long globalNumber, out bool active, out string name, out string desc);
-            if (result != ElleviaRegistryMacroResult.E_NOERROR)
+            if (result != ElleviaRegistryMacroResult.Ok)
                 return null;
 
             ElleviaRegNode node = registry.FindNode(mediaChannelGuid);
@@ -74,11 +73,11 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             var retVal = new List<HardwareModule>();
 
-            if (registry.GetHardwareModules(out List<Guid> hardwareModules) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetHardwareModules(out List<Guid> hardwareModules) == ElleviaRegistryMacroResult.Ok)
             {
                 foreach (var hwModuleGuid in hardwareModules)
                 {
-                    if (registry.GetHardwareModuleSettings(hwModuleGuid, out string serialNr, out bool active, out string name, out string type, out string subType) == ElleviaRegistryMacroResult.E_NOERROR)
+                    if (registry.GetHardwareModuleSettings(hwModuleGuid, out string serialNr, out bool active, out string name, out string type, out string subType) == ElleviaRegistryMacroResult.Ok)
                     {
                         retVal.Add(new HardwareModule()
                         {
@@ -103,12 +102,12 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             var retVal = new List<TimeRange>();
 
-            if (registry.GetTimeRanges(out var timeRangeGuidList) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetTimeRanges(out var timeRangeGuidList) == ElleviaRegistryMacroResult.Ok)
             {
                 foreach (var timeRangeGuid in timeRangeGuidList)
                 {
-                    if (registry.GetTimeRangeName(timeRangeGuid, out var rangeName) == ElleviaRegistryMacroResult.E_NOERROR
-                        && registry.GetTimeRangeOrder(timeRangeGuid, out var rangeOrder) == ElleviaRegistryMacroResult.E_NOERROR)
+                    if (registry.GetTimeRangeName(timeRangeGuid, out var rangeName) == ElleviaRegistryMacroResult.Ok
+                        && registry.GetTimeRangeOrder(timeRangeGuid, out var rangeOrder) == ElleviaRegistryMacroResult.Ok)
                     {
                         retVal.Add(new TimeRange()
                         {
@@ -131,19 +130,19 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             var result = new List<Tour>();
 
-            if (registry.GetTourList(out var tourGuidList) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetTourList(out List<Guid> tourGuidList) == ElleviaRegistryMacroResult.Ok)
             {
                 tourGuidList.ForEach(tourGuid =>
                 {
                     var result_Positions = new List<TourPosition>();
 
-                    if (registry.GetTourSettings(tourGuid, out var name, out var desc, out var tourID, out var dwellTime, out var active) == ElleviaRegistryMacroResult.E_NOERROR)
+                    if (registry.GetTourSettings(tourGuid, out var name, out var desc, out var tourID, out var dwellTime, out var active) == ElleviaRegistryMacroResult.Ok)
                     {
-                        if (registry.GetTourPositionList(tourGuid, out var tourPositionGuidList) == ElleviaRegistryMacroResult.E_NOERROR)
+                        if (registry.GetTourPositionList(tourGuid, out List<Guid> tourPositionGuidList) == ElleviaRegistryMacroResult.Ok)
                         {
                             tourPositionGuidList.ForEach(tourPositionGuid =>
                             {
-                                if (registry.GetTourPositionSettings(tourPositionGuid, out var order, out var position) == ElleviaRegistryMacroResult.E_NOERROR)
+                                if (registry.GetTourPositionSettings(tourPositionGuid, out var order, out var position) == ElleviaRegistryMacroResult.Ok)
                                 {
                                     result_Positions.Add(new TourPosition()
                                     {
@@ -184,19 +183,19 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             List<Cycle> result = new List<Cycle>();
 
-            if (registry.GetCycleList(out var cycleGuidList) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetCycleList(out List<Guid> cycleGuidList) == ElleviaRegistryMacroResult.Ok)
             {
                 cycleGuidList.ForEach(cycleGuid =>
                 {
                     var result_CycleChannels = new List<CycleChannel>();
 
-                    if (registry.GetCycleSettings(cycleGuid, out var name, out var desc, out var cycleID, out var cycleTime, out var active) == ElleviaRegistryMacroResult.E_NOERROR)
+                    if (registry.GetCycleSettings(cycleGuid, out var name, out var desc, out var cycleID, out var cycleTime, out var active) == ElleviaRegistryMacroResult.Ok)
                     {
-                        if (registry.GetCycleChannelList(cycleGuid, out var cycleChannelGuidList) == ElleviaRegistryMacroResult.E_NOERROR)
+                        if (registry.GetCycleChannelList(cycleGuid, out List<Guid> cycleChannelGuidList) == ElleviaRegistryMacroResult.Ok)
                         {
                             cycleChannelGuidList.ForEach(cycleChannelGuid =>
                             {
-                                if (registry.GetCycleChannelSettings(cycleChannelGuid, out var mediaChannel, out var order) == ElleviaRegistryMacroResult.E_NOERROR)
+                                if (registry.GetCycleChannelSettings(cycleChannelGuid, out var mediaChannel, out var order) == ElleviaRegistryMacroResult.Ok)
                                 {
                                     result_CycleChannels.Add(new CycleChannel()
                                     {
@@ -234,20 +233,20 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             List<Timer> result = new List<Timer>();
 
-            if (registry.GetTimerList(out var timerGuidList) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetTimerList(out List<Guid> timerGuidList) == ElleviaRegistryMacroResult.Ok)
             {
                 timerGuidList.ForEach(timerGuid =>
                 {
                     var result_OnMainTickActions = new List<TimerAction>();
                     var result_OnEmbeddedTickActions = new List<TimerAction>();
 
-                    if (registry.GetTimerSettings(timerGuid, out var name, out var desc, out var timerID, out var timerType, out var mainTick, out var embeddedTick, out var active, out var mainTickOnStart) == ElleviaRegistryMacroResult.E_NOERROR)
+                    if (registry.GetTimerSettings(timerGuid, out var name, out var desc, out var timerID, out var timerType, out var mainTick, out var embeddedTick, out var active, out var mainTickOnStart) == ElleviaRegistryMacroResult.Ok)
                     {
-                        if (registry.GetTimerMainTickList(timerGuid, out var timerMainTickGuidList) == ElleviaRegistryMacroResult.E_NOERROR)
+                        if (registry.GetTimerMainTickList(timerGuid, out List<Guid> timerMainTickGuidList) == ElleviaRegistryMacroResult.Ok)
                         {
                             timerMainTickGuidList.ForEach(timerMainTickGuid =>
                             {
-                                if (registry.GetTimerMainTickSettings(timerMainTickGuid, out var action, out var order) == ElleviaRegistryMacroResult.E_NOERROR)
+                                if (registry.GetTimerMainTickSettings(timerMainTickGuid, out var action, out var order) == ElleviaRegistryMacroResult.Ok)
                                 {
                                     result_OnMainTickActions.Add(new TimerAction()
                                     {
@@ -259,11 +258,11 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
                             });
                         }
 
-                        if (registry.GetTimerEmbeddedTickList(timerGuid, out var timerEmbeddedTickGuidList) == ElleviaRegistryMacroResult.E_NOERROR)
+                        if (registry.GetTimerEmbeddedTickList(timerGuid, out List<Guid> timerEmbeddedTickGuidList) == ElleviaRegistryMacroResult.Ok)
                         {
                             timerEmbeddedTickGuidList.ForEach(timerEmbeddedTickGuid =>
                             {
-                                if (registry.GetTimerEmbeddedTickSettings(timerEmbeddedTickGuid, out var action, out var order) == ElleviaRegistryMacroResult.E_NOERROR)
+                                if (registry.GetTimerEmbeddedTickSettings(timerEmbeddedTickGuid, out var action, out var order) == ElleviaRegistryMacroResult.Ok)
                                 {
                                     result_OnEmbeddedTickActions.Add(new TimerAction()
                                     {
@@ -305,12 +304,12 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             var retVal = new List<Event>();
 
-            if (registry.GetEvents(out List<Guid> events) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetEvents(out List<Guid> events) == ElleviaRegistryMacroResult.Ok)
             {
                 foreach (var eventGuid in events)
                 {
                     var result = registry.GetEventSettings(eventGuid, out ElleviaEventSettings settings, out string name, out string descr, out string backupToSubFolder, out string group);
-                    if (result == ElleviaRegistryMacroResult.E_NOERROR || (skipFailed == false))
+                    if (result == ElleviaRegistryMacroResult.Ok || (skipFailed == false))
                         retVal.Add(new Event()
                         {
                             RegNode = eventGuid,
@@ -334,12 +333,12 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             var retVal = new List<Alarm>();
 
-            if (registry.GetAlarms(out List<Guid> alarms) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetAlarms(out List<Guid> alarms) == ElleviaRegistryMacroResult.Ok)
             {
                 foreach (var alarmGuid in alarms)
                 {
                     var result = registry.GetAlarmSettings(alarmGuid, out bool active, out Guid eventGuid, out string name, out bool defaultAlarmScene, out string alarmScene, out int alarmPriority, out string alarmMessage);
-                    if (result == ElleviaRegistryMacroResult.E_NOERROR || (skipFailed == false))
+                    if (result == ElleviaRegistryMacroResult.Ok || (skipFailed == false))
                         retVal.Add(
                                 new Alarm()
                                 {
@@ -377,22 +376,22 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
 
                 foreach (Guid actionGuid in actionGuidList)
                 {
-                    getSettingResult = registry.GetBlockingFilterActionSettings(actionGuid, out fiterActionType, out actionOrder, out actionValueAsString);
-                    if (getSettingResult == ElleviaRegistryMacroResult.E_NOERROR || !skipFailed)
+                    getSettingResult = registry.GetBlockingFilterActionSettings(actionGuid, out actionOrder, out fiterActionType, out actionValueAsString);
+                    if (getSettingResult == ElleviaRegistryMacroResult.Ok || !skipFailed)
                         actionList.Add(new BlockingFilterAction() { RegNode = actionGuid, Type = fiterActionType, Order = actionOrder, Value = actionValueAsString });
                 }
                 List<BlockingFilterAction> outActionList = actionList.OrderBy(x => x.Order).ToList();
                 return outActionList;
             };
 
-            if (registry.GetBlockingFilters(out List<Guid> filterGuidList) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetBlockingFilters(out List<Guid> filterGuidList) == ElleviaRegistryMacroResult.Ok)
             {
 
                 foreach (Guid filterGuid in filterGuidList)
                 {
                     // With skipFailed false, a filter whose settings read fails is still built
                     // from whatever the out parameters hold.
-                    if (registry.GetBlockingFilterSettings(filterGuid, out bool initiallyActive, out int order, out string name) != ElleviaRegistryMacroResult.E_NOERROR && skipFailed)
+                    if (registry.GetBlockingFilterSettings(filterGuid, out bool initiallyActive, out int order, out string name) != ElleviaRegistryMacroResult.Ok && skipFailed)
                         continue;
                     // The results of these three list reads are not checked. The reader above
                     // iterates whatever list each call returns.
@@ -419,12 +418,12 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
 
         public static List<DigitalIO> GetDigitalInputs(this ElleviaRegistry registry, bool skipFailed = false)
         {
-            return registry.GetDigitalIOs(r => r.GetDigitalInputList, r => r.GetDigitalInputSettings, skipFailed);
+            return registry.GetDigitalIOs(r => r.GetDigitalInputs, r => r.GetDigitalInputSettings, skipFailed);
         }
 
         public static List<DigitalIO> GetDigitalOutputs(this ElleviaRegistry registry, bool skipFailed = false)
         {
-            return registry.GetDigitalIOs(r => r.GetDigitalOutputList, r => r.GetDigitalOutputSettings, skipFailed);
+            return registry.GetDigitalIOs(r => r.GetDigitalOutputs, r => r.GetDigitalOutputSettings, skipFailed);
         }
 
         /// <summary>
@@ -537,12 +536,12 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
 
                 retval.Add(new VCAMediaChannelInfoStruct(mediaChannel)
                 {
-                    ADParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.E_ImageAnalysisSettings_AD),
-                    CPAParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.E_ImageAnalysisSettings_CPA),
-                    VMDParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.E_ImageAnalysisSettings_VMD),
-                    VMXParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.E_ImageAnalysisSettings_VMX),
-                    ANPRParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.E_ImageAnalysisSettings_ANPR),
-                    PZParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.E_ImageAnalysisSettings_PZ)
+                    ADParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.ptAD),
+                    CPAParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.ptCPA),
+                    VMDParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.ptVMD),
+                    VMXParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.ptVMX),
+                    ANPRParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.ptANPR),
+                    PZParameterSets = GetParamaterSetsForMediaChannel(registry, mediaChannel, ElleviaIASSettingTypes.ptPZ)
                 });
             }
 
@@ -557,12 +556,12 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             var retVal = new List<AnalyticHost>();
 
-            if (registry.GetAnalyticHosts(out List<Guid> guids) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetAnalyticHosts(out List<Guid> guids) == ElleviaRegistryMacroResult.Ok)
             {
                 foreach (var guid in guids)
                 {
                     var result = registry.GetAnalyticHostSettings(guid, out string hostname, out long checkIntervall);
-                    if (result == ElleviaRegistryMacroResult.E_NOERROR || (skipFailed == false))
+                    if (result == ElleviaRegistryMacroResult.Ok || (skipFailed == false))
                         retVal.Add(
                             new AnalyticHost()
                             {
@@ -586,18 +585,18 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             var retVal = new List<AILogicRuleInfo>();
 
-            if (registry.GetGTectAILogicModules(out List<Guid> guids) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetGTectAILogicModules(out List<Guid> guids) == ElleviaRegistryMacroResult.Ok)
             {
                 foreach (var mediaChannelGuid in guids)
                 {
                     var getGTectAILogicRulesResult = registry.GetGTectAILogicRules(mediaChannelGuid, out List<Guid> logicRuleGuids);
-                    if (getGTectAILogicRulesResult != ElleviaRegistryMacroResult.E_NOERROR && skipFailed)
+                    if (getGTectAILogicRulesResult != ElleviaRegistryMacroResult.Ok && skipFailed)
                         continue;
                     foreach (var logicRuleGuid in logicRuleGuids)
                     {
                         var result = registry.GetGTectAILogicRuleSettings(logicRuleGuid, out Guid roiId, out string roiName, out string classifierId, out int logic,
                             out double left, out double top, out double right, out double bottom, out long alarmDelay, out long alarmDuration, out double alarmSensitivity);
-                        if (result == ElleviaRegistryMacroResult.E_NOERROR || (skipFailed == false))
+                        if (result == ElleviaRegistryMacroResult.Ok || (skipFailed == false))
                             retVal.Add(
                                 new AILogicRuleInfo()
                                 {
@@ -630,7 +629,7 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             List<ParameterSetInfoStruct> retval = new List<ParameterSetInfoStruct>();
 
-            if (registry.GetIASTemplates(mediaChannel.MediaChannel, settingsType, out List<Guid> templatesGuidList) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetIASTemplates(mediaChannel.MediaChannel, settingsType, out List<Guid> templatesGuidList) == ElleviaRegistryMacroResult.Ok)
             {
                 foreach (var templateGuid in templatesGuidList)
                 {
@@ -695,12 +694,12 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             var retVal = new List<UserAccountSettings>();
 
-            if (registry.GetUserAccounts(out ArrayList userAccounts) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (registry.GetUserAccounts(out ArrayList userAccounts) == ElleviaRegistryMacroResult.Ok)
             {
                 foreach (Guid userAccountGuid in userAccounts)
                 {
                     var result = registry.GetUserAccountSettings(userAccountGuid, out string name, out string password, out ElleviaUserRights rights);
-                    if (result == ElleviaRegistryMacroResult.E_NOERROR || (skipFailed == false))
+                    if (result == ElleviaRegistryMacroResult.Ok || (skipFailed == false))
                         retVal.Add(new UserAccountSettings()
                         {
                             RegNode = userAccountGuid,
@@ -830,7 +829,7 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
             foreach (var digitalInput in digitalIOs)
             {
                 var result = readDigitalIO(registry)(digitalInput, out long mappedID, out long globalNumber, out bool active, out string name, out string description);
-                if (result == ElleviaRegistryMacroResult.E_NOERROR || (skipFailed == false))
+                if (result == ElleviaRegistryMacroResult.Ok || (skipFailed == false))
                     retVal.Add(new DigitalIO()
                     {
                         Guid = digitalInput,
@@ -855,12 +854,12 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
         {
             var retVal = new List<QualityProfile>();
 
-            if (readQualityProfileGuids(registry)(out ArrayList profiles) == ElleviaRegistryMacroResult.E_NOERROR)
+            if (readQualityProfileGuids(registry)(out ArrayList profiles) == ElleviaRegistryMacroResult.Ok)
             {
                 foreach (Guid profileGuid in profiles)
                 {
                     var result = registry.GetQualityProfileSettings(profileGuid, out int order, out string name, out string Description);
-                    if (result == ElleviaRegistryMacroResult.E_NOERROR || (skipFailed == false))
+                    if (result == ElleviaRegistryMacroResult.Ok || (skipFailed == false))
                         retVal.Add(new QualityProfile()
                         {
                             Guid = profileGuid,
