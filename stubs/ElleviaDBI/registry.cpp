@@ -179,14 +179,16 @@ extern "C"
     return false;
   }
 
-  bool ElleviaRegistry_GetHardwareInfo(Registry* r, int32_t)
+  // The stream list (hitStreamList, 2) stands at the root of the server's tree as "streamlist".
+  bool ElleviaRegistry_GetHardwareInfo(Registry* r, int32_t type)
   {
     std::lock_guard<std::mutex> lock(Lock());
     Server* s = TargetOf(r);
     if (!s) return false;
-    Node* source = FindPath(&s->Registry, "Hardware", false);
-    if (!source) return NotFound("Hardware") != nullptr;
-    FindPath(&r->Root, "Hardware", true)->CopyFrom(*source, r->Graveyard);
+    const char* path = (type & 2) ? "streamlist" : "Hardware";
+    Node* source = FindPath(&s->Registry, path, false);
+    if (!source) return NotFound(path) != nullptr;
+    FindPath(&r->Root, path, true)->CopyFrom(*source, r->Graveyard);
     return true;
   }
 
