@@ -9,6 +9,7 @@ using Xunit;
 namespace ElleviaGSharedUtilitiesNET.Tests
 {
     /// <summary>One test per job of part 010, against the setup that the DBI stand-in is seeded with.</summary>
+    [Collection("Stand-in server")]
     public class JobTests
     {
         internal static ElleviaServer Connect()
@@ -23,7 +24,8 @@ namespace ElleviaGSharedUtilitiesNET.Tests
         {
             string file = Path.GetTempFileName();
             registry.SaveFile(file, 0);
-            return new SimulatedManager(file);
+            try { return new SimulatedManager(file); }
+            finally { File.Delete(file); }
         }
 
         [Fact]

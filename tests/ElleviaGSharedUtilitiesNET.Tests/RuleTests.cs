@@ -7,6 +7,7 @@ using Xunit;
 namespace ElleviaGSharedUtilitiesNET.Tests
 {
     /// <summary>The rules that the setup lists rest on.</summary>
+    [Collection("Stand-in server")]
     public class RuleTests
     {
         [Fact]
