@@ -48,14 +48,18 @@ namespace player
   }
 
   // The event that was running on the channel when the picture was taken (the newest one).
-  const EventRecord* EventOf(Connection* c, int64_t channel, int64_t timeUtcMs)
+  bool EventOf(Connection* c, int64_t channel, int64_t timeUtcMs, int64_t& id, int64_t& typeId)
   {
     std::lock_guard<std::mutex> lock(Lock());
-    const EventRecord* found = nullptr;
-    if (!c || !c->Target) return nullptr;
+    bool found = false;
+    if (!c || !c->Target) return false;
     for (auto& e : c->Target->Events)
       if (std::find(e.Channels.begin(), e.Channels.end(), channel) != e.Channels.end() && e.StartUtcMs <= timeUtcMs && (!e.StopUtcMs || timeUtcMs <= e.StopUtcMs))
-        found = &e;
+      {
+        id = e.Id;
+        typeId = e.TypeId;
+        found = true;
+      }
     return found;
   }
 

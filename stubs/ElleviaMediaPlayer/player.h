@@ -20,7 +20,7 @@ namespace player
   // The pictures of a channel of the connection's server, oldest first; only those from
   // BeginUtcMs to EndUtcMs (0: open) when given.
   std::vector<dbi::Picture> Pictures(dbi::Connection* c, int64_t channel, int64_t beginUtcMs = 0, int64_t endUtcMs = 0);
-  const dbi::EventRecord* EventOf(dbi::Connection* c, int64_t channel, int64_t timeUtcMs);
+  bool EventOf(dbi::Connection* c, int64_t channel, int64_t timeUtcMs, int64_t& id, int64_t& typeId);
 
   // A picture as 32-bit pixels (B, G, R, A), top row first; false when the data is no bitmap.
   bool DecodeBitmap(const std::vector<uint8_t>& data, int32_t& width, int32_t& height, std::vector<uint8_t>& pixels);

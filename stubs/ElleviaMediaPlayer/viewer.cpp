@@ -1,6 +1,6 @@
 // Stand-in for the native media player library ElleviaMediaPlayer (not available): viewers. A
 // viewer is connected to one media channel; its play mode decides which of the channel's pictures
-// it shows next. Each picture shown goes, on the calling thread, to the new-data callback (when the
+// it shows next. Each picture shown goes, on the calling thread (without the viewer's lock), to the new-data callback (when the
 // media mask lets its kind through), and, decoded to 32-bit pixels, through the registered render
 // callbacks in their order, to the custom-draw callback and, off-screen, into the buffer before the
 // off-screen callback.
@@ -63,7 +63,7 @@ namespace
 {
   Viewer* Connected(Viewer* v)
   {
-    if (v->Target) return v;
+    if (v->Target && v->Target->Target) return v;
     player::Fail(10, "The viewer is not connected.");
     return nullptr;
   }
@@ -105,96 +105,128 @@ namespace
     v->Selection = player::Pictures(v->Target, v->Channel, v->BeginUtcMs, v->EndUtcMs);
   }
 
-  // Shows the picture at the position: hands it to the callbacks. NewData is false for a refresh.
-  void Show(Viewer* v, bool newData)
+  typedef std::vector<Picture> Frames;
+
+  // Shows a picture: hands it to the callbacks (taken under the lock, called without it, so a
+  // callback may call the viewer again). NewData is false for a refresh.
+  void Show(Viewer* v, const Picture& p, bool newData)
   {
-    if (v->Position < 0 || v->Position >= (int64_t)v->Selection.size()) return;
-    const Picture& p = v->Selection[v->Position];
+    NewDataCallback newDataCallback;
+    CustomDrawCallback customDraw;
+    void *newDataInstance, *customDrawInstance;
+    int32_t mask;
+    TRect zoom;
+    bool zoomed;
+    Connection* target;
+    std::vector<IDecompressorRenderCallback*> renderCallbacks;
+    {
+      std::lock_guard<std::recursive_mutex> lock(v->Lock);
+      newDataCallback = v->NewData; newDataInstance = v->NewDataInstance; mask = v->MediaMask;
+      customDraw = v->CustomDraw; customDrawInstance = v->CustomDrawInstance;
+      zoom = v->ZoomRect; zoomed = v->Zoomed; target = v->Target;
+      for (auto& r : v->RenderCallbacks) { r.second->AddRef(); renderCallbacks.push_back(r.second); }
+    }
     TElleviaMediaDesc desc{ p.Id, p.Channel, p.TimeUtcMs, 0, 0, 0, (uint32_t)p.Data.size(), p.Data.data() };
     std::vector<uint8_t> pixels;
     bool decoded = player::DecodeBitmap(p.Data, desc.Width, desc.Height, pixels);
-    if (newData && v->NewData && (v->MediaMask & MaskOfClass[desc.MediaClass]))
-      v->NewData(v->NewDataInstance, &desc);
-    if (!decoded) return;
+    if (newData && newDataCallback && (mask & MaskOfClass[desc.MediaClass]))
+      newDataCallback(newDataInstance, &desc);
     TRenderImageInfo info{ desc.Width, desc.Height, desc.Width * 4, rccARGB };
-    for (auto& r : v->RenderCallbacks)
+    for (auto* r : renderCallbacks)
     {
-      void* result = r.second->AnalyseOrModifyRenderImage(pixels.data(), &info);
+      void* result = decoded ? r->AnalyseOrModifyRenderImage(pixels.data(), &info) : nullptr;
       if (result && result != pixels.data()) memcpy(pixels.data(), result, pixels.size());
+      r->Release();
     }
-    const EventRecord* e = player::EventOf(v->Target, p.Channel, p.TimeUtcMs);
-    TPicData pic{ &desc, p.TimeUtcMs, p.Id, e ? e->Id : 0, e ? e->TypeId : 0, e ? 1 : 0, 0, 0 };
-    if (v->CustomDraw)
+    if (!decoded) return;
+    int64_t eventId = 0, eventType = 0;
+    bool inEvent = player::EventOf(target, p.Channel, p.TimeUtcMs, eventId, eventType);
+    TPicData pic{ &desc, p.TimeUtcMs, p.Id, eventId, eventType, inEvent ? 1 : 0, 0, 0 };
+    if (customDraw)
     {
       std::vector<uint8_t> backbuffer = pixels;
       TRect source{ 0, 0, desc.Width, desc.Height };
-      TCustomDrawData data{ backbuffer.data(), desc.Width, desc.Height, desc.Width * 4, source, v->Zoomed ? v->ZoomRect : source, pic, 0 };
-      v->CustomDraw(v->CustomDrawInstance, &data);
+      TCustomDrawData data{ backbuffer.data(), desc.Width, desc.Height, desc.Width * 4, source, zoomed ? zoom : source, pic, 0 };
+      customDraw(customDrawInstance, &data);
       if (data.DoUpdateBackbuffer) pixels.swap(backbuffer);
     }
-    v->ShownWidth = desc.Width;
-    v->ShownHeight = desc.Height;
-    v->Shown = pixels;
-    if (v->Buffer)
+    OffscreenCallback offscreen = nullptr;
+    void* offscreenInstance = nullptr;
     {
-      v->Buffer->Width = desc.Width;
-      v->Buffer->Height = desc.Height;
-      v->Buffer->Pixels = pixels;
-      // The callback may close itself while it runs.
-      OffscreenCallback callback = v->Offscreen;
-      if (callback) callback(v->OffscreenInstance, &pic);
+      std::lock_guard<std::recursive_mutex> lock(v->Lock);
+      v->ShownWidth = desc.Width;
+      v->ShownHeight = desc.Height;
+      v->Shown = pixels;
+      if (v->Buffer)
+      {
+        v->Buffer->Width = desc.Width;
+        v->Buffer->Height = desc.Height;
+        v->Buffer->Pixels = pixels;
+        offscreen = v->Offscreen;
+        offscreenInstance = v->OffscreenInstance;
+      }
     }
+    if (offscreen) offscreen(offscreenInstance, &pic);
   }
 
-  void MoveTo(Viewer* v, int64_t position)
+  void ShowAll(Viewer* v, const Frames& frames)
+  {
+    for (auto& p : frames) Show(v, p, true);
+  }
+
+  void MoveTo(Viewer* v, int64_t position, Frames& frames)
   {
     if (position < 0 || position >= (int64_t)v->Selection.size()) return;
     v->Position = position;
-    Show(v, true);
+    frames.push_back(v->Selection[position]);
   }
 
   // The first picture of the next (forward) or previous event of the channel from the position on.
   int64_t EventPicture(Viewer* v, bool forward)
   {
-    const EventRecord* current = v->Position >= 0 ? player::EventOf(v->Target, v->Channel, v->Selection[v->Position].TimeUtcMs) : nullptr;
-    const EventRecord* target = nullptr;
+    int64_t current = 0, target = 0, id, type;
+    if (v->Position >= 0) player::EventOf(v->Target, v->Channel, v->Selection[v->Position].TimeUtcMs, current, type);
     int64_t found = -1;
     for (int64_t i = forward ? v->Position + 1 : v->Position - 1; i >= 0 && i < (int64_t)v->Selection.size(); i += forward ? 1 : -1)
     {
-      const EventRecord* e = player::EventOf(v->Target, v->Channel, v->Selection[i].TimeUtcMs);
+      id = 0;
+      player::EventOf(v->Target, v->Channel, v->Selection[i].TimeUtcMs, id, type);
       if (!target)
       {
-        if (!e || e == current) continue;
+        if (!id || id == current) continue;
         if (forward) return i;
-        target = e;
+        target = id;
       }
-      else if (e != target) break;
+      else if (id != target) break;
       found = i;
     }
     return found;
   }
 
-  // Plays in the mode from the position (the picture there included when from is set).
-  void Run(Viewer* v, int32_t mode, bool from)
+  // Moves in the mode from the position (the picture there included when from is set) and gives
+  // the pictures to show, in order.
+  Frames Run(Viewer* v, int32_t mode, bool from)
   {
+    Frames frames;
     v->Mode = mode;
     int64_t count = (int64_t)v->Selection.size();
     switch (mode)
     {
       case pmPlayForward: case pmFastForward: case pmSlowForward: case pmPlayLoop:
-        for (int64_t i = from ? std::max<int64_t>(v->Position, 0) : v->Position + 1; i < count; i++) MoveTo(v, i);
+        for (int64_t i = from ? std::max<int64_t>(v->Position, 0) : v->Position + 1; i < count; i++) MoveTo(v, i, frames);
         break;
       case pmPlayBackward: case pmFastBackward: case pmSlowBackward:
-        for (int64_t i = from ? v->Position : v->Position - 1; i >= 0; i--) MoveTo(v, i);
+        for (int64_t i = from ? v->Position : v->Position - 1; i >= 0; i--) MoveTo(v, i, frames);
         break;
-      case pmStepForward: MoveTo(v, v->Position + 1); break;
-      case pmStepBackward: MoveTo(v, v->Position - 1); break;
-      case pmNextEvent: MoveTo(v, EventPicture(v, true)); break;
-      case pmPrevEvent: MoveTo(v, EventPicture(v, false)); break;
-      case pmPlayLive: case pmPlayStream: Reload(v); MoveTo(v, (int64_t)v->Selection.size() - 1); break;
-      case pmGotoStart: MoveTo(v, 0); break;
-      default: if (from) MoveTo(v, std::max<int64_t>(v->Position, 0)); break;   // stand still, showing the picture there
+      case pmStepForward: MoveTo(v, v->Position + 1, frames); break;
+      case pmStepBackward: MoveTo(v, v->Position - 1, frames); break;
+      case pmNextEvent: MoveTo(v, EventPicture(v, true), frames); break;
+      case pmPrevEvent: MoveTo(v, EventPicture(v, false), frames); break;
+      case pmPlayLive: case pmPlayStream: Reload(v); MoveTo(v, (int64_t)v->Selection.size() - 1, frames); break;
+      case pmGotoStart: MoveTo(v, 0, frames); break;
+      default: if (from) MoveTo(v, std::max<int64_t>(v->Position, 0), frames); break;   // stand still, showing the picture there
     }
+    return frames;
   }
 }
 
@@ -224,7 +256,7 @@ extern "C"
 
   bool Viewer_ConnectDB(Viewer* v, const TMPConnectData* data, int32_t mode, const char16_t* sql, void*, void*)
   {
-    std::lock_guard<std::recursive_mutex> lock(v->Lock);
+    std::unique_lock<std::recursive_mutex> lock(v->Lock);
     if (!data->Connection || !data->Connection->Target) { player::Fail(12, "The connect data names no connected server."); return false; }
     int64_t begin, end;
     if (!ParseCondition(Narrow(FromW(sql ? sql : u"")), begin, end)) return false;
@@ -234,7 +266,9 @@ extern "C"
     v->EndUtcMs = end;
     Reload(v);
     v->Position = -1;
-    Run(v, mode, true);
+    Frames frames = Run(v, mode, true);
+    lock.unlock();
+    ShowAll(v, frames);
     return true;
   }
 
@@ -249,16 +283,18 @@ extern "C"
 
   bool Viewer_SetPlayMode(Viewer* v, int32_t mode)
   {
-    std::lock_guard<std::recursive_mutex> lock(v->Lock);
+    std::unique_lock<std::recursive_mutex> lock(v->Lock);
     if (!Connected(v)) return false;
-    Run(v, mode, false);
+    Frames frames = Run(v, mode, false);
+    lock.unlock();
+    ShowAll(v, frames);
     return true;
   }
 
   // Time: milliseconds since 1601 in the low 48 bits (UTC here).
   bool Viewer_PlayFromTime(Viewer* v, const int64_t* time, int32_t, int32_t mode, bool)
   {
-    std::lock_guard<std::recursive_mutex> lock(v->Lock);
+    std::unique_lock<std::recursive_mutex> lock(v->Lock);
     if (!Connected(v)) return false;
     int64_t at = *time & 0xFFFFFFFFFFFFLL, count = (int64_t)v->Selection.size();
     bool backward = mode == pmPlayBackward || mode == pmFastBackward || mode == pmSlowBackward || mode == pmStepBackward;
@@ -266,13 +302,15 @@ extern "C"
     while (i < count && v->Selection[i].TimeUtcMs < at) i++;
     if (backward && (i == count || v->Selection[i].TimeUtcMs > at)) i--;
     v->Position = std::min(i, count - 1);
-    Run(v, mode, true);
+    Frames frames = Run(v, mode, true);
+    lock.unlock();
+    ShowAll(v, frames);
     return true;
   }
 
   bool Viewer_PlayEventImages(Viewer* v, int32_t alarmPlayMode, int64_t eventId, int64_t, int32_t)
   {
-    std::lock_guard<std::recursive_mutex> lock(v->Lock);
+    std::unique_lock<std::recursive_mutex> lock(v->Lock);
     if (!Connected(v)) return false;
     int64_t begin = 0, end = 0;
     {
@@ -287,25 +325,32 @@ extern "C"
     v->EndUtcMs = end;
     Reload(v);
     v->Position = -1;
-    if (alarmPlayMode == apmShowFirstAlarmPictureOnly) Run(v, pmGotoStart, true);
-    else Run(v, pmPlayLoop, true);
+    Frames frames = Run(v, alarmPlayMode == apmShowFirstAlarmPictureOnly ? pmGotoStart : pmPlayLoop, true);
+    lock.unlock();
+    ShowAll(v, frames);
     return true;
   }
 
+  // Shows the current picture again (not as new data).
   bool Viewer_Refresh(Viewer* v, bool)
   {
-    std::lock_guard<std::recursive_mutex> lock(v->Lock);
-    Show(v, false);
+    Frames frames;
+    {
+      std::lock_guard<std::recursive_mutex> lock(v->Lock);
+      if (v->Position >= 0 && v->Position < (int64_t)v->Selection.size()) frames.push_back(v->Selection[v->Position]);
+    }
+    for (auto& p : frames) Show(v, p, false);
     return true;
   }
 
   bool Viewer_Zoom(Viewer* v, TRect rect, bool enabled)
   {
-    std::lock_guard<std::recursive_mutex> lock(v->Lock);
-    v->Zoomed = enabled;
-    v->ZoomRect = rect;
-    Show(v, false);
-    return true;
+    {
+      std::lock_guard<std::recursive_mutex> lock(v->Lock);
+      v->Zoomed = enabled;
+      v->ZoomRect = rect;
+    }
+    return Viewer_Refresh(v, false);
   }
 
   bool Viewer_GetStatus(Viewer* v, TViewerStatus* s)

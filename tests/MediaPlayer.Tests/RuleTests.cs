@@ -42,6 +42,35 @@ namespace MediaPlayer.Tests
         }
 
         [Fact]
+        public void EventImagesAreThePicturesTakenDuringTheEvent()
+        {
+            using (var server = Pictures.Connect())
+            using (var plc = server.CreatePLC())
+            using (var viewer = new ElleviaViewer(IntPtr.Zero, true))
+            {
+                Pictures.Feed(server, 1, Pictures.Bitmap(1, 1, 1, 1, 1));
+                var started = new ElleviaPlcEventCommandResult();
+                plc.StartEvent(100, null, started);
+                long[] during = Pictures.Feed(server, 1, Pictures.Bitmap(1, 1, 2, 2, 2), Pictures.Bitmap(1, 1, 3, 3, 3)).Select(f => f.PictureID).ToArray();
+                plc.StopEventByTypeID(100, null, new ElleviaPlcEventCommandResult());
+                Pictures.Feed(server, 1, Pictures.Bitmap(1, 1, 4, 4, 4));
+                var shown = new List<long>();
+                var events = new List<long>();
+                viewer.SetNewDataCallBack(e => shown.Add(e.MediaDesc.MediaHdr.MediaID), ElleviaMediaMask.mmVideo);
+                viewer.SetCustomDrawCallBack(e => events.Add(e.PicData.EventID));
+                viewer.ConnectDB(Pictures.Channel(server, 1), ElleviaViewerPlayMode.pmStop);
+                shown.Clear();
+                events.Clear();
+
+                viewer.PlayEventImages(ElleviaAlarmPlayMode.apmReplayEventPictures, started.EventID);
+                Assert.Equal(during, shown);
+                Assert.Equal(new[] { started.EventID, started.EventID }, events);
+                viewer.PlayEventImages(ElleviaAlarmPlayMode.apmShowFirstAlarmPictureOnly, started.EventID);
+                Assert.Equal(during.Concat(during.Take(1)), shown);
+            }
+        }
+
+        [Fact]
         public void MediaMaskLetsOnlyItsKindsThrough()
         {
             using (var server = Pictures.Connect())
