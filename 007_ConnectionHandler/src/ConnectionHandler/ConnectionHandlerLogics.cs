@@ -14,6 +14,7 @@ using ConnectionHandlerWPF;
 using ConnectionHandler;
 using GLibNET.WPF;
 using Ellevia.Components.WPF;
+using Ellevia.Resources;
 using Microsoft.Win32;
 
 namespace ConnectionHandler
@@ -462,8 +463,8 @@ namespace ConnectionHandler
         public void ShowCloseAllConnectionsDialog()
         {
             
-            DialogWindowBase window = new Ellevia.Components.WPF.DialogWindowBase(Ellevia.Components.WPF.DialogInfoType.Error, 
-                Ellevia.Components.WPF.DialogButtonStyle.OK)
+            DialogWindowBase window = new Ellevia.Components.WPF.DialogWindowBase(DialogInfoType.ditError, 
+                DialogButtonStyle.dbsOk)
             {
                 DialogHeader = StringTables.GetString("str_Coh_siCloseAllConnectionsHeaderText"),
                 DialogContent = new Ellevia.Components.WPF.MessageBoxControl()
@@ -480,8 +481,8 @@ namespace ConnectionHandler
         public void ShowCloseConnectionDialog()
         {
             
-            DialogWindowBase window = new DialogWindowBase(DialogInfoType.Error, 
-                DialogButtonStyle.OK)
+            DialogWindowBase window = new DialogWindowBase(DialogInfoType.ditError, 
+                DialogButtonStyle.dbsOk)
             {
                 DialogHeader = StringTables.GetString("str_Coh_siCloseConnectionHeaderText"),
                 DialogContent = new MessageBoxControl()
@@ -544,11 +545,14 @@ namespace ConnectionHandler
         }
 
         /// <summary>
-        /// Subscribers are told before touch mode is switched off and before any login prompt.
+        /// Subscribers are told before touch mode is switched off and before any login prompt; one
+        /// that sets retVal to false stops the connect.
         /// </summary>
         public void Connect(object obj)
         {
-            OnBeforeConnectionConnect?.Invoke(new ConnectionObjectInfo { co = _SelectedConnection });
+            var coi = new ConnectionObjectInfo { co = _SelectedConnection };
+            OnBeforeConnectionConnect?.Invoke(coi);
+            if (!coi.retVal) return;
 
             bool switchOn = false;
             _SelectedConnection.Connection.SetTouchConnectionModeActive(ref switchOn);
@@ -566,14 +570,14 @@ namespace ConnectionHandler
                 luc.SetDefaultPasswordMaskLenghtUser1(0);
                 luc.SetDefaultPasswordMaskLenghtUser2(0);
 
-                DialogWindowBase window = new DialogWindowBase(DialogInfoType.Login,
-                    DialogButtonStyle.OKCancel)
+                DialogWindowBase window = new DialogWindowBase(DialogInfoType.ditLogin,
+                    DialogButtonStyle.dbsOkCancel)
                 {
                     DialogContent = luc,
                     DataContext = _SelectedConnection,
                     ShowInTaskbar = false,
                     DialogHeader = StringTables.GetString("str_Coh_LoginDialogHeaderText"),
-                    DefaultButton = ButtonCodeTable.OK
+                    DefaultButton = ButtonCodeTable.dbcOk
                 };
 
                 window.Activate();
@@ -711,8 +715,8 @@ namespace ConnectionHandler
         {
             DispatcherObject.BeginInvoke(new Action(() =>
             {
-                DialogWindowBase window = new DialogWindowBase(DialogInfoType.Error,
-                    DialogButtonStyle.YesNo)
+                DialogWindowBase window = new DialogWindowBase(DialogInfoType.ditError,
+                    DialogButtonStyle.dbsYesNo)
                 {
                     DialogHeader = StringTables.GetString("str_Coh_fcChangedHeaderText"),
                     DialogContent = new MessageBoxControl()
@@ -723,7 +727,7 @@ namespace ConnectionHandler
                 };
                 Application.Current.Dispatcher.Invoke(() => window.ShowDialog());
 
-                if (window.ButtonResult != ButtonCodeTable.Yes) return;
+                if (window.ButtonResult != ButtonCodeTable.dbcYes) return;
 
                 if (OnBeforeReinitConnectionHandler != null)
                 {
@@ -836,7 +840,7 @@ namespace ConnectionHandler
             // are unique or the user cancels.
             do
             {
-                DialogBase window    = new DialogBase();
+                DialogWindowBase window = new DialogWindowBase(DialogInfoType.ditNone, DialogButtonStyle.dbsOkCancel);
                 window.DialogContent = uc;
                 window.DataContext   = this;
                 window.Title         = StringTables.GetString("str_Coh_fcConnectionWizardHeaderText");
@@ -896,8 +900,8 @@ namespace ConnectionHandler
         private void ShowOpenConnectionFileFailed()
         {
             
-            DialogWindowBase window = new DialogWindowBase(DialogInfoType.Warning, 
-                DialogButtonStyle.OK)
+            DialogWindowBase window = new DialogWindowBase(DialogInfoType.ditWarning, 
+                DialogButtonStyle.dbsOk)
             {
                 DialogHeader = StringTables.GetString("str_Coh_fcErrorHeaderText"),
                 DialogContent = new MessageBoxControl()
@@ -953,8 +957,8 @@ namespace ConnectionHandler
         public void                                 NotifySystemIDInvalid()
         {
             
-            DialogWindowBase window = new DialogWindowBase(DialogInfoType.Error, 
-                DialogButtonStyle.OK)
+            DialogWindowBase window = new DialogWindowBase(DialogInfoType.ditError, 
+                DialogButtonStyle.dbsOk)
             {
                 DialogHeader = StringTables.GetString("str_Coh_fcInvalidHeaderText"),
                 DialogContent = new MessageBoxControl()

@@ -2,6 +2,7 @@ using ConnectionHandler.Commands;
 using ConnectionHandler.Interfaces;
 using ConnectionHandlerWPF;
 using Ellevia.Components.WPF;
+using Ellevia.Resources;
 using PridaTia.Resources;
 using System;
 using System.ComponentModel;
@@ -512,6 +513,13 @@ namespace ConnectionHandler
     {
       if (_Connection == null)
         return;
+      // Handlers can veto the connect, as they can the disconnect.
+      if (OnBeforeConnectionConnect != null)
+      {
+        ConnectionObjectInfo coi = new ConnectionObjectInfo(true) { co = this };
+        OnBeforeConnectionConnect(coi);
+        if (!coi.retVal) return;
+      }
       _Silent = silent;
       _Connection.Connect();
     } //Connect
@@ -850,11 +858,11 @@ namespace ConnectionHandler
                   {
                     DialogMessage = ElleviaStringTable.GetResourceString("str_System_WarningNotForCommercialUse")
                   };
-                  DialogWindowBase messageWindow = new DialogWindowBase(DialogInfoType.Default, DialogButtonStyle.OK)
+                  DialogWindowBase messageWindow = new DialogWindowBase(DialogInfoType.ditNone, DialogButtonStyle.dbsOk)
                   {
                     DialogHeader = ElleviaStringTable.GetResourceString("str_Gerneral_Confirmation"),
                     DialogContent = messageControl,
-                    DefaultButton = ButtonCodeTable.ButtonCode_Ok,
+                    DefaultButton = ButtonCodeTable.dbcOk,
                     DataContext = this
                   };
 
@@ -1239,12 +1247,12 @@ namespace ConnectionHandler
              luc.Password2ManipulationFinishedCommand = new ActionCommand(() => this.PW1 = luc.advancedPasswordBox.Password);
              luc.SetDefaultPasswordMaskLenghtUser2(0);
 
-             DialogWindow = new DialogWindowBase(DialogInfoType.Default, DialogButtonStyle.OKCancel)
+             DialogWindow = new DialogWindowBase(DialogInfoType.ditNone, DialogButtonStyle.dbsOkCancel)
              {
                DialogContent = luc,
                DataContext = this,
                ShowInTaskbar = false,
-               DefaultButton = ButtonCodeTable.ButtonCode_Ok,
+               DefaultButton = ButtonCodeTable.dbcOk,
                DialogHeader = StringTables.GetString("str_Coh_LoginDialogHeaderText"),
                WindowStartupLocation = WindowStartupLocation.CenterScreen
              };
@@ -1270,7 +1278,7 @@ namespace ConnectionHandler
            }
            break;
          case TConnectResult.connectRemoteSecondUserRequired:
-           DialogWindow = new DialogWindowBase(DialogInfoType.Default, DialogButtonStyle.OKCancel)
+           DialogWindow = new DialogWindowBase(DialogInfoType.ditNone, DialogButtonStyle.dbsOkCancel)
            {
              DialogContent = new SecondUserLoginControl(),
              DialogHeader = StringTables.GetString("str_Coh_SecondUserRequired"),
@@ -1285,7 +1293,7 @@ namespace ConnectionHandler
            break;
          default:
            // Any other result shows its text as an error, then disconnects.
-           DialogWindow = new DialogWindowBase(DialogInfoType.Error, DialogButtonStyle.OK)
+           DialogWindow = new DialogWindowBase(DialogInfoType.ditError, DialogButtonStyle.dbsOk)
            {
              DialogHeader = StringTables.GetString("str_Coh_fcFailedHeaderText"),
              DialogContent = new MessageBoxControl() { DialogMessage = LastConnectResult },

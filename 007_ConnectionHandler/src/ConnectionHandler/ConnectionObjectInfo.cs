@@ -9,6 +9,10 @@ namespace ConnectionHandler
     public object co { get; set; }
     public bool retVal { get; set; }
 
+    public ConnectionObjectInfo() : this(true)
+    {
+    }
+
     public ConnectionObjectInfo(bool initRetVal)
     {
       co = null;
