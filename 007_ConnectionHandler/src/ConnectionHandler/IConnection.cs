@@ -8,7 +8,7 @@ namespace ConnectionHandler
   /// One connection of the connection library (a server or a backup file). Every method uses
   /// PreserveSig, so the member order is the vtable layout of the native object. Flags read as
   /// the stored value with an accessible flag; a Get_X returning false means the library holds no
-  /// value. A Set_X with modify access false leaves the value unchanged. Strings are wide strings.
+  /// value. A Set_X passes the value with a modify-access flag. Strings are wide strings.
   /// </summary>
   [Guid("0C736461-C93B-437F-AAE1-F583BABC228A"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
   public interface IConnection
