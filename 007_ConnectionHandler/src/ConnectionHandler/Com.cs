@@ -90,7 +90,7 @@ namespace ConnectionHandler
   /// Interface member order defines the vtable layout and must stay in step with the native
   /// component.
   /// </summary>
-  [Guid("31399790-623a-11e3-949a-0800200c9a66"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  [ComImport, Guid("31399790-623a-11e3-949a-0800200c9a66"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
   public interface IConnectionHandler
   {
 

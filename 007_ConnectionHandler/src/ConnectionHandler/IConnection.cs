@@ -10,7 +10,7 @@ namespace ConnectionHandler
   /// the stored value with an accessible flag; a Get_X returning false means the library holds no
   /// value. A Set_X passes the value with a modify-access flag. Strings are wide strings.
   /// </summary>
-  [Guid("0C736461-C93B-437F-AAE1-F583BABC228A"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  [ComImport, Guid("0C736461-C93B-437F-AAE1-F583BABC228A"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
   public interface IConnection
   {
     /// <summary>
