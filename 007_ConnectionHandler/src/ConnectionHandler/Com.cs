@@ -130,16 +130,16 @@ namespace ConnectionHandler
     /// the caller holds.
     /// </summary>
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    void RemoveTemplateConnection([In, Out] ref IConnection connectionPointer);
+    void RemoveTemplateConnection(ref IConnection connectionPointer);
 
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    void AddTemplateConnection([In, Out] ref IConnection connectionPointer);
+    void AddTemplateConnection(ref IConnection connectionPointer);
 
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    void RemoveConnection([In, Out] ref IConnection connectionPointer);
+    void RemoveConnection(ref IConnection connectionPointer);
 
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    void AddConnection([In, Out] ref IConnection connectionPointer);
+    void AddConnection(ref IConnection connectionPointer);
 
     [MethodImpl(MethodImplOptions.PreserveSig)]
     void SetConnectionsUpdatedCallback(IConnectionsUpdatedCallback callback);
