@@ -1,7 +1,8 @@
 // Stand-in for the native connection library ConnectionHandler (not available): the IConnection
 // objects. A server connection connects through the client library stand-in (ElleviaDBI); a
-// backup-file connection only opens its file. Connect runs on the caller's thread and reports
-// through the callbacks: the status percentage, and every refused connect as LoginFailed.
+// backup-file connection only opens its file. Connect returns at once and connects in the
+// background, reporting through the callbacks: the status percentage, and every refused connect
+// as LoginFailed.
 #include "connectionhandler.h"
 
 #include <arpa/inet.h>
@@ -86,6 +87,7 @@ namespace
   {
     Conn* c = C(self);
     c->Disconnect();
+    std::lock_guard<std::mutex> lock(c->Mutex);
     if (c->Server) ElleviaServer_Destroy(c->Server);
     c->Server = nullptr;
   }
@@ -162,7 +164,7 @@ namespace
   void Get_OperationMode(void* self, uint8_t* value) { *value = C(self)->OperationMode; }
   void Get_PingStatus(void* self, int32_t* value) { *value = C(self)->PingStatus; }
   void Set_PingStatus(void* self, int32_t* value) { C(self)->PingStatus = *value; }
-  void Get_ServerHandle(void* self, void** handle) { *handle = C(self)->Status == 100 ? C(self)->Server : nullptr; }
+  void Get_ServerHandle(void* self, void** handle) { *handle = C(self)->Status == 100 ? (void*)C(self)->Server : nullptr; }
 
   // IConnection slot order (part 007's IConnection.cs).
   const void* ConnVtbl[] =
@@ -215,7 +217,14 @@ namespace ch
 
   void Conn::Connect()
   {
-    if (Status != 0) return;
+    int32_t idle = 0;
+    if (!Status.compare_exchange_strong(idle, 50)) return;
+    ++Refs;
+    std::thread([this]() { Run(); ReleaseConn(this); }).detach();
+  }
+
+  void Conn::Run()
+  {
     int32_t result = connectOk;
     StatusChanged(50);
     if (ConnectionType == ctGBFConnection)
@@ -230,6 +239,7 @@ namespace ch
       ustring password = AlternativePW1.empty() ? PW1 : AlternativePW1;
       AlternativePW1.clear();
       ustring client = Owner ? ClientTypeOf(Owner) : ustring();
+      std::lock_guard<std::mutex> lock(Mutex);
       if (!Server) Server = ElleviaServer_Create();
       TConnectParams params{ Address.c_str(), User1.c_str(), password.c_str(), client.c_str(), 0 };
       ElleviaServer_SetConnectParams(Server, &params);
@@ -265,7 +275,10 @@ namespace ch
 
   void Conn::Disconnect()
   {
-    if (Server) ElleviaServer_Disconnect(Server, 0);
+    {
+      std::lock_guard<std::mutex> lock(Mutex);
+      if (Server) ElleviaServer_Disconnect(Server, 0);
+    }
     if (Status != 0) StatusChanged(0);
   }
 }

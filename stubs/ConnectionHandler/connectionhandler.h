@@ -52,7 +52,8 @@ namespace ch
     int32_t CryptAlgo = 0, Bandwidth = 0, MediumType = 0, Type = 0, ConnectionType = ctServerConnection;
 
     bool TouchMode = false;
-    int32_t Status = 0;          // percentage
+    std::atomic<int32_t> Status{0};   // percentage
+    std::mutex Mutex;                 // guards the client library's connection
     int32_t PingStatus = psUnspec;
     uint8_t OperationMode = 0;
     dbi::Connection* Server = nullptr;   // the client library's connection, while connected
@@ -66,6 +67,9 @@ namespace ch
     void Removed();
     void Connect();
     void Disconnect();
+
+  private:
+    void Run();
   };
 
   Conn* NewConn();

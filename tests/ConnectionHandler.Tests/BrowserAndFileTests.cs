@@ -19,8 +19,8 @@ namespace ConnectionHandler.Tests
         // AddConnectionFromSelectedDeviceObject: the network name is alias and address.
         var co = lib.Wrap(new ConnectionObject { Alias = device[0], Address = device[0], User1 = "sysadmin", PW1 = "masterkey" });
         co.Connect();
-        int percent;
-        co.Connection.Get_ConnectionStatusPercentage(out percent);
+        int percent = 0;
+        Library.WaitFor(() => { co.Connection.Get_ConnectionStatusPercentage(out percent); return percent == 100; });
         Assert.Equal(100, percent);
       }
     }
@@ -38,11 +38,12 @@ namespace ConnectionHandler.Tests
         Assert.True(co.IsGBFConnection);
 
         co.Connect();
+        Library.WaitFor(() => lib.LoginFailures.Count > 0);
         Assert.Equal(new[] { (int)TConnectResult.connectFileEmpty }, lib.LoginFailures);
         File.WriteAllText(gbf, "backup");
         co.Connect();
-        int percent;
-        co.Connection.Get_ConnectionStatusPercentage(out percent);
+        int percent = 0;
+        Library.WaitFor(() => { co.Connection.Get_ConnectionStatusPercentage(out percent); return percent == 100; });
         Assert.Equal(100, percent);
 
         lib.Handler.RemoveConnection(ref connection);

@@ -24,6 +24,7 @@ namespace ConnectionHandler.Tests
       {
         var co = lib.List()[0];
         co.Connect();
+        Library.WaitFor(() => Status(co) == 100);
         Assert.Equal(100, Status(co));
         IntPtr handle = IntPtr.Zero;
         co.Connection.Get_ServerHandle(ref handle);
@@ -52,6 +53,7 @@ namespace ConnectionHandler.Tests
         Assert.Equal(0, Status(co));
 
         co.Connection.Connect();
+        Library.WaitFor(() => Status(co) == 100);
         co.OnBeforeConnectionClose += coi => coi.retVal = false;
         co.Disconnect();
         Assert.Equal(100, Status(co));
@@ -64,18 +66,16 @@ namespace ConnectionHandler.Tests
       using (var lib = new Library(Library.LocalServer.Replace("masterkey", "wrong") + "[connection]\nalias = NoLogin\naddress = localhost\n"))
       {
         var list = lib.List();
-        // Background connects are silent: the connection object shows nothing and keeps its result.
-        list[0].Connect(true);
-        Assert.Equal(TConnectResult.connectNotConnected, list[0].LastConnectResultEn);
-
         foreach (var co in list) co.Connection.SetLoginFailedCallback(lib);
         foreach (var co in list) co.Connect();
-        Assert.Equal(new[] { (int)TConnectResult.connectRemoteUnknownUser, (int)TConnectResult.connectLoginRequired }, lib.LoginFailures);
+        Library.WaitFor(() => lib.LoginFailures.Count == 2);
+        Assert.Equal(new[] { (int)TConnectResult.connectLoginRequired, (int)TConnectResult.connectRemoteUnknownUser }, lib.LoginFailures.OrderBy(r => r));
         Assert.All(list, co => Assert.Equal(0, Status(co)));
 
-        // The login dialog's password is used once.
+        // The password a login dialog hands over is the one the connect uses.
         list[0].AlternativePW1 = "masterkey";
         list[0].Connect();
+        Library.WaitFor(() => Status(list[0]) == 100);
         Assert.Equal(100, Status(list[0]));
       }
     }

@@ -68,7 +68,11 @@ namespace ConnectionHandler.Tests
       Devices.Add(new[] { networkName, ipAddress, version, moduleState });
     public void NotifyFileChanged() => FileChanges++;
     public void NotifySystemIDInvalid() => SystemIdInvalid++;
-    public void LoginFailed(int connectResult, bool secondUserRequired) => LoginFailures.Add(connectResult);
+    // Connects run in the library's background threads.
+    public void LoginFailed(int connectResult, bool secondUserRequired)
+    {
+      lock (LoginFailures) LoginFailures.Add(connectResult);
+    }
 
     public void Dispose()
     {
