@@ -49,10 +49,12 @@ namespace MediaPlayer.Tests
             using (var viewer = new ElleviaViewer(IntPtr.Zero, true))
             {
                 Pictures.Feed(server, 1, Pictures.Bitmap(1, 1, 1, 1, 1));
+                System.Threading.Thread.Sleep(5); // times are in milliseconds: keep the pictures off the event's bounds
                 var started = new ElleviaPlcEventCommandResult();
                 plc.StartEvent(100, null, started);
                 long[] during = Pictures.Feed(server, 1, Pictures.Bitmap(1, 1, 2, 2, 2), Pictures.Bitmap(1, 1, 3, 3, 3)).Select(f => f.PictureID).ToArray();
                 plc.StopEventByTypeID(100, null, new ElleviaPlcEventCommandResult());
+                System.Threading.Thread.Sleep(5);
                 Pictures.Feed(server, 1, Pictures.Bitmap(1, 1, 4, 4, 4));
                 var shown = new List<long>();
                 var events = new List<long>();
