@@ -108,6 +108,21 @@ namespace ALVEZO.Ellevia.PLC
         ImexDestination             =  25,
         ABSource                    =  26,
         AILogicRule                 =  27,
+        ChannelNumber               =  28,
+        MultilineString             =  29,
+        CPAParameterSet             =  30,
+        SequenceQuad                =  31,
+        ComponentQuad               =  32,
+        OpenFileName                =  33,
+        OpenFolder                  =  34,
+        OpenTextFile                =  35,
+        Executable                  =  36,
+        PrinterID                   =  37,
+        HALElement                  =  38,
+        PadelAPI                    =  39,
+        AILogicTestCase             =  40,
+        PadelAPIExecutable          =  41,
+        KvsParameterSet             =  42,
     }
 
     /// <summary>
