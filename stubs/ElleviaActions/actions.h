@@ -85,6 +85,8 @@ namespace ElleviaActions
   const TParamDef* FindParam(const TActionDef* action, const ustring& name);
   const TEnumDef* FindEnum(int32_t flag, int32_t value);
   const TEnumDef* FindEnum(int32_t flag, const ustring& name);   // by name or plain name
+  // The view (ALVEZO.Ellevia.PLC.ParameterView) a parameter of the action reports (views.cpp).
+  int32_t ViewOf(const TActionDef& action, const TParamDef& param);
 
   class TAction
   {

@@ -339,7 +339,7 @@ extern "C"
     if (!enumerator || !def) return 0;
     for (auto& p : def->Params)
     {
-      TGCoreParameterPlainInfo info{actionCode, p.Type, p.Flag, 0, 0, p.Priority, p.Name.c_str(), p.PlainName.c_str(), p.Description.c_str()};
+      TGCoreParameterPlainInfo info{actionCode, p.Type, p.Flag, ViewOf(*def, p), 0, p.Priority, p.Name.c_str(), p.PlainName.c_str(), p.Description.c_str()};
       CallEnumerate(enumerator, &info);
     }
     return 1;
