@@ -27,18 +27,18 @@ namespace ElleviaActionsDlgsWPF
     /// Only the first call builds the dialog. Later calls keep its button style and content, even
     /// when they ask for a different style.
     /// </summary>
-    private void InitElleviaDialog(Ellevia.Components.WPF.DialogButtonStyle btnStyle = ~Ellevia.Components.WPF.DialogButtonStyle.BTN_STYLE_INVALID)
+    private void InitElleviaDialog(Ellevia.Resources.DialogButtonStyle btnStyle = ~Ellevia.Resources.DialogButtonStyle.dbsInvalid)
     {
       if (this._elleviaDialog != null)
         return;
       // Throws InvalidCastException if ActionBuilder is not a UserControl. A null ActionBuilder
       // gives a dialog with no content.
       System.Windows.Controls.UserControl actionBuilder = (System.Windows.Controls.UserControl) this.ActionBuilder;
-      this._elleviaDialog = new Ellevia.Components.WPF.DialogWindowBase(Ellevia.Components.WPF.DialogInfoType.DIALOG_QUESTION, btnStyle)
+      this._elleviaDialog = new Ellevia.Components.WPF.DialogWindowBase(Ellevia.Resources.DialogInfoType.ditQuestion, btnStyle)
       {
         DialogHeader = "Select ELLEVIA action",
         DialogContent = (object) actionBuilder,
-        DefaultButton = ~Ellevia.Components.WPF.ButtonCodeTable.BTN_INVALID,
+        DefaultButton = ~Ellevia.Resources.ButtonCodeTable.dbcInvalid,
         MinWidth = 800.0,
         MaxWidth = 800.0,
         MinHeight = 560.0,
@@ -86,13 +86,13 @@ namespace ElleviaActionsDlgsWPF
         case ElleviaActionsDlgs.ElleviaActionsDlgsStyle.ShowAsElleviaDialog:
           if (waitForReply)
           {
-            this.InitElleviaDialog(Ellevia.Components.WPF.DialogButtonStyle.BTN_STYLE_YESNOCANCEL);
+            this.InitElleviaDialog(Ellevia.Resources.DialogButtonStyle.dbsYesNoCancel);
             // Needs Application.Current. Invoke blocks until the delegate returns, so for
             // ShowDialog the caller waits until the dialog closes.
             System.Windows.Application.Current.Dispatcher.Invoke<bool?>(new Func<bool?>(() => this._elleviaDialog.ShowDialog()));
             break;
           }
-          this.InitElleviaDialog(~Ellevia.Components.WPF.DialogButtonStyle.BTN_STYLE_INVALID);
+          this.InitElleviaDialog(~Ellevia.Resources.DialogButtonStyle.dbsInvalid);
           System.Windows.Application.Current.Dispatcher.Invoke((Action) (() => this._elleviaDialog.Show()));
           break;
       }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Runtime.InteropServices;
-using ALVEZO.Ellevia.Resources;
 using Ellevia.Components.WPF;
 using ElleviaActionsDlgsWPF.ViewModel;
 using System.Text;

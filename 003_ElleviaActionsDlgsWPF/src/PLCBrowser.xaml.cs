@@ -2,11 +2,9 @@ using System.Windows;
 using System.Windows.Controls;
 using ElleviaActionsDlgsWPF.Data;
 using ElleviaActionsDlgsWPF.ViewModel;
-using ElleviaWpfControls;
 using ALVEZO.Ellevia.PLC;
 using Ellevia.Components.WPF;
 using Ellevia.GSharedUtilitiesNET;
-using ElleviaActionsDlgsWPF.DialogControls.Parameters;
 
 namespace ElleviaActionsDlgsWPF
 {

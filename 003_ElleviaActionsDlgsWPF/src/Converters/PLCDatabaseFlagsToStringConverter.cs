@@ -76,14 +76,12 @@ namespace ElleviaActionsDlgsWPF.Converters
                 List<FieldInfo> Flags = ReflectionUtils.GetConstants(typeof(ALVEZO.Ellevia.PLC.ParameterDatabaseFlag)).ToList();
 
                 // Remove first Item (reserved)
-                Flags.Remove(Flags.First(item => item.Name == ReflectionUtils.GetVariableName(new { ALVEZO.Ellevia.PLC.ParameterDatabaseFlag.Reserved })));
+                Flags.Remove(Flags.First(item => item.Name == ReflectionUtils.GetVariableName(new { ALVEZO.Ellevia.PLC.ParameterDatabaseFlag.Unavailable })));
 
                 Flags.ForEach(flag =>
                 {
-                    // The first five characters of each name are dropped. Names shorter than five
-                    // characters throw ArgumentOutOfRangeException.
                     LitsWithFlags.Add(new KeyValuePair<int, string>((int)flag.GetValue(null),
-                                                                    flag.Name.Remove(0, 5)));
+                                                                    flag.Name));
                 });
 
                 // Sort to Display int64 first

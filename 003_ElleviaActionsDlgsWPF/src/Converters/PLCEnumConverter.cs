@@ -18,12 +18,12 @@ namespace ElleviaActionsDlgsWPF.Converters
     {
         /// <summary>
         /// A null value becomes 0 through Convert.ToInt32. The type passed is always
-        /// ParameterType.Int.
+        /// ParameterType.Numeric32Bit.
         /// </summary>
         public override object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             EnumParamsWrapper wrapper = new EnumParamsWrapper();
-            ElleviaAct.EnumerateEnumValuesInterface(wrapper , ParameterType.Int , (ParameterFlag) System.Convert.ToInt32(value));
+            ElleviaAct.EnumerateEnumValuesInterface(wrapper , ParameterType.Numeric32Bit , (ParameterFlag) System.Convert.ToInt32(value));
 
             return wrapper;
         }

@@ -71,14 +71,11 @@ namespace ElleviaActionsDlgsWPF.Converters
                                                                 
                                                                      Flags.ForEach(parameterType =>
                                                                          {
-                                                                             // The first four characters of each constant name
-                                                                             // are dropped. Names shorter than four characters
-                                                                             // throw ArgumentOutOfRangeException.
                                                                              LitsWithFlags.
                                                                                  Add(
                                                                                  new KeyValuePair<int, string>(
                                                                                      (int) parameterType.GetValue(null),
-                                                                                     parameterType.Name.Remove( 0, 4)));
+                                                                                     parameterType.Name));
                                                                          });
                                                                      // Two constants with the same value throw
                                                                      // ArgumentException. Order does not matter, since

@@ -70,15 +70,11 @@ namespace ElleviaActionsDlgsWPF.Converters
 
                                                                   Flags.ForEach(flag =>
                                                                       {
-                                                                          // The first four characters of each name are dropped
-                                                                          // before PLCPlainGenerator.GeneratePlain. Names
-                                                                          // shorter than four characters throw
-                                                                          // ArgumentOutOfRangeException.
                                                                           LitsWithFlags.
                                                                               Add(
                                                                               new KeyValuePair<int, string>(
                                                                                   (int) flag.GetValue(null),
-                                                                                  PLCPlainGenerator.GeneratePlain(flag.Name.Remove(0, 4), true)));
+                                                                                  PLCPlainGenerator.GeneratePlain(flag.Name, true)));
                                                                       });
                                                                   // Lookup by key does not depend on this order. Two
                                                                   // constants with the same value throw

@@ -6,9 +6,7 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using ALVEZO.Ellevia.PLC;
 using ElleviaActionsDlgsWPF.Converters;
-using ALVEZO.Ellevia.Resources;
 using ElleviaActionsDlgsWPF.ViewModel;
-using ElleviaActionsDlgsWPF.Core;
 using GLibNET.Utils;
 using ALVEZO.Ellevia.Actions;
 using Ellevia.GSharedUtilitiesNET;
@@ -133,16 +131,16 @@ namespace ElleviaActionsDlgsWPF.Data
 
                 switch (paramType)
                 {
-                    case ParameterType.typ_NoParameterValidated:
+                    case ParameterType.Unavailable:
                         break;
-                    case ParameterType.typ_BOOL:
+                    case ParameterType.Boolean:
                         tmp.ParameterValue = action.Parameters[paramName].AsBoolean();
                         break;
-                    case ParameterType.typ_ENUM:
+                    case ParameterType.Numeric32Bit:
                         // Flagged enums resolve to the matching TGCoreEnumPlainInfo from the
                         // converter. Single throws if no entry, or more than one, has that value.
                         // Unflagged enums are kept as a plain 32-bit number.
-                        if (tmp.Flags != ParameterFlag.none)
+                        if (tmp.Flags != ParameterFlag.Unavailable)
                         {
                             var enumInfos = new PLCEnumConverter().Convert(tmp.Flags, null, null, null) as List<TGCoreEnumPlainInfo>;
                             tmp.ParameterValue = enumInfos.Single(z => z.EnumValue == action.Parameters[paramName].AsEnum());
@@ -152,36 +150,36 @@ namespace ElleviaActionsDlgsWPF.Data
                             tmp.ParameterValue = action.Parameters[paramName].AsNumeric32Bit();    
                         }
                         break;
-                    case ParameterType.typ_NUM64:
+                    case ParameterType.Numeric64Bit:
                         tmp.ParameterValue = action.Parameters[paramName].AsNumeric64Bit();
                         break;
-                    case ParameterType.typ_FLOAT:
+                    case ParameterType.NumericFloat:
                         tmp.ParameterValue = action.Parameters[paramName].AsNumericFloat();
                         break;
-                    case ParameterType.typ_STRING:
+                    case ParameterType.String:
                         // A password-view string carries a user name and resolves to the account
                         // object. An unknown name gives null, which leaves the parameter unset.
                         // SingleOrDefault throws if two accounts share the name.
-                        if (tmp.ParameterView == ParameterView.password_string)
+                        if (tmp.ParameterView == ParameterView.UserName)
                         {
                             string tmpUsername = action.Parameters[paramName].AsString();
                             tmp.ParameterValue = config.UserAccounts.SingleOrDefault(x => x.Name == tmpUsername);                            
                         }else
                             tmp.ParameterValue = action.Parameters[paramName].AsString();
                         break;
-                    case ParameterType.typ_TIME:
+                    case ParameterType.DateTime:
                         tmp.ParameterValue = action.Parameters[paramName].AsDateTime();
                         break;
-                    case ParameterType.typ_OID:
+                    case ParameterType.Guid:
                         tmp.ParameterValue = action.Parameters[paramName].AsGuid();
                         break;
-                    case ParameterType.typ_EVENTTYPE:
+                    case ParameterType.EventType:
                         var ev = action.Parameters[paramName].AsEventType();
                         if (ev == null) break;
                         // Resolved by event name. An unknown name leaves the value null.
                         tmp.ParameterValue = config.Events.SingleOrDefault(x => x.Name == ev.EventName);
                         break;
-                    case ParameterType.typ_CHANNEL:
+                    case ParameterType.MediaChannel:
                         var channel = action.Parameters[paramName].AsMediaChannel();
                         if (channel == null) break;
                         // Channel views resolve the global number against different configuration
@@ -189,24 +187,21 @@ namespace ElleviaActionsDlgsWPF.Data
                         // view leaves the value null.
                         switch (tmp.ParameterView)
                         {
-                            case ParameterView.channel:
-                            case ParameterView.channel_with_id:
-                            case ParameterView.channel_with_unmap:
-                            case ParameterView.channel_with_none:
+                            case ParameterView.VideoInput:
                                 tmp.ParameterValue = config.MediaChannels.SingleOrDefault(x => x.GlobalNumber == channel.GlobalNo);
                                 break;
-                            case ParameterView.channel_number:
+                            case ParameterView.ChannelNumber:
                                 tmp.ParameterValue = Convert.ToDecimal(channel.GlobalNo);
                                 break;
-                            case ParameterView.digital_input_number:
+                            case ParameterView.InputContact:
                                 tmp.ParameterValue = config.DigitalInputs.SingleOrDefault(x => x.GlobalNumber == channel.GlobalNo);
                                 break;
-                            case ParameterView.response_id:
+                            case ParameterView.OutputContact:
                                 tmp.ParameterValue = config.DigitalOutputs.SingleOrDefault(x => x.GlobalNumber == channel.GlobalNo);
                                 break;                                
                         }
                         break;
-                    case ParameterType.typ_TRESOURCEID:
+                    case ParameterType.Resource:
                         var uiresource = action.Parameters[paramName].AsResource();
                         if (uiresource == null) break;
                         // The resource id is matched against RegNode, ID or RegistryNode,
@@ -214,28 +209,28 @@ namespace ElleviaActionsDlgsWPF.Data
                         // plain string.
                         switch (tmp.ParameterView)
                         {
-                            case ParameterView.autobackupschedule:
+                            case ParameterView.ABSchedule:
                                 tmp.ParameterValue = config.AutoBackupSchedule.SingleOrDefault(x => x.RegNode == uiresource.ResourceID);
                                 break;
-                            case ParameterView.autobackupdestination:
+                            case ParameterView.ABDestination:
                                 tmp.ParameterValue = config.AutoBackupDestinations.SingleOrDefault(x => x.RegNode == uiresource.ResourceID);
                                 break;
-                            case ParameterView.autobackupsource:
+                            case ParameterView.ABSource:
                                 tmp.ParameterValue = config.AutoBackupSource.SingleOrDefault(x => x.RegNode == uiresource.ResourceID);
                                 break;
-                            case ParameterView.adparameterset:
+                            case ParameterView.ADParameterSet:
                                 tmp.ParameterValue = config.ADParameterSets.SingleOrDefault(x => x.ID == uiresource.ResourceID);
                                 break;
-                            case ParameterView.cpaparameterset:
+                            case ParameterView.CPAParameterSet:
                                 tmp.ParameterValue = config.CPAParameterSets.SingleOrDefault(x => x.ID == uiresource.ResourceID);
                                 break;
-                            case ParameterView.vmdparameterset:
+                            case ParameterView.VMDParameterSet:
                                 tmp.ParameterValue = config.VMDParameterSets.SingleOrDefault(x => x.ID == uiresource.ResourceID);
                                 break;
-                            case ParameterView.hardware_module:
+                            case ParameterView.HardwareModule:
                                 tmp.ParameterValue = config.HardwareModules.SingleOrDefault(x => x.RegNode == uiresource.ResourceID);
                                 break;
-                            case ParameterView.schedule:
+                            case ParameterView.TimeRange:
                                 tmp.ParameterValue = config.TimeRanges.SingleOrDefault(x => x.RegistryNode == uiresource.ResourceID);
                                 break;
                             default:
@@ -243,7 +238,7 @@ namespace ElleviaActionsDlgsWPF.Data
                                 break;
                         }                        
                         break;
-                    case ParameterType.typ_RECT:
+                    case ParameterType.Rect:
                         tmp.ParameterValue = action.Parameters[paramName].AsRect();
                         break;
                 }
@@ -354,87 +349,82 @@ namespace ElleviaActionsDlgsWPF.Data
                     // boxed type throws InvalidCastException.
                     switch (pm.ParameterType)
                     {
-                        case ParameterType.typ_NoParameterValidated:
+                        case ParameterType.Unavailable:
                             break;
-                        case ParameterType.typ_BOOL:
+                        case ParameterType.Boolean:
                             actionString += ((bool)pm.ParameterValue) ? "true" : "false";
                             break;
-                        case ParameterType.typ_ENUM:
-                            actionString += ((TGCoreEnumPlainInfo)pm.ParameterValue).EnumValue;
+                        case ParameterType.Numeric32Bit:
+                            // An enum value chosen from the list is written by its number.
+                            actionString += (pm.ParameterValue is TGCoreEnumPlainInfo) ? ((TGCoreEnumPlainInfo)pm.ParameterValue).EnumValue : pm.ParameterValue;
                             break;
-                        case ParameterType.typ_NUM32:
+                        case ParameterType.Numeric64Bit:
                             actionString += pm.ParameterValue;
                             break;
-                        case ParameterType.typ_NUM64:
-                            actionString += pm.ParameterValue;
-                            break;
-                        case ParameterType.typ_FLOAT:
+                        case ParameterType.NumericFloat:
                             // en-US formatting keeps '.' as the decimal separator whatever the
                             // user culture, e.g. 1.5 and not "1,5".
                             actionString += ((double)pm.ParameterValue).ToString(new System.Globalization.CultureInfo("en-US"));
                             break;
-                        case ParameterType.typ_STRING:
+                        case ParameterType.String:
                             // Multiline strings are quoted with inner quotes escaped, so say "hi"
                             // becomes "say \"hi\"". Other strings are written raw.
-                            actionString += (pm.ParameterView == ParameterView.multiline_string ) ? String.Format("\"{0}\"", pm.ParameterValue.ToString().Replace("\"", "\\\"")) : pm.ParameterValue; 
+                            actionString += (pm.ParameterView == ParameterView.MultilineString ) ? String.Format("\"{0}\"", pm.ParameterValue.ToString().Replace("\"", "\\\"")) : pm.ParameterValue; 
                             break;
-                        case ParameterType.typ_TIME:
+                        case ParameterType.DateTime:
                             // The colons are quoted so the culture's time separator is never
                             // substituted. HH gives a 24-hour clock.
-                            actionString += ((DateTime) pm.ParameterValue).ToString("yyyy-MM-dd HH':'mm':'ss");
+                            actionString += string.Format("{0:yyyy-MM-dd HH':'mm':'ss}", pm.ParameterValue);
                             break;
-                        case ParameterType.typ_OID:
+                        case ParameterType.Guid:
                             // The GUID is written in upper-case hex.
                             actionString += ((Guid)pm.ParameterValue ).ToString().ToUpper();
                             break;
-                        case ParameterType.typ_EVENTTYPE:
+                        case ParameterType.EventType:
                             actionString += ((Event)pm.ParameterValue).Name;
                             break;
-                        case ParameterType.typ_CHANNEL:                            
+                        case ParameterType.MediaChannel:                            
                             switch (pm.ParameterView)
                             {
-                                case ParameterView.channel:
-                                case ParameterView.channel_with_id:
-                                case ParameterView.channel_with_unmap:
-                                case ParameterView.channel_with_none:                                
+                                case ParameterView.VideoInput:
                                     actionString += ((MediaChannelInfoStruct)pm.ParameterValue).GlobalNumber;
                                     break;
-                                case ParameterView.channel_number:
+                                case ParameterView.ChannelNumber:
                                     actionString = String.Concat(actionString + pm.ParameterValue); 
                                     break;
-                                case ParameterView.digital_input_number:                                    
+                                case ParameterView.InputContact:                                    
                                     actionString += ((DigitalIO)pm.ParameterValue).GlobalNumber;
                                     break;
-                                case ParameterView.response_id:
+                                case ParameterView.OutputContact:
                                     actionString += ((DigitalIO)pm.ParameterValue).GlobalNumber;
                                     break;
                             }
                             break;
-                        case ParameterType.typ_TRESOURCEID:
+                        case ParameterType.Resource:
                             switch (pm.ParameterView)
                             {
-                                case ParameterView.autobackupschedule:
-                                    actionString += ((AutoBackupSchedule)pm.ParameterValue).Guid;
+                                case ParameterView.ABSchedule:
+                                    actionString += ((AutoBackupSchedule)pm.ParameterValue).RegNode;
                                     break;
-                                case ParameterView.autobackupdestination:
-                                    actionString += ((AutoBackupDestination)pm.ParameterValue).Guid;
+                                case ParameterView.ABDestination:
+                                    actionString += ((AutoBackupDestination)pm.ParameterValue).RegNode;
                                     break;
-                                case ParameterView.autobackupsource:
-                                    actionString += ((AutoBackupSource)pm.ParameterValue).Guid;
+                                case ParameterView.ABSource:
+                                    actionString += ((AutoBackupSource)pm.ParameterValue).RegNode;
                                     break;
-                                case ParameterView.adparameterset:
-                                    actionString += ((ParameterSetInfoStruct)pm.ParameterValue).LocalNumber;
+                                case ParameterView.ADParameterSet:
+                                    actionString += ((ParameterSetInfoStruct)pm.ParameterValue).ID;
                                     break;
-                                case ParameterView.cpaparameterset:
-                                    actionString += ((ParameterSetInfoStruct)pm.ParameterValue).LocalNumber;
+                                case ParameterView.CPAParameterSet:
+                                    actionString += ((ParameterSetInfoStruct)pm.ParameterValue).ID;
                                     break;
-                                case ParameterView.vmdparameterset:
-                                    actionString += ((ParameterSetInfoStruct)pm.ParameterValue).LocalNumber;
+                                case ParameterView.VMDParameterSet:
+                                    actionString += ((ParameterSetInfoStruct)pm.ParameterValue).ID;
                                     break;
-                                case ParameterView.hardware_module:
+                                case ParameterView.HardwareModule:
                                     actionString += ((HardwareModule)pm.ParameterValue).RegNode;
                                     break;
-                                case ParameterView.schedule:
+                                case ParameterView.TimeRange:
                                     actionString += ((TimeRange)pm.ParameterValue).RegistryNode;
                                     break;
                                 default:
@@ -442,8 +432,8 @@ namespace ElleviaActionsDlgsWPF.Data
                                     break;
                             }
                             break;
-                        case ParameterType.typ_RECT:
-                            var rect = (System.Windows.Rect) pm.ParameterValue;
+                        case ParameterType.Rect:
+                            var rect = (TPlcRect) pm.ParameterValue;
                             // Each edge is rounded and padded to six digits, with no separator.
                             // Left 10, Top 20, Right 300, Bottom 400 gives
                             // "000010000020000300000400".

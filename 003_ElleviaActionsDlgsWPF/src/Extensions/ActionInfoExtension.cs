@@ -1,6 +1,5 @@
 using System;
 using ALVEZO.Ellevia.PLC;
-using ALVEZO.Ellevia.Resources;
 using ElleviaActionsDlgsWPF.ViewModel;
 using ElleviaActionsDlgsWPF.Data;
 using ALVEZO.Ellevia.Actions;
@@ -11,10 +10,10 @@ namespace ElleviaActionsDlgsWPF.Extensions
     {
         /// <summary>
         /// Only parameters with a value are added. The prefix depends on the message class: none
-        /// for Action and IncomingMessage, "@ " for IncomingAction and Command, "? " for Query, "!
-        /// " for Event. Any other class leaves ResultActionString unchanged.
+        /// for an action, "@ " for a match action, "? " for a state query, "! " for a state
+        /// answer. Any other class leaves ResultActionString unchanged.
         /// </summary>
-        public static void AsActionString(this ActionInfo ActionInfo, ref string ResultActionString, ALVEZO.Ellevia.PLC.MessageClass MsgClass = ALVEZO.Ellevia.PLC.MessageClass.Action)
+        public static void AsActionString(this ActionInfo ActionInfo, ref string ResultActionString, ALVEZO.Ellevia.PLC.MessageClass MsgClass = ALVEZO.Ellevia.PLC.MessageClass.ElleviaAction)
         {var action = new ALVEZO.Ellevia.Actions.ElleviaAction(ActionInfo.ActionCode);
 
             foreach(var param in (ActionInfo.ActionParameters))
@@ -27,18 +26,18 @@ namespace ElleviaActionsDlgsWPF.Extensions
 
             switch (MsgClass)
             {
-                case ALVEZO.Ellevia.PLC.MessageClass.IncomingMessage:
-                case ALVEZO.Ellevia.PLC.MessageClass.Action:
+                case ALVEZO.Ellevia.PLC.MessageClass.GscAction:
+                case ALVEZO.Ellevia.PLC.MessageClass.ElleviaAction:
                     ResultActionString = action.ActionText;
                     break;
-                case ALVEZO.Ellevia.PLC.MessageClass.IncomingAction:
-                case ALVEZO.Ellevia.PLC.MessageClass.Command:
+                case ALVEZO.Ellevia.PLC.MessageClass.ElleviaMatchAction:
+                case ALVEZO.Ellevia.PLC.MessageClass.GscMatchAction:
                     ResultActionString = string.Format("@ {0}", action.ActionText);
                     break;
-                case ALVEZO.Ellevia.PLC.MessageClass.Query:
+                case ALVEZO.Ellevia.PLC.MessageClass.ElleviaStateQuery:
                     ResultActionString = string.Format("? {0}", action.ActionText);
                     break;
-                case ALVEZO.Ellevia.PLC.MessageClass.Event:
+                case ALVEZO.Ellevia.PLC.MessageClass.ElleviaStateAnswer:
                     ResultActionString = String.Format("! {0}", action.ActionText);
                     break;     
                     

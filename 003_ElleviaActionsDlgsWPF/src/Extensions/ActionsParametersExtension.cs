@@ -22,16 +22,16 @@ namespace ElleviaActionsDlgsWPF.Extensions
 			// Types and views not listed here leave the parameter untouched.
 			switch (Type)
 			{
-				case ParameterType.Bool:
+				case ParameterType.Boolean:
 					{
 						actionParams[actionParamName].SetAsBoolean(Convert.ToBoolean(value));
 						break;
 					}
-				case ParameterType.Enum:
+				case ParameterType.Numeric32Bit:
 					{
 						// With a flag set the value must be a TGCoreEnumPlainInfo, else the cast
-						// throws; with Flag_None it is stored as a plain 32-bit number.
-						if (Flags != ParameterFlag.Flag_None)
+						// throws; without a flag it is stored as a plain 32-bit number.
+						if (Flags != ParameterFlag.Unavailable)
 						{
 							var enumInfo = (TGCoreEnumPlainInfo)value;
 							actionParams[actionParamName].SetAsEnum(enumInfo.EnumValue, Flags);
@@ -73,7 +73,7 @@ namespace ElleviaActionsDlgsWPF.Extensions
 						}
 						break;
 					}
-				case ParameterType.GUID:
+				case ParameterType.Guid:
 					{
 						if (value is string)
 						{
@@ -90,7 +90,7 @@ namespace ElleviaActionsDlgsWPF.Extensions
 							
 						break;
 					}
-				case ParameterType.Event:
+				case ParameterType.EventType:
 					{
 						switch (View)
 						{
@@ -117,11 +117,11 @@ namespace ElleviaActionsDlgsWPF.Extensions
 						}
 						break;
 					}
-				case ParameterType.Resource:
+				case ParameterType.MediaChannel:
 					{
 						switch (View)
 						{
-							case ParameterView.MediaChannel:
+							case ParameterView.VideoInput:
 							case ParameterView.SequenceQuad:
 							case ParameterView.ComponentQuad:
 								{
@@ -141,8 +141,8 @@ namespace ElleviaActionsDlgsWPF.Extensions
 									}
 									break;
 								}
-							case ParameterView.DigitalIO:
-							case ParameterView.DigitalOutput:
+							case ParameterView.InputContact:
+							case ParameterView.OutputContact:
 								{
 									// A value that is not a DigitalIO makes x null and the next
 									// line throws.
@@ -150,7 +150,7 @@ namespace ElleviaActionsDlgsWPF.Extensions
 									actionParams[actionParamName].SetAsNumeric64Bit(x.GlobalNumber);
 									break;
 								}
-							case ParameterView.Camera:
+							case ParameterView.ChannelNumber:
 								{
 									actionParams[actionParamName].SetAsNumeric32Bit(Convert.ToInt32(value));
 									break;
@@ -162,7 +162,7 @@ namespace ElleviaActionsDlgsWPF.Extensions
 						}
 						break;
 					}
-				case ParameterType.ResourcePath:
+				case ParameterType.Resource:
 					{
 						// A plain string becomes a resource path with an empty GUID, whatever the
 						// view.
@@ -180,37 +180,39 @@ namespace ElleviaActionsDlgsWPF.Extensions
 								case ParameterView.Executable:
 								case ParameterView.PrinterID:
 								case ParameterView.Event:
-								case ParameterView.DigitalIO:
+								case ParameterView.InputContact:
 								case ParameterView.HALElement:
-								case ParameterView.MediaChannel:
+								case ParameterView.VideoInput:
 								case ParameterView.PadelAPI:
 								case ParameterView.AILogicTestCase:
 								case ParameterView.PadelAPIExecutable:
 									// These views set nothing when given a non-string value.
 									break;
-								case ParameterView.KvsRecordingSchedule:
+								case ParameterView.ABSchedule:
 									{
 										var schedule = value as AutoBackupSchedule;
 										actionParams[actionParamName].SetAsResource(
 											new TPlcResourceID(schedule.RegNode, schedule.Name));
 										break;
 									}
-								case ParameterView.KvsBackupDestination:
+								case ParameterView.ABDestination:
 									{
 										var destination = value as AutoBackupDestination;
 										actionParams[actionParamName].SetAsResource(new TPlcResourceID(destination.RegNode,
 											destination.UseFirstRemovableDevice ? string.Empty : destination.PathName));
 										break;
 									}
-								case ParameterView.KvsRecordingSource:
+								case ParameterView.ABSource:
 									{
 										var backupSource = value as AutoBackupSource;
 										actionParams[actionParamName].SetAsResource(new TPlcResourceID(
 											backupSource.RegNode, backupSource.Name));
 										break;
 									}
-								case ParameterView.PTZServoRecording:
-								case ParameterView.ParameterSets:
+								case ParameterView.SVParameterSet:
+								case ParameterView.ADParameterSet:
+								case ParameterView.CPAParameterSet:
+								case ParameterView.VMDParameterSet:
 								case ParameterView.KvsParameterSet:
 									{
 										var parameterSet = value as ParameterSetInfoStruct;
@@ -225,7 +227,7 @@ namespace ElleviaActionsDlgsWPF.Extensions
 											hardwareModule.Name));
 										break;
 									}
-								case ParameterView.TimeRangeOffTime:
+								case ParameterView.TimeRange:
 									{
 										var timeRangeProfile = value as TimeRange;
 										actionParams[actionParamName].SetAsResource(
@@ -269,7 +271,7 @@ namespace ElleviaActionsDlgsWPF.Extensions
 						actionParams[actionParamName].SetAsRect(val);
 						break;
 					}
-				case ParameterType.ResultData:
+				case ParameterType.VideoResultDataSet:
 					{
 						var videoDatas = new List<TPlcVideoResultData>();
 						var stringVal = value as string;

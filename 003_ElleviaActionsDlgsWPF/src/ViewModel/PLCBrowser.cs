@@ -129,10 +129,8 @@ namespace ElleviaActionsDlgsWPF.ViewModel
 
 						if (enumInfo.EnumType == field)
 						{
-							// Drops the first seven characters of the constant name, e.g.
-							// "Flag_XY..." loses "Flag_XY"; a type with no matching constant keeps
-							// an empty name.
-							name = constant.Name.Remove(0, 7);
+							// A type with no matching constant keeps an empty name.
+							name = constant.Name;
 							description = name;
 							break;
 						}
