@@ -154,15 +154,15 @@ namespace ElleviaActionsDlgsWPF.Data
         }
 
         /// <summary>
-        /// Order matters: current values are saved under the new context, lists rebuilt, then
-        /// values and selection read back for that context.
+        /// Order matters: current values are saved under the current context, lists rebuilt, then
+        /// values and selection read back for the new one.
         /// </summary>
         public void Initialize(Object resources)
         {
-            _Cache.SetParamValues(resources, _Actions);
-            _Cache.SetSelection(resources, _SelectedAction);
-            _Cache.SetParamValues(resources, _CenterPLCParameters);
-            _Cache.SetParamValues(resources, _GenericAuditParameters);
+            _Cache.SetParamValues(Resources, _Actions);
+            _Cache.SetSelection(Resources, _SelectedAction);
+            _Cache.SetParamValues(Resources, _CenterPLCParameters);
+            _Cache.SetParamValues(Resources, _GenericAuditParameters);
             Resources = resources;
 
             EnumerateActionsData();

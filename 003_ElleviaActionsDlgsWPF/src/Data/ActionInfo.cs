@@ -35,6 +35,7 @@ namespace ElleviaActionsDlgsWPF.Data
         public ActionInfo()
         {
             _Info = new TElleviaActionInfo();
+            ActionParameters = new List<ParameterInfo>();
         }
 
         /// <summary>

@@ -28,13 +28,14 @@ namespace ElleviaActionsDlgsWPF.ViewModel
 		{
 			Initialize();
 
-			// The command builds one tab-joined row per parameter of the selected action; it
+			// The command copies one tab-joined row per parameter of the selected action; it
 			// throws if no action is selected, since SelectedPLCActionInfo is then null.
 			CopyTableToClipboardCommand = new RelayCommand(_ =>
 			{
+				var rows = new List<string>();
 				SelectedPLCActionInfo.Parameters.ForEach(info =>
 				{
-					string.Join("\t", new object[] { new { info.Name,
+					rows.Add(string.Join("\t", new object[] { info.Name,
 															info.PlainName,
 															info.ParameterType,
 															info.ParameterView,
@@ -42,9 +43,9 @@ namespace ElleviaActionsDlgsWPF.ViewModel
 															info.Priority,
 															info.DatabaseFlags,
 															info.Description
-														}
-												});
+												}));
 				});
+				Clipboard.SetText(string.Join(Environment.NewLine, rows));
 			}, _ => true);
 		}
 		#endregion
