@@ -1,5 +1,8 @@
 using Ellevia.Components.WPF;
+using ElleviaActionsDlgsWPF.Data;
+using GLibNET.WPF;
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -18,9 +21,23 @@ namespace ElleviaActionsDlgsWPF
 
     public ActionBuilder ActionBuilder { get; set; }
 
+    /// <summary>
+    /// The action text built by the last Build, or null when the dialog closed without one.
+    /// </summary>
+    public string Result { get; private set; }
+
+    /// <summary>
+    /// Build takes the text as the result and closes the window that shows the builder.
+    /// </summary>
     public ElleviaActionsDlgs(string dialogTitle = "Actions Dialog")
     {
       this._dialogTitle = dialogTitle;
+      this.ActionBuilder = new ActionBuilder();
+      this.ActionBuilder.ProcessBuiltActionCommand = new RelayCommand(text =>
+      {
+        this.Result = (string) text;
+        System.Windows.Window.GetWindow(this.ActionBuilder)?.Close();
+      });
     }
 
     /// <summary>
@@ -66,8 +83,20 @@ namespace ElleviaActionsDlgsWPF
       this._dialogWnd.Title = this._dialogTitle;
     }
 
+    /// <summary>
+    /// Selects the action that the text names and takes over the parameter values read from it;
+    /// a name the catalogue does not know leaves the selection as it is.
+    /// </summary>
     public void PreselectAction(string buffer)
     {
+      ActionCollection actions = this.ActionBuilder.ActionList;
+      ActionInfo template = new ActionInfo(buffer, actions.Resources);
+      if (template.ActionParameters == null)
+        return;
+      ActionInfo action = actions.Actions.First(x => x.ActionCode == template.ActionCode);
+      actions.SelectedAction = action;
+      foreach (ParameterInfo parameter in template.ActionParameters.Where(x => x.ParameterValid))
+        action.ActionParameters.Find(x => x.Name == parameter.Name).ParameterValue = parameter.ParameterValue;
     }
 
     public void ShowActionBuilder(bool waitForReply = false, ElleviaActionsDlgs.ElleviaActionsDlgsStyle style = ElleviaActionsDlgs.ElleviaActionsDlgsStyle.ShowAsElleviaDialog)
@@ -98,8 +127,13 @@ namespace ElleviaActionsDlgsWPF
       }
     }
 
+    /// <summary>
+    /// Shows the builder modally above the native window Parent; Result holds what was built.
+    /// </summary>
     public void Show(IntPtr Parent)
     {
+      this.Result = null;
+      Win32Helper.ShowParented(Parent, this.ActionBuilder);
     }
 
     public enum ElleviaActionsDlgsStyle

@@ -1,6 +1,8 @@
 using System;
 using System.Windows;
 using System.Runtime.InteropServices;
+using ALVEZO.Ellevia.Actions;
+using ALVEZO.Ellevia.PLC;
 using Ellevia.Components.WPF;
 using ElleviaActionsDlgsWPF.ViewModel;
 using System.Text;
@@ -49,49 +51,53 @@ namespace ElleviaActionsDlgsWPF
 
         private static bool ElleviaActDlgs_ConvertStringToGuid([MarshalAs(UnmanagedType.LPWStr)] string Buffer, uint Size, ref Guid guidValue)
         {
-            guidValue = default(Guid);
+            return Guid.TryParse(Buffer, out guidValue);
+        }
+
+        /// <summary>
+        /// The text buffers are the caller's, written through the marshalled StringBuilder.
+        /// </summary>
+        private static bool ElleviaActDlgs_ConvertGuidToString([MarshalAs(UnmanagedType.LPWStr)] StringBuilder Buffer, uint Size, Guid guidValue)
+        {
+            Buffer.Append(guidValue.ToString());
             return true;
         }
 
-        private static bool ElleviaActDlgs_ConvertGuidToString([MarshalAs(UnmanagedType.LPWStr)] string Buffer, uint Size, Guid guidValue)
+        private static bool ElleviaActDlgs_ConvertWideToAnsiString([MarshalAs(UnmanagedType.LPStr)] StringBuilder Target, ref uint TargetSize, [MarshalAs(UnmanagedType.LPWStr)] string Source)
         {
-            Buffer = guidValue.ToString();
-            return true;
-        }
-
-        private static bool ElleviaActDlgs_ConvertWideToAnsiString([MarshalAs(UnmanagedType.LPStr)] string Target, ref uint TargetSize, [MarshalAs(UnmanagedType.LPWStr)] string Source)
-        {
-            var bytes = Encoding.Default.GetBytes(Source);
-            Target = Encoding.UTF8.GetString(bytes);
+            Target.Append(Source);
             TargetSize = Convert.ToUInt32(Target.Length);
             return true;
         }
 
-        private static bool ElleviaActDlgs_ConvertAnsiToWideString([MarshalAs(UnmanagedType.LPWStr)] string Target, ref uint TargetSize, [MarshalAs(UnmanagedType.LPStr)] string Source)
+        private static bool ElleviaActDlgs_ConvertAnsiToWideString([MarshalAs(UnmanagedType.LPWStr)] StringBuilder Target, ref uint TargetSize, [MarshalAs(UnmanagedType.LPStr)] string Source)
         {
-            var bytes = Encoding.Default.GetBytes(Source);
-            Target = Encoding.Unicode.GetString(bytes);
+            Target.Append(Source);
             TargetSize = Convert.ToUInt32(Target.Length);
             return true;
         }
 
         private static bool ElleviaActDlgs_SetPriorityLevel(int Priority)
         {
+            Vm.ActionBuilder.Priority = (ActionPriority)Priority;
             return true;
         }
 
         private static bool ElleviaActDlgs_GetPriorityLevel(ref int Priority)
         {
+            Priority = (int)Vm.ActionBuilder.Priority;
             return true;
         }
 
         private static bool ElleviaActDlgs_SetGenericAudit(bool Flag)
         {
+            Vm.ActionBuilder.ShowGenericAuditParameters = Flag;
             return true;
         }
 
         private static bool ElleviaActDlgs_SetGenericCenterPLC(bool Flag)
         {
+            Vm.ActionBuilder.ShowCenterPLCParameters = Flag;
             return true;
         }
 
@@ -106,16 +112,19 @@ namespace ElleviaActionsDlgsWPF
         }
 
         /// <summary>
-        /// Any exception is reported as false with Result set to zero. On success Result is left as
-        /// the caller passed it.
+        /// Template and Result are action objects (IUnknown): the dialog opens on the template's
+        /// action, and Result gets the action built from the dialog's text, or zero when nothing
+        /// was built (then false). Any exception is reported as false with Result set to zero.
         /// </summary>
         private static bool ElleviaActDlgs_ShowDialog(IntPtr Template, ref IntPtr Result, IntPtr Parent)
         {
             try
             {
-                Marshal.GetObjectForIUnknown(Template);
+                Vm.PreselectAction(new ElleviaAction((IGCoreAction)Marshal.GetObjectForIUnknown(Template)).ActionText);
                 Vm.Show(Parent);
-                return true;
+                var built = Vm.Result == null ? null : ElleviaAction.Create(Vm.Result);
+                Result = built == null ? IntPtr.Zero : Marshal.GetIUnknownForObject(built.Action);
+                return Result != IntPtr.Zero;
             }
             catch (Exception)
             {

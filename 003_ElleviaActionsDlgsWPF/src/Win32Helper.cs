@@ -27,6 +27,8 @@ namespace ElleviaActionsDlgsWPF
             
             
             w.ShowDialog();
+            // Frees the control for the next window.
+            w.Content = null;
 
         }
     }
