@@ -191,6 +191,8 @@ namespace ElleviaActions
   {
     if (in.Type == type) { out = in; return true; }
     if (in.Type == ptResource && type == ptGuid) { out = TValue(); out.Type = ptGuid; out.Id = in.Id; return true; }
+    // A whole number given for a media channel is its global number, as the text form reads it.
+    if (type == ptMediaChannel && (in.Type == ptNumeric32 || in.Type == ptNumeric64)) { out = TValue(); out.Type = type; out.GlobalNo = (int32_t)in.Int; return true; }
     if (!IsNumber(in.Type) || !IsNumber(type)) return false;
     out = TValue();
     out.Type = type;
