@@ -143,7 +143,7 @@ namespace ElleviaActionsDlgsWPF.Data
                         // Unflagged enums are kept as a plain 32-bit number.
                         if (tmp.Flags != ParameterFlag.Unavailable)
                         {
-                            var enumInfos = new PLCEnumConverter().Convert(tmp.Flags, null, null, null) as List<TGCoreEnumPlainInfo>;
+                            var enumInfos = EnumValues(tmp.Flags);
                             tmp.ParameterValue = enumInfos.Single(z => z.EnumValue == action.Parameters[paramName].AsEnum());
                         }
                         else
@@ -247,6 +247,15 @@ namespace ElleviaActionsDlgsWPF.Data
             };
             action.Parameters.Enumerate(enumerator);
             return;
+        }
+
+        /// <summary>
+        /// The values of one enumeration as the converter lists them for the parameter editor. A
+        /// method of its own, so that the parser's body names no WPF type.
+        /// </summary>
+        private static List<TGCoreEnumPlainInfo> EnumValues(ParameterFlag flags)
+        {
+            return new PLCEnumConverter().Convert(flags, null, null, null) as List<TGCoreEnumPlainInfo>;
         }
 
         /// <summary>

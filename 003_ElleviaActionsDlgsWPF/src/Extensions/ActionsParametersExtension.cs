@@ -260,10 +260,11 @@ namespace ElleviaActionsDlgsWPF.Extensions
 							// non-number throws.
 							val = new TPlcRect() { Top = Convert.ToInt16(data[0]), Left = Convert.ToInt16(data[1]), Bottom = Convert.ToInt16(data[2]), Right = Convert.ToInt16(data[3])	};
 						}
-						else if (value is ElleviaActionsDlgsWPF.Converters.PartialRectToRectConverter.RectWrapper)
+						else if (!(value is TPlcRect))
 						{
 							// The dynamic cast relies on a conversion defined by RectWrapper to
-							// TPlcRect.
+							// TPlcRect (the editor's value; not named here, which keeps this method
+							// free of WPF types).
 							val = (TPlcRect)(dynamic)value;
 						}
 						else val = (TPlcRect)value;
