@@ -75,7 +75,7 @@ namespace ElleviaActionsDlgsWPF.Converters
                 List<KeyValuePair<int, string>> LitsWithFlags = new List<KeyValuePair<int, string>>();
                 List<FieldInfo> Flags = ReflectionUtils.GetConstants(typeof(ALVEZO.Ellevia.PLC.ParameterDatabaseFlag)).ToList();
 
-                // Remove first Item (reserved)
+                // Remove first Item (Unavailable)
                 Flags.Remove(Flags.First(item => item.Name == ReflectionUtils.GetVariableName(new { ALVEZO.Ellevia.PLC.ParameterDatabaseFlag.Unavailable })));
 
                 Flags.ForEach(flag =>

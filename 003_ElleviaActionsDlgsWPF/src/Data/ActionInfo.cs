@@ -158,7 +158,7 @@ namespace ElleviaActionsDlgsWPF.Data
                         tmp.ParameterValue = action.Parameters[paramName].AsNumericFloat();
                         break;
                     case ParameterType.String:
-                        // A password-view string carries a user name and resolves to the account
+                        // A user-name-view string carries a user name and resolves to the account
                         // object. An unknown name gives null, which leaves the parameter unset.
                         // SingleOrDefault throws if two accounts share the name.
                         if (tmp.ParameterView == ParameterView.UserName)
@@ -184,7 +184,7 @@ namespace ElleviaActionsDlgsWPF.Data
                         var channel = action.Parameters[paramName].AsMediaChannel();
                         if (channel == null) break;
                         // Channel views resolve the global number against different configuration
-                        // lists. channel_number keeps the number itself as a decimal. Any other
+                        // lists. ChannelNumber keeps the number itself as a decimal. Any other
                         // view leaves the value null.
                         switch (tmp.ParameterView)
                         {
