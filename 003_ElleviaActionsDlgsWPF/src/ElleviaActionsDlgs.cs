@@ -1,5 +1,8 @@
 using Ellevia.Components.WPF;
+using ElleviaActionsDlgsWPF.Data;
+using GLibNET.WPF;
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -18,27 +21,41 @@ namespace ElleviaActionsDlgsWPF
 
     public ActionBuilder ActionBuilder { get; set; }
 
+    /// <summary>
+    /// The action text built by the last Build, or null when the dialog closed without one.
+    /// </summary>
+    public string Result { get; private set; }
+
+    /// <summary>
+    /// Build takes the text as the result and closes the window that shows the builder.
+    /// </summary>
     public ElleviaActionsDlgs(string dialogTitle = "Actions Dialog")
     {
       this._dialogTitle = dialogTitle;
+      this.ActionBuilder = new ActionBuilder();
+      this.ActionBuilder.ProcessBuiltActionCommand = new RelayCommand(text =>
+      {
+        this.Result = (string) text;
+        System.Windows.Window.GetWindow(this.ActionBuilder)?.Close();
+      });
     }
 
     /// <summary>
     /// Only the first call builds the dialog. Later calls keep its button style and content, even
     /// when they ask for a different style.
     /// </summary>
-    private void InitElleviaDialog(Ellevia.Components.WPF.DialogButtonStyle btnStyle = ~Ellevia.Components.WPF.DialogButtonStyle.BTN_STYLE_INVALID)
+    private void InitElleviaDialog(Ellevia.Resources.DialogButtonStyle btnStyle = ~Ellevia.Resources.DialogButtonStyle.dbsInvalid)
     {
       if (this._elleviaDialog != null)
         return;
       // Throws InvalidCastException if ActionBuilder is not a UserControl. A null ActionBuilder
       // gives a dialog with no content.
       System.Windows.Controls.UserControl actionBuilder = (System.Windows.Controls.UserControl) this.ActionBuilder;
-      this._elleviaDialog = new Ellevia.Components.WPF.DialogWindowBase(Ellevia.Components.WPF.DialogInfoType.DIALOG_QUESTION, btnStyle)
+      this._elleviaDialog = new Ellevia.Components.WPF.DialogWindowBase(Ellevia.Resources.DialogInfoType.ditQuestion, btnStyle)
       {
         DialogHeader = "Select ELLEVIA action",
         DialogContent = (object) actionBuilder,
-        DefaultButton = ~Ellevia.Components.WPF.ButtonCodeTable.BTN_INVALID,
+        DefaultButton = ~Ellevia.Resources.ButtonCodeTable.dbcInvalid,
         MinWidth = 800.0,
         MaxWidth = 800.0,
         MinHeight = 560.0,
@@ -66,8 +83,20 @@ namespace ElleviaActionsDlgsWPF
       this._dialogWnd.Title = this._dialogTitle;
     }
 
+    /// <summary>
+    /// Selects the action that the text names and takes over the parameter values read from it;
+    /// a name the catalogue does not know leaves the selection as it is.
+    /// </summary>
     public void PreselectAction(string buffer)
     {
+      ActionCollection actions = this.ActionBuilder.ActionList;
+      ActionInfo template = new ActionInfo(buffer, actions.Resources);
+      if (template.ActionParameters == null)
+        return;
+      ActionInfo action = actions.Actions.First(x => x.ActionCode == template.ActionCode);
+      actions.SelectedAction = action;
+      foreach (ParameterInfo parameter in template.ActionParameters.Where(x => x.ParameterValid))
+        action.ActionParameters.Find(x => x.Name == parameter.Name).ParameterValue = parameter.ParameterValue;
     }
 
     public void ShowActionBuilder(bool waitForReply = false, ElleviaActionsDlgs.ElleviaActionsDlgsStyle style = ElleviaActionsDlgs.ElleviaActionsDlgsStyle.ShowAsElleviaDialog)
@@ -86,20 +115,25 @@ namespace ElleviaActionsDlgsWPF
         case ElleviaActionsDlgs.ElleviaActionsDlgsStyle.ShowAsElleviaDialog:
           if (waitForReply)
           {
-            this.InitElleviaDialog(Ellevia.Components.WPF.DialogButtonStyle.BTN_STYLE_YESNOCANCEL);
+            this.InitElleviaDialog(Ellevia.Resources.DialogButtonStyle.dbsYesNoCancel);
             // Needs Application.Current. Invoke blocks until the delegate returns, so for
             // ShowDialog the caller waits until the dialog closes.
             System.Windows.Application.Current.Dispatcher.Invoke<bool?>(new Func<bool?>(() => this._elleviaDialog.ShowDialog()));
             break;
           }
-          this.InitElleviaDialog(~Ellevia.Components.WPF.DialogButtonStyle.BTN_STYLE_INVALID);
+          this.InitElleviaDialog(~Ellevia.Resources.DialogButtonStyle.dbsInvalid);
           System.Windows.Application.Current.Dispatcher.Invoke((Action) (() => this._elleviaDialog.Show()));
           break;
       }
     }
 
+    /// <summary>
+    /// Shows the builder modally above the native window Parent; Result holds what was built.
+    /// </summary>
     public void Show(IntPtr Parent)
     {
+      this.Result = null;
+      Win32Helper.ShowParented(Parent, this.ActionBuilder);
     }
 
     public enum ElleviaActionsDlgsStyle
