@@ -67,16 +67,16 @@ namespace Ellevia.Components.WPF.Viewer
                 Int32 PlaySpeedPosition = 0;
                 switch (CurrentPlayMode)
                 {
-                    case ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_STOP:
+                    case ElleviaViewerPlayMode.pmStop:
                         PlaySpeedPosition = 0;
                         break;
-                    case ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_FORWARD:
+                    case ElleviaViewerPlayMode.pmPlayForward:
                         PlaySpeedPosition = 8;
                         break;
-                    case ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_BACKWARD:
+                    case ElleviaViewerPlayMode.pmPlayBackward:
                         PlaySpeedPosition = -8;
                         break;
-                    case ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_FORWARD_SLOWMOTION:
+                    case ElleviaViewerPlayMode.pmSlowForward:
                         // Looks up the position whose factor and delay both match. If nothing
                         // matches, FirstOrDefault gives key 0, so the fallback -9 is used. Slow
                         // motion maps to the negative side, for example delay 500 with factor 1
@@ -86,7 +86,7 @@ namespace Ellevia.Components.WPF.Viewer
                             PlaySpeedPosition = -9;
                         }
                         break;
-                    case ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_FORWARD_SPEED:
+                    case ElleviaViewerPlayMode.pmFastForward:
                         // Same reverse lookup as above, kept on the positive side. Key 0 (no
                         // match, or factor 0 with delay 0) falls back to 9.
                         if ((PlaySpeedPosition = _Positions.Where(x => x.Value.SpeedFactor == PlaySpeedFactor & x.Value.Delay == PlaySpeedDelay).FirstOrDefault().Key) == 0)
@@ -118,25 +118,25 @@ namespace Ellevia.Components.WPF.Viewer
         /// </summary>
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)
         {
-            ElleviaViewerPlayMode _PlayMode = ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_STOP;
+            ElleviaViewerPlayMode _PlayMode = ElleviaViewerPlayMode.pmStop;
             Int32 _Delay = 0;
             Int32 _SpeedFactor = 0;
 
             Int32 _SpeedPosition = System.Convert.ToInt32(value);
             if (_SpeedPosition == 0)
             {
-                _PlayMode = ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_STOP;
+                _PlayMode = ElleviaViewerPlayMode.pmStop;
             }
             else if (Math.Abs(_SpeedPosition) == 8)
             {
-                _PlayMode = _SpeedPosition < 0 ? ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_BACKWARD : ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_FORWARD;
+                _PlayMode = _SpeedPosition < 0 ? ElleviaViewerPlayMode.pmPlayBackward : ElleviaViewerPlayMode.pmPlayForward;
             }
             else
             {
                 // A magnitude above 21 is not a key and throws KeyNotFoundException.
                 _Delay = _Positions[Math.Abs(_SpeedPosition)].Delay;
                 _SpeedFactor = _Positions[Math.Abs(_SpeedPosition)].SpeedFactor;
-                _PlayMode = _SpeedPosition < 0 ? ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_FORWARD_SLOWMOTION : ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_FORWARD_SPEED;
+                _PlayMode = _SpeedPosition < 0 ? ElleviaViewerPlayMode.pmSlowForward : ElleviaViewerPlayMode.pmFastForward;
             }
             return new object[] { _PlayMode, _Delay, _SpeedFactor };
         }

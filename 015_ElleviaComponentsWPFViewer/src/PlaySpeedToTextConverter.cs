@@ -92,7 +92,7 @@ namespace Ellevia.Components.WPF.Viewer
             if (SpeedPosition == 0)
             {
 
-                if (CurrentPlayMode != null && CurrentPlayMode == ElleviaViewerPlayMode.ELLEVIA_MP_PLAYMODE_STOP)
+                if (CurrentPlayMode != null && CurrentPlayMode == ElleviaViewerPlayMode.pmStop)
                 {   
                     return "Stop";
                 }

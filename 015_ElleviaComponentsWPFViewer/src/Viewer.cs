@@ -23,7 +23,7 @@ namespace Ellevia.Components.WPF.Viewer
         public static readonly DependencyProperty ConnectionProperty = DependencyProperty.Register("Connection", typeof(ElleviaServerBase), typeof(Viewer), new PropertyMetadata(null, OnElleviaServerChanged));
         public static readonly DependencyProperty MediaChannelProperty = DependencyProperty.Register("MediaChannel", typeof(ElleviaMediaChannelData), typeof(Viewer), new PropertyMetadata(null, OnMediaChannelChanged));
         public static readonly DependencyProperty MediaChannelIDProperty = DependencyProperty.Register("MediaChannelID", typeof(long), typeof(Viewer), new PropertyMetadata(0L, OnMediaChannelIDChanged));
-        public static readonly DependencyProperty PlayModeProperty = DependencyProperty.Register("PlayMode", typeof(ElleviaViewerPlayMode), typeof(Viewer), new PropertyMetadata(ElleviaViewerPlayMode.ElleviaPlayerStart, OnPlayModeChanged));
+        public static readonly DependencyProperty PlayModeProperty = DependencyProperty.Register("PlayMode", typeof(ElleviaViewerPlayMode), typeof(Viewer), new PropertyMetadata(ElleviaViewerPlayMode.pmGotoStart, OnPlayModeChanged));
         public static readonly DependencyProperty DrawSourceProperty = DependencyProperty.Register("DrawSource", typeof(Metafile), typeof(Viewer), new PropertyMetadata(null, OnDrawSourceChanged));
         public static readonly DependencyProperty InsertPicInfoProperty = DependencyProperty.Register("InsertPicInfo", typeof(bool), typeof(Viewer), new PropertyMetadata(true, OnInsertPicInfoChanged));
         public static readonly DependencyProperty PlaySpeedFactorProperty = DependencyProperty.Register("PlaySpeedFactor", typeof(int), typeof(Viewer), new PropertyMetadata(0, OnPlaySpeedFactorChanged));
@@ -389,15 +389,15 @@ namespace Ellevia.Components.WPF.Viewer
         {
             // The native calls run on pool threads so the UI never blocks. PlayMode is set right
             // away, before the player has acted on the call.
-            Task.Factory.StartNew(new Action(() => { _Viewer.PlayEventImages(ElleviaAlarmPlayMode.ElleviaAlarmAutoLoop, EventID); }));
-            PlayMode = ElleviaViewerPlayMode.ElleviaPlayerLoop;
+            Task.Factory.StartNew(new Action(() => { _Viewer.PlayEventImages(ElleviaAlarmPlayMode.apmContinuousEventReplayInALoop, EventID); }));
+            PlayMode = ElleviaViewerPlayMode.pmPlayLoop;
         }
         protected void PlayFromTimeCommand(DateTimeOffset? DateTime)
         {
             if (DateTime.HasValue)
             {
-                Task.Factory.StartNew(new Action(() => { _Viewer.PlayFromTime(DateTime.Value, ElleviaViewerPlayMode.ElleviaPlayerPlay, false); }));
-                PlayMode = ElleviaViewerPlayMode.ElleviaPlayerPlay;
+                Task.Factory.StartNew(new Action(() => { _Viewer.PlayFromTime(DateTime.Value, ElleviaViewerPlayMode.pmPlayForward, false); }));
+                PlayMode = ElleviaViewerPlayMode.pmPlayForward;
             }
         }
         protected void PlayLoopFromDatabaseCommand(DatabaseLoopbackParameter Param)
@@ -411,8 +411,8 @@ namespace Ellevia.Components.WPF.Viewer
                 // follow the user's locale. For example, Begin 2020-01-02 03:04:05.678 becomes
                 // "2020/01/02 03:04:05,678", with a comma before the milliseconds.
                 String BackendQuery = $"local(Samples.Time) between [\"{Param.Begin.ToString(DateTimeFormat, CultureInfo.InvariantCulture)}\", \"{Param.End.ToString(DateTimeFormat, CultureInfo.InvariantCulture)}\"]";
-                _Viewer.ConnectDB(data, ElleviaViewerPlayMode.ElleviaPlayerLoop, BackendQuery);
-                PlayMode = ElleviaViewerPlayMode.ElleviaPlayerLoop;
+                _Viewer.ConnectDB(data, ElleviaViewerPlayMode.pmPlayLoop, BackendQuery);
+                PlayMode = ElleviaViewerPlayMode.pmPlayLoop;
             }
         }
         protected void RefreshCommand(Object Param)
@@ -424,25 +424,25 @@ namespace Ellevia.Components.WPF.Viewer
         }
         protected void NextEventCommand()
         {
-            Task.Factory.StartNew(new Action(() => { _Viewer.SetPlayMode(ElleviaViewerPlayMode.ElleviaPlayerNextEvent); }));
+            Task.Factory.StartNew(new Action(() => { _Viewer.SetPlayMode(ElleviaViewerPlayMode.pmNextEvent); }));
             // After event and step navigation the bound PlayMode reports Play, while the native
             // player was given the navigation mode directly.
-            PlayMode = ElleviaViewerPlayMode.ElleviaPlayerPlay;
+            PlayMode = ElleviaViewerPlayMode.pmPlayForward;
         }
         protected void PrevEventCommand()
         {
-            Task.Factory.StartNew(new Action(() => { _Viewer.SetPlayMode(ElleviaViewerPlayMode.ElleviaPlayerPrevEvent); }));
-            PlayMode = ElleviaViewerPlayMode.ElleviaPlayerPlay;
+            Task.Factory.StartNew(new Action(() => { _Viewer.SetPlayMode(ElleviaViewerPlayMode.pmPrevEvent); }));
+            PlayMode = ElleviaViewerPlayMode.pmPlayForward;
         }
         protected void StepForwardCommand()
         {
-            Task.Factory.StartNew(new Action(() => { _Viewer.SetPlayMode(ElleviaViewerPlayMode.ElleviaPlayerStepForward); }));
-            PlayMode = ElleviaViewerPlayMode.ElleviaPlayerPlay;
+            Task.Factory.StartNew(new Action(() => { _Viewer.SetPlayMode(ElleviaViewerPlayMode.pmStepForward); }));
+            PlayMode = ElleviaViewerPlayMode.pmPlayForward;
         }
         protected void StepBackwardCommand()
         {
-            Task.Factory.StartNew(new Action(() => { _Viewer.SetPlayMode(ElleviaViewerPlayMode.ElleviaPlayerStepBack); }));
-            PlayMode = ElleviaViewerPlayMode.ElleviaPlayerPlay;
+            Task.Factory.StartNew(new Action(() => { _Viewer.SetPlayMode(ElleviaViewerPlayMode.pmStepBackward); }));
+            PlayMode = ElleviaViewerPlayMode.pmPlayForward;
         }
         protected void EnableCommands()
         {
@@ -489,8 +489,8 @@ namespace Ellevia.Components.WPF.Viewer
                             // differs from the stored value. A dependency property fires
                             // OnPlayModeChanged only when the value changes, so Live is pushed to
                             // the player even if PlayMode already held Live.
-                            PlayMode = ElleviaViewerPlayMode.ElleviaPlayerPlay;
-                            PlayMode = ElleviaViewerPlayMode.ElleviaPlayerLive;
+                            PlayMode = ElleviaViewerPlayMode.pmPlayForward;
+                            PlayMode = ElleviaViewerPlayMode.pmPlayLive;
                         });
                 });
                 _InitializationTask.Start();
@@ -509,7 +509,7 @@ namespace Ellevia.Components.WPF.Viewer
             // EnableCommands runs here, but StdCommandCanExecute still sees a null _Viewer until
             // the return value has been assigned.
             Viewer.SetCustomDrawCallBack(this.DrawCallback);
-            Viewer.SetNewDataCallBack(this.NewDataCallback, ElleviaMediaMask.mmAllImages);
+            Viewer.SetNewDataCallBack(this.NewDataCallback, ElleviaMediaMask.mmVideo);
             ElleviaViewTextParams TextParameters;
             Viewer.GetTextParams(out TextParameters);
             // Values that were set on the properties before the window existed are applied here.
@@ -653,7 +653,7 @@ namespace Ellevia.Components.WPF.Viewer
                 // The task captures _Viewer only when it runs. It must therefore not start before
                 // CreateViewer has assigned the field. That is why it is either started right away
                 // or handed to BuildWindowCore.
-                Task InitTask = new Task(() => { _Viewer.ConnectDB(new ElleviaViewerConnectData() { ElleviaServer = _Connection, MediaChID = MediaChannelID, MediaType = _Connection is ElleviaServer ? ElleviaMediumType.MT_LOCALMEDIUM : ElleviaMediumType.MT_REMOTEMEDIUM }, PlayMode); });
+                Task InitTask = new Task(() => { _Viewer.ConnectDB(new ElleviaViewerConnectData() { ElleviaServer = _Connection, MediaChID = MediaChannelID, MediaType = _Connection is ElleviaServer ? ElleviaMediumType.mtServer : ElleviaMediumType.mtRemoteServer }, PlayMode); });
                 if (_Viewer != null)
                 {
                     _InitializationTask = null;
@@ -666,7 +666,7 @@ namespace Ellevia.Components.WPF.Viewer
         /// <summary>
         /// Clear any active filters.
         /// </summary>
-        protected void ClearFilter(ElleviaViewerPlayMode PlayMode = ElleviaViewerPlayMode.ElleviaPlayerStart)
+        protected void ClearFilter(ElleviaViewerPlayMode PlayMode = ElleviaViewerPlayMode.pmGotoStart)
         {
             if (_Viewer != null)
             {
@@ -813,16 +813,16 @@ namespace Ellevia.Components.WPF.Viewer
                 ElleviaViewerPlayMode NewPlayMode = (ElleviaViewerPlayMode)e.NewValue;
                 // Start first queues a filter reset and then queues the mode. The two pool tasks
                 // are not ordered against each other.
-                if (NewPlayMode == ElleviaViewerPlayMode.ElleviaPlayerStart)
-                    Viewer.ClearFilter(ElleviaViewerPlayMode.ElleviaPlayerStart);
+                if (NewPlayMode == ElleviaViewerPlayMode.pmGotoStart)
+                    Viewer.ClearFilter(ElleviaViewerPlayMode.pmGotoStart);
                 Task.Factory.StartNew(new Action(() => { Viewer._Viewer.SetPlayMode(NewPlayMode); }));
                 // Event navigation changes the current event, so the loop command's CanExecute is
                 // re-queried.
                 if (Viewer.PlayEventInLoop != null)
                     switch (NewPlayMode)
                     {
-                        case ElleviaViewerPlayMode.ElleviaPlayerPrevEvent:
-                        case ElleviaViewerPlayMode.ElleviaPlayerNextEvent:
+                        case ElleviaViewerPlayMode.pmPrevEvent:
+                        case ElleviaViewerPlayMode.pmNextEvent:
                             Viewer.PlayEventInLoop.ChangeCanExecute();
                             break;
                     }

@@ -6,10 +6,8 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Markup;
-using ALVEZO.Ellevia.Wrapper.Core;
 using ALVEZO.Ellevia.Wrapper.MediaPlayer;
 using GLibNET.WPF;
-using Ellevia.Components.WPF.SDK.Wrapper;
 
 namespace Ellevia.Components.WPF.Viewer
 {

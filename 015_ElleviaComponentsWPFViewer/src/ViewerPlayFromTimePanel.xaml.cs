@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Markup;
-using ALVEZO.Ellevia.Wrapper.Core;
 using GLibNET.WPF;
 
 namespace Ellevia.Components.WPF.Viewer
