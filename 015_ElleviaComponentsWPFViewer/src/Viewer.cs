@@ -893,7 +893,7 @@ namespace Ellevia.Components.WPF.Viewer
                     {
                         ElleviaPicAdjustParams PicAdjParams;
                         (s as Viewer)._Viewer.GetPicAdjustParams(out PicAdjParams);
-                        PicAdjParams.DecompressGray = Convert.ToBoolean(e.NewValue);
+                        PicAdjParams.DecompressGray = !Convert.ToBoolean(e.NewValue);
                         (s as Viewer)._Viewer.SetPicAdjustParams(PicAdjParams);
                     });
                 Task.Factory.StartNew(action);

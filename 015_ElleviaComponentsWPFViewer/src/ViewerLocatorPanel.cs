@@ -106,8 +106,8 @@ namespace Ellevia.Components.WPF.Viewer
             if (!DesignerProperties.GetIsInDesignMode(this))
             {
                 // Outside the designer, any added child that is not a Viewer, or a child count
-                // other than one, throws.
-                if (!(visualAdded is Viewer) | Children.Count != 1)
+                // other than one after an addition, throws. A removal passes.
+                if (visualAdded != null && (!(visualAdded is Viewer) | Children.Count != 1))
                 {
                     throw new Exception(string.Format("{0} accept only one {1} childs!", GetType().Name, typeof(Viewer).Name));
                 }
@@ -116,6 +116,7 @@ namespace Ellevia.Components.WPF.Viewer
             // On removal, visualAdded is null, so Viewer becomes null and the layout code skips
             // all work.
             Viewer = visualAdded as Viewer;
+            if (Viewer != null)
             try		// Register the event at the video control to update view settings after player has configured him
             {
                 // Layout is redone whenever the Viewer reports a new camera resolution.
