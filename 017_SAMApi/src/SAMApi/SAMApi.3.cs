@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using BabyInterfaces;
-using GSharedUtilitiesNET_SDK;
-using static BabyInterfaces.SAM;
+using SAM;
 
 namespace SAMApi
 {

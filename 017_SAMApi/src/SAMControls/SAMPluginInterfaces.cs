@@ -1,4 +1,3 @@
-using ElleviaDB;
 using System;
 
 namespace SAMControls

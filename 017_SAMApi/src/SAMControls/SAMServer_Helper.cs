@@ -227,7 +227,7 @@ namespace SAMControls
             // raised in this list to refresh the view.
             OnPropertyChanged("LicenceList");
             OnPropertyChanged("DongleList");
-            OnPropertyChanged("SAMServerAddress");
+            OnPropertyChanged("SAMServerIPAddress");
             OnPropertyChanged("ShowList");
             OnPropertyChanged("ShowIPConfig");
             OnPropertyChanged("SoftDongle");
@@ -619,7 +619,10 @@ namespace SAMControls
             }
             try
             {
-                ValidationHelper.VerifySerial(serialNumber);
+                if (!ValidationHelper.VerifySerial(serialNumber))
+                {
+                    return new ValidationResult(false, StringResources.GetString("str_SoftDongle_enter_a_valid_serialnumber"));
+                }
             }
             catch(Exception ex)
             {

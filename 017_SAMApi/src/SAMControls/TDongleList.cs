@@ -937,8 +937,8 @@ namespace SAMControls
             DInfo.RequestLink = RequestLink;
             // Serial number is the identity of an entry. A known dongle keeps its existing object,
             // so selection and bindings stay attached. That object gets new info and its flag
-            // cleared, which keeps it through CheckReset. Its licences are cleared so the
-            // following licence callbacks rebuild the list instead of appending duplicates.
+            // cleared, which keeps it through CheckReset. Its licences (if it had any) are cleared so
+            // the following licence callbacks rebuild the list instead of appending duplicates.
             if (this.Count(item => item.Info.SNR == SNR) > 0)
             {
                 // The check above means at most one entry per serial number, so Single finds
@@ -947,7 +947,7 @@ namespace SAMControls
 
                 Entry.Info = DInfo;
                 Entry.Reset = false;
-                Entry.Licences.Clear();
+                Entry.Licences?.Clear();
             }
             else
             {

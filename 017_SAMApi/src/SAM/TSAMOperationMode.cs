@@ -1,0 +1,16 @@
+namespace SAM
+{
+    /// <summary>
+    /// Operation mode of the licence server that a recording server reports
+    /// (ElleviaServerInfo.SAMOperationMode). The setup shows a name for the demo and free modes
+    /// only; NotConnected stands for a server that is not connected.
+    /// </summary>
+    public enum TSAMOperationMode
+    {
+        omNone = 0,
+        omNormal = 1,
+        omDemo = 2,
+        omFree = 3,
+        NotConnected = 4,
+    }
+}

@@ -1,0 +1,9 @@
+namespace SAMApi
+{
+    /// <summary>
+    /// Kind of report sent through ISAMConnectionCallbackEx.StatusReport.
+    /// </summary>
+    public enum TStatusReport
+    {
+    }
+}
