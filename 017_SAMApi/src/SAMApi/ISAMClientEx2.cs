@@ -10,6 +10,7 @@ namespace SAMApi
     /// match the native layout, and redeclaring the base members with "new" keeps their slots in
     /// this interface.
     /// </summary>
+    [ComImport]
     [ComVisible(true)]
     [Guid("694850C6-1230-4DEB-A02D-E8FF10B9087A")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]

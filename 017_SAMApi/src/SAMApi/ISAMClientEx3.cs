@@ -10,6 +10,7 @@ namespace SAMApi
     /// "new" in the same order, so this vtable repeats the base layout before the two added
     /// methods.
     /// </summary>
+    [ComImport]
     [ComVisible(true)]
     [Guid("DB96DE42-6E06-4B4B-AB81-0105A62E6ED8")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]

@@ -8,7 +8,7 @@ namespace SAMApi
     /// flat method list; the base slots must come first, in the base's order, before the monitoring
     /// members.
     /// </summary>
-    [Guid("04FF0CB0-6492-48F1-9FB2-B10481BB0B42"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
+    [ComImport, Guid("04FF0CB0-6492-48F1-9FB2-B10481BB0B42"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
     public interface ISAMMonitoring : ISAMServerBase
     {
         [PreserveSig]

@@ -7,7 +7,7 @@ namespace SAMApi
     /// Slot order must match the native vtable: base members, then the Ex members, then these, so
     /// the declaration order here must not change.
     /// </summary>
-    [Guid("A576C755-F6A8-407C-8069-2236804CBD2B"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
+    [ComImport, Guid("A576C755-F6A8-407C-8069-2236804CBD2B"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
     public interface ISAMMonitoringEx : ISAMServerBaseEx, ISAMServerBase
     {
         [PreserveSig]

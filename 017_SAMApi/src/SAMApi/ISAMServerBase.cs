@@ -7,7 +7,7 @@ namespace SAMApi
     /// Root connection interface; every method uses PreserveSig, so native failures come back as
     /// return values rather than exceptions.
     /// </summary>
-    [Guid("CE255546-0A96-4B42-A19E-AA1102CCC39B"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
+    [ComImport, Guid("CE255546-0A96-4B42-A19E-AA1102CCC39B"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
     public interface ISAMServerBase
     {
         /// <summary>

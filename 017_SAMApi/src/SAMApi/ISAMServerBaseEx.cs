@@ -7,7 +7,7 @@ namespace SAMApi
     /// Restates all ISAMServerBase members with "new" so its vtable begins with the base slots; the
     /// Ex members follow after them.
     /// </summary>
-    [Guid("79A4AF57-AA48-4761-81A1-70F23F462C16"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
+    [ComImport, Guid("79A4AF57-AA48-4761-81A1-70F23F462C16"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
     public interface ISAMServerBaseEx : ISAMServerBase
     {
         [PreserveSig]

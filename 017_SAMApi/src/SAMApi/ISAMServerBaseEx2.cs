@@ -6,7 +6,7 @@ namespace SAMApi
     /// Listing both base interfaces adds no slots; the layout is ISAMServerBase, then
     /// ISAMServerBaseEx, then GetSAMInfo last.
     /// </summary>
-    [Guid("21E8D42F-3039-4E2E-98D1-011FAC8EC784"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
+    [ComImport, Guid("21E8D42F-3039-4E2E-98D1-011FAC8EC784"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
     public interface ISAMServerBaseEx2 : ISAMServerBaseEx, ISAMServerBase
     {
         [PreserveSig]

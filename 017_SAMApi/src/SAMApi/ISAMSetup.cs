@@ -7,7 +7,7 @@ namespace SAMApi
     /// The setup methods sit after the nine restated base slots; inserting a member anywhere shifts
     /// every later call to the wrong native function.
     /// </summary>
-    [Guid("A762285B-045F-4F7B-9E50-33B09AAD9199"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
+    [ComImport, Guid("A762285B-045F-4F7B-9E50-33B09AAD9199"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComVisible(true)]
     public interface ISAMSetup : ISAMServerBase
     {
         [PreserveSig]

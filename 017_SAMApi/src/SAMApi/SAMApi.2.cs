@@ -9,7 +9,7 @@ namespace SAMApi
 	/// The IID must match the native interface exactly. With InterfaceIsIUnknown the runtime binds
 	/// by vtable slot, not by name, so the method order below must match the native declaration.
 	/// </summary>
-	[Guid("8DC23E2E-B33C-4581-A8B1-64659B14A3FF"), ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[ComImport, Guid("8DC23E2E-B33C-4581-A8B1-64659B14A3FF"), ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface ISAMClientEx4 : ISAMServerBaseEx2, ISAMServerBaseEx, ISAMServerBase
 	{
 		/// <summary>
@@ -183,7 +183,7 @@ namespace SAMApi
 	/// new member goes after them at the end, and reordering or dropping any of them would shift
 	/// every later slot.
 	/// </summary>
-	[Guid("9D87C32F-359F-44AF-AF6A-B93D1A72BB03"), ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[ComImport, Guid("9D87C32F-359F-44AF-AF6A-B93D1A72BB03"), ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface ISAMClientEx5 : ISAMClientEx4, ISAMServerBaseEx2, ISAMServerBaseEx, ISAMServerBase
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig)]

@@ -9,6 +9,7 @@ namespace SAMApi
     /// COM contract for the licence server. The Guid and the method order fix the vtable layout
     /// that the native side expects, so neither may change once clients ship.
     /// </summary>
+    [ComImport]
     [Guid("D392E1CE-27A5-475D-8C89-ACCC409336C4")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [ComVisible(true)]
@@ -119,6 +120,7 @@ namespace SAMApi
     /// interface's vtable repeats the base slots before the added methods. Removing or reordering a
     /// redeclaration shifts AddSoftDongle and CreateSMI to the wrong slots.
     /// </summary>
+    [ComImport]
     [Guid("7470C5FF-360B-4E72-B765-C16E10FCD605")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [ComVisible(true)]

@@ -134,6 +134,7 @@ namespace SAMApi
     }
 
     
+    [ComImport]
     [GuidAttribute("C48854DF-4DBF-4CF2-97F8-20834CF14EAF")]
     [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown)]
     [ComVisibleAttribute(true)]
@@ -316,6 +317,7 @@ namespace SAMApi
     }
 
     
+    [ComImport]
     [GuidAttribute("DAAE297A-A2EF-453B-A6E1-A9812D6857E0")]
     [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown)]
     [ComVisibleAttribute(true)]
