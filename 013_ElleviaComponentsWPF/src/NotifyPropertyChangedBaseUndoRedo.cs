@@ -14,7 +14,7 @@ namespace Ellevia.Components.WPF
     /// <summary>
     /// Implements Undo Possibility in Setting Property
     /// </summary>
-    public class NotifyPropertyChangedBaseUndoRedo : NotifyPropertyChangedBase
+    public partial class NotifyPropertyChangedBaseUndoRedo : NotifyPropertyChangedBase
     {
         /// <summary>
         /// Indicates if it should be added to Undo

@@ -11,7 +11,7 @@ namespace Ellevia.Components.WPF
     /// UndoRedoCommandList. Nothing is recorded while the list is blocked (an undo or redo runs)
     /// or when no list is given.
     /// </summary>
-    public class UndoRedoObservableCollection<T> : ObservableCollection<T>, IUndoRedoObservableCollection
+    public partial class UndoRedoObservableCollection<T> : ObservableCollection<T>, IUndoRedoObservableCollection
     {
         private UndoRedoCommandList undoRedoCommandList;
 
