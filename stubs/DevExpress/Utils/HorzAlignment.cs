@@ -1,0 +1,8 @@
+// Stand-in for DevExpress.Utils.HorzAlignment (DevExpress WinForms).
+namespace DevExpress.Utils
+{
+    public enum HorzAlignment
+    {
+        Near
+    }
+}
