@@ -20,7 +20,9 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         PlcEventNotification_Started = 0,
         PlcEventNotification_Stopped = 1,
         PlcEventNotification_Retriggered = 2,
-        PlcEventNotification_AdditionalData = 3
+        PlcEventNotification_AdditionalData = 3,
+        PlcEventNotification_Initializing = 4,
+        PlcEventNotification_Fault = 5
     }
 
     public enum ElleviaPlcTourNotificationType

@@ -10,6 +10,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         NodeNotFound = 2,
         ValueNotFound = 3,
         InvalidParameter = 4,
+        InfoResultStillActive = 5,
         Dummy = System.Int32.MaxValue
     }
 }
