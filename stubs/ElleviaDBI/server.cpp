@@ -6,6 +6,7 @@
 #include <cstdlib>
 
 using namespace dbi;
+namespace dbi { bool PasswordMatches(const ustring& given, const std::string& stored); }
 
 struct TConnectParams { const char16_t* Address; const char16_t* User; const char16_t* Password; const char16_t* ClientType; uint32_t KeepAliveMs; };
 struct TServerInfo
@@ -76,7 +77,7 @@ extern "C"
         std::lock_guard<std::mutex> lock(Lock());
         Server* s = FindServer(Narrow(c->Address));
         if (!s) result = crNetworkFailed;
-        else if (Lower(Narrow(c->User)) != Lower(s->User) || Narrow(c->Password) != s->Password) result = crWrongUserOrPassword;
+        else if (Lower(Narrow(c->User)) != Lower(s->User) || !PasswordMatches(c->Password, s->Password)) result = crWrongUserOrPassword;
         else c->Target = s;
       }
     }
