@@ -7,6 +7,7 @@
 
 #include <algorithm>
 #include <functional>
+#include <set>
 
 using namespace dbi;
 
@@ -46,6 +47,7 @@ namespace dbi
     PlcCallback Callback = nullptr;
     void* Instance = nullptr;
     bool Actions = false, Events = false, Tours = false, Cycles = false, Timers = false, Filters = false;
+    std::set<int32_t> ActionCodes;   // empty: every action
   };
 }
 
@@ -63,6 +65,8 @@ namespace
     return nullptr;
   }
 
+  int32_t ActionCode(const uint8_t* data, uint32_t size);
+
   // Collects under the lock, delivers after it (a callback may send again).
   void Deliver(Server* s, bool Plc::*subscribed, const Notification& n)
   {
@@ -70,7 +74,9 @@ namespace
     {
       std::lock_guard<std::mutex> lock(Lock());
       for (Plc* p : s->Plcs)
-        if (p->Callback && p->*subscribed) targets.push_back({ p->Callback, p->Instance });
+        if (p->Callback && p->*subscribed && (n.Type != pnAction || p->ActionCodes.empty()
+            || p->ActionCodes.count(ActionCode(n.Action.data(), (uint32_t)n.Action.size()))))
+          targets.push_back({ p->Callback, p->Instance });
     }
     for (auto& t : targets) t.first(t.second, new Notification(n));
   }
@@ -236,7 +242,7 @@ extern "C"
     return true;
   }
 
-  bool ElleviaPLC_SubscribeActionsAll(Plc* p) { return Subscribe(p, &Plc::Actions, true); }
+  bool ElleviaPLC_SubscribeActionsAll(Plc* p) { p->ActionCodes.clear(); return Subscribe(p, &Plc::Actions, true); }
   bool ElleviaPLC_SubscribeEventsAll(Plc* p) { return Subscribe(p, &Plc::Events, true); }
   bool ElleviaPLC_SubscribeToursAll(Plc* p) { return Subscribe(p, &Plc::Tours, true); }
   bool ElleviaPLC_SubscribeCyclesAll(Plc* p) { return Subscribe(p, &Plc::Cycles, true); }
@@ -246,8 +252,19 @@ extern "C"
   bool ElleviaPLC_UnsubscribeCycles(Plc* p) { return Subscribe(p, &Plc::Cycles, false); }
   bool ElleviaPLC_UnsubscribeTimers(Plc* p) { return Subscribe(p, &Plc::Timers, false); }
 
+  // Subscribes the actions of the given codes only.
+  bool ElleviaPLC_SubscribeActions(Plc* p, const int32_t* codes, int32_t count)
+  {
+    std::lock_guard<std::mutex> lock(Lock());
+    if (!TargetOf(p)) return false;
+    p->ActionCodes.insert(codes, codes + count);
+    p->Actions = true;
+    return true;
+  }
+
   bool ElleviaPLC_UnsubscribeAll(Plc* p, bool actions, bool events)
   {
+    if (actions) p->ActionCodes.clear();
     return (!actions || Subscribe(p, &Plc::Actions, false)) && (!events || Subscribe(p, &Plc::Events, false));
   }
 
