@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
 using DevExpress.XtraEditors.Repository;
-using IR.Integriti.DbObjects;
 using IR.Util;
 
 namespace GeutebruckPlugin

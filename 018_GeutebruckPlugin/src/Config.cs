@@ -1,8 +1,6 @@
-using DevExpress.Utils.Extensions;
 using EmbeddedResources;
-using IXLAVO.Integration.Util;
+using IR.Integration.Util;
 using System.ComponentModel;
-using static IXLAVO.Integration.Util.Config;
 
 namespace GeutebruckPlugin
 {

@@ -1,6 +1,6 @@
 using System.ComponentModel;
-using IXLAVO.Integration.Util;
-using IXLAVO.Integriti.Integration.Interface;
+using IR.Integration.Util;
+using IR.Integriti.Integration.Interface;
 using EmbeddedResources;
 
 namespace GeutebruckPlugin

@@ -22,7 +22,7 @@ namespace GeutebruckPlugin
                     result.SetConnectParams(serverParams);
 
                     var connectResult = result.Connect();
-                    if (connectResult != GEG.ElleviaServerConnectResult.ELLEVIA_SERVERCONNECT_SUCCESSFUL)
+                    if (connectResult != GEG.ElleviaServerConnectResult.Connected)
                         throw new Exception("Failed to connect to Server with error: " + connectResult);
                 }
 

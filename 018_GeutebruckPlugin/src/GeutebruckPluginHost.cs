@@ -25,7 +25,7 @@ namespace GeutebruckPlugin
             // this plugin offers a single device type, built fresh on each call.
             return new List<IPluginDescription>()
             {
-                new PluginDescription()
+                new PluginDescription.GeutebruckPluginDescription()
             };
         }
     }

@@ -12,5 +12,21 @@ namespace GeutebruckPlugin
         public RecorderConnectionDetails Details { get; set; }
 
         public List<SystemEventData> ConfiguredEvents { get; set; }
+
+        public RecorderConnectionDetails GetAsConnectionDetails()
+        {
+            return Details;
+        }
+
+        public static RecorderConnectionDetails GetAsDefaultConnectionDetails()
+        {
+            return new RecorderConnectionDetails();
+        }
+
+        /// <summary>Takes the connection details edited in the host's default editor.</summary>
+        public void PopulateRecorderData(RecorderConnectionDetails details)
+        {
+            Details = details;
+        }
     }   
 }

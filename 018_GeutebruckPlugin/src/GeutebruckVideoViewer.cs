@@ -2,8 +2,11 @@ namespace GeutebruckPlugin
 {
     using ALVEZO.Ellevia.Wrapper.DBI;
     using ALVEZO.Ellevia.Wrapper.MediaPlayer;
+    using GeutebruckPlugin.PluginDescription;
     using IR.Integration.Util;
     using IR.Integriti.Integration.Interface;
+    using IR.Integriti.Integration.Interface.InterfaceTypes;
+    using InterfaceTypes = IR.Integriti.Integration.Interface.InterfaceTypes;
     using System;
     using System.Windows.Forms;
 
@@ -74,9 +77,9 @@ namespace GeutebruckPlugin
         public GeutebruckVideoViewer(IR.Integriti.Integration.Interface.InterfaceTypes.DeviceInfo deviceInfo)
         {
             this.mDeviceInfo = deviceInfo;
-            // The constructor text is deserialised once here, so changes to the device
+            // The recorder's constructor text is deserialised once here, so changes to the device
             // configuration take effect only when a new viewer is created.
-            this.mConnectionDetails = ((GeutebruckRecorderData)IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(deviceInfo.Configuration.DeviceConstructorText)).Connection;
+            this.mConnectionDetails = ((GeutebruckRecorderData)IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(deviceInfo.GetParentDevice().Configuration.DeviceConstructorText)).Details;
             // The logger needs the connection details, so it can only be built after they are
             // deserialised.
             this.mLogger = new LoggingOracle(this.mConnectionDetails.Logger, this.mConnectionDetails.CustomerPath, LogCollection.ClientUsernames(this.mConnectionDetails));
@@ -122,7 +125,7 @@ namespace GeutebruckPlugin
             mElleviaViewer.GetTextParams(out ElleviaViewTextParams textParams);
             // The time stamp overlay follows the recorder connection setting; the other text
             // parameters keep the values read from the viewer.
-            textParams.InsertPicInfo = this.mConnectionDetails.ShowTimeStamps;
+            textParams.InsertPicInfo = this.mConnectionDetails.ShowTimestamp;
 
             mElleviaViewer.SetTextParams(textParams);
 
@@ -203,7 +206,7 @@ namespace GeutebruckPlugin
         public bool Connect(bool wait)
         {
             // server connection
-            this.mElleviaServer = GCoreViewerConnectionHelper.ConnectToGCoreViewer(this.mConnectionDetails);
+            this.mElleviaServer = GeutebruckHelpers.CreateServerConnection(this.mConnectionDetails);
             // The server connection must exist before the viewer connects, because it is passed in
             // the connect data below.
             this.mLogger.Debug(this.mDeviceInfo);
@@ -217,7 +220,7 @@ namespace GeutebruckPlugin
 
             // Every connection starts in live mode, and the mode field starts at its default
             // value, so a later live command may not reapply live.
-            this.mElleviaViewer.ConnectDB(connectData, ElleviaViewerPlayMode.PM_LIVE);
+            this.mElleviaViewer.ConnectDB(connectData, ElleviaViewerPlayMode.pmPlayLive);
             this.mLogger.Debug(this.mDeviceInfo);
 
             // Configure capabilities
@@ -252,7 +255,7 @@ namespace GeutebruckPlugin
                 this.mElleviaViewer.Dispose();
             }
 
-            GCoreViewerConnectionHelper.DisconnectFromEventServer(this.mElleviaServer);
+            GeutebruckHelpers.DisconnectFromServer(this.mElleviaServer);
             this.mLogger.Debug(this.mDeviceInfo);
         }
 
@@ -270,7 +273,7 @@ namespace GeutebruckPlugin
                 this.mLogger.Debug(this.mDeviceInfo);
                 if (this.mElleviaViewer != null)
                 {
-                    this.mElleviaViewer.SetPlayMode(ElleviaViewerPlayMode.PM_LIVE);
+                    this.mElleviaViewer.SetPlayMode(ElleviaViewerPlayMode.pmPlayLive);
                 }
 
                 this.mStreamMode = StreamMode.Live;
@@ -303,12 +306,12 @@ namespace GeutebruckPlugin
                     }
                 case InterfaceTypes.PlaybackCommand.PlayForward:
                     {
-                        mode = ElleviaViewerPlayMode.PM_PLAYBACK_NORMAL;
+                        mode = ElleviaViewerPlayMode.pmPlayForward;
                         break;
                     }
                 case InterfaceTypes.PlaybackCommand.PlayReverse:
                     {
-                        mode = ElleviaViewerPlayMode.PM_PLAYBACK_REVERSE;
+                        mode = ElleviaViewerPlayMode.pmPlayBackward;
                         break;
                     }
                 // Both frame step commands only pause playback; this method takes no separate step
@@ -316,27 +319,27 @@ namespace GeutebruckPlugin
                 case InterfaceTypes.PlaybackCommand.FramePrevious:
                 case InterfaceTypes.PlaybackCommand.FrameNext:
                     {
-                        mode = ElleviaViewerPlayMode.PM_PLAYBACK_PAUSED;
+                        mode = ElleviaViewerPlayMode.pmStop;
                         break;
                     }
                 case InterfaceTypes.PlaybackCommand.FastForward:
                     {
-                        mode = ElleviaViewerPlayMode.PM_FAST_FORWARD;
+                        mode = ElleviaViewerPlayMode.pmFastForward;
                         break;
                     }
                 case InterfaceTypes.PlaybackCommand.FastReverse:
                     {
-                        mode = ElleviaViewerPlayMode.PM_FAST_REVERSE;
+                        mode = ElleviaViewerPlayMode.pmFastBackward;
                         break;
                     }
                 case InterfaceTypes.PlaybackCommand.SlowForward:
                     {
-                        mode = ElleviaViewerPlayMode.PM_SLOW_FORWARD;
+                        mode = ElleviaViewerPlayMode.pmSlowForward;
                         break;
                     }
                 case InterfaceTypes.PlaybackCommand.SlowReverse:
                     {
-                        mode = ElleviaViewerPlayMode.PM_SLOW_REVERSE;
+                        mode = ElleviaViewerPlayMode.pmSlowBackward;
                         break;
                     }
                 default:
@@ -408,7 +411,7 @@ namespace GeutebruckPlugin
         {
            // Export uses the viewer's current server and viewer, so it needs Connect to have run
            // first.
-           return VideoExporter.Export(request, this.mLogger, this.mElleviaServer, this.mElleviaViewer);
+           return GeutebruckFootageExporter.Export(request, this.mLogger, this.mElleviaServer, this.mElleviaViewer);
         }
 
         /// <summary>
@@ -429,15 +432,15 @@ namespace GeutebruckPlugin
             // first; if it does not take the command, the demand goes to the recorder.
             if (this.mStreamMode == StreamMode.Playback || !this.mCapabilities.DigitalPtzSupported)
             {
-                if (this.mPtzController.ControlPTZ(request.Command))
+                if (this.mPtzController.ControlPTZ(request.Command()))
                 {
                     // The limit flag is passed as 1 or 0.
-                    this.mPtzController.ControlPTZEx(request.Command, request.IsLimitReached ? 1 : 0);
+                    this.mPtzController.ControlPTZEx(request.Command(), request.IsLimitReached ? 1 : 0);
                     return;
                 }
             }
             // A new PLC object from the server is passed along with every demand.
-            DigitalPtzHelper.MovePtzDemandTaskFunction(this.mLogger, this.mConnectionDetails, request, this.mElleviaServer.CreatePLC());
+            GeutebruckPTZController.SendPTZCommand(this.mLogger, this.mConnectionDetails, request, this.mElleviaServer.CreatePLC());
         }
 
         

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using IR.Integration.Util;
-using IR.Integriti.DbObjects;
 using IR.Util;
 using System.ComponentModel.DataAnnotations;
 
@@ -62,6 +61,12 @@ namespace GeutebruckPlugin
         [Description("Select the video format to be used for exported frames.")]
         [DisplayName("Export Frame File Format")]
         public SnapshotFormat ExportFrameFormat { get; set; }
+
+        /// <summary>The recorder as logs name it: its address.</summary>
+        public string GetRecorderId()
+        {
+            return Address;
+        }
 
         public bool IsPropertyVisible(string propertyName)
         {

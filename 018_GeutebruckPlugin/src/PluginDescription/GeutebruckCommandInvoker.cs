@@ -3,10 +3,9 @@ using ALVEZO.Ellevia.Actions.CameraControl;
 using ALVEZO.Ellevia.Actions.System;
 using ALVEZO.Ellevia.PLC;
 using ALVEZO.Ellevia.Wrapper.DBI;
-using IXLAVO.Integration.Util;
-using IXLAVO.Integriti.Integration.Interface;
-using IXLAVO.Integriti.Integration.Interface.Collections;
-using IXLAVO.Integriti.Integration.Interface.InterfaceTypes;
+using IR.Integration.Util;
+using IR.Integriti.Integration.Interface;
+using IR.Integriti.Integration.Interface.InterfaceTypes;
 using System;
 using static ALVEZO.Ellevia.Wrapper.DBI.ElleviaServer;
 
@@ -29,25 +28,25 @@ namespace GeutebruckPlugin.PluginDescription
             // controller data again.
             GeutebruckRecorderData recorderData = IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(controller.DeviceData);
 
-            LoggingOracle log = new LoggingOracle(GeutebruckPluginSettings.log, ModuleLogger.StandardLogIdentifier, controller.DatabaseId.ToString());
+            LoggingOracle log = GeutebruckLogger.CreateLog(GeutebruckPluginDescription.IntegrationName, GeutebruckPluginDescription.HostInterface, controller.DatabaseId.ToString());
 
             switch (commandType)
             {
                 case GeutebruckCommandType.ControlEvent:
                     var eventData = commandData as GeutebruckEventData;
-                    log.DriverLogDebug(deviceInfo, commandType.ToString(), string.Format("{0} EventID:{1}", eventData?.ControlCommand.ToString(), eventData?.EventId));
+                    log.DriverLogDebug(deviceInfo, commandType.ToString(), string.Format("{0} EventID:{1}", eventData?.ControlType.ToString(), eventData?.EventId));
                     ElleviaPlcEventCommandResult result = new ElleviaPlcEventCommandResult();
 
                     // Any control value other than start or stop sends nothing yet still reports
                     // success.
-                    if (eventData.ControlCommand == EventControl.StartEvent)
+                    if (eventData.ControlType == EventControl.StartEvent)
                     {
                         ExecuteWithConnection(log, controller, plc =>
                         {
                             plc.StartEvent((long)eventData.EventId, null, result);
                         });
                     }
-                    else if (eventData.ControlCommand == EventControl.StopEvent)
+                    else if (eventData.ControlType == EventControl.StopEvent)
                     {
                         ExecuteWithConnection(log, controller, plc =>
                         {
@@ -59,8 +58,8 @@ namespace GeutebruckPlugin.PluginDescription
                     return true;
                 case GeutebruckCommandType.SendCustomAction:
                     var customActionData = commandData as GeutebruckCustomActionData;
-                    log.DriverLogDebug(deviceInfo, commandType.ToString(), $"Action DID:{customActionData.DID}, CustomID:{customActionData.CustomActionId}");
-                    CustomAction customAction = new CustomAction(customActionData.DID, customActionData.CustomActionId);
+                    log.DriverLogDebug(deviceInfo, commandType.ToString(), $"Action Int:{customActionData.IntParam}, String:{customActionData.StringParam}");
+                    CustomAction customAction = new CustomAction(customActionData.IntParam, customActionData.StringParam);
                     if (customAction != null)
                     {
                         ExecuteWithConnection(log, controller, plc =>
@@ -71,10 +70,10 @@ namespace GeutebruckPlugin.PluginDescription
                     return true;
                 case GeutebruckCommandType.SendAction:
                     var sendActionData = commandData as GeutebruckSendActionData;
-                    log.DriverLogDebug(deviceInfo, commandType.ToString(), $"ElleviaAction:{(string)sendActionData}");
+                    log.DriverLogDebug(deviceInfo, commandType.ToString(), $"ElleviaAction:{sendActionData.ActionDescription}");
                     // A string that ElleviaAction.Create cannot turn into an action is skipped without
                     // an error, and the method still returns true.
-                    var gngaction = ElleviaAction.Create((string)sendActionData);
+                    var gngaction = ElleviaAction.Create(sendActionData.ActionDescription);
                     if (gngaction != null)
                     {
                         ExecuteWithConnection(log, controller, plc =>
@@ -85,11 +84,11 @@ namespace GeutebruckPlugin.PluginDescription
                     return true;
                 case GeutebruckCommandType.PtzPreset:
                     var ptzCommandData = commandData as GeutebruckPtzCommandData;
-                    log.DriverLogDebug(deviceInfo, commandType.ToString(), string.Format("Recalling Preset {0}", ptzCommandData.Position));
+                    log.DriverLogDebug(deviceInfo, commandType.ToString(), string.Format("Recalling Preset {0}", ptzCommandData.PtzId));
 
-                    // The preset call addresses the target device's own database id as the media
-                    // channel, not the controller's.
-                    PrePosCallUp prePosCallUp = new PrePosCallUp(new TPlcMediaChannelID((long)deviceInfo.DatabaseId,0,""), ptzCommandData.Position);
+                    // The preset call addresses the target device's own media channel, not the
+                    // controller's.
+                    PrePosCallUp prePosCallUp = new PrePosCallUp(new TPlcMediaChannelID(Util.Misc.GetChannelId(deviceInfo),0,""), ptzCommandData.PtzId);
                     ExecuteWithConnection(log, controller, plc =>
                     {
                         plc.SendAction(prePosCallUp);
@@ -109,20 +108,20 @@ namespace GeutebruckPlugin.PluginDescription
         /// </summary>
         internal static void ExecuteWithConnection(LoggingOracle log, DeviceInfo controllerInfo, Action<ElleviaPLCWrapper> action)
         {
-            if (GeutebruckPersistedConnection.s_activePersistedConnections.TryGetValue(controllerInfo.DatabaseId, out var details))
+            if (GeutebruckPersistedConnection.s_activePersistedConnections.TryGetValue(controllerInfo.GetId(), out var details))
             {
                 // A registry entry whose connection is null falls through to the transient path
                 // instead of failing.
-                if (details?.Connection != null)
+                if (details?.PlcWrapper != null)
                 {
                     log.DriverLogInformation(controllerInfo, $"Executing persisted PLC connection command for {controllerInfo.DatabaseId}");
-                    action(details.Connection);
+                    action(details.PlcWrapper);
                     log.DriverLogInformation(controllerInfo, $"Completed PLC connection command for {controllerInfo.DatabaseId}");
                     return;
                 }
             }
 
-            var ElleviaServer = GeutebruckPluginHelper.GetClient(IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(controllerInfo.DeviceData));
+            var ElleviaServer = GeutebruckHelpers.CreateServerConnection(IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(controllerInfo.DeviceData).Details);
             log.DriverLogInformation(controllerInfo, $"Executing transient PLC connection command for {controllerInfo.DatabaseId}");
             using (var plc = ElleviaServer.CreatePLC())
             {
@@ -131,7 +130,7 @@ namespace GeutebruckPlugin.PluginDescription
             }
             // The client is released only after the using block has disposed the PLC; an exception
             // thrown by the action skips this release and its log line.
-            GeutebruckPluginHelper.DestoryClient(ElleviaServer);
+            GeutebruckHelpers.DisconnectFromServer(ElleviaServer);
             log.DriverLogInformation(controllerInfo, $"Released transient PLC connection for {controllerInfo.DatabaseId}");
         }
     }

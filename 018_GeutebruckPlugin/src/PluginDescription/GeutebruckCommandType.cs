@@ -1,6 +1,6 @@
 using EmbeddedResources;
-using IXLAVO.Integration.Util;
-using IXLAVO.Integriti.Integration.Interface.InterfaceTypes;
+using IR.Integration.Util;
+using IR.Integriti.Integration.Interface.InterfaceTypes;
 using System.ComponentModel;
 
 namespace GeutebruckPlugin.PluginDescription

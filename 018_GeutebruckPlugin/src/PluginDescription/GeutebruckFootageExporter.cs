@@ -7,10 +7,10 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using ALVEZO.Ellevia.Wrapper.MediaPlayer;
-using IXLAVO.Integration.Util;
-using IXLAVO.Integriti.Integration.Interface;
-using IXLAVO.Integriti.Integration.Interface.InterfaceTypes;
-using IXLAVO.Util;
+using IR.Integration.Util;
+using IR.Integriti.Integration.Interface;
+using IR.Integriti.Integration.Interface.InterfaceTypes;
+using IR.Util;
 
 namespace GeutebruckPlugin.PluginDescription
 {
@@ -62,7 +62,7 @@ namespace GeutebruckPlugin.PluginDescription
 
             // The extension must match the chosen backup format, because it is used both to find
             // the exported file and to set the result's type.
-            var extension = data.VideoFormat == VideoFormat.Gbf ?
+            var extension = data.Details.ExportVideoFormat == VideoFormat.Gbf ?
                 ".gbf" : ".mp4";
 
             var elleviaExport = new ElleviaMPExport();
@@ -87,10 +87,10 @@ namespace GeutebruckPlugin.PluginDescription
                 var config = new ElleviaBackupParams
                 {
                     FileName = Path.Combine(Path.GetTempPath(), filePrefix),
-                    Format = data.VideoFormat == VideoFormat.Gbf ?
-                        ElleviaBackupFormat.e_elleviaBf :
-                        ElleviaBackupFormat.e_elleviaBkpFmtMpegPS,
-                    mpg_InsertTextOpt = ElleviaInsertTextOpt.e_elleviaInsNone,
+                    Format = data.Details.ExportVideoFormat == VideoFormat.Gbf ?
+                        ElleviaBackupFormat.bfBackupFile :
+                        ElleviaBackupFormat.bfMpegPS,
+                    mpg_InsertTextOpt = ElleviaInsertTextOpt.itoNone,
                     SelectionBegin = request.FootageData.FootageStart,
                     SelectionEnd = request.FootageData.FootageEnd,
                     MediaChannelList = new long[] 
@@ -323,7 +323,7 @@ namespace GeutebruckPlugin.PluginDescription
 
             // Every format except Bmp, including unknown values, becomes a JPEG, which matches the
             // switch default of high resolution below.
-            var extension = data.SnapshotFormat != SnapshotFormat.Bmp ?
+            var extension = data.Details.ExportFrameFormat != SnapshotFormat.Bmp ?
                 ".jpg" : ".bmp";
 
             var file = Path.Combine(folder, string.Format(format, id, extension));
@@ -335,19 +335,19 @@ namespace GeutebruckPlugin.PluginDescription
                 ElleviaMPPictureExportParams config =
                     new ElleviaMPPictureExportParams();
 
-                switch (data.SnapshotFormat)
+                switch (data.Details.ExportFrameFormat)
                 {
                     case SnapshotFormat.JpegLow:
-                        config.DestType = ElleviaExportDestType.e_elleviaFileLowRes;
+                        config.DestType = ElleviaExportDestType.edtJPEGLowRes;
                         break;
                     case SnapshotFormat.JpegMedium:
-                        config.DestType = ElleviaExportDestType.e_elleviaFileMedRes;
+                        config.DestType = ElleviaExportDestType.edtJPEGMedRes;
                         break;
                     case SnapshotFormat.Bmp:
-                        config.DestType = ElleviaExportDestType.e_elleviaBitmap;
+                        config.DestType = ElleviaExportDestType.edtBMP;
                         break;
                     default:
-                        config.DestType = ElleviaExportDestType.e_elleviaFileHiRes;
+                        config.DestType = ElleviaExportDestType.edtJPEGHiRes;
                         break;
                 }
 
@@ -365,7 +365,7 @@ namespace GeutebruckPlugin.PluginDescription
                     {
                         var result = new ExportCCTVFootageResult();
                         result.SetFileData(File.ReadAllBytes(file));
-                        result.SetMimeType(data.SnapshotFormat == 
+                        result.SetMimeType(data.Details.ExportFrameFormat == 
                                            SnapshotFormat.Bmp ? 
                             ".bmp" : ".jpg");
                         return result;

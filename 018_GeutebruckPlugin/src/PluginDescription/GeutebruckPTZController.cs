@@ -38,10 +38,10 @@ namespace GeutebruckPlugin.PluginDescription
 			// channel ids given to child cameras at refresh.
 			TPlcMediaChannelID plcElleviaMediaChannelId = new TPlcMediaChannelID((long) request.DeviceId(), 0, "");
 			// A speed of zero or less falls back to the recorder's configured duration; for
-			// example, a pan speed of 0 with PanDuration 5 sends rate 5.
-			int panRate = request.PanSpeed() > 0 ? request.PanSpeed() : connectionDetails.PanDuration;
-			int tiltRate = request.TiltSpeed() > 0 ? request.TiltSpeed() : connectionDetails.PanDuration;
-			int zoomRate = request.FocusSpeed() > 0 ? request.FocusSpeed() : connectionDetails.FocusDuration;
+			// example, a pan speed of 0 with PanTiltSpeed 5 sends rate 5.
+			int panRate = request.PanSpeed() > 0 ? request.PanSpeed() : connectionDetails.PanTiltSpeed;
+			int tiltRate = request.TiltSpeed() > 0 ? request.TiltSpeed() : connectionDetails.PanTiltSpeed;
+			int zoomRate = request.FocusSpeed() > 0 ? request.FocusSpeed() : connectionDetails.ZoomSpeed;
 			switch(request.Command())
 			{
 				// A request with no command sends nothing.
@@ -91,10 +91,10 @@ namespace GeutebruckPlugin.PluginDescription
 					elleviaPLC.SendAction(new ALVEZO.Ellevia.Actions.CameraControl.IrisOpen(plcElleviaMediaChannelId));
 					break;
 				case PtzCommand.PtzFocusFar:
-					elleviaPLC.SendAction(new ALVEZO.Ellevia.Actions.CameraControl.FocusFar(plcElleviaMediaChannelId, connectionDetails.FocusFarDuration));
+					elleviaPLC.SendAction(new ALVEZO.Ellevia.Actions.CameraControl.FocusFar(plcElleviaMediaChannelId, connectionDetails.FocusSpeed));
 					break;
 				case PtzCommand.PtzFocusNear:
-					elleviaPLC.SendAction(new ALVEZO.Ellevia.Actions.CameraControl.FocusNear(plcElleviaMediaChannelId, connectionDetails.FocusFarDuration));
+					elleviaPLC.SendAction(new ALVEZO.Ellevia.Actions.CameraControl.FocusNear(plcElleviaMediaChannelId, connectionDetails.FocusSpeed));
 					break;
 				// Unmatched commands throw; building the message reads the first parameter, so a
 				// request with no parameters throws from First() instead.

@@ -3,10 +3,10 @@ using ALVEZO.Ellevia.Actions;
 using ALVEZO.Ellevia.PLC;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using ALVEZO.Ellevia.Wrapper.MediaPlayer;
-using IXLAVO.Integration.Util;
-using IXLAVO.Integriti.Integration.Interface;
-using IXLAVO.Integriti.Integration.Interface.InterfaceTypes;
-using IXLAVO.Util;
+using IR.Integration.Util;
+using IR.Integriti.Integration.Interface;
+using IR.Integriti.Integration.Interface.InterfaceTypes;
+using IR.Util;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -101,7 +101,7 @@ namespace GeutebruckPlugin.PluginDescription
 
             // Order matters: recorder-level data is applied first, then the id is set, then the
             // device's own info is applied and can override the recorder values.
-            Util.Misc.PluginDeviceInfoToConnectionDetails(details, recorderData.Recorder);
+            Util.Misc.PluginDeviceInfoToConnectionDetails(details, recorderData.Details);
             details.SetId(deviceInfo.GetId());
             Util.Misc.PluginDeviceInfoToConnectionDetails(details, deviceInfo);
 
@@ -110,10 +110,10 @@ namespace GeutebruckPlugin.PluginDescription
                 OnGeutebruckNotification(details, e));
 
             // Each connection logs through its own oracle, tagged with the recorder id.
-            details.Oracle = new LoggingOracle(PluginInfo.ProductName, PluginInfo.RegistrationKey, recorderData.Recorder.RecorderId);
+            details.Oracle = GeutebruckLogger.CreateLog(GeutebruckPluginDescription.IntegrationName, GeutebruckPluginDescription.HostInterface, recorderData.Details.GetRecorderId());
 
             // Record all valid actions (codes) as specified by the database
-            details.ValidActions = (from action in IXLAVO.Integration.Util.Misc.ConvertCommaSeparatedStringToEnumList<ElleviaActionCodeWrapper>(recorderData.Recorder.ALList)
+            details.ValidActions = (from action in IR.Integration.Util.Misc.ConvertCommaSeparatedStringToEnumList<ElleviaActionCodeWrapper>(recorderData.Details.ValidActions)
                                     select (int)action).ToArray();
             return details;
         }
@@ -152,7 +152,7 @@ namespace GeutebruckPlugin.PluginDescription
             details.Running = true;
 
             // Open the server connection
-            details.Server = Util.Misc.CreateServer(details.LoginDetails);
+            details.Server = GeutebruckHelpers.CreateServerConnection(details.LoginDetails);
             Util.Misc.GeneralDeviceMessage(details.Oracle, LoggingLevel.Verbose, "Opening PLC connection", details.Bridge);
 
             // Set the callback function and start the callback thread
@@ -262,7 +262,7 @@ namespace GeutebruckPlugin.PluginDescription
 
             Util.Misc.GeneralDeviceClosedMessage(connectionDetails.Oracle, LoggingLevel.Normal, "Geutebruck device disconnected", connectionDetails.Bridge);
             // The server is released on every deactivate, whatever the exception state.
-            Util.Misc.ReleaseServer(connectionDetails.Server);
+            GeutebruckHelpers.DisconnectFromServer(connectionDetails.Server);
         }
 
         /// <summary>
@@ -331,15 +331,15 @@ namespace GeutebruckPlugin.PluginDescription
 
         private static void OnGeutebruckNotification(GeutebruckConnectionDetails details, PLCCallbackEventArgs e)
         {
-            if (e.PlcNotification.GetNotificationType() == ElleviaPlcNotificationType.ACTION)
+            if (e.PlcNotification.GetNotificationType() == ElleviaPlcNotificationType.Action)
             {
                 OnGeutebruckActionNotification(details, e);
             }
-            else if(e.PlcNotification.GetNotificationType() == ElleviaPlcNotificationType.EVENT)
+            else if(e.PlcNotification.GetNotificationType() == ElleviaPlcNotificationType.Event)
             {
                 OnGeutebruckEventNotification(details, e);
             }
-            else if (e.PlcNotification.GetNotificationType() == ElleviaPlcNotificationType.CONNECTIONLOST)
+            else if (e.PlcNotification.GetNotificationType() == ElleviaPlcNotificationType.ConnectionLost)
             {
                 // A lost connection moves the device from the active map into the retry queue and
                 // starts the retry timer.
@@ -377,13 +377,13 @@ namespace GeutebruckPlugin.PluginDescription
                 case ElleviaActionCodeWrapper.ONVIFNotificationMessage:
                     // Uses the recorder's timestamp instead of the receive time. Every timestamp
                     // is converted to local time when the event is sent.
-                    timestamp = action.Parameters["DateTimeUTC"].AsDateTime();
-                    name += " - " + action.Parameters["Topics"].AsString() + " - ";
+                    timestamp = action.Parameters["Time"].AsDateTime();
+                    name += " - " + action.Parameters["Topic"].AsString() + " - ";
                     break;
 
                 case ElleviaActionCodeWrapper.GCamVCAAlarm:
-                    name = action.Parameters["AnalyticsModuleName"].AsString();
-                    string eventtext = action.Parameters["EventStringValue"].AsString();
+                    name = action.Parameters["RuleName"].AsString();
+                    string eventtext = action.Parameters["RuleType"].AsString();
 
                     // Event texts not listed keep the translated default state.
                     switch (eventtext)
@@ -419,13 +419,13 @@ namespace GeutebruckPlugin.PluginDescription
 
                 case ElleviaActionCodeWrapper.NPRRecognition:
                 case ElleviaActionCodeWrapper.LPRRecognition:
-                    string plateText = action.Parameters["DetText"].AsString();
+                    string plateText = action.Parameters["PlateNo"].AsString();
                     // A blank plate falls through to the generic event. A read plate is sent only
                     // as a plate-detected record, with no generic event.
                     if (!string.IsNullOrWhiteSpace(plateText))
                     {
-                        int plateConfidence = action.Parameters["DetConfidence"].AsNumeric32Bit();
-                        DateTimeOffset plateTimestamp = action.Parameters["UTCTime"].AsDateTime();
+                        int plateConfidence = action.Parameters["Weight"].AsNumeric32Bit();
+                        DateTimeOffset plateTimestamp = action.Parameters["TimeStamp"].AsDateTime();
 
                         LoggingOracle instance = details.Oracle;
                         
@@ -436,7 +436,7 @@ namespace GeutebruckPlugin.PluginDescription
                         detailsObj.PlateTimestamp = plateTimestamp;
                         // The action's plain text is passed on as the plate image path.
                         detailsObj.PlateImagePath = action.PlainText;
-                        Util.Misc.InternalSubmitLicensePlateDetected(instance, detailsObj);
+                        GeutebruckPluginDescription.LicensePlateRecognised(instance, detailsObj);
 
                         return;
                     }
@@ -455,7 +455,7 @@ namespace GeutebruckPlugin.PluginDescription
         {
             // Actions with no media channel, or with a channel that is not mapped, yield a null
             // trigger handle. The event is still raised against the bridge.
-            TPlcMediaChannelID mediaChannel = action.Parameters["MediaChannel"].AsMediaChannel();
+            TPlcMediaChannelID mediaChannel = action.Parameters["Channel"].AsMediaChannel();
             
             if(mediaChannel != null && conn.TriggerMap.TryGetValue(mediaChannel.ChannelID, out DeviceInfo devInfo))
             {
@@ -476,16 +476,16 @@ namespace GeutebruckPlugin.PluginDescription
             string eventNotificationType = "";
             switch (eventData.EventNotificationType)
             {
-                case ElleviaPlcEventNotificationType.Activation:
+                case ElleviaPlcEventNotificationType.PlcEventNotification_Started:
                     eventNotificationType = "Activation".Localize();
                     break;
-                case ElleviaPlcEventNotificationType.Deactivation:
+                case ElleviaPlcEventNotificationType.PlcEventNotification_Stopped:
                     eventNotificationType = "Deactivation".Localize();
                     break;
-                case ElleviaPlcEventNotificationType.Initializing:
+                case ElleviaPlcEventNotificationType.PlcEventNotification_Initializing:
                     eventNotificationType = "Initializing".Localize();
                     break;
-                case ElleviaPlcEventNotificationType.Fault:
+                case ElleviaPlcEventNotificationType.PlcEventNotification_Fault:
                     eventNotificationType = "Fault".Localize();
                     break;
             }
@@ -501,7 +501,7 @@ namespace GeutebruckPlugin.PluginDescription
 
             if(details == null)
             {
-                IXLAVO.Util.CoreUtility.DebugPrintBad("FIX ME AH HELL");
+                IR.Util.CoreUtility.DebugPrintBad("FIX ME AH HELL");
                 return;
             }
 

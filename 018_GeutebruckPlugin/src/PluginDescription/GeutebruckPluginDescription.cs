@@ -9,7 +9,6 @@ using ALVEZO.Ellevia.Wrapper.DBI;
 using IR.Integration.Util;
 using IR.Integration.Util.LicensePlateRecognition;
 
-using IR.Integriti.DbObjects.Tables;
 using IR.Integriti.Integration.Interface;
 using IR.Integriti.Integration.Interface.InterfaceTypes;
 
@@ -126,7 +125,7 @@ namespace GeutebruckPlugin.PluginDescription
         {
             if (deviceInfo.GetDeviceType() == DeviceType.CCTV)
             {
-                return GeutebruckVideoViewer.GetConnectionTypeForDeviceInfo(deviceInfo);
+                return new GeutebruckVideoViewer(deviceInfo);
             }
             return null;
         }
@@ -226,7 +225,7 @@ namespace GeutebruckPlugin.PluginDescription
 
         public List<DeviceInfo> RefreshChildDevices(DeviceInfo parentInfo)
         {
-           return GeutebruckChildDevice.RefreshChildDevices(parentInfo);
+           return GeutebruckRefreshChildDevices.RefreshChildDevices(parentInfo);
         }
 
         #endregion IHasChildDevices
@@ -235,7 +234,7 @@ namespace GeutebruckPlugin.PluginDescription
 
         public void RefreshDevice(DeviceInfo deviceInfo)
         {
-            GeutebruckHostAction.RebootRecorder(deviceInfo);
+            GeutebruckRefreshDevice.RefreshDevice(deviceInfo);
         }
 
         #endregion RefreshDevice
@@ -255,12 +254,12 @@ namespace GeutebruckPlugin.PluginDescription
             // opens are not missed.
             GeutebruckEventSubscriber.SubscribeToEvents(HostInterface.GetIntegritiMonitorEventInterface(), this, false);
             MonitorEventRegister.RegisterForMonitorEventsDomain(MethodBase.GetCurrentMethod().DeclaringType?.FullName ?? "", device);
-            PluginConnectionPool.StartPluginConnection(device);
+            GeutebruckPersistedConnection.BeginPersistedConnection(device);
         }
 
         public void StopPersistedConnection(Guid deviceId)
         {
-            PluginConnectionPool.StopPluginConnection(deviceId);
+            GeutebruckPersistedConnection.StopPersistedConnection(deviceId);
         }
 
         #endregion IPersistedConnection
@@ -299,7 +298,7 @@ namespace GeutebruckPlugin.PluginDescription
             // Only the action codes listed on this recorder's connection details are turned into
             // transitions, so codes not configured there stay disabled even though
             // GetSupportedTransitions lists them.
-            foreach (var action in recorderData.GetAsConnectionDetails().GetActionCodes().ConvertCommaSeparatedStringToEnumList<ElleviaActionCodeWrapper>())
+            foreach (var action in recorderData.GetAsConnectionDetails().ValidActions.ConvertCommaSeparatedStringToEnumList<ElleviaActionCodeWrapper>())
             {
                 list.AddRange(((Enum)action).GetTransitionEventForElleviaActionCode((Transitions)4002));
             }
@@ -324,11 +323,11 @@ namespace GeutebruckPlugin.PluginDescription
             // If the recorder's stored attributes fail to deserialize, recorderData is null here
             // and these calls throw.
             var log = GeutebruckLogger.CreateLog(IntegrationName, HostInterface, recorderData.GetAsConnectionDetails().GetRecorderId());
-            var server = GeutebruckServer.CreateElleviaServer(recorderData.GetAsConnectionDetails());
-            var result = GeutebruckCCTVExport.ExportCCTVFootage(request, log, server, null);
+            var server = GeutebruckHelpers.CreateServerConnection(recorderData.GetAsConnectionDetails());
+            var result = GeutebruckFootageExporter.Export(request, log, server, null);
             // The server is released after the export returns; an exception inside the export
             // skips this release.
-            GeutebruckServer.ReleaseElleviaServer(server);
+            GeutebruckHelpers.DisconnectFromServer(server);
             return result;
         }
 
@@ -350,7 +349,7 @@ namespace GeutebruckPlugin.PluginDescription
 
             var log = GeutebruckLogger.CreateLog(IntegrationName, HostInterface, recorderData.GetAsConnectionDetails().GetRecorderId());
             GeutebruckCommandInvoker.ExecuteWithConnection(log, request.GetDevice().GetParentDevice(),
-                plc => GeutebruckCommands.SendCameraPTZCommand(log, recorderData.GetAsConnectionDetails(), request, plc));
+                plc => GeutebruckPTZController.SendPTZCommand(log, recorderData.GetAsConnectionDetails(), request, plc));
         }
 
         public Type RetrieveCommandEditorType(long commandId)
@@ -372,7 +371,7 @@ namespace GeutebruckPlugin.PluginDescription
 
         public bool InvokeCommand(DeviceInfo deviceInfo, long commandId, string serializedCommandData)
         {
-            return deviceInfo.InvokeGeutebruckCommand((GeutebruckCommandType)commandId, serializedCommandData.DeserializeItem<BaseCommand>());
+            return GeutebruckCommandInvoker.InvokeCommand(deviceInfo, (GeutebruckCommandType)commandId, serializedCommandData.DeserializeItem<BaseCommand>());
         }
 
         #endregion ICommandProvider

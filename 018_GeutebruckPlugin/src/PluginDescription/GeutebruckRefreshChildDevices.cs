@@ -26,7 +26,7 @@ namespace GeutebruckPlugin.PluginDescription
 
 			// The server connection is released after the channel list is read; an exception
 			// before that point skips the release.
-			ALVEZO.Ellevia.Wrapper.DBI.ElleviaServer elleviaServer = Helper.CreateElleviaServer(deviceData);
+			ALVEZO.Ellevia.Wrapper.DBI.ElleviaServer elleviaServer = GeutebruckHelpers.CreateServerConnection(deviceData.Details);
 
 			Helper.SendSystemLog(loggingOracle, parentInfo,
 				"Attempting to connect to recorder");
@@ -41,11 +41,11 @@ namespace GeutebruckPlugin.PluginDescription
 				// Each channel's id becomes the child's device id, which the PTZ controller later
 				// uses as the media channel id.
 				deviceInfos.Add(Helper.CreateDeviceInfo(parentInfo.Id, mediaChannel.ChannelID,
-					mediaChannel.Name, DeviceType.Camera));
+					mediaChannel.Name, DeviceType.CCTV));
 			}
 
 			Helper.SendSystemLog(loggingOracle, parentInfo, "Refresh complete");
-			Helper.ReleaseElleviaServer(elleviaServer);
+			GeutebruckHelpers.DisconnectFromServer(elleviaServer);
 
 			// Runs after the server is released and receives the full list of new children.
 			Helper.AttemptLeaseIncrease(loggingOracle, parentInfo, parentInfo.Id, deviceInfos);

@@ -19,7 +19,7 @@ namespace GeutebruckPlugin.PluginDescription
 
 			IR.Integration.Util.LoggingOracle loggingOracle = new IR.Integration.Util.LoggingOracle(Helper.CreateLoggingDelegate(), Helper.EventLoggingDelegate());
 			Helper.SendSystemLog(loggingOracle, deviceInfo, "Refresh Device buttons and fields");
-			ElleviaServer elleviaServer = Helper.CreateElleviaServer(deviceData);
+			ElleviaServer elleviaServer = GeutebruckHelpers.CreateServerConnection(deviceData.Details);
 			Helper.SendSystemLog(loggingOracle, deviceInfo, "Attempting to connect to recorder");
 
 			using (ElleviaRegistry elleviaRegistry = elleviaServer.CreateRegistry())
@@ -29,17 +29,17 @@ namespace GeutebruckPlugin.PluginDescription
 					throw new Exception($"Refresh: Cannot get alarm events {deviceInfo.Id}");
 				}
 
-				// The "/events/" node must be read before GetEvents can list the events.
+				// The "System/Events" node must be read before GetEvents can list the events.
 				ElleviaRegistryReadRequest[] listReadRequests = new[]
 				{
-					new ElleviaRegistryReadRequest("/events/", 0)
+					new ElleviaRegistryReadRequest("System/Events", 0)
 				};
 
 				elleviaRegistry.ReadNodes(listReadRequests);
 
 				ArrayList listEvents = new ArrayList();
 				ElleviaRegistryMacroResult macroResult = elleviaRegistry.GetEvents(out listEvents);
-				if (macroResult != ElleviaRegistryMacroResult.Success)
+				if (macroResult != ElleviaRegistryMacroResult.Ok)
 				{
 					// A still-active result is accepted like success, and the events listed are
 					// used; any other result aborts before the stored triggers are changed.
@@ -51,7 +51,7 @@ namespace GeutebruckPlugin.PluginDescription
 
 				// Triggers are cleared only after the event list has been read, so a failed read
 				// leaves the old triggers in place.
-				deviceData.Triggers.Clear();
+				deviceData.ConfiguredEvents.Clear();
 				foreach (Guid eventGuid in listEvents)
 				{
 					ElleviaEventSettings eventSettings;
@@ -62,7 +62,7 @@ namespace GeutebruckPlugin.PluginDescription
 					macroResult = elleviaRegistry.GetEventSettings(eventGuid, out eventSettings, out nameWithPath, out description, out eventComment);
 					// An event whose settings cannot be read is skipped rather than failing the
 					// whole refresh.
-					if (macroResult != ElleviaRegistryMacroResult.Success)
+					if (macroResult != ElleviaRegistryMacroResult.Ok)
 					{
 						continue;
 					}
@@ -70,7 +70,7 @@ namespace GeutebruckPlugin.PluginDescription
 					// Inactive events are not stored, so they drop out of the trigger list.
 					if (eventSettings.Active)
 					{
-						deviceData.Triggers.Add(Helper.CreateTrigger(eventSettings.EventTypeID, nameWithPath, description));
+						deviceData.ConfiguredEvents.Add(new SystemEventData(eventSettings.EventTypeID, nameWithPath, description));
 					}
 				}
 			}
@@ -80,9 +80,9 @@ namespace GeutebruckPlugin.PluginDescription
 
 			Helper.SendSystemLog(loggingOracle, deviceInfo, "Refresh complete");
 
-			Helper.ReleaseElleviaServer(elleviaServer);
+			GeutebruckHelpers.DisconnectFromServer(elleviaServer);
 			// Reports how many active alarm events were stored under the "Alarm Events" key.
-			Helper.SendRefreshTriggerSucceeded(loggingOracle, deviceInfo, new Dictionary<string, int> { { "Alarm Events", deviceData.Triggers.Count } });
+			Helper.SendRefreshTriggerSucceeded(loggingOracle, deviceInfo, new Dictionary<string, int> { { "Alarm Events", deviceData.ConfiguredEvents.Count } });
 		}
 	}
 }
