@@ -8,8 +8,6 @@ using System.IO;
 using System.Windows.Media.Imaging;
 using Microsoft.Win32;
 using System.Windows.Media;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.Data;
 using System.Windows.Media.Effects;
 
 namespace Ellevia.Components.WPF.Export
@@ -19,7 +17,7 @@ namespace Ellevia.Components.WPF.Export
     /// Shows a save dialog and exports a freshly built grid in the format picked by the chosen file
     /// name's extension.
     /// </summary>
-    class Export
+    public class Export
     {
         public void ShowDialog(Func<GridControl> createGrid, object exportEmptyImage = null)
         {
