@@ -2,7 +2,6 @@ using System;
 using System.CodeDom;
 using System.Windows;
 using System.Windows.Controls;
-using GSU.WindowsExplorerEmulation;
 
 namespace EventWizard.Controls
     {

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.Windows.Input;
 using Ellevia.Components.WPF;
 using GLibNET.WPF;
-using GSU.WindowsExplorerEmulation;
 
 
 namespace EventWizard.Controls

@@ -5,13 +5,13 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows;
+using Ellevia.Components.WPF;
+using Ellevia.Resources;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media.TextFormatting;
 using System.Xml.Serialization;
 using Ellevia.GSharedUtilitiesNET;
-using EventWizard.Dialogs;
-using Ellevia.WClocksService.PDS;
 using System.Xml.Schema;
 using System.Collections;
 using System.Windows.Threading;
@@ -457,7 +457,7 @@ namespace EventWizard.Controls
         return false;
       }
 
-      var wnd = new DialogBase();
+      var wnd = new DialogWindowBase(DialogInfoType.ditNone, DialogButtonStyle.dbsOkCancel);
       var metaInfo = (MetaInformation as EventWizard.Models.EventWizardModel);
       if (metaInfo != null)
       {

@@ -1,6 +1,7 @@
 using System.Windows;
+using Ellevia.Components.WPF;
+using Ellevia.Resources;
 using System.Windows.Controls;
-using GengericConfigurationObjectList.Action;
 using ElleviaActionsDlgsWPF.Data;
 using ElleviaActionsDlgsWPF;
 
@@ -45,7 +46,7 @@ namespace EventWizard.Controls
     /// </summary>
     public override bool Edit()
     {
-      DialogBase dialog = new DialogBase();
+      DialogWindowBase dialog = new DialogWindowBase(DialogInfoType.ditNone, DialogButtonStyle.dbsOkCancel);
       EditActionSettingsControl editAC = new EditActionSettingsControl();
       editAC.MetaInformation = MetaInformation;
       editAC.AcInfo = DataContext as ActionInfo;

@@ -1,5 +1,7 @@
 using System;
 using System.Windows;
+using Ellevia.Components.WPF;
+using Ellevia.Resources;
 using System.Windows.Controls;
 
 namespace EventWizard.Controls
@@ -20,7 +22,7 @@ namespace EventWizard.Controls
     /// </summary>
     public override bool Edit()
     {
-      DialogBase  dialog = new DialogBase();
+      DialogWindowBase  dialog = new DialogWindowBase(DialogInfoType.ditNone, DialogButtonStyle.dbsOkCancel);
       object      editcontrol = FindResource("AlarmMediaChannelEdit");
       dialog.DialogContent = editcontrol;
       dialog.DataContext = DataContext;

@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using GengericConfigurationObjectList.Action;
 using ElleviaActionsDlgsWPF;
 using ElleviaActionsDlgsWPF.Data;
 using System.Collections.ObjectModel;
 using Ellevia.GSharedUtilitiesNET;
-using Ellevia.GSharedUtilitiesNET.Shared;
 
 namespace EventWizard.Controls
 {
@@ -26,12 +24,8 @@ namespace EventWizard.Controls
          typeof(EditActionSettingsControl), new PropertyMetadata(new ActionInfo()));
 
 
-    /// <summary>
-    /// The registered name is spelled "ParamterList" and does not match the CLR property
-    /// ParameterList.
-    /// </summary>
     public static readonly DependencyProperty ParameterListProperty =
-    DependencyProperty.Register("ParamterList", typeof(System.Collections.IEnumerable),
+    DependencyProperty.Register("ParameterList", typeof(System.Collections.IEnumerable),
      typeof(EditActionSettingsControl));
 
     List<ActionParameterListItem> Parameters;
@@ -114,13 +108,13 @@ namespace EventWizard.Controls
       ParameterSetList.Clear();
       switch (AcInfo.ActionCode)
       { 
-        case ALVEZO.Ellevia.PLC.ActionCode.Code.SetVAWParameterSet:
-        case ALVEZO.Ellevia.PLC.ActionCode.Code.SetGscanParameterSet:
-          foreach (ParameterSetInfoStruct ParameterSet in ((GSetConfigurationObject)AcInfo.Resources).GetParamaterSetsForMediaChannel(MediaChannel,ALVEZO.Ellevia.Wrapper.DBI.ElleviaIASSettingTypes.Motion))
+        case ALVEZO.Ellevia.PLC.ActionCode.Code.ChangeVMDParameterSet:
+        case ALVEZO.Ellevia.PLC.ActionCode.Code.ChangeGTectParameterSet:
+          foreach (ParameterSetInfoStruct ParameterSet in ((GSetConfigurationObject)AcInfo.Resources).GetParamaterSetsForMediaChannel(MediaChannel,ALVEZO.Ellevia.Wrapper.DBI.ElleviaIASSettingTypes.ptVMD))
             ParameterSetList.Add(ParameterSet);
           break;
-        case ALVEZO.Ellevia.PLC.ActionCode.Code.SetVHDParameterSet:
-          foreach (ParameterSetInfoStruct ParameterSet in ((GSetConfigurationObject)AcInfo.Resources).GetParamaterSetsForMediaChannel(MediaChannel,  ALVEZO.Ellevia.Wrapper.DBI.ElleviaIASSettingTypes.Hardware))
+        case ALVEZO.Ellevia.PLC.ActionCode.Code.ChangeADParameterSet:
+          foreach (ParameterSetInfoStruct ParameterSet in ((GSetConfigurationObject)AcInfo.Resources).GetParamaterSetsForMediaChannel(MediaChannel,  ALVEZO.Ellevia.Wrapper.DBI.ElleviaIASSettingTypes.ptAD))
             ParameterSetList.Add(ParameterSet);
           break;
       }

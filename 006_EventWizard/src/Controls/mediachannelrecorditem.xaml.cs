@@ -1,5 +1,7 @@
 using System;
 using System.Windows;
+using Ellevia.Components.WPF;
+using Ellevia.Resources;
 using System.Windows.Controls;
 using Ellevia.GSharedUtilitiesNET;
 
@@ -53,7 +55,7 @@ namespace EventWizard.Controls
     /// </summary>
     public override bool Edit()
     {
-      DialogBase dialog = new DialogBase();
+      DialogWindowBase dialog = new DialogWindowBase(DialogInfoType.ditNone, DialogButtonStyle.dbsOkCancel);
       EditRecordChannelControl editwr = new EditRecordChannelControl();
       dialog.DialogContent = editwr;
       dialog.DataContext = DataContext;

@@ -1,7 +1,4 @@
-using EventWizard.Views;
 using ElleviaActionsDlgsWPF.Data;
-using ElleviaSAMControls.Interaction;
-using ElleviaSAMControls.ViewModel;
 using System.Collections.Generic;
 
 namespace EventWizard.Models

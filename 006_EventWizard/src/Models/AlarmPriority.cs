@@ -1,6 +1,5 @@
 namespace EventWizard.Models
 {
-    using Ellevia.Actions.DlgsWPF;
     /// <summary>
     /// Represents a alarm priority level text.
     /// </summary>

@@ -1,7 +1,7 @@
 using EventWizard.Controls;
 using Ellevia.Components.WPF;
 using Ellevia.GSharedUtilitiesNET;
-using ElleviaWpfControls;
+using TimeRange = Ellevia.GSharedUtilitiesNET.TimeRange;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,7 +24,7 @@ namespace EventWizard.Models
 
     protected bool _PlayAudio;
 
-    protected ALVEZO.Ellevia.Wrapper.DBI.ElleviaAlarmPlayMode _PlayMode = ALVEZO.Ellevia.Wrapper.DBI.ElleviaAlarmPlayMode.P_PREHISTORY;
+    protected ALVEZO.Ellevia.Wrapper.DBI.ElleviaAlarmPlayMode _PlayMode = ALVEZO.Ellevia.Wrapper.DBI.ElleviaAlarmPlayMode.apmReplayEventPictures;
 
     /// <summary>
     /// Each channel keeps its own undo list, so its setting changes are not recorded in the
@@ -646,7 +646,7 @@ namespace EventWizard.Models
 
     protected bool _LinkPrehistoryRangeToEvent;
 
-    protected ALVEZO.Ellevia.Wrapper.DBI.ElleviaEventRetriggerMode _RetriggerMode = ALVEZO.Ellevia.Wrapper.DBI.ElleviaEventRetriggerMode.E_EXTEND_EVENT;
+    protected ALVEZO.Ellevia.Wrapper.DBI.ElleviaEventRetriggerMode _RetriggerMode = ALVEZO.Ellevia.Wrapper.DBI.ElleviaEventRetriggerMode.ertmRetriggerInstance;
 
     protected long _ArchiveLevelIndex;
 
@@ -749,13 +749,13 @@ namespace EventWizard.Models
         {
           // Reads levels from value, which equals _RingBuffer after the set above; an FLTM mode
           // assumes value is a RingBufferFLTM, otherwise the cast yields null.
-          if (_RingBuffer.Mode == ALVEZO.Ellevia.Wrapper.DBI.ElleviaRingBufferMode.RB_CLASSIC && value.ArchiveLevelClassic.Count > 0)
+          if (_RingBuffer.Mode == ALVEZO.Ellevia.Wrapper.DBI.ElleviaRingBufferMode.gbmClassic && value.ArchiveLevelClassic.Count > 0)
           {
             // Written to the field directly so the reset is not a separate undo step; the
             // notification below updates bindings.
             _ArchiveLevelIndex = 0;
           }
-          else if (_RingBuffer.Mode == ALVEZO.Ellevia.Wrapper.DBI.ElleviaRingBufferMode.RB_FLTM && (value as RingBufferFLTM).ArchiveLevelFLTM.Count > 0)
+          else if (_RingBuffer.Mode == ALVEZO.Ellevia.Wrapper.DBI.ElleviaRingBufferMode.gbmFLTM && (value as RingBufferFLTM).ArchiveLevelFLTM.Count > 0)
           {
             _ArchiveLevelIndex = 0;
           }

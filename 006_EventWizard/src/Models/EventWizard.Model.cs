@@ -6,10 +6,7 @@ using GLibNET.WPF;
 using GLibNET.Utils;
 using ALVEZO.Ellevia.Wrapper;
 using Ellevia.Components.WPF;
-using Ellevia.MediaWizards;
 using System.Xml.Serialization;
-using ALVEZO.Common.Wrapper.Miscellaneous;
-using Ellevia.CCTVWizard;
 using System.Windows.Threading;
 
 namespace EventWizard.Models

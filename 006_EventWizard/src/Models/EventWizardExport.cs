@@ -14,6 +14,7 @@ using GGridControl = DevExpress.XtraGrid.GridControl;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraGrid.Views.Base;
 using Ellevia.GSharedUtilitiesNET;
+using TimeRange = Ellevia.GSharedUtilitiesNET.TimeRange;
 using ALVEZO.Ellevia.Wrapper.DBI;
 
 namespace EventWizard.Models
@@ -73,7 +74,7 @@ namespace EventWizard.Models
     /// Actions without parameters print only their name, with no trailing colon.
     /// </summary>
     private static ActionToStringDelegate _ActionToString = (ElleviaActionsDlgsWPF.Data.ActionInfo Action) => Action.ActionParameters.Count > 0 ? $"{Action.Name}: {ActionParameterListToString(Action.ActionParameters)}" : Action.Name;
-    private static RecordChannelToStringDelegate _RecordChannelToString = (RecordChannel Channel) => $"{Channel.Name} : {{ {StringTables.GetString("str_Ewd_Rec_SettingsVideoProfile")}: {(Channel.VideoProfile != null ? Channel.VideoProfile.Name : "-")}, {StringTables.GetString("str_Ewd_Rec_SettingsFps")}: {Channel.Fps}, {StringTables.GetString("str_Ewd_Rec_SettingsRecordAudio")}: {_BoolToString(Channel.RecordAudio)}, {StringTables.GetString("str_Ewd_Rec_SettingsAudioProfile")}: {(Channel.AudioProfile != null ? Channel.AudioProfile.Name : "-")} }}";
+    private static RecordChannelToStringDelegate _RecordChannelToString = (RecordChannel Channel) => $"{Channel.Name} : {{ {StringTables.GetString("str_Ewd_Rec_SettingsVideoProfile")}: {(Channel.CurrentSelectedVideoProfile != null ? Channel.CurrentSelectedVideoProfile.Name : "-")}, {StringTables.GetString("str_Ewd_Rec_SettingsFps")}: {Channel.Fps}, {StringTables.GetString("str_Ewd_Rec_SettingsRecordAudio")}: {_BoolToString(Channel.RecordAudio)}, {StringTables.GetString("str_Ewd_Rec_SettingsAudioProfile")}: {(Channel.CurrentSelectedAudioProfile != null ? Channel.CurrentSelectedAudioProfile.Name : "-")} }}";
     /// <summary>
     /// The play mode and prehistory entries only mean something for channels that are also
     /// recorded; otherwise they print "-". Prehistory is also "-" in live mode. An unknown play
@@ -84,32 +85,32 @@ namespace EventWizard.Models
       string PlayMode = "";
       switch (Channel.PlayMode)
       {
-        case ElleviaAlarmPlayMode.elleviaApmLive:
+        case ElleviaAlarmPlayMode.apmLiveReplay:
         {
           PlayMode = StringTables.GetString("str_Ewd_Amc_live_replay");
           break;
         }
 
-        case ElleviaAlarmPlayMode.elleviaApmShowAlarm:
+        case ElleviaAlarmPlayMode.apmReplayEventPictures:
         {
           PlayMode = StringTables.GetString("str_Ewd_Amc_replay_event_pictures");
           break;
         }
 
-        case ElleviaAlarmPlayMode.elleviaApmShowLast:
+        case ElleviaAlarmPlayMode.apmShowFirstAlarmPictureOnly:
         {
           PlayMode = StringTables.GetString("str_Ewd_Amc_show_first_alarm_picture_only");
           break;
         }
 
-        case ElleviaAlarmPlayMode.elleviaApmShowLoop:
+        case ElleviaAlarmPlayMode.apmContinuousEventReplayInALoop:
         {
           PlayMode = StringTables.GetString("str_Ewd_Amc_continuous_event_replay_in_a_loop");
           break;
         }
       }
 
-      return $"{Channel.Name} : {{ {StringTables.GetString("str_Ewd_Amc_play_audio")}: {_BoolToString(Channel.PlayAudio)}, {StringTables.GetString("str_Ewd_Amc_play_mode")}: {(RecordMediaChannel ? PlayMode : "-")}, {StringTables.GetString("str_Ewd_Amc_include_prehistory")}: {(RecordMediaChannel && Channel.PlayMode != ElleviaAlarmPlayMode.elleviaApmLive ? _BoolToString(Channel.IncludePreHistory) : "-")} }}";
+      return $"{Channel.Name} : {{ {StringTables.GetString("str_Ewd_Amc_play_audio")}: {_BoolToString(Channel.PlayAudio)}, {StringTables.GetString("str_Ewd_Amc_play_mode")}: {(RecordMediaChannel ? PlayMode : "-")}, {StringTables.GetString("str_Ewd_Amc_include_prehistory")}: {(RecordMediaChannel && Channel.PlayMode != ElleviaAlarmPlayMode.apmLiveReplay ? _BoolToString(Channel.IncludePreHistory) : "-")} }}";
     };
     
     protected SerialEventEnumerable _SerialEventsEnumerable;
@@ -129,7 +130,7 @@ namespace EventWizard.Models
     internal GGridControl CreateExportGrid(IReadOnlyList<ExportColumn> ExportColumns)
     {
       GGridControl GridControl = new GGridControl();
-      GridView GridView = new GridView();
+      DevExpress.XtraGrid.Views.Grid.GridView GridView = new DevExpress.XtraGrid.Views.Grid.GridView();
 
       DataTable DataTable = new DataTable();
       foreach (ExportColumn ExportColumn in ExportColumns)
@@ -261,7 +262,7 @@ namespace EventWizard.Models
 
       // ForceInitialize has created the default main view, and this view, not the GridView made
       // above, gets the columns and widths.
-      GridView = GridControl.MainView as GridView;
+      GridView = GridControl.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
       GridView.PopulateColumns();
       // Auto width is off so BestFitColumns sets real widths and long texts are not squeezed in
       // print.
@@ -306,22 +307,20 @@ namespace EventWizard.Models
         }
         case 5:
         {
-          // First throws when no ring buffer has the event's index, so the null check below never
-          // turns to "-".
-          RingBufferClassic RBC = Resources.RingBuffer.First(x => x.Index == Data.EventSettings.Settings.RingBuffer);
+          RingBufferClassic RBC = Resources.RingBuffer.FirstOrDefault(x => x.Index == Data.EventSettings.Settings.RingBuffer);
           return RBC != null ? RBC.PoolName : _EmptyField;
         }
         case 6:
         {
-          RingBufferClassic RBC = Resources.RingBuffer.First(x => x.Index == Data.EventSettings.Settings.RingBuffer);
-          switch (RBC.Mode)
+          RingBufferClassic RBC = Resources.RingBuffer.FirstOrDefault(x => x.Index == Data.EventSettings.Settings.RingBuffer);
+          switch (RBC?.Mode)
           {
-            case ElleviaRingBufferMode.gngrbmAutoMode:
+            case ElleviaRingBufferMode.gbmFLTM:
             {
               return $"{StringTables.GetString("str_Ewd_Sum_archive_level")} {(RBC.Index + 1)}";
             }
 
-            case ElleviaRingBufferMode.gngrbmEstimated:
+            case ElleviaRingBufferMode.gbmClassic:
             {
               // Depth is in minutes: 1530 gives 1 day, 1 hour, 30 minutes (1530 / 1440, 90 / 60,
               // 1530 % 60).
@@ -335,14 +334,14 @@ namespace EventWizard.Models
         {
           switch (Data.EventSettings.Settings.RetriggerMode)
           {
-            case ElleviaEventRetriggerMode.gngertmForceNoRetrigger:
+            case ElleviaEventRetriggerMode.ertmIgnore:
               return StringTables.GetString("str_Ewd_Est_ignore_action");
-            case ElleviaEventRetriggerMode.gngertmForceNewInstance:
-              return StringTables.GetString("str_Ewd_Est_order_dependent");
-            case ElleviaEventRetriggerMode.gngertmForceRetrigger:
-              return StringTables.GetString("str_Ewd_Est_retrigger");
-            case ElleviaEventRetriggerMode.gngertmOsDependRetrigger:
+            case ElleviaEventRetriggerMode.ertmStartNewInstance:
               return StringTables.GetString("str_Ewd_Est_start_new_instance");
+            case ElleviaEventRetriggerMode.ertmRetriggerInstance:
+              return StringTables.GetString("str_Ewd_Est_retrigger");
+            case ElleviaEventRetriggerMode.ertmOrderDependent:
+              return StringTables.GetString("str_Ewd_Est_order_dependent");
             default:
               return _EmptyField;
           }
@@ -361,8 +360,7 @@ namespace EventWizard.Models
         }
         case 11:
         {
-          // A set backup target must exist among the backup destinations, otherwise First throws.
-          return Data.EventSettings.Settings.OnStopBackupTo != Guid.Empty ? Resources.AutoBackupDestinations.First(x => x.RegNode == Data.EventSettings.Settings.OnStopBackupTo).PathName : _EmptyField;
+          return Data.EventSettings.Settings.OnStopBackupTo != Guid.Empty ? Resources.AutoBackupDestinations.FirstOrDefault(x => x.RegNode == Data.EventSettings.Settings.OnStopBackupTo)?.PathName ?? _EmptyField : _EmptyField;
         }
         case 12:
         {
@@ -436,11 +434,11 @@ namespace EventWizard.Models
         {
           switch (Data.RecordingSettings.OverrideEventRunTime)
           {
-            case ElleviaOverrideEventRunTime.gngoertDisable:
+            case ElleviaOverrideEventRunTime.eortDisableRunTime:
               return StringTables.GetString("str_Ewd_Sum_disable_run_time");
-            case ElleviaOverrideEventRunTime.gngoertDontChange:
+            case ElleviaOverrideEventRunTime.eortDontChange:
               return StringTables.GetString("str_Ewd_Sum_dont_change");
-            case ElleviaOverrideEventRunTime.gngoertOverride:
+            case ElleviaOverrideEventRunTime.eortOverrideRunTime:
               return StringTables.GetString("str_Ewd_Sum_override_run_time");
           }
 
@@ -448,7 +446,7 @@ namespace EventWizard.Models
         }
         case 29:
         {
-          return Data.RecordingSettings.OverrideEventRunTime == ElleviaOverrideEventRunTime.gngoertOverride ? $"{Data.RecordingSettings.EventRunTime / 1000}s" : _EmptyField;
+          return Data.RecordingSettings.OverrideEventRunTime == ElleviaOverrideEventRunTime.eortOverrideRunTime ? $"{Data.RecordingSettings.EventRunTime}s" : _EmptyField;
         }
         case 30:
         {

@@ -1,11 +1,9 @@
 using DevExpress.XtraGrid;
-using EventWizard.Models.EventSettingsModels;
 using ALVEZO.Ellevia.Wrapper.DBI;
-using ALVEZO.Ellevia.Wrapper.GCore;
 using Ellevia.Components.WPF;
 using Ellevia.GSharedUtilitiesNET;
-using ElleviaWpfControls.Model.WPF;
 using GLibNET.WPF;
+using ElleviaActionsDlgsWPF.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -83,14 +81,14 @@ namespace EventWizard.Models
 
             // Any failure here throws, which ends the rest of the save loop; events written before
             // the failure stay in the registry.
-            if ((res = Registry.SetEventSettings(ref Event, Settings, Name, Description, BackupFolder, Group)) != ElleviaRegistryMacroResult.eElleviaResultOk)
+            if ((res = Registry.SetEventSettings(ref Event, Settings, Name, Description, BackupFolder, Group)) != ElleviaRegistryMacroResult.Ok)
             {
                 throw new Exception(string.Format("SetEventSettings failed: {0}", res));
             }
 
             var StopOnLeave = EventData.EventSettings.StopOnLeaveActiveTimeRange;
 
-            if ((res = Registry.SetEventStopOnLeaveActiveTimeRange(Event, StopOnLeave)) != ElleviaRegistryMacroResult.eElleviaResultOk)
+            if ((res = Registry.SetEventStopOnLeaveActiveTimeRange(Event, StopOnLeave)) != ElleviaRegistryMacroResult.Ok)
             {
                 throw new Exception(string.Format("SetEventStopOnLeaveActiveTimeRange failed: {0}", res));
             }
@@ -99,7 +97,7 @@ namespace EventWizard.Models
             // ranges.
             foreach (var TimeRange in EventData.EventSettings.TimeRanges)
             {
-                if ((res = Registry.SetEventActiveInTimeRange(Event, TimeRange.RegistryNode, true)) != ElleviaRegistryMacroResult.eElleviaResultOk)
+                if ((res = Registry.SetEventActiveInTimeRange(Event, TimeRange.RegistryNode, true)) != ElleviaRegistryMacroResult.Ok)
                 {
                     throw new Exception(string.Format("SetEventActiveInTimeRange failed: {0}", res));
                 }
@@ -175,7 +173,7 @@ namespace EventWizard.Models
 
             // If the event cannot be read back, recording is skipped without an error, unlike the
             // other write steps, which throw.
-            if (Registry.GetEventSettings(Event, out EventSettings, out Name, out Description, out Group) != ElleviaRegistryMacroResult.eElleviaResultOk)
+            if (Registry.GetEventSettings(Event, out EventSettings, out Name, out Description, out Group) != ElleviaRegistryMacroResult.Ok)
                 return;
 
             foreach (var RecordChannel in RecordingSettings.RecordChannels)
@@ -183,22 +181,22 @@ namespace EventWizard.Models
                 var GCoreObjectGUID = GscRegNewResourceGUID;
                 var MediaChannelResource = RecordChannel.MediaChannel.MediaChannel;
                 long GopSize = 1000;
-                var RecordingMode = ElleviaEventRecordingMode.eNeverRecord;
+                var RecordingMode = ElleviaEventRecordingMode.ercmDontChange;
           
                 var DefaultRecordingTaskSettings = new ElleviaRecordingTask();
-                DefaultRecordingTaskSettings.FrameDistanceInMilliseconds = RecordChannel.Interval;
+                DefaultRecordingTaskSettings.FrameDistanceInMilliseconds = (long)RecordChannel.Interval;
                 // The profile ID is taken from the profile's Order value. Audio is only set when
                 // audio recording is on, so CurrentSelectedAudioProfile is only read in that case.
                 DefaultRecordingTaskSettings.VideoProfileID = RecordChannel.CurrentSelectedVideoProfile.Order;
                 if (RecordChannel.RecordAudio) DefaultRecordingTaskSettings.AudioProfileID = RecordChannel.CurrentSelectedAudioProfile.Order;
 
                 var EventRecordingTaskSettings = new ElleviaRecordingTask();
-                EventRecordingTaskSettings.FrameDistanceInMilliseconds = RecordChannel.Interval;
+                EventRecordingTaskSettings.FrameDistanceInMilliseconds = (long)RecordChannel.Interval;
                 EventRecordingTaskSettings.VideoProfileID = RecordChannel.CurrentSelectedVideoProfile.Order;
                 if (RecordChannel.RecordAudio) EventRecordingTaskSettings.AudioProfileID = RecordChannel.CurrentSelectedAudioProfile.Order;
                 long Filter = 0;
-                ElleviaPrivacyZonesMode PrivateZoneMode = ElleviaPrivacyZonesMode.eDoNotUsePrivacyZones;
-                ElleviaMediaTaskMode MediaTaskMode = ElleviaMediaTaskMode.eBackup | ElleviaMediaTaskMode.eForward;
+                ElleviaPrivacyZonesMode PrivateZoneMode = ElleviaPrivacyZonesMode.pzmDisabled;
+                ElleviaMediaTaskMode MediaTaskMode = ElleviaMediaTaskMode.mtmTaskUseBoth;
                 var MediaTask = new ElleviaMediaTask(ref DefaultRecordingTaskSettings, ref EventRecordingTaskSettings, ref Filter, ref PrivateZoneMode, ref MediaTaskMode);
 
                 Registry.SetRecordingChannelSettings(EventSettings.DefaultTask, ref GCoreObjectGUID, MediaChannelResource, RecordingMode, false, GopSize, MediaTask);
@@ -225,7 +223,7 @@ namespace EventWizard.Models
 
                 var res = (ElleviaRegistryMacroResult)0;
                 
-                if ((res = Registry.SetAlarmSettings(ref AlarmSettingsGuid, true, Event, Name, DefaultAlarmScene, Scene, Priority, Message)) != ElleviaRegistryMacroResult.eElleviaResultOk)
+                if ((res = Registry.SetAlarmSettings(ref AlarmSettingsGuid, true, Event, Name, DefaultAlarmScene, Scene, Priority, Message)) != ElleviaRegistryMacroResult.Ok)
                 {
                     throw new Exception(string.Format("SetAlarmMediaChannelSettings failed: {0}", res));
                 }
@@ -239,14 +237,14 @@ namespace EventWizard.Models
 
                     // Finds the event's recording channel whose media channel matches this alarm
                     // channel. Channels that cannot be read never match.
-                    var Predicate = new Predicate<Guid>(delegate (Guid RecordingChannel) { Guid ChannelResource; ElleviaEventRecordingMode RecordingMode; bool SnapShotsOnly; long Interval; ElleviaMediaTask MediaTask; return (Registry.GetRecordingChannelSettings(RecordingChannel, out ChannelResource, out RecordingMode, out SnapShotsOnly, out Interval, out MediaTask) == ElleviaRegistryMacroResult.eElleviaResultOk) && Channel.MediaChannel.MediaChannel == ChannelResource; });
+                    var Predicate = new Predicate<Guid>(delegate (Guid RecordingChannel) { Guid ChannelResource; ElleviaEventRecordingMode RecordingMode; bool SnapShotsOnly; long Interval; ElleviaMediaTask MediaTask; return (Registry.GetRecordingChannelSettings(RecordingChannel, out ChannelResource, out RecordingMode, out SnapShotsOnly, out Interval, out MediaTask) == ElleviaRegistryMacroResult.Ok) && Channel.MediaChannel.MediaChannel == ChannelResource; });
                     var ChannelGuid = RecordingChannelResources.Find(Predicate);
 
                     // If no recording channel matches, Find returns an empty GUID, so the alarm
                     // falls back to referencing the media channel itself.
                     var MediaChannelResource = ChannelGuid == default(Guid) ? Channel.MediaChannel.MediaChannel : ChannelGuid;
 
-                    if ((res = Registry.SetAlarmMediaChannelSettings(AlarmSettingsGuid, ref Position, MediaChannelResource, ref Sequence, Channel.PlayAudio, Channel.IncludePreHistory, Channel.PlayMode)) != ElleviaRegistryMacroResult.eElleviaResultOk)
+                    if ((res = Registry.SetAlarmMediaChannelSettings(AlarmSettingsGuid, ref Position, MediaChannelResource, ref Sequence, Channel.PlayAudio, Channel.IncludePreHistory, Channel.PlayMode)) != ElleviaRegistryMacroResult.Ok)
                     {
                         throw new Exception(string.Format("SetAlarmMediaChannelSettings failed: {0}", res));
                     }
@@ -266,7 +264,7 @@ namespace EventWizard.Models
 
             ElleviaRegistryMacroResult Result;
 
-            if ((Result = Registry.GetEventSettings(Event, out EventSettings, out Name, out Description, out Group)) == ElleviaRegistryMacroResult.eElleviaResultOk)
+            if ((Result = Registry.GetEventSettings(Event, out EventSettings, out Name, out Description, out Group)) == ElleviaRegistryMacroResult.Ok)
             {
                 Registry.GetRecordingChannels(EventSettings.DefaultTask, out ResultList);
             }

@@ -1,5 +1,4 @@
 using Ellevia.Components.WPF;
-using ElleviaCommonServices;
 using System;
 using System.ComponentModel;
 

@@ -1,6 +1,5 @@
     using Ellevia.Components.WPF;
     using Ellevia.Components.WPF.Validators;
-    using Ellevia.Actions.DlgsWPF;
     using Ellevia.GSharedUtilitiesNET;
     using System.Collections.ObjectModel;
     using System.ComponentModel.DataAnnotations;

@@ -2,7 +2,6 @@ namespace EventWizard.Models
 {
     using Ellevia.Components.WPF;
     using Ellevia.Components.WPF.Validators;
-    using Ellevia.Actions.DlgsWPF;
     using Ellevia.GSharedUtilitiesNET;
     using System;
     using System.Collections;

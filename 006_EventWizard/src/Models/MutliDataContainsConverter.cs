@@ -11,9 +11,7 @@ namespace EventWizard.Models
     {
         public override object Contains(IList List, object Obj)
         {
-            // This test checks for the AlarmMediaChannel type, while the cast below uses T. For
-            // any other T, the cast gives null.
-            if (List as MultiDataCollection<AlarmMediaChannel>!=null)
+            if (List as MultiDataCollection<T>!=null)
             {
                 return (List as MultiDataCollection<T>).ContainsItem(Obj as T);
             }

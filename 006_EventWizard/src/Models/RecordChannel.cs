@@ -1,6 +1,5 @@
 namespace EventWizard.Models
 {
-    using Ellevia.Actions.DlgsWPF;
     using Ellevia.Components.WPF;
     using Ellevia.GSharedUtilitiesNET;
     using System;
@@ -19,8 +18,7 @@ namespace EventWizard.Models
             : base(new UndoRedoCommandList())
         {
             this.MediaChannel = MediaChannel;
-            // This assigns the property to itself, so _UndoRedoCommandList stays null here.
-            this.UndoRedoCommandList = UndoRedoCommandList;
+            this.UndoRedoCommandList = GetCurrent();
             this._VideoProfiles = VideoProfiles;
             this._AudioProfiles = AudioProfiles;
             CurrentSelectedVideoProfile = _VideoProfiles.ElementAt(CurrentSelectedVideoProfileIndex);  

@@ -1,6 +1,5 @@
 namespace EventWizard.Models
 {
-    using Ellevia.Actions.DlgsWPF;
     using Ellevia.Components.WPF;
     using Ellevia.GSharedUtilitiesNET;
     using System.Collections;
@@ -29,7 +28,7 @@ namespace EventWizard.Models
             set { _RecordChannels = value; }
         }
 
-        private ElleviaOverrideEventRunTime _OverrideEventRunTime = ElleviaOverrideEventRunTime.egngne_OverrideLikeRecord;
+        private ElleviaOverrideEventRunTime _OverrideEventRunTime = ElleviaOverrideEventRunTime.eortOverrideRunTime;
         /// <summary>
         /// Returns the value for OverrideEventRunTime
         /// </summary>
@@ -88,7 +87,7 @@ namespace EventWizard.Models
             }
         }
         
-        protected ElleviaOverrideEventRunTime _OverrideEventRunTime = ElleviaOverrideEventRunTime.egngne_OverrideLikeRecord;
+        protected ElleviaOverrideEventRunTime _OverrideEventRunTime = ElleviaOverrideEventRunTime.eortOverrideRunTime;
         /// <summary>
         /// How the event run time is overridden
         /// </summary>
