@@ -225,7 +225,7 @@ namespace EventWizard.Models
                 
                 if ((res = Registry.SetAlarmSettings(ref AlarmSettingsGuid, true, Event, Name, DefaultAlarmScene, Scene, Priority, Message)) != ElleviaRegistryMacroResult.Ok)
                 {
-                    throw new Exception(string.Format("SetAlarmMediaChannelSettings failed: {0}", res));
+                    throw new Exception(string.Format("SetAlarmSettings failed: {0}", res));
                 }
 
                 var RecordingChannelResources = GetRecordingChannelFromRegistry(Event, Registry);
