@@ -60,18 +60,19 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             m_CallbackWrapper = null;
         }
 
-        public unsafe void SendAction(byte[] ActionBuffer)
+        public unsafe bool SendAction(byte[] ActionBuffer)
         {
             fixed (byte* p = ActionBuffer)
             {
                 Module1.SendPlcAction(m_NativeElleviaPLCHandle, (uint)ActionBuffer.Length, p);
             }
+            return true;
         }
 
-        /// <summary>Sends an action of part 008 as its binary form.</summary>
-        public void SendAction(ALVEZO.Ellevia.Actions.ElleviaAction Action)
+        /// <summary>Sends an action of part 008 as its binary form; a failure raises the library's error.</summary>
+        public bool SendAction(ALVEZO.Ellevia.Actions.ElleviaAction Action)
         {
-            SendAction(Action.BinaryBuffer);
+            return SendAction(Action.BinaryBuffer);
         }
 
         public unsafe void SubscribeActionsAll() => Module1.SubscribePlcActionsAll(m_NativeElleviaPLCHandle);
