@@ -9,14 +9,18 @@ public static class DirectoryInfoExtensionMethods
 			throw new DirectoryNotFoundException(string.Format("The current directory doesn't exist. Path: {0}", source.FullName));
 
 		NativeMethods.WIN32_FIND_DATA findData;
-		// The \* pattern also matches the . and .. entries, so a handle comes back for any
-		// existing directory and this returns false even when it holds no files.
+		// The \* pattern also matches the . and .. entries, which are skipped.
 		IntPtr findHandle = NativeMethods.FindFirstFile(source.FullName + @"\*", out findData);
 
-		if (findHandle != IntPtr.Zero)
+		if (findHandle != NativeMethods.INVALID_HANDLE_VALUE)
 		{
+			bool empty = true;
+			do
+			{
+				empty = findData.cFileName == "." || findData.cFileName == "..";
+			} while (empty && NativeMethods.FindNextFile(findHandle, out findData));
 			NativeMethods.FindClose(findHandle);
-			return false;
+			return empty;
 		}
 		return true;
 	}

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using ALVEZO.Ellevia.Exception;
 
 
 class SystemFnc

@@ -6,9 +6,7 @@ using ALVEZO.Ellevia.Actions;
 using ALVEZO.Ellevia.PLC.Enums;
 using ALVEZO.Ellevia.PLC.Extensions;
 using ALVEZO.Ellevia.PLC;
-using ALVEZO.Ellevia.Wrapper.TypeConversion;
 using ALVEZO.Ellevia.Wrapper.DBI;
-using ALVEZO.Ellevia.Wrapper.XSD;
 
 using System.Runtime.InteropServices;
 
@@ -39,7 +37,7 @@ namespace ActionsHelper
       EventData.EventData = data;
       List = new List<KeyValuePair<string, string>>();
 
-      IEnumerable<KeyValuePair<String, String>> ParameterList = EventData.GetEventParameters(ActionPriority.COMMON, false, false);
+      IEnumerable<KeyValuePair<String, String>> ParameterList = EventData.GetEventParameters(ActionPriority.Priority5, false, false);
       List<KeyValuePair<String, String>> KeyValuePairList = ParameterList.ToList();
       for (int i = 0; i < KeyValuePairList.Count; i++)
       {

@@ -1,6 +1,5 @@
 using ALVEZO.Ellevia.Wrapper.DBI;
 using ImexNET;
-using System.Windows.Forms;
 using System.Web;
 
 namespace Common

@@ -2,7 +2,6 @@ using Common;
 using ALVEZO.Ellevia.Wrapper;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using ImexNET;
-using System.Windows.Forms;
 
 namespace Ellevia
 {

@@ -238,7 +238,7 @@ namespace Ellevia {
                 bcon_CancelConnect = false;
 
                 ElleviaServerConnectResult lResult = bcon_GscServer.Connect();
-                if (lResult == ElleviaServerConnectResult.gscConnectOK) {
+                if (lResult == ElleviaServerConnectResult.Connected) {
                     System.Diagnostics.Trace.WriteLine("Connected to server " + bcon_ServerAddress);
                     if (bcon_GscPLC == null) {
                         CreatePLC();
@@ -336,7 +336,7 @@ namespace Ellevia {
             // Each notification is one of action, lost connection or new event data, and is
             // disposed once after the branch has handled it.
             if (e.PlcNotification.GetNotificationType() ==
-                ElleviaPlcNotificationType.GscNotification) {
+                ElleviaPlcNotificationType.Action) {
                 ElleviaAction lAction = ElleviaAction.Create(e.PlcNotification.
                   GetAction());
                 // Actions that cannot be created or that arrive before the dispatcher exists are
@@ -354,7 +354,7 @@ namespace Ellevia {
                 });
             }
             else if (e.PlcNotification.GetNotificationType() ==
-              ElleviaPlcNotificationType.NewEventData) {
+              ElleviaPlcNotificationType.Event) {
                 OnNewEventData(e.PlcNotification.GetEventData());
             }
 
@@ -485,12 +485,12 @@ namespace Ellevia {
 
                     // Without a user account for the login name no channels are listed; the list
                     // stays empty.
-                    if (lHRslt != ElleviaRegistryMacroResult.gmOK)
+                    if (lHRslt != ElleviaRegistryMacroResult.Ok)
                         return;
 
                     ArrayList lMediaChannels = new ArrayList();
                     lHRslt = gscRegistry.GetMediaChannels(out lMediaChannels);
-                    if (lHRslt == ElleviaRegistryMacroResult.gmOK) {
+                    if (lHRslt == ElleviaRegistryMacroResult.Ok) {
                         foreach (Guid lMediaChannel in lMediaChannels) {
                             string lManufacturer, lType;
                             long lSourceType, lSourceID;
@@ -499,7 +499,7 @@ namespace Ellevia {
                               lMediaChannel, out lSourceType, out lSourceID,
                               out bActive, out lManufacturer, out lType);
 
-                            if (lHRslt == ElleviaRegistryMacroResult.gmOK) {
+                            if (lHRslt == ElleviaRegistryMacroResult.Ok) {
                                 // nur aktivierte Kameras
                                 if (bActive) {
                                    
@@ -511,7 +511,7 @@ namespace Ellevia {
                                     lHRslt = gscRegistry.GetBlockedMediaChannelSettings(UserID, lMediaChannel, out lPrivacyBlock, out lViewBlock, out lHideLiveRemoteMedia,
                                    out lHideRemoteMedia, out lHideRecordedPictureMedia, out lPrivacyBlockRM);
 
-                                    if (lHRslt == ElleviaRegistryMacroResult.gmOK) {
+                                    if (lHRslt == ElleviaRegistryMacroResult.Ok) {
                                         // Privacy masking XML is read only when recorded pictures
                                         // are hidden or privacy-blocked for this user; otherwise
                                         // it stays null.
@@ -586,13 +586,13 @@ namespace Ellevia {
                 if (registry != null) {
                     ArrayList lEventList = new ArrayList();
                     ElleviaRegistryMacroResult lRslt = registry.GetEvents(out lEventList);
-                    if (lRslt == ElleviaRegistryMacroResult.gmOK) {
+                    if (lRslt == ElleviaRegistryMacroResult.Ok) {
                         foreach (Guid lEventGUID in lEventList) {
                             ElleviaEventSettings lSettings;
                             string lLabel;
                             string lDescription;
                             string lBackups;
-                            if (registry.GetEventSettings(lEventGUID, out lSettings, out lDescription, out lLabel, out lBackups) == ElleviaRegistryMacroResult.gmOK) {
+                            if (registry.GetEventSettings(lEventGUID, out lSettings, out lDescription, out lLabel, out lBackups) == ElleviaRegistryMacroResult.Ok) {
                                 // Only active events are listed; events whose settings cannot be
                                 // read are skipped.
                                 if (lSettings.Active) {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ALVEZO.GeViScope.Examples.Common;
 
 using Ellevia;
 
@@ -26,7 +25,7 @@ namespace GLib
 					case ReturnFileType.UYVY:
 					_PictureFormat = ElleviaDecompBufferFormat.dbfFourCC_UYVY;
 					break;
-					case ReturnFileType.RGB_32:
+					case ReturnFileType.RGB24:
 					// BMP and JPG are produced from an RGB32 buffer, so they share its
 					// decompression format.
 					case ReturnFileType.BMP:

@@ -430,8 +430,8 @@ namespace GLib
 
 								bool delete = false;
 
-								ElleviaSQLFetchMode fetchMode = ElleviaSQLFetchMode.GET_FIRST_REC;
-								ElleviaSQLFetchMode secondFetchMode = ElleviaSQLFetchMode.GET_FIRST_REC;
+								ElleviaSQLFetchMode fetchMode = ElleviaSQLFetchMode.sfmFetchFirst;
+								ElleviaSQLFetchMode secondFetchMode = ElleviaSQLFetchMode.sfmFetchFirst;
 
 								//Set the SQL-Statement for all mediachannels to use the same initial parameters.
 								int i = 0;
@@ -447,11 +447,11 @@ namespace GLib
 									// record after PicTime is fetched.
 									if (parameter.SearchOperator == "<=" || parameter.SearchOperator == "<")
 									{
-										fetchMode = ElleviaSQLFetchMode.GET_LAST_REC;
+										fetchMode = ElleviaSQLFetchMode.sfmFetchLast;
 									}
 									else
 									{
-										fetchMode = ElleviaSQLFetchMode.GET_FIRST_REC;
+										fetchMode = ElleviaSQLFetchMode.sfmFetchFirst;
 									}
 								}
 
@@ -522,11 +522,11 @@ namespace GLib
 											secondSQL = BuildSQLString<DateTime>(parameter.PicTime.UtcDateTime, "Samples.Time", secondSQL, parameter.SearchOperator);
 											if (parameter.SearchOperator == "<=" || parameter.SearchOperator == "<")
 											{
-												secondFetchMode = ElleviaSQLFetchMode.GET_LAST_REC;
+												secondFetchMode = ElleviaSQLFetchMode.sfmFetchLast;
 											}
 											else
 											{
-												secondFetchMode = ElleviaSQLFetchMode.GET_FIRST_REC;
+												secondFetchMode = ElleviaSQLFetchMode.sfmFetchFirst;
 											}
 										}
 
@@ -615,11 +615,11 @@ namespace GLib
 											strSQL = BuildSQLString<DateTime>(parameter.PicTime.UtcDateTime, "Samples.Time", strSQL, parameter.SearchOperator);
 											if (parameter.SearchOperator == "<=" || parameter.SearchOperator == "<")
 											{
-												fetchMode = ElleviaSQLFetchMode.GET_LAST_REC;
+												fetchMode = ElleviaSQLFetchMode.sfmFetchLast;
 											}
 											else
 											{
-												fetchMode = ElleviaSQLFetchMode.GET_FIRST_REC;
+												fetchMode = ElleviaSQLFetchMode.sfmFetchFirst;
 											}
 										}
 
@@ -713,12 +713,12 @@ namespace GLib
 					// discards it, and the method returns an empty collection.
 					switch (parameter.FileType)
 					{
-						case ReturnFileType.ReturnFileType_WriteToFolderAndReturnFilename:
-						case ReturnFileType.ReturnFileType_MemoryBuffer:
+						case ReturnFileType.BMP:
+						case ReturnFileType.UYVY:
 							returnPictures.Add(pic);
 							break;
-						case ReturnFileType.ReturnFileType_ProtobufImageInfo:
-						case ReturnFileType.ReturnFileType_DualProtobufImageInfo:
+						case ReturnFileType.RGB24:
+						case ReturnFileType.JPG:
 							returnPictures.Add(pic);
 							break;
 						default:
@@ -977,12 +977,12 @@ namespace GLib
 				{
 					switch (parameter.FileType)
 					{
-						case ReturnFileType.ReturnFileType_WriteToFolderAndReturnFilename:
-						case ReturnFileType.ReturnFileType_MemoryBuffer:
+						case ReturnFileType.BMP:
+						case ReturnFileType.UYVY:
 							returnPictures.Add(pic);
 							break;
-						case ReturnFileType.ReturnFileType_ProtobufImageInfo:
-						case ReturnFileType.ReturnFileType_DualProtobufImageInfo:
+						case ReturnFileType.RGB24:
+						case ReturnFileType.JPG:
 							returnPictures.Add(pic);
 							break;
 						default:
@@ -1393,7 +1393,7 @@ namespace GLib
 								IntPtr MoPObject = Marshal.GetIUnknownForObject(VCAObject);
 								decompressor.RegisterCallback(VMOPObjectRes, MoPObject);
 
-								ElleviaSQLFetchMode fetchMode = ElleviaSQLFetchMode.GET_FIRST_REC;
+								ElleviaSQLFetchMode fetchMode = ElleviaSQLFetchMode.sfmFetchFirst;
 								bool delete = false;
 
 								//Set the SQL-Statement for all mediachannels to use the same initial parameters.
@@ -1467,7 +1467,7 @@ namespace GLib
 
 										System.Threading.Thread.Sleep(2000);
 
-										secondPacket.Fetch(dataSet, ElleviaSQLFetchMode.GET_FIRST_REC, ref fetchExtension);
+										secondPacket.Fetch(dataSet, ElleviaSQLFetchMode.sfmFetchFirst, ref fetchExtension);
 									}
 									else
 									{
@@ -1478,7 +1478,7 @@ namespace GLib
 										// discarded.
 										if (!dataPacket.AsDateTime(out tempSampleTime, state.RecordCount - 1, sampleTimeFieldDef.FieldIndex) || tempSampleTime < parameter.PicTime)
 										{
-											secondPacket.Fetch(dataSet, ElleviaSQLFetchMode.GET_START_OF_PACKET, ref fetchExtension, dataPacket.Bookmark(-1));
+											secondPacket.Fetch(dataSet, ElleviaSQLFetchMode.sfmFetchNext, ref fetchExtension, dataPacket.Bookmark(-1));
 											DecompressPacket(decompressor, dataPacket, state, parameter.PictureFormat, parameter.MediaChannels[i - 1], isCanceled, dataSet, ref dpp);
 
 										}
@@ -1552,13 +1552,13 @@ namespace GLib
 
 										System.Threading.Thread.Sleep(2000);
 
-										dataPacket.Fetch(dataSet, ElleviaSQLFetchMode.GET_FIRST_REC, ref fetchExtension);
+										dataPacket.Fetch(dataSet, ElleviaSQLFetchMode.sfmFetchFirst, ref fetchExtension);
 									}
 									else
 									{
 										if (!secondPacket.AsDateTime(out tempSampleTime, state.RecordCount - 1, sampleTimeFieldDef.FieldIndex) || tempSampleTime < parameter.PicTime)
 										{
-											dataPacket.Fetch(dataSet, ElleviaSQLFetchMode.GET_START_OF_PACKET, ref fetchExtension, secondPacket.Bookmark(-1));
+											dataPacket.Fetch(dataSet, ElleviaSQLFetchMode.sfmFetchNext, ref fetchExtension, secondPacket.Bookmark(-1));
 											DecompressPacket(decompressor, secondPacket, state, parameter.PictureFormat, parameter.MediaChannels[i - 1], isCanceled, dataSet, ref dpp);
 										}
 										else
@@ -1632,12 +1632,12 @@ namespace GLib
 				{
 					switch (parameter.FileType)
 					{
-						case ReturnFileType.ReturnFileType_WriteToFolderAndReturnFilename:
-						case ReturnFileType.ReturnFileType_MemoryBuffer:
+						case ReturnFileType.BMP:
+						case ReturnFileType.UYVY:
 							returnPictures.Add(pic);
 							break;
-						case ReturnFileType.ReturnFileType_ProtobufImageInfo:
-						case ReturnFileType.ReturnFileType_DualProtobufImageInfo:
+						case ReturnFileType.RGB24:
+						case ReturnFileType.JPG:
 							returnPictures.Add(pic);
 							break;
 						default:
@@ -1927,12 +1927,12 @@ namespace GLib
 				{
 					switch ( parameter.FileType )
 					{
-						case ReturnFileType.ReturnFileType_WriteToFolderAndReturnFilename:
-						case ReturnFileType.ReturnFileType_MemoryBuffer:
+						case ReturnFileType.BMP:
+						case ReturnFileType.UYVY:
 							returnPictures.Add(pic);
 							break;
-						case ReturnFileType.ReturnFileType_ProtobufImageInfo:
-						case ReturnFileType.ReturnFileType_DualProtobufImageInfo:
+						case ReturnFileType.RGB24:
+						case ReturnFileType.JPG:
 							returnPictures.Add(pic);
 							break;
 						default:
@@ -1988,7 +1988,7 @@ namespace GLib
 				}
 
 				// does this packet contain a P or P2 – Package ?
-				if (mediaDesc.SubHdr.VideoHdr.DifferentialType == ElleviaDifferentialType.GE_DIFTYPE_P2_PACKAGE || mediaDesc.SubHdr.VideoHdr.DifferentialType == ElleviaDifferentialType.GE_DIFTYPE_P_PACKAGE)
+				if (mediaDesc.SubHdr.VideoHdr.DifferentialType == ElleviaDifferentialType.dt_GOP || mediaDesc.SubHdr.VideoHdr.DifferentialType == ElleviaDifferentialType.dt_P)
 				{
 					// create a second buffer and a second data-packet
 					using (ElleviaDataSet secondDataSet = _ElleviaServer.CreateDataSet())
@@ -2023,7 +2023,7 @@ namespace GLib
 							// Caps the reference chain at 250 frames. A longer run between the
 							// I-frame and the target is cut short.
 							fetchExtension.MaxRecordCount = 250;
-							secondDataPacket.Fetch(secondDataSet, ElleviaSQLFetchMode.GET_FIRST_REC, ref fetchExtension);
+							secondDataPacket.Fetch(secondDataSet, ElleviaSQLFetchMode.sfmFetchFirst, ref fetchExtension);
 
 							// try to get the first (I)-frame out of the packet
 							ElleviaDataPacketState state = new ElleviaDataPacketState();
@@ -2044,7 +2044,7 @@ namespace GLib
 								}
 
 								// check if we are at the first recordcount and the packets type
-								if (i == 0 && tempDesc.SubHdr.VideoHdr.DifferentialType != ElleviaDifferentialType.GE_DIFTYPE_INITIAL_FRAME)
+								if (i == 0 && tempDesc.SubHdr.VideoHdr.DifferentialType != ElleviaDifferentialType.dt_I)
 								{
 									// if the first image is not an (I)-image we cancel the whole operation
 									Trace.WriteLine("Decompression of I-frame failed. No I-frame found.");
@@ -2056,7 +2056,7 @@ namespace GLib
 								}
 								else
 								{
-									if (tempDesc.MediaHdr.MediaClass != ElleviaMediaClass.GE_MEDIACL_VDEO)
+									if (tempDesc.MediaHdr.MediaClass != ElleviaMediaClass.mcVideo)
 									{
 										tempDesc.Dispose();
 										mediaDesc.Dispose();
@@ -2088,7 +2088,7 @@ namespace GLib
 			decompBuffer = null;
 			try
 			{
-				if (mediaDesc.MediaHdr.MediaClass != ElleviaMediaClass.GE_MEDIACL_VDEO)
+				if (mediaDesc.MediaHdr.MediaClass != ElleviaMediaClass.mcVideo)
 				{
 					return null;
 				}
@@ -2316,9 +2316,9 @@ namespace GLib
 				}
 				else
 				{
-					if (tempMediaDesc.MediaHdr.MediaClass == ElleviaMediaClass.GE_MEDIACL_VDEO)
+					if (tempMediaDesc.MediaHdr.MediaClass == ElleviaMediaClass.mcVideo)
 					{
-						if (status.IFrameFound || tempMediaDesc.SubHdr.VideoHdr.DifferentialType == ElleviaDifferentialType.GE_DIFTYPE_INITIAL_FRAME)
+						if (status.IFrameFound || tempMediaDesc.SubHdr.VideoHdr.DifferentialType == ElleviaDifferentialType.dt_I)
 						{
 							status.IFrameFound = true;
 							break;
@@ -2448,7 +2448,7 @@ namespace GLib
 					continue;
 				}
 
-				if (tempMediaDesc.MediaHdr.MediaClass != ElleviaMediaClass.GE_MEDIACL_VDEO)
+				if (tempMediaDesc.MediaHdr.MediaClass != ElleviaMediaClass.mcVideo)
 				{
 					tempMediaDesc.Dispose();
 					tempMediaDesc = null;

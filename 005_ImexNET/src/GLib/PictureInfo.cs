@@ -4,8 +4,6 @@ using ALVEZO.GeViScope.Wrapper.DBI;
 
 using Ellevia;
 using Ellevia.MediaProcessor;
-using ALVEZO.GeViScope.Examples.Common;
-using ALVEZO.GeViScope.Examples.ElleviaLib.Common;
 
 
 

@@ -1,4 +1,3 @@
-using ActionsGscNET;
 using Common;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using ImexNET;

@@ -485,8 +485,8 @@ namespace ImexNET
                             String returnpath = null;
                             switch (controlParam.DestinationType)
                             {
-                                case ImexService_DestinationSettings.DestinationType.LocalFolder:
-                                case ImexService_DestinationSettings.DestinationType.NetworkFolder:
+                                case ImexService_DestinationSettings.DestinationType.Local:
+                                case ImexService_DestinationSettings.DestinationType.Network:
                                     returnpath = SaveFileToLocalOrNetwork(path, controlParam, currentPicture, item);
                                     break;
                                 case ImexService_DestinationSettings.DestinationType.MsAzure:
@@ -510,7 +510,7 @@ namespace ImexNET
                                 if (controlParam.SendExportNotification && returnpath != null)
                                 {
                                     var mediaChannelName = String.Format("({0}) {1}", mc.GlobalNumber, mc.Name);
-                                    _ServerConnection.SendAction(new ALVEZO.Ellevia.Actions.ViewerNotification.ImageExportNotification(_ServerConnection.ServerConnection.User, returnpath, ALVEZO.Ellevia.PLC.Enums.PlcImageExportType.Interactive, item.MediaDesc.SystemTime.LocalDateTime, mediaChannelName));
+                                    _ServerConnection.SendAction(new ALVEZO.Ellevia.Actions.ViewerNotification.ImageExportNotification(_ServerConnection.ServerConnection.User, returnpath, ALVEZO.Ellevia.PLC.Enums.PlcImageExportType.SingleImage, item.MediaDesc.SystemTime.LocalDateTime, mediaChannelName));
                                 }
                             }
                             catch (Exception)
@@ -856,7 +856,7 @@ namespace ImexNET
                 using (var _DataPacket = mServerHandle.CreateDataPacket())
 #pragma warning restore CS0618 // Typ oder Element ist veraltet
                 {
-                    _DataPacket.Fetch(_Db, ALVEZO.Ellevia.Wrapper.DBI.ElleviaSQLFetchMode.fetchReload, ref fetchEx);
+                    _DataPacket.Fetch(_Db, ALVEZO.Ellevia.Wrapper.DBI.ElleviaSQLFetchMode.sfmFetchFirst, ref fetchEx);
 
                     ALVEZO.Ellevia.Wrapper.DBI.ElleviaDataPacketState dpState = new ALVEZO.Ellevia.Wrapper.DBI.ElleviaDataPacketState();
 
@@ -980,7 +980,7 @@ namespace ImexNET
                 using (var _DataPacket = mServerHandle.CreateDataPacket())
 #pragma warning restore CS0618 // Typ oder Element ist veraltet
                 {
-                    _DataPacket.Fetch(_Db, ALVEZO.Ellevia.Wrapper.DBI.ElleviaSQLFetchMode.fetchReload, ref fetchEx);
+                    _DataPacket.Fetch(_Db, ALVEZO.Ellevia.Wrapper.DBI.ElleviaSQLFetchMode.sfmFetchFirst, ref fetchEx);
 
                     ALVEZO.Ellevia.Wrapper.DBI.ElleviaDataPacketState dpState = new ALVEZO.Ellevia.Wrapper.DBI.ElleviaDataPacketState();
                     _DataPacket.Accept(out dpState);
@@ -1087,7 +1087,7 @@ namespace ImexNET
                 using (var _DataPacket = mServerHandle.CreateDataPacket())
 #pragma warning restore CS0618 // Typ oder Element ist veraltet
                 {
-                    _DataPacket.Fetch(_Db, ALVEZO.Ellevia.Wrapper.DBI.ElleviaSQLFetchMode.fetchReload, ref fetchEx);
+                    _DataPacket.Fetch(_Db, ALVEZO.Ellevia.Wrapper.DBI.ElleviaSQLFetchMode.sfmFetchFirst, ref fetchEx);
 
                     ALVEZO.Ellevia.Wrapper.DBI.ElleviaDataPacketState dpState = new ALVEZO.Ellevia.Wrapper.DBI.ElleviaDataPacketState();
                     _DataPacket.Accept(out dpState);
@@ -1123,7 +1123,7 @@ namespace ImexNET
 
                     // fetchRemove is used on the same packet for the second query, unlike the
                     // fetchReload of the first.
-                    _DataPacket.Fetch(_Db, ALVEZO.Ellevia.Wrapper.DBI.ElleviaSQLFetchMode.fetchRemove, ref fetchEx);
+                    _DataPacket.Fetch(_Db, ALVEZO.Ellevia.Wrapper.DBI.ElleviaSQLFetchMode.sfmFetchFirst, ref fetchEx);
 
                     _DataPacket.Accept(out dpState);
                     // Missing event data is only a warning here. The result is built with a null

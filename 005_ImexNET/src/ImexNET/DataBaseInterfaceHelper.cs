@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using ALVEZO.Ellevia.Wrapper.DBI;
-using EVROREX.Ellevia.ElleviaDBINET_SDK;
 using System.Linq;
 using System.Reflection;
-using GSC.Cryptics;
 using Ellevia.MediaProcessor;
 using System.Drawing;
 using GLib;
@@ -25,9 +23,9 @@ namespace ImexNET
         /// Sample data for previews. The timestamps are taken once, when the class is first used,
         /// so every later preview shows that same moment.
         /// </summary>
-        private static ImexEventData DummyEvent = new ImexEventData("Preview_Event", 1234567890, ElleviaPlcEventNotificationType.PlcEventNotification, DateTimeOffset.Now, dict, null, 1, null);
+        private static ImexEventData DummyEvent = new ImexEventData("Preview_Event", 1234567890, ElleviaPlcEventNotificationType.PlcEventNotification_Started, DateTimeOffset.Now, dict, null, 1, null);
         private static MediaChannelDescriptor DummyChannelDescriptor = new MediaChannelDescriptor(System.Guid.Empty, 1, 9999, "ChannelName", "ChannelDescription");
-        private static PictureInfo DummyPictureInfo = new PictureInfo(DummyChannelDescriptor, new MediaDesc_ValueType(ElleviaMediaClass.Still, DateTimeOffset.Now, new VideoHeader_ValueType()), null);
+        private static PictureInfo DummyPictureInfo = new PictureInfo(DummyChannelDescriptor, new MediaDesc_ValueType(ElleviaMediaClass.mcVideo, DateTimeOffset.Now, new VideoHeader_ValueType()), null);
 
         public static string ReplaceWildcardsInPath<T>(string source, string[] patterns, T dataObject = default(T)) 
         {

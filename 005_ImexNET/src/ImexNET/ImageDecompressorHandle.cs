@@ -1,4 +1,4 @@
-using ImexNET.Common;
+using Common;
 using System;
 using System.Collections.Generic;
 using System.Timers;

@@ -9,8 +9,7 @@ using GLibNET;
 using GLibNET.Utils;
 using System.Drawing.Drawing2D;
 using System.Web;
-using ImexNET.Gsc.GscBufferedCompressor;
-using ImexNET.Gsc;
+
 using System.Security.Cryptography.X509Certificates;
 
 namespace ImexNET

@@ -115,12 +115,12 @@ namespace ImexNET
             // If StopTime is a non-nullable value type, this comparison is always true and the
             // MinValue branch is never taken.
             if(eventData.EventHeader.StopTime != null)
-                this.StopTime = eventData.EventHeader.StopTime;
+                this.StopTime = (DateTimeOffset)eventData.EventHeader.StopTime;
             else
                 this.StopTime = DateTimeOffset.MinValue;
             RetriggerTime = new HashSet<DateTimeOffset>();
             if (eventData.EventHeader.RetriggerTime != null)
-                RetriggerTime.Add(eventData.EventHeader.RetriggerTime);
+                RetriggerTime.Add((DateTimeOffset)eventData.EventHeader.RetriggerTime);
             if (eventData.EventDataSetAvailable)
                 ElleviaEventDataSet = eventData.EventDataSet;
             this.EventDataDescriptionList = eventDataDescriptionList;
@@ -134,12 +134,12 @@ namespace ImexNET
             EventNotification = GetAsImexPlcEventNotificationType(eventData.EventNotificationType);
             this.StartTime = eventData.EventHeader.StartTime;
             if (eventData.EventHeader.StopTime != null)
-                this.StopTime = eventData.EventHeader.StopTime;
+                this.StopTime = (DateTimeOffset)eventData.EventHeader.StopTime;
             else
                 this.StopTime = DateTimeOffset.MinValue;
             RetriggerTime = new HashSet<DateTimeOffset>();
             if (eventData.EventHeader.RetriggerTime != null)
-                RetriggerTime.Add(eventData.EventHeader.RetriggerTime);
+                RetriggerTime.Add((DateTimeOffset)eventData.EventHeader.RetriggerTime);
             // The data set is copied only when it is flagged as available, so a missing set leaves
             // the property null. The collection relies on this null to tell whether a Stopped
             // notification carries data.

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Drawing;
 using System.IO;
 using ALVEZO.Ellevia.PLC;
-using GLibClassLib;
 
 namespace ImexNET
 {

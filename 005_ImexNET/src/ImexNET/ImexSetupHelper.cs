@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
-using GLibClassLib;
 using ALVEZO.Ellevia.PLC;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using ImexNET;

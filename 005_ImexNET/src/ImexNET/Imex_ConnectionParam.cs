@@ -1,7 +1,6 @@
 using ALVEZO.Ellevia.Wrapper.DBI;
 using ALVEZO.GeViScope.Wrapper.DBI;
 using ALVEZO.Ellevia.PLC;
-using GLibClassLib;
 
 namespace ImexNET
 {

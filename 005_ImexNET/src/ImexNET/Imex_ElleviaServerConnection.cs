@@ -1,7 +1,7 @@
 using Ellevia;
 using ALVEZO.Ellevia.Actions.Imex;
 using ALVEZO.Ellevia.Actions.System;
-using ALVEZO.Ellevia.PLC.Dispatcher;
+using ALVEZO.Ellevia.PLC;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using System;
 using System.Linq;

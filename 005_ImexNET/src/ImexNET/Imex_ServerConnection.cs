@@ -59,7 +59,7 @@ namespace ImexNET
 		///<summary>
 		///The native server connection object.
 		///</summary>
-		public object ServerConnection { get => _ServerConnection; }
+		public dynamic ServerConnection { get => _ServerConnection; }
 
 		///<summary>
 		///If the connection is trying to connect.

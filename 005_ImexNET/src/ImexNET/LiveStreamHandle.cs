@@ -81,17 +81,17 @@ namespace ImexNET
             {
                 //create live stream descriptor requesting the specific media channel
                 ElleviaMediaEmulationLevel emulLevel = 0;
-                ElleviaMediaMask selectedMediaChannel = ElleviaMediaMask.mtComplete;
+                ElleviaMediaMask selectedMediaChannel = ElleviaMediaMask.mmAll;
                 long selectedMediaType = 0;
                 ElleviaLiveStreamDescriptor liveStreamDesc = new ElleviaLiveStreamDescriptor(ref emulLevel, ref selectedMediaChannel, ref selectedMediaType, ref _MediaChannel); 
 
                 //open connection
-                ElleviaLiveStreamConnectionType elleviaConType = ElleviaLiveStreamConnectionType.lstUni;
+                ElleviaLiveStreamConnectionType elleviaConType = ElleviaLiveStreamConnectionType.ctTCPUnicast;
                 ElleviaLiveStreamParameter liveStreamParam = new ElleviaLiveStreamParameter();
                 ElleviaMediaTaskMode mediaTaskMode = default(ElleviaMediaTaskMode);
                 try
                 {
-                    _ElleviaHandle.Open(ref liveStreamDesc, elleviaConType, ref _ReceiveNotification, ref mediaTaskMode, liveStreamParam);
+                    _ElleviaHandle.Open(ref liveStreamDesc, elleviaConType, out _ReceiveNotification, out mediaTaskMode, liveStreamParam);
                 }
                 catch(Exception)
                 {
@@ -355,7 +355,7 @@ namespace ImexNET
                 ElleviaLiveStreamData receivedData2 = new ElleviaLiveStreamData();
                 if (PeekLivePicture(ref receivedData2) == false)
                 {
-                    _ElleviaHandle.DoneData(receivedData1, true, ElleviaLiveStreamStatisticsMode.lssNone, 40);
+                    _ElleviaHandle.DoneData(receivedData1, true, ElleviaLiveStreamStatisticsMode.lsmAsIs, 40);
                     _ElleviaHandle.Close(true);
                     _ReceiveNotification = IntPtr.Zero;
                     if (_PictureReceived != null)
@@ -374,12 +374,12 @@ namespace ImexNET
                 if (receivedData1.MediaDesc.SubHdr.VideoHdr.HSize < receivedData2.MediaDesc.SubHdr.VideoHdr.HSize ||
                     receivedData1.MediaDesc.SubHdr.VideoHdr.VSize < receivedData2.MediaDesc.SubHdr.VideoHdr.VSize)
                 {
-                    _ElleviaHandle.DoneData(receivedData1, true, ElleviaLiveStreamStatisticsMode.lssNone, 40);
+                    _ElleviaHandle.DoneData(receivedData1, true, ElleviaLiveStreamStatisticsMode.lsmAsIs, 40);
                     receivedData1 = receivedData2;
                 }
                 else
                 {
-                    _ElleviaHandle.DoneData(receivedData2, true, ElleviaLiveStreamStatisticsMode.lssNone, 40);
+                    _ElleviaHandle.DoneData(receivedData2, true, ElleviaLiveStreamStatisticsMode.lsmAsIs, 40);
                 }
             }
 
@@ -387,7 +387,7 @@ namespace ImexNET
             // cancelled job still waits out the I-frame search.
             if (_IsCanceled.IsCancellationRequested)
             {
-                _ElleviaHandle.DoneData(receivedData1, true, ElleviaLiveStreamStatisticsMode.lssNone, 40);
+                _ElleviaHandle.DoneData(receivedData1, true, ElleviaLiveStreamStatisticsMode.lsmAsIs, 40);
                 if (_LiveSettings.FastMode == false)
                 {
                     _ElleviaHandle.Close(true);
@@ -412,7 +412,7 @@ namespace ImexNET
             }
             catch (Exception)
             {
-                _ElleviaHandle.DoneData(receivedData1, true, ElleviaLiveStreamStatisticsMode.lssNone, 40);
+                _ElleviaHandle.DoneData(receivedData1, true, ElleviaLiveStreamStatisticsMode.lsmAsIs, 40);
                 if (_LiveSettings.FastMode == false)
                 {
                     _ElleviaHandle.Close(true);
@@ -428,7 +428,7 @@ namespace ImexNET
                 return;
             }
 
-            _ElleviaHandle.DoneData(receivedData1, true, ElleviaLiveStreamStatisticsMode.lssNone, 40);
+            _ElleviaHandle.DoneData(receivedData1, true, ElleviaLiveStreamStatisticsMode.lsmAsIs, 40);
             if (_LiveSettings.FastMode == false)
             {
                 _ElleviaHandle.Close(true);
@@ -692,7 +692,7 @@ namespace ImexNET
 
                         if (_LiveSettings.FastMode == false)
                         {
-                            _ElleviaHandle.RestartStream();
+                            _ElleviaHandle.Restart();
                         }
                         _ElleviaHandle.PeekPicture();
                         if (_PictureReceived.WaitOne(5000) == false)
@@ -708,7 +708,7 @@ namespace ImexNET
                     {
                         if (_LiveSettings.FastMode == false)
                         {
-                            _ElleviaHandle.RestartStream();
+                            _ElleviaHandle.Restart();
                         }
                         _ElleviaHandle.PeekPicture();
                         if (_PictureReceived.WaitOne(5000) == false)
@@ -731,7 +731,7 @@ namespace ImexNET
                     {
                         if (data?.MediaDesc?.SubHdr?.VideoHdr != null)
                         {
-                            if (data.MediaDesc.SubHdr.VideoHdr.DifferentialType == ElleviaDifferentialType.dftIFrame)
+                            if (data.MediaDesc.SubHdr.VideoHdr.DifferentialType == ElleviaDifferentialType.dt_I)
                             {
                                 break;
                             }

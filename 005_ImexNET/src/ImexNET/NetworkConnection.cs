@@ -10,7 +10,6 @@ using System.Threading;
 using System.Security;
 using System.Net.Security;
 using System.Security.Authentication;
-using GLIBClassLib;
 
 namespace ImexNET
 {

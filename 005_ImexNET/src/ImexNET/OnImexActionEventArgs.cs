@@ -2,12 +2,9 @@ using System;
 
 using ALVEZO.Ellevia.Actions.System;
 using ALVEZO.Ellevia.Actions.Imex;
-using ALVEZO.Ellevia.Wrapper.Event;
-using ALVEZO.Ellevia.Wrapper.Event.Text;
 using ALVEZO.Ellevia.PLC;
 using ALVEZO.Ellevia.Wrapper.DBI;
-using ALVEZO.GeViScope.Wrapper;
-using ALVEZO.GeViScope.Wrapper.EventParam;
+
 using ALVEZO.GeViScope.Wrapper.Actions.ActionDispatcher;
 
 namespace ImexNET

@@ -1,7 +1,7 @@
 using System;
 using ALVEZO.Ellevia.Actions.System;
 using ALVEZO.Ellevia.PLC;
-using ALVEZO.GeViScope.Wrapper;
+
 using ALVEZO.GeViScope.Wrapper.Actions.ActionDispatcher;
 
 namespace ImexNET

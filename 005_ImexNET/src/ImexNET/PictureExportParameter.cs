@@ -78,7 +78,7 @@ namespace ImexNET
             get
             {
                 return DestinationType ==
-                    ImexService_DestinationSettings.DestinationType.LocalDrive
+                    ImexService_DestinationSettings.DestinationType.Local
                     || DestinationType == ImexService_DestinationSettings.DestinationType.Network;
             }
         }

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using Ellevia.Utilities;
-using Ellevia.Database;
 
 namespace Ellevia.MediaProcessor
 {

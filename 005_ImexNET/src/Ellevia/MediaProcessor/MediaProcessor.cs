@@ -10,8 +10,6 @@ using GLibNET.Utils;
 using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
 using System.Web;
-using ImexNET.Ellevia.MediaProcessor;
-using ImexNET.Ellevia.MediaProcessor.ElleviaBufferedCompressor;
 
 
 namespace Ellevia.MediaProcessor

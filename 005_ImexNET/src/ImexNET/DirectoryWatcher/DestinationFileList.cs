@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.IO;
 
-using ALVEZO.Ellevia.PLC.Help;
 using ALVEZO.Ellevia.PLC.Enums;
 using ALVEZO.Ellevia.PLC;
 
@@ -321,13 +320,13 @@ namespace ImexNET.DirectoryWatcher
       // Mask out free limit warning ?
       if (((settings.CapacityWarning & CapacityWarningSettings.FreeCapacityWarning) != 0) && CapacityValues.FreeCapacity < ((settings.FreeMemoryWarningSize*1024)))
       {
-        result |= ABCapacityWarning.acwFreeLimit;
+        result |= ABCapacityWarning.FreeCapacityBelowLimit;
       }
 
       // Mask out data limit warning ?
       if (((settings.CapacityWarning & CapacityWarningSettings.TotalFileSizeWarning) != 0) && (TotalFileSizeMB > ((settings.AllocatedMemoryWarningSize*1024))))
       {
-        result |= ABCapacityWarning.acwDataLimit;
+        result |= ABCapacityWarning.AllocatedCapacityAboveLimit;
       }
       return result;
     }

@@ -2,11 +2,9 @@ using System;
 
 using ALVEZO.Ellevia.PLC;
 using ALVEZO.Ellevia.PLC.Enums;
-using ALVEZO.Ellevia.PLC.Help;
 
 using ALVEZO.Ellevia.Actions;
 using ALVEZO.Ellevia.Actions.Imex;
-using ALVEZO.Ellevia.Logger;
 
 namespace ImexNET.DirectoryWatcher
 {
@@ -79,7 +77,7 @@ namespace ImexNET.DirectoryWatcher
       public void OutOfDiskSpace()
       {
         _CallReason = CallReason.crOutOfDiskSpace;
-        _CapacityWarningMask = ABCapacityWarning.acwFreeLimit | ABCapacityWarning.acwDataLimit;
+        _CapacityWarningMask = ABCapacityWarning.FreeCapacityBelowLimit | ABCapacityWarning.AllocatedCapacityAboveLimit;
         CalcPercentValues();
       }
 
