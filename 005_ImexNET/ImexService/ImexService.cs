@@ -32,7 +32,10 @@ namespace ImexNET
         protected override void HandleConnectionStatusChanged(object con, ConnectionStatus status)
         {
             if (status == ConnectionStatus.cstConnect)
+            {
                 InitializeDataBaseHandler(_Setup.ServiceSettings, _Setup.LiveSettings);
+
+            }
             else
                 base.HandleConnectionStatusChanged(con, status);
             Console.WriteLine("Connection: " + status);

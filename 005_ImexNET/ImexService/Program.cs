@@ -12,6 +12,8 @@ namespace ImexNET
     {
         static int Main()
         {
+            IMEXDebug.OnImexDebugOutput += (message, level, category, lineBreak) => Console.WriteLine(category + ": " + message);
+            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener());
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Ellevia"));
             Imex_SetupData setup = ImexSetupHelper.ReadSetup();
             if (setup == null)

@@ -334,13 +334,18 @@ namespace ImexNET
                 // same time.
                 lock (_CSPictureSave)
                 {
-                    if (controlParam.DestFileType == GLib.ReturnFileType.BMP)
+                    // Written through a file stream in the asked-for format (a bitmap saved by
+                    // name alone keeps its memory format).
+                    using (FileStream file = File.Create(path))
                     {
-                        bmp.Save(path);
-                    }
-                    else
-                    {
-                        bmp.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        if (controlParam.DestFileType == GLib.ReturnFileType.BMP)
+                        {
+                            bmp.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
+                        }
+                        else
+                        {
+                            bmp.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        }
                     }
 
                     FileInfo newFile = new FileInfo(path);
