@@ -11,7 +11,7 @@ namespace Ellevia.Components.WPF
     /// <summary>
     /// Base Class for all Classes that Implement INotifyChanged Interface
     /// </summary>
-    public class NotifyPropertyChangedBase : INotifyPropertyChanged
+    public partial class NotifyPropertyChangedBase : INotifyPropertyChanged
     {
         /// <summary>
         /// For Internal Use: Sets new value to field if value is different, Notify is then executed (May call in base class, e.g. NotifyPropertyChangedBaseUndoRedo)
