@@ -46,6 +46,26 @@ namespace Ellevia.GSharedUtilitiesNET
         cctRemoteServerConfigForm = 40,
         cctAxisBwsConfigForm = 41,
         cctAnswerToEverythingConfigForm = 42,
+        // forms of the native setup forms host that the setup program's sidebar opens
+        cctGeneralSettingsConfigForm = 43,
+        cctStreamConfigForm = 44,
+        cctEventSettingsXMLConfigForm = 45,
+        cctCvictoControllerSettingsConfigForm = 46,
+        cctCvictoControllerConfigForm = 47,
+        cctTimeServerConfigForm = 48,
+        cctLocalServerSettingsConfigForm = 49,
+        cctCameraEstimationConfigForm = 50,
+        cctAxisCameraConfigForm = 51,
+        cctCvictoCameraConfigForm = 52,
+        cctMintCameraConfigForm = 53,
+        cctRS232SpecificConfigForm = 54,
+        cctPPCIOConfigForm = 55,
+        cctPanasonicSpecificConfigForm = 56,
+        cctEventDialerConfigForm = 57,
+        cctCameraConfigForm = 58,
+        cctAlarmConfigForm = 59,
+        cctMonitorGroupConfigForm = 60,
+        cctFilterConfigurationConfigForm = 61,
 
         /// <summary>
         /// Kept just below cctDefault so both stay within 24 bits.

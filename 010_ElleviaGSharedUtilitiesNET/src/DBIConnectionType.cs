@@ -16,6 +16,17 @@ namespace Ellevia.GSharedUtilitiesNET
         /// All bits but the top one are set, so full access includes every single flag and tests
         /// against any flag succeed.
         /// </summary>
-        dctFullAccess = uint.MaxValue >> 1
+        dctFullAccess = uint.MaxValue >> 1,
+
+        /// <summary>
+        /// Server kinds other than the recording server, each opening on its own page.
+        /// </summary>
+        dctGWeb = 0x10u,
+        dctGWebEx = 0x20u,
+        dctAIServices = 0x40u,
+        /// <summary>
+        /// The top bit that full access leaves out: the connection is the active one.
+        /// </summary>
+        dctActiveConnection = ~(uint.MaxValue >> 1)
     }
 }

@@ -19,8 +19,12 @@ namespace Ellevia.GSharedUtilitiesNET
         /// </summary>
         bool IsGCoreObjectConnected(string connectionAlias = null);
         string GetServerAddress(string connectionAlias = null);
-        void SetSetupChanged(bool changed, string connectionAlias = null);
+        void SetSetupChanged(bool changed = true, string connectionAlias = null);
         void SetCUAManaged(bool managed, string connectionAlias = null);
+        /// <summary>
+        /// Shared lock of the setup's pages: taken while a page reloads, so its setters write nothing back.
+        /// </summary>
+        object Lock { get; }
 
         event EventHandler ConnectionChangeEvent;
         event EventHandler ConfigControlChangeEvent;

@@ -31,6 +31,7 @@ namespace EventWizard.Tests
         public bool SetupChanged { get; private set; }
         public void SetSetupChanged(bool changed, string connectionAlias = null) => SetupChanged = changed;
         public void SetCUAManaged(bool managed, string connectionAlias = null) { }
+        public object Lock { get; } = new object();
         public event EventHandler ConnectionChangeEvent { add { } remove { } }
         public event EventHandler ConfigControlChangeEvent { add { } remove { } }
         public event EventHandler SystemSettingsChangedEvent { add { } remove { } }

@@ -1,0 +1,7 @@
+namespace Ellevia.GSharedUtilitiesNET
+{
+    partial class SimulatedManager
+    {
+        public object Lock { get; } = new object();
+    }
+}
