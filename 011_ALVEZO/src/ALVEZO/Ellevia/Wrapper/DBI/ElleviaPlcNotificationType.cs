@@ -12,7 +12,8 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         Cycle = 4,
         Timer = 5,
         BlockingFilter = 6,
-        ConnectionLost = 7
+        ConnectionLost = 7,
+        ServerClosed = 8
     }
 
     public enum ElleviaPlcEventNotificationType

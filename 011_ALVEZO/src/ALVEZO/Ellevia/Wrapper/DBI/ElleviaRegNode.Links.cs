@@ -101,12 +101,13 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         }
 
         /// <summary>Deletes this node with its sub-nodes.</summary>
-        public unsafe void DeleteSelf()
+        public unsafe bool DeleteSelf()
         {
             if (!Module1.ElleviaRegNode_DeleteSelf(m_NativeElleviaRegNodeHandle))
             {
                 Module1.RaiseLastDbiError();
             }
+            return true;
         }
 
         /// <summary>The node with its values and sub-nodes as XML.</summary>
