@@ -497,6 +497,8 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         ntLinkGliDeleteNode,
         ntWideString,
         ntWords,
+        /// <summary>Bytes stored in encoded form (a plug-in's password).</summary>
+        ntEncoded,
         ntDummy = Int32.MaxValue
     }
 
