@@ -3,6 +3,7 @@ namespace DevExpress.Utils
 {
     public enum HorzAlignment
     {
-        Near
+        Near,
+        Center
     }
 }

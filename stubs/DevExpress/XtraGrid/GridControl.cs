@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : Control
+    public partial class GridControl : Control
     {
         private BaseView mainView;
 

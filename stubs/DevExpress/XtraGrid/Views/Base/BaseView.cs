@@ -32,9 +32,15 @@ namespace DevExpress.XtraGrid.Views.Base
         protected IEnumerable<DataRow> Rows =>
             (GridControl?.DataSource as DataTable)?.Rows.Cast<DataRow>() ?? Enumerable.Empty<DataRow>();
 
+        /// <summary>The lines written above the rows: the column header line.</summary>
+        protected virtual IEnumerable<string> HeaderLines(string separator)
+        {
+            yield return string.Join(separator, ColumnNames);
+        }
+
         protected internal void WriteText(string filePath, string separator)
         {
-            var lines = new List<string> { string.Join(separator, ColumnNames) };
+            var lines = new List<string>(HeaderLines(separator));
             foreach (DataRow row in Rows)
                 lines.Add(string.Join(separator, ColumnNames.Select(name => row.Table.Columns.Contains(name) ? row[name]?.ToString() : "")));
             File.WriteAllLines(filePath, lines);
