@@ -1,5 +1,3 @@
-using Ellevia.Configuration.Setup;
-using ALVEZO.Ellevia.Wrapper.Utilities;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ALVEZO.Ellevia.Wrapper.DBI;
-using Ellevia.Components.WPF.DataGrid;
 using ALVEZO.Ellevia.Wrapper.MediaPlayer;
 using Ellevia.GSharedUtilitiesNET.Extensions;
 using MediaChannelWizard.Models;

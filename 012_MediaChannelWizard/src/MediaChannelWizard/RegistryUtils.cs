@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ALVEZO.Ellevia.Wrapper.DBI;
-using Ellevia.Components.WPF.DataGrid;
 
 namespace MediaChannelWizard
 {

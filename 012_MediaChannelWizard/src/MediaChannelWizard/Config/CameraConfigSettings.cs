@@ -579,7 +579,7 @@ namespace MediaChannelWizard.Config
                             CameraSettingsChangingAnimationOn = true;
                             // This is raised without a null check, so a handler must be attached
                             // before the command runs.
-                            CameraUpdatingEvent(CameraUpdatingState.UpdateNewConfig);
+                            CameraUpdatingEvent(CameraUpdatingState.UpdateBegin);
                             ServerRemoteSetNewCameraSettings(cameraInfo);                            
                         }
                     },

@@ -4,7 +4,6 @@ namespace MediaChannelWizard.Config
     using System.Windows.Media.Imaging;
     using Ellevia.Components.WPF;
     using Ellevia.CameraFinding;
-    using Ellevia.ErrorHandling;
     using MediaChannelWizard.Models;
 
     /// <summary>

@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using ALVEZO.Ellevia.Wrapper.DBI;
-using ALVEZO.Ellevia.Wrapper.DBI.Helpers;
 using GLibNET.WPF;
 using Ellevia.CameraFinding;
 using Ellevia.Components.WPF;
 using Ellevia.Components.WPF.Validators;
-using ElleviaWPFControls.ViewerComponents;
-using MediaChannelWizard.Enums;
 using MediaChannelWizard.Models;
-using MediaChannelWizard.UI;
 using System.Windows;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
@@ -107,8 +103,8 @@ namespace MediaChannelWizard.Config
                 lastHeight = ph;
                 if (needUpdate)
                 {
-                    ExecuteNotifyChanged(GetPropertyName<string>(() => this.CurrentLiveSnapshotWidth));
-                    ExecuteNotifyChanged(GetPropertyName<string>(() => this.CurrentLiveSnapshotHeight));
+                    ExecuteNotifyChanged(GetPropertyName(() => this.CurrentLiveSnapshotWidth));
+                    ExecuteNotifyChanged(GetPropertyName(() => this.CurrentLiveSnapshotHeight));
                 }
             }
         }
@@ -468,7 +464,7 @@ namespace MediaChannelWizard.Config
         {
             switch (state)
             {
-                case CameraConfigSettings.CameraUpdatingState.StatusStartUpdate:
+                case CameraConfigSettings.CameraUpdatingState.UpdateBegin:
                     StopStreaming();
                     FirstSinglePreviewThumbnailSnapshotReceived = false;
                     CurrentLiveSnapshot = null;
@@ -476,7 +472,7 @@ namespace MediaChannelWizard.Config
                     break;
                 case CameraConfigSettings.CameraUpdatingState.UpdateNewConfig:
                     StopStreaming();
-                    ExecuteNotifyChanged(GetPropertyName<string>(() => this.SinglePreviewThumbnailSnapshot));
+                    ExecuteNotifyChanged(GetPropertyName(() => this.SinglePreviewThumbnailSnapshot));
 
                     if (InUsage)
                     {
@@ -484,7 +480,7 @@ namespace MediaChannelWizard.Config
                     }
                     break;
                 default:
-                    ExecuteNotifyChanged(GetPropertyName<string>(() => this.SinglePreviewThumbnailSnapshot));
+                    ExecuteNotifyChanged(GetPropertyName(() => this.SinglePreviewThumbnailSnapshot));
 
                     if (InUsage)
                     {
@@ -1080,7 +1076,7 @@ namespace MediaChannelWizard.Config
             {
 
                 (MediaChannelWizardModel.Global.Connection as ALVEZO.Ellevia.Wrapper.DBI.ElleviaServer).
-                    GetRingBufferStatistics(out recCurrentSizeDisk, out recallocSize, out recMaxSize, out now, out ringBuffers);
+                    GetRingBufferStatistics(out recCurrentSizeDisk, out recallocSize, out recMaxSize, out now, out ringBuffers, ElleviaDbeRingBufferStatisticsMode.rbsmNoTime);
                 // The capacity is the product of the two statistics, scaled down by 1000^4. The
                 // next step scales it back up, so the percentage works in plain bytes.
                 MaxSize = (double)recCurrentSizeDisk * (double)recallocSize / factor / factor / factor / factor;

@@ -3,6 +3,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Ellevia;
 using Ellevia.Components.WPF;
+using CameraFinding = Ellevia.CameraFinding;
 
 namespace MediaChannelWizard.Config
 {

@@ -3,7 +3,6 @@ namespace MediaChannelWizard.Config
     using System;
     using System.Linq;
     using Ellevia.Components.WPF;
-    using Ellevia.Database.Video;
     using MediaChannelWizard.Models;
     using System.ComponentModel;
     /// <summary>

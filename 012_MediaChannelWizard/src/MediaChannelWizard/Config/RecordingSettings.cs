@@ -2,12 +2,8 @@ namespace MediaChannelWizard.Config
 {
     using System;
     using System.Linq;
-    using Ellevia.Database;
-    using Ellevia.DeviceInterface;
     using Ellevia.Components.WPF;
     using Ellevia.CameraFinding;
-    using Ellevia.ErrorHandling;
-    using Ellevia.Database.Video;
     /// <summary>
     /// Settings for one stream of one camera: frame rate and interval, on/off state, and the
     /// profile that determines the resolution.

@@ -176,12 +176,12 @@ namespace MediaChannelWizard.Config
             Channel = MediaChannelGUID;
 
             ElleviaRecordingTask LiveStreamTask = new ElleviaRecordingTask();
-            LiveStreamTask.FrameDistanceInMilliseconds = Camera.LiveStream.Interval;
+            LiveStreamTask.FrameDistanceInMilliseconds = (long)Camera.LiveStream.Interval;
             LiveStreamTask.VideoProfileID = Camera.LiveStream.CurrentSelectedVideoProfile.ID;
 
             long seconds = 0;
-            ElleviaPrivacyZonesMode privacyZoneMode = ElleviaPrivacyZonesMode.Off;
-            ElleviaMediaTaskMode liveTaskMode = Camera.LiveStream.IsActive ? ElleviaMediaTaskMode.Startup : ElleviaMediaTaskMode.Off;
+            ElleviaPrivacyZonesMode privacyZoneMode = ElleviaPrivacyZonesMode.pzmDisabled;
+            ElleviaMediaTaskMode liveTaskMode = Camera.LiveStream.IsActive ? ElleviaMediaTaskMode.mtmTaskOnlyDefault : ElleviaMediaTaskMode.mtmTaskDisabled;
 
             ElleviaMediaTask LiveStreamMediaTask = new ElleviaMediaTask(ref LiveStreamTask, ref LiveStreamTask, ref seconds, ref privacyZoneMode, ref liveTaskMode);
 
@@ -190,11 +190,11 @@ namespace MediaChannelWizard.Config
 
 
             ElleviaRecordingTask RecordingTask = new ElleviaRecordingTask();
-            RecordingTask.FrameDistanceInMilliseconds = Camera.RecordingStream.Interval;
+            RecordingTask.FrameDistanceInMilliseconds = (long)Camera.RecordingStream.Interval;
             RecordingTask.VideoProfileID = Camera.RecordingStream.CurrentSelectedVideoProfile.ID;
             seconds = 0;
-            ElleviaPrivacyZonesMode privacyZoneMode2 = ElleviaPrivacyZonesMode.Off;
-            ElleviaMediaTaskMode recordingTaskMode = Camera.RecordingStream.IsActive ? ElleviaMediaTaskMode.Startup : ElleviaMediaTaskMode.Off;
+            ElleviaPrivacyZonesMode privacyZoneMode2 = ElleviaPrivacyZonesMode.pzmDisabled;
+            ElleviaMediaTaskMode recordingTaskMode = Camera.RecordingStream.IsActive ? ElleviaMediaTaskMode.mtmTaskOnlyDefault : ElleviaMediaTaskMode.mtmTaskDisabled;
 
             ElleviaMediaTask RecordingMediaTask = new ElleviaMediaTask(ref RecordingTask, ref RecordingTask, ref seconds, ref privacyZoneMode2, ref recordingTaskMode);
 
@@ -322,7 +322,7 @@ namespace MediaChannelWizard.Config
                 {
                     // The encoded field is used only when the module already has one; otherwise
                     // the password is stored as plain wide string.
-                    if (HwModule.ValueExists("connection.passEnc"))
+                    if (ParamNode.ValueExists("connection.passEnc"))
                     {
                         byte[] Buffer = DBIHelperFunctions.EncodePluginPassword(Camera.CameraConfigSettings.Password);
                         // The buffer stays pinned while it is written and is always released in
@@ -330,7 +330,7 @@ namespace MediaChannelWizard.Config
                         GCHandle Handle = GCHandle.Alloc(Buffer, GCHandleType.Pinned);
                         try
                         {
-                            ParamNode.WriteBytes("connection.passEnc", Buffer, ElleviaNodeType.Encoded);
+                            ParamNode.WriteBytes("connection.passEnc", Buffer, ElleviaNodeType.ntEncoded);
                         }
                         finally
                         {

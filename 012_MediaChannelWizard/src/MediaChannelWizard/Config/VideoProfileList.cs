@@ -2,12 +2,8 @@ namespace MediaChannelWizard.Config
 {
     using System;
     using System.Linq;
-    using Ellevia.Database;
-    using Ellevia.DeviceInterface;
     using Ellevia.Components.WPF;
     using Ellevia.CameraFinding;
-    using Ellevia.ErrorHandling;
-    using Ellevia.Database.Video;
     using System.Collections.ObjectModel;
 
 

@@ -15,12 +15,12 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using DevExpress.Data.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
+using ALVEZO.Ellevia.Exceptions;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using ALVEZO.Ellevia.Wrapper.MediaPlayer;
 using GLibNET.WPF;
@@ -326,7 +326,7 @@ namespace MediaChannelWizard.Models
                 this.FilterList.Destroy();
             }
 
-            this.PlayMode = ElleviaViewerPlayMode.eModeLive;
+            this.PlayMode = ElleviaViewerPlayMode.pmPlayLive;
             this.MediaChannel = -1;
 
             // Clears the shared snapshot list, the undo list and the static global model, so the
@@ -430,6 +430,7 @@ namespace MediaChannelWizard.Models
         {
             GridBand bandEffectiveInformation = new GridBand();
             bandEffectiveInformation.Caption = gridBandCaption;
+            bandedView.Bands.Add(bandEffectiveInformation);
 
             int iLength = columnNames.Length;
             BandedGridColumn[] bandedGridColumn = new BandedGridColumn[iLength];
@@ -1266,7 +1267,7 @@ namespace MediaChannelWizard.Models
             {
                 // Repeated changes to the same property are merged into one undo step instead of
                 // one step each.
-                this.SetPropertyUndoRedoRemovePreviousIfSame(ref this.currentlySelectedCameraGroupInComboBoxIndex, value, () => this.CurrentlySelectedCameraGroupInComboBoxIndex);
+                this.SetPropertyUndoRedoRemovePreviousIfSame(ref this.currentlySelectedCameraGroupInComboBoxIndex, value);
             }
         }
 
@@ -1279,7 +1280,7 @@ namespace MediaChannelWizard.Models
 
             set
             {
-                this.SetPropertyUndoRedoRemovePreviousIfSameAndUseValueOfPrevious(ref this.currentGroupComboBoxEditing, value, () => this.CurrentGroupComboBoxEditing);
+                this.SetPropertyUndoRedoRemovePreviousIfSameAndUseValueOfPrevious(ref this.currentGroupComboBoxEditing, value);
             }
         }
         #endregion
@@ -1370,7 +1371,7 @@ namespace MediaChannelWizard.Models
                         // Channel and mode are set before the finder starts streaming, so the
                         // viewer is already on live stream when frames arrive.
                         this.MediaChannel = this.ipcFindingMediaChannelId;
-                        this.PlayMode = ElleviaViewerPlayMode.eModeLiveStream;
+                        this.PlayMode = ElleviaViewerPlayMode.pmPlayStream;
                         this.finder.StartCameraStreamingByMac(mac);
                     }
                 }
@@ -1475,8 +1476,8 @@ namespace MediaChannelWizard.Models
             ElleviaRegistry streamRegistry = serverConnection.CreateRegistry();
             ElleviaRegistry hardwareRegistry = serverConnection.CreateRegistry();
             ElleviaRegistry setupRegistry = serverConnection.CreateRegistry();
-            streamRegistry.GetHardwareInfo(ElleviaHardwareInfoType.ElleviaHardwareInfoTypeStreaming);
-            hardwareRegistry.GetHardwareInfo(ElleviaHardwareInfoType.ElleviaHardwareInfoTypeHardware);
+            streamRegistry.GetHardwareInfo(ElleviaHardwareInfoType.hitStreamList);
+            hardwareRegistry.GetHardwareInfo(ElleviaHardwareInfoType.hitHardwareList);
             this.registrySettings = new RegistrySettings();
             this.registrySettings.Initialize(streamRegistry);
 
@@ -1686,8 +1687,8 @@ namespace MediaChannelWizard.Models
                     this.newImageDataCallback = new NewDataCallbackWrapper((ElleviaMediaDesc mediaDesc) =>
                     {
                         // return in case of not image data
-                        if (mediaDesc.MediaHdr.MediaClass != ElleviaMediaClass.eElleviaMediaClassImage &&
-                            mediaDesc.MediaHdr.MediaClass != ElleviaMediaClass.eElleviaMediaClassVideo)
+                        if (mediaDesc.MediaHdr.MediaClass != ElleviaMediaClass.mcVideo &&
+                            mediaDesc.MediaHdr.MediaClass != ElleviaMediaClass.mcLiveVideo)
                         {
                             return;
                         }
@@ -2019,7 +2020,7 @@ namespace MediaChannelWizard.Models
 
         private Stopwatch timerNewData = new Stopwatch();
         private long mediaChannel = -1;
-        private ElleviaViewerPlayMode playMode = ElleviaViewerPlayMode.eMode_unknown;
+        private ElleviaViewerPlayMode playMode = ElleviaViewerPlayMode.pmUnknown;
         private long ipcFindingMediaChannelId;
         private bool ipcFindingChannelSetOnViewer;
         private ICameraFinder finder;

@@ -3,11 +3,9 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows;
 using System.Collections.Generic;
-using Ellevia.Components.WPF.DataGrid;
 using MediaChannelWizard.Config;
 using MediaChannelWizard.Models;
 using Ellevia.Components.WPF;
-using Ellevia.Utilities;
 
 namespace MediaChannelWizard.Tabs
 {
