@@ -64,6 +64,7 @@ namespace MediaChannelWizard.Models
                 UndoRedoCommandList newUndoRedoList = new UndoRedoCommandList();
                 this.SetNewUndoRedoList(newUndoRedoList);
                 this.ManuallyAddModel = new ManuallyAddModel(newUndoRedoList);
+                this.Summary = new SummaryModel(this.GetCurrent());
                 // In the designer the model initializes itself, because no wizard will call
                 // Initialize there.
                 if (Utils.IsInDesignMode())
