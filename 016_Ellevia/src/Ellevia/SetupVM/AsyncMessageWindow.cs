@@ -14,12 +14,12 @@ namespace Ellevia.SetupVM
         /// </summary>
         internal static void DoWorkWithModal(Action<IProgress<string>> work, string header)
         {
-            var messageWindow = new Ellevia.Components.WPF.DialogWindowBase(Ellevia.Components.WPF.DialogInfoType.LoadInfo);
+            var messageWindow = new Ellevia.Components.WPF.DialogWindowBase(Ellevia.Resources.DialogInfoType.ditLoadInfo);
             var messageBox = new Ellevia.Components.WPF.MessageBoxControl();
             messageWindow.DialogHeader = header;
             messageWindow.DialogContent = messageBox;
 
-            messageWindow.DefaultButton = Ellevia.Components.WPF.ButtonCodeTable.AbortButton;
+            messageWindow.DefaultButton = Ellevia.Resources.ButtonCodeTable.dbcAbort;
 
             messageWindow.Activate();
 

@@ -16,7 +16,7 @@ namespace Ellevia.SetupVM
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            DBIConnectionType param = DBIConnectionType.None;
+            DBIConnectionType param = DBIConnectionType.dctNoConnection;
             if (parameter != null && parameter is DBIConnectionType)
             {
                 param = (DBIConnectionType)parameter;
@@ -43,7 +43,7 @@ namespace Ellevia.SetupVM
         /// </summary>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            DBIConnectionType param = DBIConnectionType.None;
+            DBIConnectionType param = DBIConnectionType.dctNoConnection;
             if (parameter != null && parameter is DBIConnectionType)
             {
                 param = (DBIConnectionType)parameter;

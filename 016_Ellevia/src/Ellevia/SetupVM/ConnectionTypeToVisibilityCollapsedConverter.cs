@@ -16,7 +16,7 @@ namespace Ellevia.SetupVM
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            DBIConnectionType param = DBIConnectionType.None;
+            DBIConnectionType param = DBIConnectionType.dctNoConnection;
             if (parameter != null && parameter is DBIConnectionType)
             {
                 param = (DBIConnectionType)parameter;
@@ -27,7 +27,7 @@ namespace Ellevia.SetupVM
             }
 
             // With a None parameter, any DBIConnectionType value passes, because x & 0 == 0.
-            if (value != null && value is DBIConnectionType && (((DBIConnectionType)value & param) == param || (DBIConnectionType)value == DBIConnectionType.None))
+            if (value != null && value is DBIConnectionType && (((DBIConnectionType)value & param) == param || (DBIConnectionType)value == DBIConnectionType.dctNoConnection))
                 return (Visibility.Visible);
             else
                 return (Visibility.Collapsed);
@@ -44,7 +44,7 @@ namespace Ellevia.SetupVM
         /// </summary>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            DBIConnectionType param = DBIConnectionType.None;
+            DBIConnectionType param = DBIConnectionType.dctNoConnection;
             if (parameter != null && parameter is DBIConnectionType)
             {
                 param = (DBIConnectionType)parameter;
@@ -57,7 +57,7 @@ namespace Ellevia.SetupVM
             return values.All(
                 (v) => 
                     {
-                        return v != null && v is DBIConnectionType && (((DBIConnectionType)v & param) == param || (DBIConnectionType)v == DBIConnectionType.None);
+                        return v != null && v is DBIConnectionType && (((DBIConnectionType)v & param) == param || (DBIConnectionType)v == DBIConnectionType.dctNoConnection);
                     }
                 ) ? Visibility.Visible : Visibility.Collapsed;
         }

@@ -16,7 +16,7 @@ namespace Ellevia.SetupVM
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            DBIConnectionType param = DBIConnectionType.None;
+            DBIConnectionType param = DBIConnectionType.dctNoConnection;
             if (parameter != null && parameter is DBIConnectionType)
             {
                 param = (DBIConnectionType)parameter;
@@ -26,7 +26,7 @@ namespace Ellevia.SetupVM
                 return Visibility.Hidden;
             }
 
-            if (value != null && value is DBIConnectionType && (((DBIConnectionType)value & param) == param || (DBIConnectionType)value == DBIConnectionType.None))
+            if (value != null && value is DBIConnectionType && (((DBIConnectionType)value & param) == param || (DBIConnectionType)value == DBIConnectionType.dctNoConnection))
                 return (Visibility.Visible);
             else
                 return (Visibility.Hidden);
@@ -42,7 +42,7 @@ namespace Ellevia.SetupVM
         /// </summary>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            DBIConnectionType param = DBIConnectionType.None;
+            DBIConnectionType param = DBIConnectionType.dctNoConnection;
             if (parameter != null && parameter is DBIConnectionType)
             {
                 param = (DBIConnectionType)parameter;
@@ -55,7 +55,7 @@ namespace Ellevia.SetupVM
             return values.All(
                 (v) =>
                 {
-                    return v != null && v is DBIConnectionType && (((DBIConnectionType)v & param) == param || (DBIConnectionType)v == DBIConnectionType.None);
+                    return v != null && v is DBIConnectionType && (((DBIConnectionType)v & param) == param || (DBIConnectionType)v == DBIConnectionType.dctNoConnection);
                 }
                 ) ? Visibility.Visible : Visibility.Hidden;
         }

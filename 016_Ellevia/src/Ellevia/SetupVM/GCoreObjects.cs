@@ -1,6 +1,7 @@
 using System;
 using Ellevia.Components.WPF;
 using ALVEZO.Ellevia.Wrapper.DBI;
+using ALVEZO.Ellevia.Exceptions;
 using ConnectionHandler;
 using System.Windows.Threading;
 using Ellevia.GSharedUtilitiesNET;
@@ -45,11 +46,11 @@ namespace Ellevia.SetupVM
 
                                  if (serverInfo.RestrictedMode)
                                  {
-                                     ConnectionType = DBIConnectionType.Restricted;
+                                     ConnectionType = DBIConnectionType.dctRestrictedAccess;
                                  }
                                  else
                                  {
-                                     ConnectionType = DBIConnectionType.Administrator;
+                                     ConnectionType = DBIConnectionType.dctFullAccess;
                                  }
                              }
                          }
@@ -58,13 +59,13 @@ namespace Ellevia.SetupVM
                      {
                          // A connection that is not a server connection is always treated as
                          // Standard mode with Local access.
-                         ServerOperationMode = ServerOpMode.Standard;
-                         ConnectionType = DBIConnectionType.Local;
+                         ServerOperationMode = ServerOpMode.somNormalMode;
+                         ConnectionType = DBIConnectionType.dctGbfAccess;
                      }
                 }
             }
 
-            DisplayedForm = ConfigControlType.ConfigControl_None;
+            DisplayedForm = ConfigControlType.cctDefault;
         }
         /// <summary>
         /// The finalizer passes false, so nothing is released from the finalizer thread. The
@@ -154,7 +155,7 @@ namespace Ellevia.SetupVM
             {
                 // Derived only from ConnectionType. The setter ignores the value and only raises
                 // the notification.
-                return (ConnectionType != DBIConnectionType.NotConnected);
+                return (ConnectionType != DBIConnectionType.dctNoConnection);
             }
 
             set
@@ -183,7 +184,7 @@ namespace Ellevia.SetupVM
             {
                 // In a non-Standard server mode this reports false but keeps the stored flag. The
                 // flag shows again once the mode returns to Standard.
-                if (ServerOperationMode != ServerOpMode.Standard)
+                if (ServerOperationMode != ServerOpMode.somNormalMode)
                 {
                     return false;                                                 // As long as FailOver- or FailSafe Mode are active we cannot change anything
                 }
@@ -204,9 +205,9 @@ namespace Ellevia.SetupVM
         {
             get
             {
-                if (ServerOperationMode != ServerOpMode.Standard)
+                if (ServerOperationMode != ServerOpMode.somNormalMode)
                 {
-                    return DBIConnectionType.MaintenanceOrFailOver;
+                    return DBIConnectionType.dctFailoverAccess;
                 }
                 else
                 {
@@ -378,11 +379,11 @@ namespace Ellevia.SetupVM
 
                                 if (serverInfo.RestrictedMode)
                                 {
-                                    ConnectionType = DBIConnectionType.Restricted;
+                                    ConnectionType = DBIConnectionType.dctRestrictedAccess;
                                 }
                                 else
                                 {
-                                    ConnectionType = DBIConnectionType.Administrator;
+                                    ConnectionType = DBIConnectionType.dctFullAccess;
                                 }
                                 OperationMode = (SAM.TSAMOperationMode)serverInfo.SAMOperationMode;
                             }
@@ -390,7 +391,7 @@ namespace Ellevia.SetupVM
                             // The check goes through the ConnectionType getter. In a non-Standard
                             // server mode it sees MaintenanceOrFailOver, so the rights are
                             // requested there too.
-                            if (ConnectionType != DBIConnectionType.Restricted)     // Only an administrator might get the user rights
+                            if (ConnectionType != DBIConnectionType.dctRestrictedAccess)     // Only an administrator might get the user rights
                             {
                                 _serverWrapper.GetUserRights("", out userRights);
                             }
@@ -398,16 +399,16 @@ namespace Ellevia.SetupVM
                    }
                     else
                     {
-                        ServerOperationMode = ServerOpMode.Standard;
-                        ConnectionType = DBIConnectionType.Local;
+                        ServerOperationMode = ServerOpMode.somNormalMode;
+                        ConnectionType = DBIConnectionType.dctGbfAccess;
                     }
                 }
                 else
                 {
                     // A connection that yields no server handle is reported as not connected, and
                     // its rights end as NONE.
-                    ServerOperationMode = ServerOpMode.Standard;
-                    ConnectionType = DBIConnectionType.NotConnected;
+                    ServerOperationMode = ServerOpMode.somNormalMode;
+                    ConnectionType = DBIConnectionType.dctNoConnection;
                     OperationMode = SAM.TSAMOperationMode.NotConnected;
                 }
 
@@ -428,8 +429,8 @@ namespace Ellevia.SetupVM
                  _setupRegistryWrapper = null;
                  _serverWrapper = null;
 
-                 ServerOperationMode = ServerOpMode.Standard;
-                 ConnectionType = DBIConnectionType.NotConnected;
+                 ServerOperationMode = ServerOpMode.somNormalMode;
+                 ConnectionType = DBIConnectionType.dctNoConnection;
                  UserRights = ElleviaUserRights.SVCS_RIGHT_NONE;
                  OperationMode = SAM.TSAMOperationMode.NotConnected;
             }

@@ -50,7 +50,7 @@ namespace Ellevia.SetupVM
         // same object or null.
         _selectedGCoreObject = value;
         ExecuteNotifyChanged("SelectedGCoreObject");
-		    RaiseConnectionChangeEvent(ConnectionChangeType.eConenctionCompleteChangedEvent);
+		    RaiseConnectionChangeEvent(ConnectionChangeType.cctSelectedConnectionChanged);
       }
     }
 
@@ -679,6 +679,11 @@ namespace Ellevia.SetupVM
     /// relies on the local delegate copy instead.
     /// </summary>
     private readonly object objectLock = new object();
+
+    /// <summary>
+    /// The pages' shared lock, taken while a page reloads from the registry.
+    /// </summary>
+    public object Lock { get; } = new object();
 
     /// <summary>
     /// Adds the connection change event.

@@ -63,7 +63,7 @@ namespace Ellevia.SetupVM
                         case DBIConnectionType v:
                             // None counts as met whatever the entry says, so elements stay visible
                             // while no connection type is known.
-                            if(v == DBIConnectionType.None)
+                            if(v == DBIConnectionType.dctNoConnection)
                             {
                                 result[i] = true;
                             }

@@ -1,3 +1,4 @@
+using Ellevia.Resources;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
@@ -128,7 +129,7 @@ namespace Ellevia.SetupVM {
         public bool ShowUtilities {
             get {
                 if ((GCoreObjectsManager != null) && (GCoreObjectsManager.SelectedGCoreObject != null))
-                    return showUtilities || ((GCoreObjectsManager.SelectedGCoreObject.ConnectionType & DBIConnectionType.activeConnectionBit) == DBIConnectionType.activeConnectionBit);
+                    return showUtilities || ((GCoreObjectsManager.SelectedGCoreObject.ConnectionType & DBIConnectionType.dctActiveConnection) == DBIConnectionType.dctActiveConnection);
                 return showUtilities;
             }
             set {
@@ -181,13 +182,13 @@ namespace Ellevia.SetupVM {
             if (coi != null) {
                 if (coi.co is ConnectionObject) {
                     if (GCoreObjectsManager.IsSetupChanged(((ConnectionObject)coi.co).Alias)) {
-                        DialogWindowBase    messageWindow = new DialogWindowBase(DialogInfoType.None, DialogButtonStyle.YesNoCancel);
+                        DialogWindowBase    messageWindow = new DialogWindowBase(DialogInfoType.ditNone, DialogButtonStyle.dbsYesNoCancel);
                         MessageBoxControl   messageBoxControl = new MessageBoxControl();
 
                         messageWindow.DialogHeader  = PridaTia.Resources.ElleviaStringTable.GetResourceString("str_Gerneral_Confirmation");
                         messageBoxControl.DialogMessage = PridaTia.Resources.ElleviaStringTable.GetResourceString("str_Setup_SendSetupBeforeDisconnect");
                         messageWindow.DialogContent = messageBoxControl;
-                        messageWindow.DefaultButton = ButtonCodeTable.btnCancel;
+                        messageWindow.DefaultButton = ButtonCodeTable.dbcCancel;
                         messageWindow.DataContext   = this;
                         messageWindow.Activate();
 
@@ -201,7 +202,7 @@ namespace Ellevia.SetupVM {
                             coi.retVal = false;
                             return;
                         }
-                        else if (messageWindow.ButtonResult == ButtonCodeTable.btnYes)
+                        else if (messageWindow.ButtonResult == ButtonCodeTable.dbcYes)
                             VCLCom.SendSetupOnDisconnect(((ConnectionObject)coi.co).Alias);
                     }
                     // Reached when there were no pending changes, on Yes after the setup was sent,
@@ -233,7 +234,7 @@ namespace Ellevia.SetupVM {
                         // no connection -> show default control
                         if (!IsDialogWithoutConnectionReferenceVisible) {
                             PresentedUserControl = UserControlList.First(obj => obj.UCName == "DefaultControl").UserControlItem;
-                            GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.defaultConfigControl, null);
+                            GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.cctDefault, null);
                             IsVCLVisible   = false;
                             HasViewer   = false;
                         }
@@ -246,7 +247,7 @@ namespace Ellevia.SetupVM {
                         if (IsVCLVisible) {
                             // A VCL form is re-shown only on a communication server. Any other
                             // operation mode sends VCL back to its start screen.
-                            if (GCoreObjectsManager.GetServerOperationMode(connection.Alias) == ServerOpMode.communicationServer) {
+                            if (GCoreObjectsManager.GetServerOperationMode(connection.Alias) == ServerOpMode.somNormalMode) {
                                 _vclCom.ShowSelectedForm((int)displayedControl);
                                 GCoreObjectsManager.SetDisplayedVCLForm(displayedControl, null);
                             }
@@ -259,7 +260,7 @@ namespace Ellevia.SetupVM {
                         GCoreObjectsManager.RaiseConfigControlChangeEvent(displayedControl);
                     }
 
-                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.ccUnknown);
+                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.cctSelectedConnectionChanged);
                 }
 
             }
@@ -277,35 +278,35 @@ namespace Ellevia.SetupVM {
                     GCoreObjectsManager.SetGCoreServerObject(changedConnection);
                     switch (GCoreObjectsManager.GetConnectionType()) {
                         // This type opens on the license page and the registries are not read.
-                        case DBIConnectionType.dbiGWeb: {
-                                GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.licenseConfigControl);
-                                PresentedUserControl = UserControlList.First(obj => obj.UCName == GetDisplayedControlString(ConfigControlType.licenseConfigControl)).UserControlItem;
+                        case DBIConnectionType.dctGWeb: {
+                                GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.cctLicenseConfigForm);
+                                PresentedUserControl = UserControlList.First(obj => obj.UCName == GetDisplayedControlString(ConfigControlType.cctLicenseConfigForm)).UserControlItem;
 
                                 // The ccConnect event is raised only when the changed server is
                                 // the selected one. Any other server gets
                                 // ccConnectIgnoredForNonSelectedServer, so listeners can leave the
                                 // current view alone.
                                 if(GCoreObjectsManager.IsGCoreObjectSelected(changedConnection.Alias))
-                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.ccConnect);
+                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.cctSelectedConnectionStatusChanged);
 
                                 else
-                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.ccConnectIgnoredForNonSelectedServer);
+                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.cctConnectionStatusChanged);
                                 break;
                             }
                         // This type shows only the ATM settings form in VCL. The registries are
                         // not read, and no connection change event is raised.
-                        case DBIConnectionType.dbiGWebEx: {
+                        case DBIConnectionType.dctGWebEx: {
                                 _vclCom.SendConnectionChangedToVCL(changedConnection);
-                                _vclCom.ShowSelectedForm((int)ConfigControlType.frmAtmSettings);
+                                _vclCom.ShowSelectedForm((int)ConfigControlType.cctATMConfigForm);
 
-                                GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.frmAtmSettings);
+                                GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.cctATMConfigForm);
                                 IsVCLVisible = true;
                                 HasViewer = false;
                                 break;
                             }
-                        case DBIConnectionType.dbiAIServices: {
-                                GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.licenseConfigControl);
-                                PresentedUserControl = UserControlList.First(obj => obj.UCName == GetDisplayedControlString(ConfigControlType.licenseConfigControl)).UserControlItem;
+                        case DBIConnectionType.dctAIServices: {
+                                GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.cctLicenseConfigForm);
+                                PresentedUserControl = UserControlList.First(obj => obj.UCName == GetDisplayedControlString(ConfigControlType.cctLicenseConfigForm)).UserControlItem;
 
                                 AsyncMessageWindow.DoWorkWithModal((progress) => {
                                     progress.Report(string.Format(PridaTia.Resources.ElleviaStringTable.GetResourceString("str_Setup_ReadingConfig")));
@@ -317,16 +318,19 @@ namespace Ellevia.SetupVM {
                                 }, PridaTia.Resources.ElleviaStringTable.GetResourceString("str_Gerneral_Information"));
 
                                 if(GCoreObjectsManager.IsGCoreObjectSelected(changedConnection.Alias))
-                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.ccConnect);
+                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.cctSelectedConnectionStatusChanged);
 
                                 else
-                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.ccConnectIgnoredForNonSelectedServer);
+                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.cctConnectionStatusChanged);
                                 break;
                             }
                         // The registry reads run inside a modal progress window. setup, hardware
                         // and streaming are captured by the lambda and written there, and
                         // UpdateGCoreObject uses them inside the same work item.
-                        case DBIConnectionType.dbiUnknown: {
+                        case DBIConnectionType.dctRestrictedAccess:
+                        case DBIConnectionType.dctGbfAccess:
+                        case DBIConnectionType.dctFailoverAccess:
+                        case DBIConnectionType.dctFullAccess: {
                                 AsyncMessageWindow.DoWorkWithModal((progress) => {
                                     progress.Report(string.Format(PridaTia.Resources.ElleviaStringTable.GetResourceString("str_Setup_ReadingConfig")));
                                     _vclCom.SendConnectionChangedToVCL(changedConnection);
@@ -337,10 +341,10 @@ namespace Ellevia.SetupVM {
                                 }, PridaTia.Resources.ElleviaStringTable.GetResourceString("str_Gerneral_Information"));
 
                                 if(GCoreObjectsManager.IsGCoreObjectSelected(changedConnection.Alias))
-                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.ccConnect);
+                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.cctSelectedConnectionStatusChanged);
 
                                 else
-                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.ccConnectIgnoredForNonSelectedServer);
+                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.cctConnectionStatusChanged);
                                 break;
                             }
                         // Every other connection type, including a disconnect. Setup, hardware and
@@ -362,17 +366,17 @@ namespace Ellevia.SetupVM {
                                 // when no such dialog is shown.
                                 if (!IsDialogWithoutConnectionReferenceVisible) {
                                     PresentedUserControl = UserControlList.First(obj => obj.UCName == "DefaultControl").UserControlItem;
-                                    GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.defaultConfigControl, changedConnection);
+                                    GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.cctDefault, changedConnection);
                                     IsVCLVisible = false;
                                     HasViewer = false;
                                     IsSidebarVisible = true;
                                 }
 
                                 if (GCoreObjectsManager.IsGCoreObjectSelected(changedConnection.Alias))
-                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.ccConnect);
+                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.cctSelectedConnectionStatusChanged);
 
                                 else
-                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.ccConnectIgnoredForNonSelectedServer);
+                                    GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.cctConnectionStatusChanged);
                                 break;
                             }
                     }
@@ -386,23 +390,23 @@ namespace Ellevia.SetupVM {
         /// </summary>
         private string GetDisplayedControlString(ConfigControlType id) {
             switch (id) {
-                case ConfigControlType.cycleConfigControl: return "CycleConfigControl";
-                case ConfigControlType.tourConfigControl: return "TourConfigControl";
-                case ConfigControlType.timerConfigControl: return "TimerConfigControl";
-                case ConfigControlType.centerPLCConfigControl: return "CenterPLCConfigControl";
-                case ConfigControlType.licenseConfigControl: return "LicenseConfigControl";
-                case ConfigControlType.filterConfigControl: return "FilterConfigControl";
-                case ConfigControlType.gwebConfigControl: return "GWebConfigControl";
-                case ConfigControlType.vcaFailoverConfigControl: return "VCAFailoverConfigControl";
-                case ConfigControlType.globalSettingsConfigControl: return "GlobalSettingsConfigControl";
-                case ConfigControlType.auditTrailConfigControl: return "AuditTrailConfigControl";
-                case ConfigControlType.lprConfigControl: return "LPRConfigControl";
-                case ConfigControlType.gtectAIConfigControl: return "GTectAIConfigControl";
-                case ConfigControlType.atmSettingsConfigControl: return "AtmSettingsConfigControl";
-                case ConfigControlType.remoteServerConfigControl: return "RemoteServerConfigControl";
-                case ConfigControlType.axisBwsConfigControl: return "AxisBwsConfigControl";
-                case ConfigControlType.blockingFilterConfigControl: return "BlockingFilterConfigControl";
-                case ConfigControlType.dummyConfigControl: return "DummyConfigControl";
+                case ConfigControlType.cctCyclesConfigForm: return "CycleConfigControl";
+                case ConfigControlType.cctTourConfigForm: return "TourConfigControl";
+                case ConfigControlType.cctTimerConfigForm: return "TimerConfigControl";
+                case ConfigControlType.cctCenterPLCConfigForm: return "CenterPLCConfigControl";
+                case ConfigControlType.cctLicenseConfigForm: return "LicenseConfigControl";
+                case ConfigControlType.cctFilterConfigForm: return "FilterConfigControl";
+                case ConfigControlType.cctGWebConfigForm: return "GWebConfigControl";
+                case ConfigControlType.cctVCAFailoverConfigForm: return "VCAFailoverConfigControl";
+                case ConfigControlType.cctGlobalSettingsConfigForm: return "GlobalSettingsConfigControl";
+                case ConfigControlType.cctAuditTrailConfigForm: return "AuditTrailConfigControl";
+                case ConfigControlType.cctLPRConfigForm: return "LPRConfigControl";
+                case ConfigControlType.cctGTectAIConfigForm: return "GTectAIConfigControl";
+                case ConfigControlType.cctATMWPFConfigForm: return "AtmSettingsConfigControl";
+                case ConfigControlType.cctRemoteServerConfigForm: return "RemoteServerConfigControl";
+                case ConfigControlType.cctAxisBwsConfigForm: return "AxisBwsConfigControl";
+                case ConfigControlType.cctBlockingFilterConfigForm: return "BlockingFilterConfigControl";
+                case ConfigControlType.cctDummyConfigForm: return "DummyConfigControl";
                 default: return "DefaultControl";
             }
         }
@@ -412,47 +416,47 @@ namespace Ellevia.SetupVM {
         /// </summary>
         private bool IsVCLFormActive(ConfigControlType id) {
             switch (id) {
-                case ConfigControlType.timeServerConfigControl:
-                case ConfigControlType.localServerSettingsConfigControl:
-                case ConfigControlType.cvictoControllerConfigControl:
-                case ConfigControlType.cameraEstimationConfigControl:
-                case ConfigControlType.axisCameraConfigControl:
-                case ConfigControlType.cvictoCameraConfigControl:
-                case ConfigControlType.mintCameraConfigControl:
-                case ConfigControlType.rs232SpecificConfigControl:
-                case ConfigControlType.ppcIOConfigControl:
-                case ConfigControlType.panasonicSpecificConfigControl:
-                case ConfigControlType.eventDialerConfigControl:
-                case ConfigControlType.cameraConfigControl:
-                case ConfigControlType.alarmConfigControl:
-                case ConfigControlType.monitorGroupConfigControl:
-                case ConfigControlType.frmHardwareSettings:
-                case ConfigControlType.frmStreamSettings:
-                case ConfigControlType.frmAtmSettings:
-                case ConfigControlType.frmCvictoController:
-                case ConfigControlType.frmGeneralSettings:
-                case ConfigControlType.frmMediaChannelSettings:
-                case ConfigControlType.frmUserSettings:
-                case ConfigControlType.frmDatabaseSettings:
-                case ConfigControlType.frmTelecontrolSettings:
-                case ConfigControlType.filterConfigurationConfigControl: return true;
-                case ConfigControlType.centerPLCConfigControl:
-                case ConfigControlType.cycleConfigControl:
-                case ConfigControlType.tourConfigControl:
-                case ConfigControlType.timerConfigControl:
-                case ConfigControlType.licenseConfigControl:
-                case ConfigControlType.filterConfigControl:
-                case ConfigControlType.gwebConfigControl:
-                case ConfigControlType.vcaFailoverConfigControl:
-                case ConfigControlType.globalSettingsConfigControl:
-                case ConfigControlType.auditTrailConfigControl:
-                case ConfigControlType.lprConfigControl:
-                case ConfigControlType.gtectAIConfigControl:
-                case ConfigControlType.atmSettingsConfigControl:
-                case ConfigControlType.remoteServerConfigControl:
-                case ConfigControlType.axisBwsConfigControl:
-                case ConfigControlType.blockingFilterConfigControl:
-                case ConfigControlType.dummyConfigControl:
+                case ConfigControlType.cctTimeServerConfigForm:
+                case ConfigControlType.cctLocalServerSettingsConfigForm:
+                case ConfigControlType.cctCvictoControllerConfigForm:
+                case ConfigControlType.cctCameraEstimationConfigForm:
+                case ConfigControlType.cctAxisCameraConfigForm:
+                case ConfigControlType.cctCvictoCameraConfigForm:
+                case ConfigControlType.cctMintCameraConfigForm:
+                case ConfigControlType.cctRS232SpecificConfigForm:
+                case ConfigControlType.cctPPCIOConfigForm:
+                case ConfigControlType.cctPanasonicSpecificConfigForm:
+                case ConfigControlType.cctEventDialerConfigForm:
+                case ConfigControlType.cctCameraConfigForm:
+                case ConfigControlType.cctAlarmConfigForm:
+                case ConfigControlType.cctMonitorGroupConfigForm:
+                case ConfigControlType.cctHardwareConfigForm:
+                case ConfigControlType.cctStreamConfigForm:
+                case ConfigControlType.cctATMConfigForm:
+                case ConfigControlType.cctCvictoControllerSettingsConfigForm:
+                case ConfigControlType.cctGeneralSettingsConfigForm:
+                case ConfigControlType.cctMediaChannelsConfigForm:
+                case ConfigControlType.cctUsersConfigForm:
+                case ConfigControlType.cctDatabaseConfigForm:
+                case ConfigControlType.cctTelecontrolConfigForm:
+                case ConfigControlType.cctFilterConfigurationConfigForm: return true;
+                case ConfigControlType.cctCenterPLCConfigForm:
+                case ConfigControlType.cctCyclesConfigForm:
+                case ConfigControlType.cctTourConfigForm:
+                case ConfigControlType.cctTimerConfigForm:
+                case ConfigControlType.cctLicenseConfigForm:
+                case ConfigControlType.cctFilterConfigForm:
+                case ConfigControlType.cctGWebConfigForm:
+                case ConfigControlType.cctVCAFailoverConfigForm:
+                case ConfigControlType.cctGlobalSettingsConfigForm:
+                case ConfigControlType.cctAuditTrailConfigForm:
+                case ConfigControlType.cctLPRConfigForm:
+                case ConfigControlType.cctGTectAIConfigForm:
+                case ConfigControlType.cctATMWPFConfigForm:
+                case ConfigControlType.cctRemoteServerConfigForm:
+                case ConfigControlType.cctAxisBwsConfigForm:
+                case ConfigControlType.cctBlockingFilterConfigForm:
+                case ConfigControlType.cctDummyConfigForm:
                 default: return false;
             }
         }
@@ -462,11 +466,11 @@ namespace Ellevia.SetupVM {
         /// </summary>
         private bool HasViewerFrame(ConfigControlType id) {
             switch (id) {
-                case ConfigControlType.timeServerConfigControl:
-                case ConfigControlType.localServerSettingsConfigControl:
-                case ConfigControlType.cvictoControllerConfigControl:
-                case ConfigControlType.axisCameraConfigControl:
-                case ConfigControlType.cvictoCameraConfigControl: return true;
+                case ConfigControlType.cctTimeServerConfigForm:
+                case ConfigControlType.cctLocalServerSettingsConfigForm:
+                case ConfigControlType.cctCvictoControllerConfigForm:
+                case ConfigControlType.cctAxisCameraConfigForm:
+                case ConfigControlType.cctCvictoCameraConfigForm: return true;
                 default: return false;
             }
         }
@@ -520,7 +524,7 @@ namespace Ellevia.SetupVM {
         private void OnCloseMediaChannelWizardExecute(object param) {
             // Only a committed wizard marks the setup as changed. A cancel, a null or any other
             // parameter leaves the flag alone.
-            if ((param is WizardResult) && (((WizardResult)param)==WizardResult.wrComitted))
+            if ((param is WizardResult) && (((WizardResult)param)==WizardResult.Save))
                 GCoreObjectsManager.SetSetupChanged(true);
 
             var displayedControl = GCoreObjectsManager.GetDisplayedVCLForm();
@@ -553,7 +557,7 @@ namespace Ellevia.SetupVM {
         private void OnCloseEventWizardExecute(object param) {
             // Only a committed wizard marks the setup as changed. A cancel, a null or any other
             // parameter leaves the flag alone.
-            if ((param is WizardResult) && (((WizardResult)param)==WizardResult.wrComitted))
+            if ((param is WizardResult) && (((WizardResult)param)==WizardResult.Save))
                 GCoreObjectsManager.SetSetupChanged(true);
 
             var displayedControl = GCoreObjectsManager.GetDisplayedVCLForm();
@@ -576,7 +580,7 @@ namespace Ellevia.SetupVM {
             switch (menuItemId) {
                 case SetupMenuItem.smiViewStartScreen: {
                         PresentedUserControl = UserControlList.First(obj => obj.UCName == "DefaultControl").UserControlItem;
-                        GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.defaultConfigControl);// set to defaultControl()
+                        GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.cctDefault);// set to defaultControl()
                         IsVCLVisible = false;
                         HasViewer = false;
                     break;
@@ -647,58 +651,58 @@ namespace Ellevia.SetupVM {
                 // on the default page.
                 GCoreObjectsManager.SetDisplayedVCLForm(menuItemId);
                 switch (menuItemId) {
-                    case ConfigControlType.timeServerConfigControl:
-                    case ConfigControlType.localServerSettingsConfigControl:
-                    case ConfigControlType.cvictoControllerConfigControl:
-                    case ConfigControlType.cameraEstimationConfigControl:
-                    case ConfigControlType.axisCameraConfigControl:
-                    case ConfigControlType.cvictoCameraConfigControl:
-                    case ConfigControlType.mintCameraConfigControl:
-                    case ConfigControlType.rs232SpecificConfigControl:
-                    case ConfigControlType.ppcIOConfigControl:
-                    case ConfigControlType.panasonicSpecificConfigControl:
-                    case ConfigControlType.eventDialerConfigControl:
-                    case ConfigControlType.cameraConfigControl:
-                    case ConfigControlType.alarmConfigControl:
-                    case ConfigControlType.monitorGroupConfigControl:
-                    case ConfigControlType.frmHardwareSettings:
-                    case ConfigControlType.frmStreamSettings:
-                    case ConfigControlType.frmAtmSettings:
-                    case ConfigControlType.frmCvictoController:
-                    case ConfigControlType.frmGeneralSettings:
-                    case ConfigControlType.frmMediaChannelSettings:
-                    case ConfigControlType.frmUserSettings:
-                    case ConfigControlType.frmDatabaseSettings:
-                    case ConfigControlType.frmTelecontrolSettings:
-                    case ConfigControlType.filterConfigurationConfigControl: {
+                    case ConfigControlType.cctTimeServerConfigForm:
+                    case ConfigControlType.cctLocalServerSettingsConfigForm:
+                    case ConfigControlType.cctCvictoControllerConfigForm:
+                    case ConfigControlType.cctCameraEstimationConfigForm:
+                    case ConfigControlType.cctAxisCameraConfigForm:
+                    case ConfigControlType.cctCvictoCameraConfigForm:
+                    case ConfigControlType.cctMintCameraConfigForm:
+                    case ConfigControlType.cctRS232SpecificConfigForm:
+                    case ConfigControlType.cctPPCIOConfigForm:
+                    case ConfigControlType.cctPanasonicSpecificConfigForm:
+                    case ConfigControlType.cctEventDialerConfigForm:
+                    case ConfigControlType.cctCameraConfigForm:
+                    case ConfigControlType.cctAlarmConfigForm:
+                    case ConfigControlType.cctMonitorGroupConfigForm:
+                    case ConfigControlType.cctHardwareConfigForm:
+                    case ConfigControlType.cctStreamConfigForm:
+                    case ConfigControlType.cctATMConfigForm:
+                    case ConfigControlType.cctCvictoControllerSettingsConfigForm:
+                    case ConfigControlType.cctGeneralSettingsConfigForm:
+                    case ConfigControlType.cctMediaChannelsConfigForm:
+                    case ConfigControlType.cctUsersConfigForm:
+                    case ConfigControlType.cctDatabaseConfigForm:
+                    case ConfigControlType.cctTelecontrolConfigForm:
+                    case ConfigControlType.cctFilterConfigurationConfigForm: {
                             _vclCom.ShowSelectedForm((int)menuItemId);
                             break;
                         }
-                    case ConfigControlType.centerPLCConfigControl:
-                    case ConfigControlType.cycleConfigControl:
-                    case ConfigControlType.tourConfigControl:
-                    case ConfigControlType.timerConfigControl:
-                    case ConfigControlType.licenseConfigControl:
-                    case ConfigControlType.filterConfigControl:
-                    case ConfigControlType.gwebConfigControl:
-                    case ConfigControlType.vcaFailoverConfigControl:
-                    case ConfigControlType.globalSettingsConfigControl:
-                    case ConfigControlType.auditTrailConfigControl:
-                    case ConfigControlType.lprConfigControl:
-                    case ConfigControlType.gtectAIConfigControl:
-                    case ConfigControlType.atmSettingsConfigControl:
-                    case ConfigControlType.remoteServerConfigControl:
-                    case ConfigControlType.axisBwsConfigControl:
-                    case ConfigControlType.blockingFilterConfigControl:
-                    case ConfigControlType.dummyConfigControl: {
+                    case ConfigControlType.cctCenterPLCConfigForm:
+                    case ConfigControlType.cctCyclesConfigForm:
+                    case ConfigControlType.cctTourConfigForm:
+                    case ConfigControlType.cctTimerConfigForm:
+                    case ConfigControlType.cctLicenseConfigForm:
+                    case ConfigControlType.cctFilterConfigForm:
+                    case ConfigControlType.cctGWebConfigForm:
+                    case ConfigControlType.cctVCAFailoverConfigForm:
+                    case ConfigControlType.cctGlobalSettingsConfigForm:
+                    case ConfigControlType.cctAuditTrailConfigForm:
+                    case ConfigControlType.cctLPRConfigForm:
+                    case ConfigControlType.cctGTectAIConfigForm:
+                    case ConfigControlType.cctATMWPFConfigForm:
+                    case ConfigControlType.cctRemoteServerConfigForm:
+                    case ConfigControlType.cctAxisBwsConfigForm:
+                    case ConfigControlType.cctBlockingFilterConfigForm:
+                    case ConfigControlType.cctDummyConfigForm: {
                             // FirstOrDefault may return null here. The check below then falls back
                             // to the default page instead of throwing.
                             menuControlContainer = UserControlList.FirstOrDefault(obj => obj.UCName == GetDisplayedControlString(menuItemId));
                             subSequentCallToVCL = false;
                             break;
                         }
-                    case ConfigControlType.frmEventConfig:
-                    case ConfigControlType.frmEventSettingsXML:
+                    case ConfigControlType.cctEventConfigForm:
+                    case ConfigControlType.cctEventSettingsXMLConfigForm:
                     default: {
                             menuControlContainer = UserControlList.First(obj => obj.UCName == "DefaultControl");
                             subSequentCallToVCL = false;

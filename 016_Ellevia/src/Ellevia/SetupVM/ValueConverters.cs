@@ -66,7 +66,7 @@ namespace Ellevia.SetupVM
     {
       // Only Visible maps to true; Hidden and Collapsed both map to false.
       bool back = (value is Visibility) && (((Visibility)value) == Visibility.Visible);
-      if ((parameter != null) && (bool)parameter)
+      if ((parameter != null) && Boolean.Parse((string)parameter))
       {
         back = !back;
       }
@@ -169,7 +169,7 @@ namespace Ellevia.SetupVM
           if (curValue is GSharedUtilitiesNET.DBIConnectionType)
           {
             // A connection type of none shows the element at once, ignoring all other values.
-            if ((GSharedUtilitiesNET.DBIConnectionType)curValue == GSharedUtilitiesNET.DBIConnectionType.none)
+            if ((GSharedUtilitiesNET.DBIConnectionType)curValue == GSharedUtilitiesNET.DBIConnectionType.dctNoConnection)
               return Visibility.Visible;
 
             object paramValue = Enum.Parse(curValue.GetType(), paramElements[i]);
@@ -250,7 +250,7 @@ namespace Ellevia.SetupVM
 
           if (curValue is GSharedUtilitiesNET.DBIConnectionType)
           {
-            if ((GSharedUtilitiesNET.DBIConnectionType)curValue == GSharedUtilitiesNET.DBIConnectionType.none)
+            if ((GSharedUtilitiesNET.DBIConnectionType)curValue == GSharedUtilitiesNET.DBIConnectionType.dctNoConnection)
               return Visibility.Visible;
 
             object paramValue = Enum.Parse(curValue.GetType(), paramElements[i]);
@@ -262,7 +262,7 @@ namespace Ellevia.SetupVM
             object paramValue = Enum.Parse(curValue.GetType(), paramElements[i]);
             // True only when a requested right is held and readOnly is not set; in that case the
             // element is collapsed.
-            isVisibile2 = ((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)paramValue))) > 0 && !(((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights.readOnly)) > 0);
+            isVisibile2 = ((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)paramValue))) > 0 && !(((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights.Grt_Administrator)) > 0);
           }
           else if (curValue is bool)
           {
@@ -341,7 +341,7 @@ namespace Ellevia.SetupVM
 
           if (curValue is GSharedUtilitiesNET.DBIConnectionType)
           {
-            if ((GSharedUtilitiesNET.DBIConnectionType)curValue == GSharedUtilitiesNET.DBIConnectionType.none)
+            if ((GSharedUtilitiesNET.DBIConnectionType)curValue == GSharedUtilitiesNET.DBIConnectionType.dctNoConnection)
               return Visibility.Visible;
 
             object paramValue = Enum.Parse(curValue.GetType(), paramElements[i]);
@@ -354,8 +354,8 @@ namespace Ellevia.SetupVM
             object paramValue = Enum.Parse(curValue.GetType(), paramElements[i]);
             // The exact negation of the branch below: true when no requested right is held or
             // readOnly is set.
-            if (doInvert) { tempBool[i] = ((((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)paramValue))) <= 0) || (((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights.readOnly)) > 0)); }
-            else { tempBool[i] = ((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)paramValue))) > 0 && !(((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights.readOnly)) > 0); }
+            if (doInvert) { tempBool[i] = ((((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)paramValue))) <= 0) || (((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights.Grt_Administrator)) > 0)); }
+            else { tempBool[i] = ((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)paramValue))) > 0 && !(((int)((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)curValue & ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights.Grt_Administrator)) > 0); }
           }
           else if (curValue is bool)
           {

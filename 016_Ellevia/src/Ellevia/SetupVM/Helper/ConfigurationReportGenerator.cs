@@ -32,7 +32,7 @@ namespace Ellevia.SetupVM.Helper
             var html = reportStart;
             if (registry != null)
             {
-                registry.GetMediaChannels(out var mediaChannels);
+                registry.GetMediaChannels(out System.Collections.Generic.List<System.Guid> mediaChannels);
                 // The row number starts at 1 and counts every channel, whether or not it has
                 // coordinates.
                 var counter = 1;

@@ -114,7 +114,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
                 return Result;
             }
-            return ElleviaRegistryMacroResult.NotSupported;
+            return ElleviaRegistryMacroResult.Error;
         }
         #endregion
     }

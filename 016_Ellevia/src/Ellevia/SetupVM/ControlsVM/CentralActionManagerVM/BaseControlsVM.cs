@@ -47,6 +47,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 _manager.ConfigControlChangeEvent += OnConfigControlChangeEvent;
                 _manager.SystemSettingsChangedEvent += OnSystemSettingsChangeEvent;
                 _lockObj = _manager.Lock;
+                _baseModel?.SetManagerObject(manager);
             }
             catch (Exception) { }
         }
@@ -59,11 +60,11 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             ConnectionChangeType ct = (e as ConnectionChangeEventArgs).NotificationType;
             switch (ct)
             {
-                case ConnectionChangeType.Disonnecting:
+                case ConnectionChangeType.cctSelectedConnectionChanged:
 		            ReadRegistry();
                     break;
-                case ConnectionChangeType.ForceDisonnected:
-                case ConnectionChangeType.Connected:
+                case ConnectionChangeType.cctConnectionStatusChanged:
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
                     ReadRegistry();
                     break;
                 default:
@@ -77,7 +78,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         public virtual void OnConfigControlChangeEvent(Object sender, EventArgs e)
         {
             // The args must be ConfigControlChangeEventArgs.
-            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.CenterActionManager)
+            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.cctTourConfigForm)
             {
                 ReadRegistry();
             }

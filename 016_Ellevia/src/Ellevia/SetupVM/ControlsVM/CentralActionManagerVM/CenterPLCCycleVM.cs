@@ -8,8 +8,6 @@ using GLibNET.WPF;
 using System.Windows;
 using Ellevia.GSharedUtilitiesNET;
 using System.Windows.Forms;
-using Ellevia.GSharedSetupCTRLNET;
-using Ellevia.GSharedUtilitiesNETBase;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using Ellevia.Components.WPF;
 
@@ -83,11 +81,11 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
             switch (args.NotificationType)
             {
-                case ConnectionChangeType.ConnectStarted:
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
                     // The list is reloaded both when a connection starts and when it finishes, so
                     // it matches whichever store is current. The selection moves to the first
                     // cycle, or null if there is none.
-                    if (ReadRegistry() == ElleviaRegistryMacroResult.NoError)
+                    if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                     {
                         SelectedCycle = cycleList.FirstOrDefault();
                     }
@@ -96,8 +94,8 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                     ExecuteNotifyChanged("GCoreResources");
                     break;
 
-                case ConnectionChangeType.ConnectFinished:
-                    if (ReadRegistry() == ElleviaRegistryMacroResult.NoError)
+                case ConnectionChangeType.cctSelectedConnectionChanged:
+                    if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                     {
                         SelectedCycle = cycleList.FirstOrDefault();
                     }
@@ -110,7 +108,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         {
             // A change to the system settings can change the available channels, so the cycles are
             // reloaded and the selection is reset to the first cycle.
-            if (ReadRegistry() == ElleviaRegistryMacroResult.NoError)
+            if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
             {
                 SelectedCycle = cycleList.FirstOrDefault();
             }
@@ -124,8 +122,8 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
             switch (args.ControlType)
             {
-                case ConfigControlType.SmartIO:
-                    if (ReadRegistry() == ElleviaRegistryMacroResult.NoError)
+                case ConfigControlType.cctCyclesConfigForm:
+                    if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                     {
                         SelectedCycle = cycleList.FirstOrDefault();
                     }
@@ -197,7 +195,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
             // The cycle is written to the store first and only added to the UI list on success, so
             // a failed write leaves no cycle on screen that is missing from the store.
-            if (UpdateCycleInRegistry(cycleData) == ElleviaRegistryMacroResult.NoError)
+            if (UpdateCycleInRegistry(cycleData) == ElleviaRegistryMacroResult.Ok)
             {
                 // The callbacks are attached after the first write, so setting properties during
                 // the initializer above does not trigger writes through them.
@@ -244,7 +242,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             {
                 // The store entry is deleted before the list item is removed. If the store delete
                 // fails, the list is left as it was.
-                if (DeleteEntry(cycle.CycleRegNodeID) == ElleviaRegistryMacroResult.NoError)
+                if (DeleteEntry(cycle.CycleRegNodeID) == ElleviaRegistryMacroResult.Ok)
                 {
                     //Remove current selected cycle item from DB and set another item to be selected if more exist in collection             
                     if (cycle == SelectedCycle)
@@ -337,7 +335,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         /// <returns></returns>
         public ElleviaRegistryMacroResult ReadRegistry()
         {
-            ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.Unknown_Error;
+            ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.Error;
 
             if (gCoreManager != null && cycleList != null)
             {
@@ -351,7 +349,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 {
                     //Obtain all Cycle Registry IDs
                     List<Guid> cycleIDList = null;
-                    if (registry.GetCycleList(out cycleIDList) == ElleviaRegistryMacroResult.NoError)
+                    if (registry.GetCycleList(out cycleIDList) == ElleviaRegistryMacroResult.Ok)
                     {
                         //Recade all Cycle Registry nodes and create Cycle object for each Cycle ID
                         foreach (var cycleID in cycleIDList)
@@ -362,12 +360,12 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                             bool isActive;
                             // A cycle whose settings cannot be read is skipped, and the rest still
                             // load. The method still returns NoError once the ID list was read.
-                            if (registry.GetCycleSettings(cycleID, out cycleName, out description, out id, out cycleTime, out isActive) == ElleviaRegistryMacroResult.NoError)
+                            if (registry.GetCycleSettings(cycleID, out cycleName, out description, out id, out cycleTime, out isActive) == ElleviaRegistryMacroResult.Ok)
                             {
                                 CycleSettings cycleData = new CycleSettings(cycleID) { CycleName = cycleName, Description = description, CycleID = id, CycleTime = cycleTime, IsActive = isActive };
 
                                 List<Guid> cycleChannelSettingsList = null;
-                                if (registry.GetCycleChannelList(cycleID, out cycleChannelSettingsList) == ElleviaRegistryMacroResult.NoError)
+                                if (registry.GetCycleChannelList(cycleID, out cycleChannelSettingsList) == ElleviaRegistryMacroResult.Ok)
                                 {
                                     //Get Media Check all known media channels and filter the information accordding to the available channels of current system 
                                     IReadOnlyList<MediaChannelInfoStruct> availableMediaChannelList = GCoreResources.MediaChannels;
@@ -377,7 +375,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                                         Guid mediaChannel;
                                         int unknownCameraNr = 0;
                                         int channel;
-                                        if (registry.GetCycleChannelSettingsWithGlobalNR(cycleChannel, out mediaChannel, out channel, ref unknownCameraNr) == ElleviaRegistryMacroResult.NoError)
+                                        if (registry.GetCycleChannelSettingsWithGlobalNR(cycleChannel, out mediaChannel, out channel, ref unknownCameraNr) == ElleviaRegistryMacroResult.Ok)
                                         {
                                             MediaChannelInfoStruct mediaChannelInfo = null;
                                             if (availableMediaChannelList.Count > 0)
@@ -408,7 +406,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                                 cycleList.Add(cycleData);
                             }
                         }
-                        retVal = ElleviaRegistryMacroResult.NoError;
+                        retVal = ElleviaRegistryMacroResult.Ok;
                     }
                 }
             }
@@ -428,7 +426,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 if (registry != null)
                 {
                     ElleviaRegistryMacroResult res = cycle.WriteToRegistry(registry);
-                    if (res == ElleviaRegistryMacroResult.NoError)
+                    if (res == ElleviaRegistryMacroResult.Ok)
                     {
                         // The setup is flagged as changed only when the write succeeded.
                         gCoreManager.SetSetupChanged(true, null);
@@ -438,7 +436,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 }
             }
 
-            return ElleviaRegistryMacroResult.Unknown_Error;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -453,7 +451,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 if (registry != null)
                 {
                     ElleviaRegistryMacroResult res = cycle.WriteChannelsToRegistry(registry);
-                    if (res == ElleviaRegistryMacroResult.NoError)
+                    if (res == ElleviaRegistryMacroResult.Ok)
                     {
                         gCoreManager.SetSetupChanged(true, null);
                     }
@@ -462,7 +460,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 }
             }
 
-            return ElleviaRegistryMacroResult.Unknown_Error;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -478,7 +476,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 if (registry != null)
                 {
                     ElleviaRegistryMacroResult res = registry.DeleteResource(entryID);
-                    if (res == ElleviaRegistryMacroResult.NoError)
+                    if (res == ElleviaRegistryMacroResult.Ok)
                     {
                         gCoreManager.SetSetupChanged(true, null);
                     }
@@ -487,7 +485,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 }
             }
 
-            return ElleviaRegistryMacroResult.Unknown_Error;
+            return ElleviaRegistryMacroResult.Error;
         }
         #endregion
     }

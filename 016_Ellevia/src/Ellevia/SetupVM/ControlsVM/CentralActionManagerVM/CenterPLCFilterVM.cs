@@ -1,8 +1,5 @@
 using GLibNET.WPF;
 using ElleviaActionsDlgsWPF.Data;
-using ElleviaWpfControls;
-using ElleviaWpfControls.Commands;
-using ElleviaWPFControls.ViewerComponents.MahApps.ViewModel.IniSectionLines;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -10,7 +7,6 @@ using System.Linq;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using Ellevia.GSharedUtilitiesNET;
 using System.ComponentModel;
-using ElleviaConfig;
 using Ellevia.Components.WPF;
 using ALVEZO.Ellevia.PLC;
 
@@ -213,18 +209,18 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             // Disconnected also refreshes the ActionList binding.
             switch (connectEvent.NotificationType)
             {
-                case ConnectionChangeType.Connected:
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
                     // The first filter is selected only when the read succeeds. On failure the
                     // list has already been cleared, and the previous selection is kept even
                     // though it is no longer in the list.
-                    if (ReadRegistry() == ElleviaRegistryMacroResult.OK)
+                    if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                     {
                         SelectedFilter = filterList.FirstOrDefault();
                     }
                     ExecuteNotifyChanged("GCoreResources");
                     break;
-                case ConnectionChangeType.Disconnected:
-                    if (ReadRegistry() == ElleviaRegistryMacroResult.OK)
+                case ConnectionChangeType.cctSelectedConnectionChanged:
+                    if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                     {
                         SelectedFilter = filterList.FirstOrDefault();
                     }
@@ -240,7 +236,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         {
             // Reloads on every system settings change, which clears the list and selects the first
             // entry again. An edited selection is replaced by a fresh instance.
-            if (ReadRegistry() == ElleviaRegistryMacroResult.OK)
+            if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
             {
                 SelectedFilter = filterList.FirstOrDefault();
             }
@@ -252,9 +248,9 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             ConfigControlChangeEventArgs args = e as ConfigControlChangeEventArgs;
             // Only resource controller changes can affect filters, so other control types are
             // ignored.
-            if (args.ControlType == ConfigControlType.ResourceController)
+            if (args.ControlType == ConfigControlType.cctFilterConfigForm)
             {
-                if (ReadRegistry() == ElleviaRegistryMacroResult.OK)
+                if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                 {
                     SelectedFilter = filterList.FirstOrDefault();
                 }
@@ -315,7 +311,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             // The filter is written to the registry first and is only added to the list if the
             // write succeeds. This keeps the list and the registry in step.
             FilterSettings filter = new FilterSettings(ElleviaRegistry.NewFilterGUID) { FilterName = uniqueName, Description = uniqueName, FilterID = ID };
-            if (UpdateFilterInRegistry(filter) == ElleviaRegistryMacroResult.OK)
+            if (UpdateFilterInRegistry(filter) == ElleviaRegistryMacroResult.Ok)
             {
                 // Callbacks are attached after the first write, so that write goes through
                 // UpdateFilterInRegistry directly rather than through the filter.
@@ -351,7 +347,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             {
                 // The registry node is deleted first. The list is changed only after the registry
                 // reports OK.
-                if (DeleteEntry(delFilter.FilterRegNodeID) == ElleviaRegistryMacroResult.OK)
+                if (DeleteEntry(delFilter.FilterRegNodeID) == ElleviaRegistryMacroResult.Ok)
                 {
                     if (delFilter == SelectedFilter)
                     {
@@ -400,7 +396,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         /// </summary>
         public ElleviaRegistryMacroResult ReadRegistry()
         {
-            ElleviaRegistryMacroResult Result = ElleviaRegistryMacroResult.NotSupported;
+            ElleviaRegistryMacroResult Result = ElleviaRegistryMacroResult.Error;
             // Without a manager this returns NotSupported and leaves the existing list untouched.
             if (gCoreManager != null && filterList!=null)
             {
@@ -411,7 +407,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 if (registry != null)
                 {
                     List<Guid> regNodeFilterIDs = null;
-                    if (registry.GetFilterList(out regNodeFilterIDs) == ElleviaRegistryMacroResult.OK)
+                    if (registry.GetFilterList(out regNodeFilterIDs) == ElleviaRegistryMacroResult.Ok)
                     {
                         // Filters whose settings cannot be read are skipped silently. The result
                         // is still OK if the ID list itself was read.
@@ -421,7 +417,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                             string description;
                             long  id;
                             //create new vm and add to collection
-                            if (registry.GetFilterSettings(filterID, out filterName, out description, out id) == ElleviaRegistryMacroResult.OK)
+                            if (registry.GetFilterSettings(filterID, out filterName, out description, out id) == ElleviaRegistryMacroResult.Ok)
                             {
 
                                 FilterSettings tempFilter = new FilterSettings(filterID) { FilterName = filterName, Description=description, FilterID=id};
@@ -429,7 +425,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
                                 //read action settings
                                 List<Guid> actionIDs = null;
-                                if (registry.GetFilterActionList(filterID, out actionIDs) == ElleviaRegistryMacroResult.OK)
+                                if (registry.GetFilterActionList(filterID, out actionIDs) == ElleviaRegistryMacroResult.Ok)
                                 {
                                     foreach (Guid actionID in actionIDs)
                                     {
@@ -437,7 +433,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                                         string actionName;
                                         // An action whose settings fail to read is skipped. The
                                         // filter is kept with the remaining actions.
-                                        if (registry.GetFilterActionSettings(actionID, out actionId, out actionName) == ElleviaRegistryMacroResult.OK)
+                                        if (registry.GetFilterActionSettings(actionID, out actionId, out actionName) == ElleviaRegistryMacroResult.Ok)
                                         {
                                             FilterActionSettings filterAction = new FilterActionSettings(actionID)
                                             {ActionID = actionId, ActionName = actionName };
@@ -460,7 +456,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                         
                         // OK means the ID list was read. It does not mean every filter or action
                         // loaded.
-                        Result = ElleviaRegistryMacroResult.OK;
+                        Result = ElleviaRegistryMacroResult.Ok;
                     }
                 }
             }
@@ -479,7 +475,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 if (registry != null)
                 {
                     ElleviaRegistryMacroResult Result = filter.WriteToRegistry(registry);
-                    if (Result == ElleviaRegistryMacroResult.OK)
+                    if (Result == ElleviaRegistryMacroResult.Ok)
                     {
                         // The setup is flagged as changed only after a successful write, so a
                         // failed write leaves the flag alone.
@@ -488,7 +484,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                     return Result;
                 }
             }
-            return ElleviaRegistryMacroResult.NotSupported;
+            return ElleviaRegistryMacroResult.Error;
         }
 
        
@@ -500,14 +496,14 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 if (registry != null)
                 {
                     ElleviaRegistryMacroResult Result = filter.WriteActionsToRegistry(registry);
-                    if (Result == ElleviaRegistryMacroResult.OK)
+                    if (Result == ElleviaRegistryMacroResult.Ok)
                     {
                         gCoreManager.SetSetupChanged(true, null);
                     }
                     return Result;
                 }
             }
-            return ElleviaRegistryMacroResult.NotSupported;
+            return ElleviaRegistryMacroResult.Error;
         }
 
 
@@ -526,14 +522,14 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 if (registry != null)
                 {
                     ElleviaRegistryMacroResult Result = registry.DeleteResource(entryID);
-                    if (Result == ElleviaRegistryMacroResult.OK)
+                    if (Result == ElleviaRegistryMacroResult.Ok)
                     {
                         gCoreManager.SetSetupChanged(true, null);
                     }
                     return Result;
                 }
             }
-            return ElleviaRegistryMacroResult.NotSupported;
+            return ElleviaRegistryMacroResult.Error;
         }
 
 

@@ -1,12 +1,9 @@
 using System;
 using Ellevia.Components.WPF;
 using System.Linq.Expressions;
-using Ellevia.Components.Utilities;
-using Ellevia.Utilities;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using GLibNET.Utils;
 using Ellevia.Secrets;
-using Ellevia.CCTVWizard;
 using GLibNET.WPF;
 namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 {
@@ -270,7 +267,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         /// </summary>
         internal ElleviaRegistryMacroResult WriteToRegistry(ElleviaRegistry Registry)
         {
-            ElleviaRegistryMacroResult status = ElleviaRegistryMacroResult.Failure;
+            ElleviaRegistryMacroResult status = ElleviaRegistryMacroResult.Error;
 
             if (Registry != null)
             {

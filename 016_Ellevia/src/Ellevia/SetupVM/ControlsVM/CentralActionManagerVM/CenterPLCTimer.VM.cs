@@ -70,22 +70,22 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
       ConnectionChangeEventArgs args = (e as ConnectionChangeEventArgs);
       switch (args.NotificationType)
       {
-        case ConnectionChangeType.ccConnection:
-          if (ReadRegistry() == ElleviaRegistryMacroResult.Okay)
+        case ConnectionChangeType.cctSelectedConnectionStatusChanged:
+          if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
           {
             SelectedTimer = timerList.FirstOrDefault();
           }
           ExecuteNotifyChanged("Resources");
           break;
-        case ConnectionChangeType.ccSetupConnection:
-          if (ReadRegistry() == ElleviaRegistryMacroResult.Okay)
+        case ConnectionChangeType.cctSelectedConnectionChanged:
+          if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
           {
             SelectedTimer = timerList.FirstOrDefault();
           }
           ExecuteNotifyChanged("Resources");
           break;
         // A setup config connection does not reload the timers.
-        case ConnectionChangeType.ccSetupConfigConnection:
+        case ConnectionChangeType.cctConnectionStatusChanged:
           break;
       }
     }
@@ -94,7 +94,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
     {
       // The selection is reset only after a successful reload. On failure the list is left cleared
       // by ReadRegistry.
-      if (ReadRegistry() == ElleviaRegistryMacroResult.Okay)
+      if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
       {
         SelectedTimer = timerList.FirstOrDefault();
       }
@@ -105,8 +105,8 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
       ConfigControlChangeEventArgs args = (e as ConfigControlChangeEventArgs);
       switch (args.ControlType)
       {
-        case ConfigControlType.ConfigAction:
-          if (ReadRegistry() == ElleviaRegistryMacroResult.Okay)
+        case ConfigControlType.cctTimerConfigForm:
+          if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
           {
             SelectedTimer = timerList.FirstOrDefault();
           }
@@ -159,7 +159,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
       TimerSettings newTimer = new TimerSettings(ElleviaRegistry.NewResourceGUID) { TimerName = newName, Description = newName, TimerID = newID };
       // The timer is written before it is added to the list. If the write fails, nothing appears
       // on screen.
-      if (UpdateTimerInRegistry(newTimer) == ElleviaRegistryMacroResult.Okay)
+      if (UpdateTimerInRegistry(newTimer) == ElleviaRegistryMacroResult.Ok)
       {
         // The callbacks are attached only after the first write, so the property values set in the
         // initializer reach the registry only through that one explicit write.
@@ -211,7 +211,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
       {
         // The registry entry is deleted first. On failure the list and the selection stay as they
         // were.
-        if (DeleteEntry(delTimer.TimerRegNodeID) == ElleviaRegistryMacroResult.Okay)
+        if (DeleteEntry(delTimer.TimerRegNodeID) == ElleviaRegistryMacroResult.Ok)
         {
           if (delTimer == SelectedTimer)
           {
@@ -323,7 +323,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         if (Registry != null)
         {
           List<System.Guid> regNodes = null;
-          if (Registry.GetTimerList(out regNodes) == ElleviaRegistryMacroResult.Okay)
+          if (Registry.GetTimerList(out regNodes) == ElleviaRegistryMacroResult.Ok)
           {
             foreach (Guid regID in regNodes)
             {
@@ -336,7 +336,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
               bool isActive;
               bool isMainTickOnStart;
               // The registry names and aliases map to TimerName and Description, in that order.
-              if (Registry.GetTimerSettings(regID, out strTmp, out strAlias, out lngID, out lngType, out lngMainTick, out lngEmbeddedTick, out isActive, out isMainTickOnStart) == ElleviaRegistryMacroResult.Okay)
+              if (Registry.GetTimerSettings(regID, out strTmp, out strAlias, out lngID, out lngType, out lngMainTick, out lngEmbeddedTick, out isActive, out isMainTickOnStart) == ElleviaRegistryMacroResult.Ok)
               {
                 TimerSettings newTimer = new TimerSettings(regID);
                 newTimer.TimerName = strTmp;
@@ -348,13 +348,13 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 newTimer.IsActive = isActive;
                 newTimer.MainTickOnStart = isMainTickOnStart;
                 List<System.Guid> subList = null;
-                if (Registry.GetTimerMainTickList(regID, out subList) == ElleviaRegistryMacroResult.Okay)
+                if (Registry.GetTimerMainTickList(regID, out subList) == ElleviaRegistryMacroResult.Ok)
                 {
                   foreach (Guid subID in subList)
                   {
                     int ltrID;
                     string triggerID;
-                    if (Registry.GetTimerMainTickSettings(subID, out triggerID, out ltrID) == ElleviaRegistryMacroResult.Okay)
+                    if (Registry.GetTimerMainTickSettings(subID, out triggerID, out ltrID) == ElleviaRegistryMacroResult.Ok)
                     {
                       ActionInfoEx newTrigger = new ActionInfoEx(triggerID, Resources);
                       if (newTrigger != null)
@@ -368,13 +368,13 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                   }
                 }
 
-                if (Registry.GetTimerEmbeddedTickList(regID, out subList) == ElleviaRegistryMacroResult.Okay)
+                if (Registry.GetTimerEmbeddedTickList(regID, out subList) == ElleviaRegistryMacroResult.Ok)
                 {
                   foreach (Guid subID in subList)
                   {
                     string evalID;
                     int lngEID;
-                    if (Registry.GetTimerEmbeddedTickSettings(subID, out evalID, out lngEID) == ElleviaRegistryMacroResult.Okay)
+                    if (Registry.GetTimerEmbeddedTickSettings(subID, out evalID, out lngEID) == ElleviaRegistryMacroResult.Ok)
                     {
                       ActionInfoEx newAction = new ActionInfoEx(evalID, Resources);
                       if (newAction != null)
@@ -393,7 +393,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 timerList.Add(newTimer);
               }
             }
-            resValue = ElleviaRegistryMacroResult.Okay;
+            resValue = ElleviaRegistryMacroResult.Ok;
           }
         }
       }
@@ -411,7 +411,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         if (Registry != null)
         {
           ElleviaRegistryMacroResult resValue = timer.WriteToRegistry(Registry);
-          if (resValue == ElleviaRegistryMacroResult.Okay)
+          if (resValue == ElleviaRegistryMacroResult.Ok)
           {
             gCoreManager.SetSetupChanged(true);
           }
@@ -429,7 +429,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         if (Registry != null)
         {
           ElleviaRegistryMacroResult resValue = timer.WriteActionToRegistry(Registry, isMainAction);
-          if (resValue == ElleviaRegistryMacroResult.Okay)
+          if (resValue == ElleviaRegistryMacroResult.Ok)
           {
             gCoreManager.SetSetupChanged(true);
           }
@@ -450,7 +450,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         if (Registry != null)
         {
           ElleviaRegistryMacroResult resValue = Registry.DeleteResource(entryID);
-          if (resValue == ElleviaRegistryMacroResult.Okay)
+          if (resValue == ElleviaRegistryMacroResult.Ok)
           {
             gCoreManager.SetSetupChanged(true);
           }

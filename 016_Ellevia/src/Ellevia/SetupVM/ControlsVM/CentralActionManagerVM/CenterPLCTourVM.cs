@@ -9,7 +9,6 @@ using Ellevia.Components.WPF;
 using Ellevia.GPSInterface;
 using Ellevia.GSharedUtilitiesNET;
 using Ellevia.SetupVM.Models.CentralActionManagerModels;
-using Ellevia.Utilities;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 
@@ -119,12 +118,12 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             ConnectionChangeType ct = (e as ConnectionChangeEventArgs).NotificationType;
             switch (ct)
             {
-                case ConnectionChangeType.Disonnecting:
-                    if (ReadRegistry() == ElleviaRegistryMacroResult.Success)
+                case ConnectionChangeType.cctSelectedConnectionChanged:
+                    if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                         SelectedTour = tourList.FirstOrDefault();
                     break;
-                case ConnectionChangeType.Connected:
-                    if (ReadRegistry() == ElleviaRegistryMacroResult.Success)
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
+                    if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                         SelectedTour = tourList.FirstOrDefault();
                     break;
                 default:
@@ -138,7 +137,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         public void OnSystemSettingsChangeEvent(Object sender, EventArgs e)
         {
             // The selection moves to the first tour only after a successful read.
-            if (ReadRegistry() == ElleviaRegistryMacroResult.Success)
+            if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
             {
                 SelectedTour = tourList.FirstOrDefault();
             }           
@@ -152,9 +151,9 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         {
             // Only CenterActionManager changes reload. The args must be
             // ConfigControlChangeEventArgs.
-            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.CenterActionManager)
+            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.cctTourConfigForm)
             {
-                if (ReadRegistry() == ElleviaRegistryMacroResult.Success)
+                if (ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                     SelectedTour = tourList.FirstOrDefault();
             }
         }
@@ -211,7 +210,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 IsActive = true
             };
              
-            if(UpdateTourInRegistry(ser)==ElleviaRegistryMacroResult.Success)
+            if(UpdateTourInRegistry(ser)==ElleviaRegistryMacroResult.Ok)
             {
                 ser.UpdateCallback = UpdateTourInRegistry;
                 ser.UpdatePositionsCallback = UpdateTourPositionsInRegistry;
@@ -261,7 +260,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             {
                 // The registry entry goes first. The list changes only when the delete succeeds,
                 // otherwise an error box is shown and the tour stays.
-                if (DeleteEntry(t.TourRegNodeID)==ElleviaRegistryMacroResult.Success)
+                if (DeleteEntry(t.TourRegNodeID)==ElleviaRegistryMacroResult.Ok)
                 {
                     //If deleted tour is selected we have to select next or previous item
                     if (t == SelectedTour)
@@ -346,7 +345,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         /// </summary>
         public ElleviaRegistryMacroResult ReadRegistry()
         {
-            ElleviaRegistryMacroResult digStatus = ElleviaRegistryMacroResult.Failure;
+            ElleviaRegistryMacroResult digStatus = ElleviaRegistryMacroResult.Error;
             if (gCoreManager != null && tourList != null && !DesignerProperties.GetIsInDesignMode(new System.Windows.DependencyObject()))
             {
                 // The list is cleared before the registry is fetched, so a null registry leaves it
@@ -356,7 +355,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 if (registry != null)
                 {
                     List<Guid> resList = null;
-                    if (registry.GetTourList(out resList) == ElleviaRegistryMacroResult.Success)
+                    if (registry.GetTourList(out resList) == ElleviaRegistryMacroResult.Ok)
                     {
                         foreach (Guid resID in resList)
                         {
@@ -366,7 +365,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                             long tourID = 0;
                             int dwellTime = 0;
                             bool isActive=false;
-                            if (registry.GetTourSettings(resID, out tourName, out description, out tourID, out dwellTime, out isActive) == ElleviaRegistryMacroResult.Success)
+                            if (registry.GetTourSettings(resID, out tourName, out description, out tourID, out dwellTime, out isActive) == ElleviaRegistryMacroResult.Ok)
                             {
                                 TourSettings tour = new TourSettings(resID)
                                 {
@@ -378,7 +377,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                                 };
 
                                 List<Guid> positionResList = null;
-                                if (registry.GetTourPositionList(resID, out positionResList) == ElleviaRegistryMacroResult.Success)
+                                if (registry.GetTourPositionList(resID, out positionResList) == ElleviaRegistryMacroResult.Ok)
                                 {
 	                                foreach (Guid positionResID in positionResList)
 	                                {
@@ -387,7 +386,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                                         int position;
 		                                // Positions are appended in the order GetTourPositionList
 		                                // returns them.
-		                                if (registry.GetTourPositionSettings(positionResID, out index, out position) == ElleviaRegistryMacroResult.Success)
+		                                if (registry.GetTourPositionSettings(positionResID, out index, out position) == ElleviaRegistryMacroResult.Ok)
 		                                {
                                             TourPositionSettings poition = new TourPositionSettings(positionResID){
                                                 Position = position                                           
@@ -404,7 +403,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                                 tourList.Add(tour);
                             }
                         }
-                        digStatus = ElleviaRegistryMacroResult.Success;
+                        digStatus = ElleviaRegistryMacroResult.Ok;
                     }
                 }
             }
@@ -425,7 +424,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                     if (registry != null)
                     {
                         ElleviaRegistryMacroResult updateStatus = tour.WriteToRegistry(registry);
-                        if (updateStatus == ElleviaRegistryMacroResult.Success)
+                        if (updateStatus == ElleviaRegistryMacroResult.Ok)
                         {
                             gCoreManager.SetSetupChanged(true, null);
                         }
@@ -433,7 +432,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                     }
                 }
             }
-            return ElleviaRegistryMacroResult.Failure;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -449,7 +448,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                     if (registry != null)
                     {
                         ElleviaRegistryMacroResult updateStatus = tour.WritePositionsToRegistry(registry);
-                        if (updateStatus == ElleviaRegistryMacroResult.Success)
+                        if (updateStatus == ElleviaRegistryMacroResult.Ok)
                         {
                             gCoreManager.SetSetupChanged(true, null);
                         }
@@ -457,7 +456,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                     }
                 }
             }
-            return ElleviaRegistryMacroResult.Failure;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -472,14 +471,14 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 if (registry != null)
                 {
                     var deleteStatus = registry.DeleteResource(entryID);
-                    if (deleteStatus == ElleviaRegistryMacroResult.Success)
+                    if (deleteStatus == ElleviaRegistryMacroResult.Ok)
                     {
                         gCoreManager.SetSetupChanged(true, null);
                     }
                     return deleteStatus;
                 }
             }
-            return ElleviaRegistryMacroResult.Failure;
+            return ElleviaRegistryMacroResult.Error;
         }
 
     }

@@ -73,10 +73,10 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             ConnectionChangeType ct = (e as ConnectionChangeEventArgs).NotificationType;
             switch (ct)
             {
-                case ConnectionChangeType.Disonnecting:
+                case ConnectionChangeType.cctSelectedConnectionChanged:
                 // This override does not include ForceDisonnected, which the base class also
                 // reloads on.
-                case ConnectionChangeType.Connected:
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
                     ReadRegistry();
                     break;
                 default:
@@ -87,7 +87,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         public override void OnConfigControlChangeEvent(Object sender, EventArgs e)
         {
             // Reacts to CenterPLCServer, whereas the base class reacts to CenterActionManager.
-            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.CenterPLCServer)
+            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.cctCenterPLCConfigForm)
             {
                 ReadRegistry();
             }

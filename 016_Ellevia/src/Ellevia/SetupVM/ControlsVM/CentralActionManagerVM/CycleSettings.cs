@@ -194,7 +194,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM {
 
                     // The selection moves to the dropped item only when the channel write
                     // succeeds; the items stay in the list even when it fails.
-                    if(UpdateChannels()==ElleviaRegistryMacroResult.OK)
+                    if(UpdateChannels()==ElleviaRegistryMacroResult.Ok)
                     if (selectedItem != null)
                         SelectedCycleChannel = selectedItem;
                 }
@@ -345,7 +345,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM {
             // The registry entry is deleted first; the list is left unchanged unless that delete
             // returns OK.
             if (channel != null &&
-                this.DeleteChannel(channel.CycleChannelRegNodeID) == ElleviaRegistryMacroResult.OK)
+                this.DeleteChannel(channel.CycleChannelRegNodeID) == ElleviaRegistryMacroResult.Ok)
             {
                 if (channel == this.SelectedCycleChannel)
                 {
@@ -408,7 +408,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM {
 					this.channelList.Add(newchannel);
 					selectedItem = newchannel;
                 }
-                if(UpdateChannels()==ElleviaRegistryMacroResult.OK)
+                if(UpdateChannels()==ElleviaRegistryMacroResult.Ok)
 				if (selectedItem != null)
 					this.SelectedCycleChannel = selectedItem;
             }
@@ -480,7 +480,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM {
                 {
                     channel.WriteToRegistry(Registry,cycleRegNodeID,order++);
                 }
-                return ElleviaRegistryMacroResult.OK;
+                return ElleviaRegistryMacroResult.Ok;
             }
             return ElleviaRegistryMacroResult.Error;
 		}

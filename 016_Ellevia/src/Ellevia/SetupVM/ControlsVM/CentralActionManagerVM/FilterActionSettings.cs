@@ -94,9 +94,9 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             {
                 Registry.SetFilterActionSettings(filterID, ref actionRegNodeID, actionID, actionName);
 
-                return ElleviaRegistryMacroResult.NoError;
+                return ElleviaRegistryMacroResult.Ok;
             }
-            return ElleviaRegistryMacroResult.Unknown_Error;
+            return ElleviaRegistryMacroResult.Error;
         }
         #endregion
     }

@@ -177,7 +177,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
                     // All actions are written at once after the loop, even when nothing new was
                     // added. Added actions are not removed if the write fails.
-                    if (UpdateActions() == ElleviaRegistryMacroResult.NoError && actionData != null)
+                    if (UpdateActions() == ElleviaRegistryMacroResult.Ok && actionData != null)
                     {
                         SelectedFilterAction = actionData;
                     }
@@ -221,7 +221,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                         FilterActionSettings actionData = new FilterActionSettings(ElleviaRegistry.NewResourceGUID) { ActionID = -1, ActionName = actionNameTextBox.Text };
                         ActionList.Add(actionData);
 
-                        if (UpdateActions() == ElleviaRegistryMacroResult.NoError)
+                        if (UpdateActions() == ElleviaRegistryMacroResult.Ok)
                         {
                             SelectedFilterAction = actionData;
                         }
@@ -271,7 +271,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
             if (action != null)
             {
-                if (DeleteAction(action.ActionRegNodeID) == ElleviaRegistryMacroResult.NoError)
+                if (DeleteAction(action.ActionRegNodeID) == ElleviaRegistryMacroResult.Ok)
                 {
                     if (action == SelectedFilterAction)
                     {
@@ -334,7 +334,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 return UpdateCallback(this);
             }
 
-            return ElleviaRegistryMacroResult.Unknown_Error;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 return UpdateActionsCallback(this);
             }
 
-            return ElleviaRegistryMacroResult.Unknown_Error;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         private ElleviaRegistryMacroResult DeleteAction(Guid posID)
@@ -358,7 +358,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 return DeleteActionsCallback(posID);
             }
 
-            return ElleviaRegistryMacroResult.Unknown_Error;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -375,7 +375,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 return Registry.SetFilterSettings(ref filterRegNodeID, filterName, description, ref filterID);
             }
 
-            return ElleviaRegistryMacroResult.Unknown_Error;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         internal ElleviaRegistryMacroResult WriteActionsToRegistry(ElleviaRegistry Registry)
@@ -389,10 +389,10 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                     action.WriteToRegistry(Registry, filterRegNodeID);
                 }
                 
-                return ElleviaRegistryMacroResult.NoError;
+                return ElleviaRegistryMacroResult.Ok;
             }
 
-            return ElleviaRegistryMacroResult.Unknown_Error;
+            return ElleviaRegistryMacroResult.Error;
         }
         #endregion
     }

@@ -115,14 +115,14 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 // In such a case, pMediaChannelRegNodeID points to a GuidID = GUID = F0000000-0000-0000-0000-000000000000 (Entry already exists, RegNodeID unchanged). 
                 // A MediaChannelRegNodeID == null cannot be set using this function. 
 				Registry.SetCycleChannelSettings(cycleID, ref cycleChannelRegNodeID, MediaChannel.MediaChannel, ref order);
-                return ElleviaRegistryMacroResult.OK;
+                return ElleviaRegistryMacroResult.Ok;
             }
             else if (Registry != null)
             {
                 // cycleChannelRegNodeID and globalNumber are passed by ref, so the registry can
                 // overwrite both fields.
                 Registry.SetCycleChannelSettingsWithGlobalNR(cycleID, ref cycleChannelRegNodeID, Guid.Empty, ref order, ref globalNumber);
-                return ElleviaRegistryMacroResult.OK;
+                return ElleviaRegistryMacroResult.Ok;
             }
             return ElleviaRegistryMacroResult.Error;
         }

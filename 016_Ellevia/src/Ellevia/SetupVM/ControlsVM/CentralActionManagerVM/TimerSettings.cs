@@ -347,7 +347,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             {
                 return UpdateCallback(this);
             }
-            return ElleviaRegistryMacroResult.NotSupported;
+            return ElleviaRegistryMacroResult.Error;
 
         }
 
@@ -357,7 +357,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             {
                 return UpdateActionsCallback(this, isMainAction);
             }
-            return ElleviaRegistryMacroResult.NotSupported;
+            return ElleviaRegistryMacroResult.Error;
 
         }
 
@@ -367,7 +367,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             {
                 return DeleteActionCallback(actionID);
             }
-            return ElleviaRegistryMacroResult.NotSupported;
+            return ElleviaRegistryMacroResult.Error;
 
         }
 
@@ -379,7 +379,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 // that later action writes use as their parent.
                 return Registry.SetTimerSettings(ref timerRegNodeID, timerName, description, timerID, timerType, mainTick, embeddedTick, isActive, mainTickOnStart);
             }
-            return ElleviaRegistryMacroResult.NotSupported;
+            return ElleviaRegistryMacroResult.Error;
         }
 
 
@@ -414,9 +414,9 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 
 
 
-                return ElleviaRegistryMacroResult.OK;
+                return ElleviaRegistryMacroResult.Ok;
             }
-            return ElleviaRegistryMacroResult.NotSupported;
+            return ElleviaRegistryMacroResult.Error;
 
         }
         #endregion

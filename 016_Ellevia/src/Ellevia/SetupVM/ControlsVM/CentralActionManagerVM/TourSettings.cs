@@ -71,7 +71,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
       if (Registry != null)
       {
         Registry.SetTourPositionSettings(tourID, ref tourPosRegNodeID, ref order, position);
-        return(ElleviaRegistryMacroResult.Okay);
+        return(ElleviaRegistryMacroResult.Ok);
       }
       return (ElleviaRegistryMacroResult.Error);
     }
@@ -276,7 +276,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
           // The item is added before writing because UpdatePositions writes the whole list. If the
           // write fails, the item is taken out again.
           positionList.Add(newItem);
-          if (UpdatePositions() == ElleviaRegistryMacroResult.Okay)
+          if (UpdatePositions() == ElleviaRegistryMacroResult.Ok)
           {
             SelectedTourPosition = newItem;
             // After a successful add the spinner advances by one, so repeated adds propose
@@ -441,7 +441,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
       if (delSource != null)
       {
-        if (DeletePosition(delSource.TourPosRegNodeID) == ElleviaRegistryMacroResult.Okay)
+        if (DeletePosition(delSource.TourPosRegNodeID) == ElleviaRegistryMacroResult.Ok)
         {
           if (delSource == SelectedTourPosition)
           {
@@ -541,7 +541,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         {
           tourPos.WriteToRegistry(Registry, tourRegNodeID, order++);
         }
-        return (ElleviaRegistryMacroResult.Okay);
+        return (ElleviaRegistryMacroResult.Ok);
       }
       return (ElleviaRegistryMacroResult.Error);
     }

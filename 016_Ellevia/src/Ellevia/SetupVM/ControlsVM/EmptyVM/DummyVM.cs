@@ -66,11 +66,11 @@ namespace Ellevia.SetupVM.ControlsVM.EmptyVM
             {
                 // Connect and disconnect are handled alike: reload, then tell bindings that
                 // GCoreResources changed. Other notification types are ignored.
-                case ConnectionChangeType.SystemConnected:
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
                     this.ReadRegistry();
                     ExecuteNotifyChanged("GCoreResources");
                     break;
-                case ConnectionChangeType.SystemDisconnected:
+                case ConnectionChangeType.cctSelectedConnectionChanged:
                     this.ReadRegistry();
                     ExecuteNotifyChanged("GCoreResources");
                     break;
@@ -107,7 +107,7 @@ namespace Ellevia.SetupVM.ControlsVM.EmptyVM
             {
                 ElleviaRegistryMacroResult result = WriteToRegistry();
                 // changes in anyway! Disk or Registry, so set flag true:
-				if (result == ElleviaRegistryMacroResult.OK)
+				if (result == ElleviaRegistryMacroResult.Ok)
 					gCoreManager.SetSetupChanged(true);
                 return result;
             }
@@ -167,7 +167,7 @@ namespace Ellevia.SetupVM.ControlsVM.EmptyVM
                 {
                     ElleviaRegistryMacroResult result = registry.DeleteResource(entryID);
 					// Marks the setup changed only when the registry reports the deletion as OK.
-					if (result == ElleviaRegistryMacroResult.OK)
+					if (result == ElleviaRegistryMacroResult.Ok)
 						this.gCoreManager.SetSetupChanged(true);
                     return result;
                 }

@@ -2,7 +2,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 {
     using Ellevia.Components.WPF;
     using Ellevia.SetupVM.Helper;
-    using ALVEZO.Ellevia.Resources.WpfResources;
+    using AtmSettingsEnumeration = Ellevia.SetupVM.Helper.AtmSettingsEnumeration;
     using ALVEZO.Ellevia.Wrapper.DBI;
     using System;
     using System.Collections.Generic;
@@ -472,7 +472,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 // must already be set before Update is called.
                 return this.UpdateCallback(this);
             }
-            return ElleviaRegistryMacroResult.SUCCESSFULLY_PROCESSED;
+            return ElleviaRegistryMacroResult.Ok;
         }
 
         /// <summary>
@@ -501,7 +501,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             {
                 return this.UpdateAvailablePortsCallback(this);
             }
-            return ElleviaRegistryMacroResult.SUCCESSFULLY_PROCESSED;
+            return ElleviaRegistryMacroResult.Ok;
         }
 
         /// <summary>

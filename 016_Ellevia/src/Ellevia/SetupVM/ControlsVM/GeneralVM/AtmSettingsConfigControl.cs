@@ -7,6 +7,7 @@ using System.Linq;
 using Ellevia.Components.WPF;
 using Ellevia.GSharedUtilitiesNET;
 using Ellevia.SetupVM.Helper;
+using AtmSettingsEnumeration = Ellevia.SetupVM.Helper.AtmSettingsEnumeration;
 
 using GLibNET.WPF;
 
@@ -71,7 +72,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             // Without a manager or an ATM interface the assignment is silently ignored.
             set
             {
-                ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.ERROR;
+                ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.Error;
                 if (gCoreManager != null && atmInterface != null)
                 {
                     if (value == true)
@@ -79,7 +80,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                         Guid guid = Guid.Empty;
                         String typeName;
                         res = atmInterface.EnableAtmPlugin(out guid, out typeName);
-                        if (res == ElleviaRegistryMacroResult.NO_ERROR)
+                        if (res == ElleviaRegistryMacroResult.Ok)
                         {
                             PluginId = guid;
                             PluginName = typeName;
@@ -94,7 +95,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                         // must still refer to the active plugin.
                         res = atmInterface.DisableAtmPlugin(this.PluginId);
                     }
-                    if (res != ElleviaRegistryMacroResult.NO_ERROR)
+                    if (res != ElleviaRegistryMacroResult.Ok)
                         return;
                     this.atmLinkEnable = value;
                     gCoreManager.SetSetupChanged(true, null);
@@ -204,9 +205,9 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             // A new machine is stored only after the port query succeeds. For a new machine that
             // query also picks the first free serial port, or switches the machine to IP when none
             // is free. CreateAtmSettings needs that port.
-            if(UpdateAvailablePorts(atm) != ElleviaRegistryMacroResult.NO_ERROR)
+            if(UpdateAvailablePorts(atm) != ElleviaRegistryMacroResult.Ok)
                 return;
-            if(CreateAtmSettings(atm) == ElleviaRegistryMacroResult.NO_ERROR)
+            if(CreateAtmSettings(atm) == ElleviaRegistryMacroResult.Ok)
             {
                 // The callbacks are set only after the server node exists, so edits to the machine
                 // save under its real node id.
@@ -245,7 +246,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 atm = param as AtmSettings;
             if (gCoreManager != null && atmInterface != null && atm != null)
             {
-                if (atmInterface.DeleteAtmSettings(atm.AtmRegNodeID) == ElleviaRegistryMacroResult.NO_ERROR)
+                if (atmInterface.DeleteAtmSettings(atm.AtmRegNodeID) == ElleviaRegistryMacroResult.Ok)
                 {
                     gCoreManager.SetSetupChanged(true, null);
                     // When the selected machine is deleted, the selection moves to the previous
@@ -319,7 +320,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             // throws.
             switch (ccEvArgs.NotificationType)
             {
-                case ConnectionChangeType.Connected:
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
                     // On connect and on disconnect the interface is dropped, so the next read
                     // builds a new one against the current server objects, or fails when they are
                     // gone.
@@ -327,7 +328,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                     this.ReadSettingsAtmPlugin();
                     this.ExecuteNotifyChanged("GCoreResources", null);
                     break;
-                case ConnectionChangeType.Disconnected:
+                case ConnectionChangeType.cctSelectedConnectionChanged:
                     atmInterface = null;
                     this.ReadSettingsAtmPlugin();
                     this.ExecuteNotifyChanged("GCoreResources", null);
@@ -345,7 +346,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             ConfigControlChangeEventArgs ccEvArgs = e as ConfigControlChangeEventArgs;
             switch (ccEvArgs.ControlType)
             {
-                case ConfigControlType.AtmPlugin:
+                case ConfigControlType.cctATMWPFConfigForm:
                     this.ReadSettingsAtmPlugin();
                     this.ExecuteNotifyChanged("GCoreResources", null);
                     break;
@@ -374,7 +375,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
         public ElleviaRegistryMacroResult ReadSettingsAtmPlugin()
         {
-            ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.ERROR;
+            ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.Error;
             if (!InitializeAtmInterface())
                 return res;
 
@@ -382,7 +383,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             String typeName;
 
             res = atmInterface.GetAtmPluginInfo(out guid, out typeName);
-            if (res == ElleviaRegistryMacroResult.NO_ERROR)
+            if (res == ElleviaRegistryMacroResult.Ok)
             {
                 // The plugin counts as enabled exactly when the server reports plugin info. The
                 // backing field is set directly so that no enable or disable call is sent back to
@@ -391,7 +392,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 PluginId = guid; 
                 PluginName = typeName;
                 res = ReadAtmListSettings();
-                if(res == ElleviaRegistryMacroResult.NO_ERROR)
+                if(res == ElleviaRegistryMacroResult.Ok)
                     SelectedAtm = atmList.FirstOrDefault();
             }
             else
@@ -407,7 +408,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             // globalChanging is set for the whole reload and reset on every exit path except the
             // early returns inside the try block, which skip the reset at the end.
             globalChanging = true;
-            ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.ERROR;
+            ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.Error;
 
             if (gCoreManager != null && atmInterface != null)
             {
@@ -419,7 +420,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                     // partly filled list, not the old one.
                     atmList.Clear();
                     res = atmInterface.GetAtmList(out atmNodeIdList);
-                    if (res != ElleviaRegistryMacroResult.NO_ERROR)
+                    if (res != ElleviaRegistryMacroResult.Ok)
                         return res;
                     // The node id list is reversed before the machines are built, so AtmList shows
                     // them in the opposite order to the one the server returned. SelectedAtm then
@@ -444,7 +445,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                         string iPport;
 
                         res = atmInterface.GetAtmSettings(atmNodeId, out VNActive, out atmName, out connectionType, out serial_port, out baudRateIndex, out dataBitIndex, out parityBitIndex, out stopBitIndex, out atmKindIndex, out statusAnswerIndex, out hwHandshake, out swHandshake, out checkSumError, out iPhost, out iPport);
-                        if (res != ElleviaRegistryMacroResult.NO_ERROR)
+                        if (res != ElleviaRegistryMacroResult.Ok)
                             return res;
 
                         // A stored serial port of UNUSED_COM_PORT (-1) becomes an empty selection,
@@ -479,14 +480,14 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                         // setters and the plain description setter, so loading does not write back
                         // to the server.
                         res = UpdateAvailablePorts(atm);
-                        if (res != ElleviaRegistryMacroResult.NO_ERROR)
+                        if (res != ElleviaRegistryMacroResult.Ok)
                             return res;
                         atm.UpdateCallback = UpdateAtmSettings;
                         atm.UpdateAvailablePortsCallback = UpdateAvailablePorts;
                         // Serial machines get their port's availability text from the server.
                         // Every other connection kind already had its port list, selection and
                         // description cleared by UpdateAvailablePorts above.
-                        if (atm.ConnectionKind == AtmSettingsEnumeration.ConnectionKindType.SER)
+                        if (atm.ConnectionKind == AtmSettingsEnumeration.ConnectionKindType.Serial)
                             atm.SerialPortAvailabilityDescription = atmInterface.GetSerialPortAvailabilityDescription(PluginId, serial_port);
                         atmList.Add(atm);
                     }
@@ -522,20 +523,20 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
         private ElleviaRegistryMacroResult UpdateAtmSettings(AtmSettings atm)
         {
-            ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.ERROR;
+            ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.Error;
             if (gCoreManager != null && atmInterface != null && atm != null)
             {
                 int serial_port = UNUSED_COM_PORT;
                 // A serial machine without a valid port is not saved and gets ERROR. For other
                 // connection kinds, UNUSED_COM_PORT is sent as the port.
-                if(atm.ConnectionKind == AtmSettingsEnumeration.ConnectionKindType.SER && !ConvertSelectedPortToValidIntegerValue(atm.SerPortNumberSelected, out serial_port))
+                if(atm.ConnectionKind == AtmSettingsEnumeration.ConnectionKindType.Serial && !ConvertSelectedPortToValidIntegerValue(atm.SerPortNumberSelected, out serial_port))
                     return res;
 
                 res = atmInterface.SetAtmSettings(atm.AtmRegNodeID, atm.VNActive, atm.AtmName, (int)atm.ConnectionKind, serial_port,
                 (int)atm.BaudRate, (int)atm.DataBit, (int)atm.Parity, (int)atm.StopBits, (int)atm.AtmKind, (int)atm.StatusAnswer,
                 atm.HWHandshake, atm.SWHandshake,
                 atm.IgnoreChecksum == true ? 1 : 0, atm.IPHost, atm.IPPort);
-                if (res != ElleviaRegistryMacroResult.NO_ERROR)
+                if (res != ElleviaRegistryMacroResult.Ok)
                 {
                     return res;
                 }
@@ -546,19 +547,19 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
         private ElleviaRegistryMacroResult CreateAtmSettings(AtmSettings atm)
         {
-            ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.ERROR;
+            ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.Error;
 
             if (gCoreManager != null && atmInterface != null && atm != null)
             {
                 Guid createdAtmNodeId = Guid.Empty;
                 int serial_port = UNUSED_COM_PORT;
-                if(atm.ConnectionKind == AtmSettingsEnumeration.ConnectionKindType.SER && !ConvertSelectedPortToValidIntegerValue(atm.SerPortNumberSelected, out serial_port))
+                if(atm.ConnectionKind == AtmSettingsEnumeration.ConnectionKindType.Serial && !ConvertSelectedPortToValidIntegerValue(atm.SerPortNumberSelected, out serial_port))
                     return res;
 
                 res = atmInterface.CreateAtmSettings(PluginId, PluginName, out createdAtmNodeId, atm.VNActive, atm.AtmName, 
                 (int)atm.ConnectionKind, serial_port, (int)atm.BaudRate, (int)atm.DataBit, (int)atm.Parity, (int)atm.StopBits, (int)atm.AtmKind, (int)atm.StatusAnswer,
                 atm.HWHandshake, atm.SWHandshake, atm.IgnoreChecksum == true ? 1 : 0, atm.IPHost, atm.IPPort);
-                if (res != ElleviaRegistryMacroResult.NO_ERROR)
+                if (res != ElleviaRegistryMacroResult.Ok)
                 {
                     return res;
                 }
@@ -572,7 +573,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
         public ElleviaRegistryMacroResult UpdateAvailablePorts(AtmSettings atmSettings)
         {
-            ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.ERROR;
+            ElleviaRegistryMacroResult res = ElleviaRegistryMacroResult.Error;
             if (atmInterface != null)
             {
                 List<int> serialPortList = new List<int>();
@@ -597,7 +598,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                     res = atmInterface.GetAvailableElleviaComAtmPorts(PluginId, out serialPortList);
                 }
 
-                if (res != ElleviaRegistryMacroResult.NO_ERROR)
+                if (res != ElleviaRegistryMacroResult.Ok)
                 {
                     return res;
                 }
@@ -606,7 +607,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 // A machine that is not serial keeps no port list, no port and no description.
                 // AvailableElleviaComAtmPortsExists is still set above, so the view can tell whether
                 // switching to serial is possible.
-                if (atmSettings.ConnectionKind != AtmSettingsEnumeration.ConnectionKindType.SER)
+                if (atmSettings.ConnectionKind != AtmSettingsEnumeration.ConnectionKindType.Serial)
                 {
                     atmSettings.AvailableElleviaComAtmPorts = null;
                     atmSettings.SetSerPortNumberSelectedDontUpdateSettings(null);

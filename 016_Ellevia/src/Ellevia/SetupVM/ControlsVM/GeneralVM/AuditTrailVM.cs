@@ -1,8 +1,6 @@
 using ALVEZO.Ellevia.Wrapper.DBI;
 using Ellevia.Components.WPF;
 using Ellevia.GSharedUtilitiesNET;
-using ElleviaDBINET_SDK.Interfaces;
-using ElleviaWPFControls;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -164,7 +162,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 }
                 // OK is returned even when no node could be found or created, as long as both
                 // arguments were non-null.
-                return ElleviaRegistryMacroResult.OK;
+                return ElleviaRegistryMacroResult.Ok;
             }
             return ElleviaRegistryMacroResult.Error;
         }
@@ -419,7 +417,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
                         // Only the last newly added item is selected, and only if the write
                         // succeeded. Items that were already in the list are not selected.
-                        if (UpdateActions() == ElleviaRegistryMacroResult.OK && newSettings != null)
+                        if (UpdateActions() == ElleviaRegistryMacroResult.Ok && newSettings != null)
                         {
                             SelectedAuditTrailAction = newSettings;
                         }
@@ -472,7 +470,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                             ActionDisplayName = textBox.Text
                         };
                         auditTrailActionList.Add(settings);
-                        if (UpdateActions() == ElleviaRegistryMacroResult.OK)
+                        if (UpdateActions() == ElleviaRegistryMacroResult.Ok)
                         {
                             SelectedAuditTrailAction = settings;
                         }
@@ -535,7 +533,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             {
                 // The registry node is deleted first; the list is changed only if that delete
                 // succeeded.
-                if (DeleteEntry(settings.ActionRegNodeID) == ElleviaRegistryMacroResult.OK)
+                if (DeleteEntry(settings.ActionRegNodeID) == ElleviaRegistryMacroResult.Ok)
                 {
                     // Before removing the selected item, selection moves to the previous item if
                     // there is one, else to the next one, else to null.
@@ -636,13 +634,13 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             // the current setup registry holds.
             switch ((e as ConnectionChangeEventArgs).NotificationType)
             {
-                case ConnectionChangeType.Connected:
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
                     {
                         ReadRegistry();
                         this.ExecuteNotifyChanged(nameof(Resources));
                         break;
                     }
-                case ConnectionChangeType.Disconnected:
+                case ConnectionChangeType.cctSelectedConnectionChanged:
                     {
                         ReadRegistry();
                         this.ExecuteNotifyChanged(nameof(Resources));
@@ -671,7 +669,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
         public void OnConfigControlChangeEvent(object sender, System.EventArgs e)
         {
             // Only changes aimed at the audit trail control trigger a reload.
-            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.AuditTrail)
+            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.cctAuditTrailConfigForm)
             {
                 ReadRegistry();
                 this.ExecuteNotifyChanged(nameof(Resources));
@@ -694,7 +692,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             {
 
                 ElleviaRegistryMacroResult result = WriteToRegistry();
-                if (result == ElleviaRegistryMacroResult.OK)
+                if (result == ElleviaRegistryMacroResult.Ok)
                 {
                     // WriteToRegistry also sets the changed flag itself, so on success it is set
                     // twice.
@@ -715,7 +713,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             {
 
                 ElleviaRegistryMacroResult result = WriteActionsToRegistry();
-                if (result == ElleviaRegistryMacroResult.OK)
+                if (result == ElleviaRegistryMacroResult.Ok)
                 {
                     gCoreManager.SetSetupChanged(true);
                 }
@@ -913,12 +911,12 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                             this.auditTrailSettingsNodeID = setupNode.NodeID;
                             setupNode.WriteBool("Enabled", enabled);
                             setupNode.WriteBool("StoreDisplayText", storeDisplayText);
-                            setupNode.WriteUInt32("TimeDepthInMinutes", timeDepthInMinutes);
+                            setupNode.WriteUInt32("TimeDepthInMinutes", (uint)timeDepthInMinutes);
                             // The result of writing the actions is ignored here; OK is returned as
                             // long as the three values were written.
                             WriteActionsToRegistry();
                             gCoreManager.SetSetupChanged(true);
-                            return ElleviaRegistryMacroResult.OK;
+                            return ElleviaRegistryMacroResult.Ok;
                         }
                     }
                     catch
@@ -966,7 +964,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                             item.WriteToRegistry(reg, actionsNode);
                         }
                     }
-                    return ElleviaRegistryMacroResult.OK;
+                    return ElleviaRegistryMacroResult.Ok;
                 }
             }
             return ElleviaRegistryMacroResult.Error;
@@ -988,7 +986,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                     // The node is removed by ID only; the caller is responsible for taking the
                     // item out of the list.
                     var result = reg.DeleteResource(entryID);
-                    if (result == ElleviaRegistryMacroResult.OK)
+                    if (result == ElleviaRegistryMacroResult.Ok)
                     {
                         gCoreManager.SetSetupChanged(true);
                     }

@@ -1,6 +1,5 @@
 using Ellevia.Components.WPF;
 using Ellevia.GSharedUtilitiesNET;
-using Ellevia.SetupVM.Interfaces;
 using Ellevia.SetupVM.Models;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using GLibNET.WPF;
@@ -446,11 +445,11 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             var eargs = e as ConnectionChangeEventArgs;
             switch (eargs.NotificationType)
             {
-                case ConnectionChangeType.Connected:
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
                     ReadRegistry();
                     ExecuteNotifyChanged("GCoreResources");
                     break;
-                case ConnectionChangeType.PreConnection:
+                case ConnectionChangeType.cctSelectedConnectionChanged:
                     ReadRegistry();
                     ExecuteNotifyChanged("GCoreResources");
                     break;
@@ -467,7 +466,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
         public void OnConfigControlChangeEvent(object sender, EventArgs e)
         {
             var eargs = e as ConfigControlChangeEventArgs;
-            if (eargs.ControlType == ConfigControlType.Axis && settingsFileRead == false)
+            if (eargs.ControlType == ConfigControlType.cctAxisBwsConfigForm && settingsFileRead == false)
             {
                 ReadRegistry(true);
                 ExecuteNotifyChanged("GCoreResources");
@@ -843,7 +842,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                         ElleviaRegNode subNode = axisListNode.CreateSubNodeAutoName();
                         if (subNode != null)
                         {
-                            subNode.CreateLink(VNHWLink, reg.FindNode(assignedMissing), ElleviaLinkIntegrity.LinkExists);
+                            subNode.CreateLink(VNHWLink, reg.FindNode(assignedMissing), ElleviaLinkIntegrity.GliStrictIntegrity);
                         }
                     }
                 }
@@ -1097,9 +1096,9 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
             // Settings for record profile
             mediaTask.ActivityTask = mediaTask.DefaultTask;
-            mediaTask.DefaultTask.TaskFlags |= ElleviaRecordingTaskFlags.WriteVideoContinuouslyToServer;
-            mediaTask.PrivacyZonesMode = ElleviaPrivacyZonesMode.DisplayImageWithPrivacyZones;
-            mediaTask.MediaTaskMode = liveStreaming ? ElleviaMediaTaskMode.LiveMode : ElleviaMediaTaskMode.RecordingMode;
+            mediaTask.DefaultTask.TaskFlags |= ElleviaRecordingTaskFlags.rtfRecordVideo;
+            mediaTask.PrivacyZonesMode = ElleviaPrivacyZonesMode.pzmEnabled;
+            mediaTask.MediaTaskMode = liveStreaming ? ElleviaMediaTaskMode.mtmTaskOnlyDefault : ElleviaMediaTaskMode.mtmTaskUseBoth;
 
             return mediaTask;
         }

@@ -454,7 +454,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             if (UpdateCallback != null)
                 return UpdateCallback.Invoke(this);
 
-            return ElleviaRegistryMacroResult.gngrmrError;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         private ElleviaRegistryMacroResult UpdateActions()
@@ -462,7 +462,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             if (UpdateActionsCallback != null)
                 return UpdateActionsCallback.Invoke(this);
 
-            return ElleviaRegistryMacroResult.gngrmrError;
+            return ElleviaRegistryMacroResult.Error;
         }
         /// <summary>
         /// Removes one action entry by its GUID through the delete callback, or returns gngrmrError
@@ -473,7 +473,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             if (DeleteActionsCallback != null)
                 return DeleteActionsCallback.Invoke(posID);
 
-            return ElleviaRegistryMacroResult.gngrmrError;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -485,7 +485,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             if (Registry != null)
                 return Registry.SetBlockingFilterSettings(ref _regNode, _initiallyActive, ref _order, _name);
                       
-            return ElleviaRegistryMacroResult.gngrmrError;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -500,23 +500,23 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
         /// </summary>
         internal ElleviaRegistryMacroResult WriteActionsToRegistry(ElleviaRegistry Registry)
         {
-            ElleviaRegistryMacroResult boSuccess = ElleviaRegistryMacroResult.gngrmrNoError;
+            ElleviaRegistryMacroResult boSuccess = ElleviaRegistryMacroResult.Ok;
 
             if (Registry != null)
             {
-                if (WriteActionList(ref FilterActionGuids, FilterActionList, Registry, Registry.SetBlockingFilterFilterActionSettings) == ElleviaRegistryMacroResult.gngrmrError)
-                    boSuccess = ElleviaRegistryMacroResult.gngrmrError;
+                if (WriteActionList(ref FilterActionGuids, FilterActionList, Registry, Registry.SetBlockingFilterFilterActionSettings) == ElleviaRegistryMacroResult.Error)
+                    boSuccess = ElleviaRegistryMacroResult.Error;
 
-                if (WriteActionList(ref ActivateByActionGuids, ActivateByActionList, Registry, Registry.SetBlockingFilterActivateBySettings) == ElleviaRegistryMacroResult.gngrmrError)
-                    boSuccess = ElleviaRegistryMacroResult.gngrmrError;
+                if (WriteActionList(ref ActivateByActionGuids, ActivateByActionList, Registry, Registry.SetBlockingFilterActivateBySettings) == ElleviaRegistryMacroResult.Error)
+                    boSuccess = ElleviaRegistryMacroResult.Error;
 
-                if (WriteActionList(ref DeactivateByActionGuids, DeactivateByActionList, Registry, Registry.SetBlockingFilterDeactivateBySettings) == ElleviaRegistryMacroResult.gngrmrError)
-                    boSuccess = ElleviaRegistryMacroResult.gngrmrError;
+                if (WriteActionList(ref DeactivateByActionGuids, DeactivateByActionList, Registry, Registry.SetBlockingFilterDeactivateBySettings) == ElleviaRegistryMacroResult.Error)
+                    boSuccess = ElleviaRegistryMacroResult.Error;
 
             }
             else
             {
-                boSuccess = ElleviaRegistryMacroResult.gngrmrError;
+                boSuccess = ElleviaRegistryMacroResult.Error;
             }
 
             return boSuccess;
@@ -530,7 +530,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
         /// </summary>
         private ElleviaRegistryMacroResult WriteActionList(ref List<Guid> guidList, ObservableCollection<object> actionInfoList, ElleviaRegistry Registry, SetBlockingFilterActionSettings writeToRegistry)
         {
-            ElleviaRegistryMacroResult resultWirtingToRegistry = ElleviaRegistryMacroResult.gngrmrNoError;
+            ElleviaRegistryMacroResult resultWirtingToRegistry = ElleviaRegistryMacroResult.Ok;
 
             // if there are more ActionInfos than Guids write new Guids for the new items
             while (guidList.Count < actionInfoList.Count)
@@ -544,13 +544,13 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 Guid curGuid = guidList[index];
                 int order = index;
                 string toString = "";
-                ((ActionInfo)actionInfoList[index]).AsActionString(ref toString, ALVEZO.Ellevia.PLC.MessageClass.WARNING);
+                ((ActionInfo)actionInfoList[index]).AsActionString(ref toString, ALVEZO.Ellevia.PLC.MessageClass.ElleviaAction);
                 // Every stored action string carries the "@ " prefix, e.g. "X" is stored as "@ X".
                 toString = "@ "+toString;
-                if (writeToRegistry(RegNode, ref curGuid, 0, ref order, toString) == ElleviaRegistryMacroResult.gngrmrError)
+                if (writeToRegistry(RegNode, ref curGuid, 0, ref order, toString) == ElleviaRegistryMacroResult.Error)
                 {
                     MessageBox.Show("Error in saving BlockingFilterActions to registry! Probably there is corrupt data in registry!");
-                    resultWirtingToRegistry = ElleviaRegistryMacroResult.gngrmrError;
+                    resultWirtingToRegistry = ElleviaRegistryMacroResult.Error;
                 }
                 guidList[index] = curGuid;
 

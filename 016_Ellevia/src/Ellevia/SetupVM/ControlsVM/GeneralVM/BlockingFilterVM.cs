@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Ellevia.Components.WPF;
 using Ellevia.GSharedUtilitiesNET;
-using Ellevia.SAM.NET.DBI;
 using ElleviaActionsDlgsWPF.Data;
 using ALVEZO.Ellevia.Wrapper.DBI;
 
@@ -199,12 +198,12 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             // Only online-state and connection changes trigger a reload. Other notification types
             // are ignored.
             ConnectionChangeType notificationType = (e as ConnectionChangeEventArgs).NotificationType;
-            if (notificationType != ConnectionChangeType.OnlineStateChanged &&
-                notificationType != ConnectionChangeType.ConnectionChanged) return;
+            if (notificationType != ConnectionChangeType.cctSelectedConnectionStatusChanged &&
+                notificationType != ConnectionChangeType.cctSelectedConnectionChanged) return;
 
             // The store is reloaded only while the blocking-filter setup form is the one shown;
             // otherwise the list keeps its old contents until the form is shown again.
-            if (this.gCoreManager != null && ((GCoreObjectsManager)this.gCoreManager).SelectedGCoreObject.DisplayedForm == ConfigControlType.BlockingFilterSetup)
+            if (this.gCoreManager != null && ((GCoreObjectsManager)this.gCoreManager).SelectedGCoreObject.DisplayedForm == ConfigControlType.cctBlockingFilterConfigForm)
             {
                 if (this.ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                 {
@@ -221,7 +220,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
         public void OnSystemSettingsChangeEvent(object sender, EventArgs e)
         {
-            if (this.gCoreManager != null && ((GCoreObjectsManager)this.gCoreManager).SelectedGCoreObject.DisplayedForm == ConfigControlType.BlockingFilterSetup)
+            if (this.gCoreManager != null && ((GCoreObjectsManager)this.gCoreManager).SelectedGCoreObject.DisplayedForm == ConfigControlType.cctBlockingFilterConfigForm)
             {
                 if (this.ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                 {
@@ -234,7 +233,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
         {
             // Switching to this form reloads the filters from the store, so unsaved list state
             // from an earlier visit is not kept.
-            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.BlockingFilterSetup)
+            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.cctBlockingFilterConfigForm)
             {
                 if (this.ReadRegistry() == ElleviaRegistryMacroResult.Ok)
                 {
@@ -407,7 +406,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             // write nothing and return Failed, so filters rebuilt from the store are not written
             // straight back to it. It is cleared again before returning on every path.
             this.globalChanging = true;
-            ElleviaRegistryMacroResult result = ElleviaRegistryMacroResult.Failed;
+            ElleviaRegistryMacroResult result = ElleviaRegistryMacroResult.Error;
 
             if (this.gCoreManager != null && this.Resources != null && this._blockingFilterList != null)
             {
@@ -525,7 +524,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                     {
                         // One failed action marks the whole list as Failed, but the loop goes on
                         // and the remaining actions are still added.
-                        result = ElleviaRegistryMacroResult.Failed;
+                        result = ElleviaRegistryMacroResult.Error;
                     }
                 }
             }
@@ -557,7 +556,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 }
             }
             
-            return ElleviaRegistryMacroResult.Failed;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         private ElleviaRegistryMacroResult UpdateFilterActionsInRegistry(BlockingFilterSettings filter)
@@ -580,7 +579,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 }
             }
 
-            return ElleviaRegistryMacroResult.Failed;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -603,7 +602,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 }
             }
 
-            return ElleviaRegistryMacroResult.Failed;
+            return ElleviaRegistryMacroResult.Error;
         }
     }
 }

@@ -60,7 +60,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
     internal ElleviaRegistryMacroResult GetAtmPluginInfo(out Guid PluginId, out string PluginName)
     {
-      ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.Ellevia_regsNodeNotFound;
+      ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.NodeNotFound;
       PluginId = Guid.Empty;
       PluginName = String.Empty;
 
@@ -91,11 +91,11 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
       PluginName = string.Empty;
       Guid HardwareElleviaComAtmPluginGuid = Guid.Empty;
 
-      ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.Ellevia_regsValueNotFound;
+      ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.ValueNotFound;
 
       if (!SearchPluginHardwareModules(out HardwareElleviaComAtmPluginGuid, out PluginName))
       {
-        retVal = ElleviaRegistryMacroResult.Ellevia_regsNodeNotFound;
+        retVal = ElleviaRegistryMacroResult.NodeNotFound;
         return retVal;
       }
 
@@ -128,7 +128,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
     internal ElleviaRegistryMacroResult DisableAtmPlugin(Guid PluginId)
     {
-      ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.Ellevia_regsValueNotFound;
+      ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.ValueNotFound;
 
       retVal = Registry.DeleteResource(PluginId);
       if (retVal != ElleviaRegistryMacroResult.Ok)
@@ -241,16 +241,16 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
         // Active, the Params subnode, AtmName and SerPortNumber are required; any other value
         // missing keeps the default set above, e.g. BaudRate 9600, IpPort "10000".
         if (!node.ValueExists("Active"))
-          return ElleviaRegistryMacroResult.Ellevia_regsValueNotFound;
+          return ElleviaRegistryMacroResult.ValueNotFound;
         VNActive = node.ReadBool("Active");
 
         ElleviaRegNode Params = node.FindSubNode(ElleviaAtmInterfaceConfiguration.VNParams);
         if (Params == null)
-          return ElleviaRegistryMacroResult.Ellevia_regsValueNotFound;
+          return ElleviaRegistryMacroResult.ValueNotFound;
 
         //VN AtnName, SerPortNumber sind Zwaengend notwendig
         if (!Params.ValueExists("AtmName") || !Params.ValueExists("SerPortNumber"))
-          return ElleviaRegistryMacroResult.Ellevia_regsValueNotFound;
+          return ElleviaRegistryMacroResult.ValueNotFound;
 
         AtmName = Params.ReadWideString("AtmName");
         SerPortNumber = Params.ReadInt32("SerPortNumber");
@@ -293,13 +293,13 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
         return ElleviaRegistryMacroResult.Ok;
       }
       // An unknown ATM id returns InternalError, while a missing value returns ValueNotFound.
-      return ElleviaRegistryMacroResult.Ellevia_regsInternalError;
+      return ElleviaRegistryMacroResult.Error;
     }
 
     internal ElleviaRegistryMacroResult SetAtmSettings(Guid Atm, bool VNActive, string AtmName, int ConnectionKind, int SerPortNumber, int BaudRate, int DataBit, int Parity, int StopBits, int AtmKind, int StatusAnswer,
                                     bool HWHandshake, bool SWHandshake, int IgnoreChecksum, string IPHost, string IPPort)
     {
-      ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.Ellevia_regsValueNotFound;
+      ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.ValueNotFound;
 
       ElleviaRegNode ElleviaComAtmNode = Registry.FindNode(Atm);
       if (ElleviaComAtmNode == null)
@@ -315,7 +315,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
     internal ElleviaRegistryMacroResult CreateAtmSettings(Guid ElleviaComControllerID, string PluginName, out Guid Atm, bool VNActive, string AtmName, int ConnectionKind, int SerPortNumber, int BaudRate, int DataBit, int Parity, int StopBits, int AtmKind, int StatusAnswer,
                                                       bool HWHandshake, bool SWHandshake, int IgnoreChecksum, string IPHost, string IPPort)
     {
-      ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.Ellevia_regsValueNotFound;
+      ElleviaRegistryMacroResult retVal = ElleviaRegistryMacroResult.ValueNotFound;
       Atm = Guid.Empty;
 
       ElleviaRegNode ElleviaComControllerNode = Registry.FindNode(ElleviaComControllerID);
@@ -337,18 +337,18 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
       ElleviaRegNode ElleviaComAtmNode = Registry.FindNode(AtmPluginId);
       if (ElleviaComAtmNode == null)
       {
-        retVal = ElleviaRegistryMacroResult.Ellevia_regsInternalError;
+        retVal = ElleviaRegistryMacroResult.Error;
         return retVal;
       }
 
       // This link is what GetAtmList and ElleviaComAtmPortExist follow to find the ATMs of a
       // controller, so it must exist before the ATM can be found.
-      ElleviaComAtmNode.CreateLink(ElleviaAtmInterfaceConfiguration.VNElleviaComControllerLink, ElleviaComControllerNode, ElleviaLinkIntegrity.ReadWrite);
+      ElleviaComAtmNode.CreateLink(ElleviaAtmInterfaceConfiguration.VNElleviaComControllerLink, ElleviaComControllerNode, ElleviaLinkIntegrity.GliStrictIntegrity);
 
       if (!SetAtmParams(ElleviaComAtmNode, VNActive, AtmName, ConnectionKind, SerPortNumber, BaudRate, DataBit, Parity, StopBits, AtmKind, StatusAnswer,
         HWHandshake, SWHandshake, IgnoreChecksum, IPHost, IPPort))
       {
-        retVal = ElleviaRegistryMacroResult.Ellevia_regsValueNotFound;
+        retVal = ElleviaRegistryMacroResult.ValueNotFound;
         return retVal;
       }
 
@@ -620,11 +620,11 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
             IntPtr Reserved;
             ElleviaMediaTaskMode MediaTaskMode;
-            ElleviaLiveStreamDescriptor LiveStreamDescriptor = new ElleviaLiveStreamDescriptor(ElleviaMediaEmulationLevel.NoEmulation,
-              ElleviaMediaMask.StreamRequest_KeepStreamOpen, 0, S.StreamID);
+            ElleviaLiveStreamDescriptor LiveStreamDescriptor = new ElleviaLiveStreamDescriptor(ElleviaMediaEmulationLevel.elNone,
+              ElleviaMediaMask.mmNull, 0, S.StreamID);
             // The stream is opened exclusively and always destroyed in finally; any exception
             // makes the method return false with an empty result.
-            LiveStream.Open(ref LiveStreamDescriptor, ElleviaLiveStreamConnectionType.Exclusive, out Reserved, out MediaTaskMode);
+            LiveStream.Open(ref LiveStreamDescriptor, ElleviaLiveStreamConnectionType.ctTCPUnicast, out Reserved, out MediaTaskMode);
             LiveStream.SendSynchDSPCommandXML(XMLCommand, out XMLResult);
             retVal = true;
           }

@@ -8,8 +8,6 @@ using Ellevia.Components.WPF.Viewer;
 using Ellevia.GSharedUtilitiesNET;
 using Ellevia.SetupVM.ControlsVM.VCAVM.GTectAIVMHelper;
 using Ellevia.SetupVM.Helper;
-using ElleviaWpfControls.Common;
-using ElleviaWpfControls.Common.ComponentModel;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -319,8 +317,8 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
         {
             switch (((ConnectionChangeEventArgs)e).NotificationType)
             {
-                case ConnectionChangeType.kConnected:
-                case ConnectionChangeType.kReconnected:
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
+                case ConnectionChangeType.cctSelectedConnectionChanged:
                     Update(true);
                     break;
             }
@@ -340,7 +338,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
         {
             ConfigControlType type = ((ConfigControlChangeEventArgs)e).ControlType;
            
-            if (type == ConfigControlType.kCfgCtrl_GTectAI)
+            if (type == ConfigControlType.cctGTectAIConfigForm)
             {
                 NotifyGtectAIEnableReports();
                 SubscribeToAction();
@@ -428,7 +426,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
         {
             using (e.PlcNotification)
             {
-                if (e.PlcNotification.GetNotificationType() != ElleviaPlcNotificationType.kPlcAction)
+                if (e.PlcNotification.GetNotificationType() != ElleviaPlcNotificationType.Action)
                 {
 
                     return; // ignore read answers
@@ -439,16 +437,16 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                     var receivedAction = ALVEZO.Ellevia.Actions.ElleviaAction.Create(e.PlcNotification.GetAction());
                     switch (receivedAction.ActionCode)
                     {
-                        case ActionCode.Code.kVCA_GTectAIReport:
+                        case ActionCode.Code.GTectAIReport:
                             ExtractAIReportAndUpdateUI(new GTectAIReport(receivedAction.Action));
                             break;
-                        case ActionCode.Code.kVCA_GTectAIAlarm:
+                        case ActionCode.Code.GTectAIAlarm:
                             ExtractAIAlarmAndUpdateUI(new GTectAIAlarm(receivedAction.Action));
                             break;
-                        case ActionCode.Code.kVCA_GTectAIAlarmFinished:
+                        case ActionCode.Code.GTectAIAlarmFinished:
                             ExtractAIAlarmFinishedAndUpdateUI(new GTectAIAlarmFinished(receivedAction.Action));
                             break;
-                        case ActionCode.Code.kVCA_GTectAIInfo:
+                        case ActionCode.Code.GTectAIInfo:
                             ExtractClassifierInfos(new GTectAIInfo(receivedAction.Action));
                             break;
                     }

@@ -392,7 +392,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
 
             if(setupRegistry != null)
             {
-                if(setupRegistry.GetGTectFailoverHosts(out var gTectFailoverHosts) == ElleviaRegistryMacroResult.kOk)
+                if(setupRegistry.GetGTectFailoverHosts(out var gTectFailoverHosts) == ElleviaRegistryMacroResult.Ok)
                 {
                     foreach(var failovers in gTectFailoverHosts)
                     {
@@ -529,14 +529,14 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
             AnalyticHostname = AnalyticHostname ?? _AnalyticHost.Hostname;
             if (Registry != null)
             {
-                if (Registry.GetGTectFailoverHostnameCount(_HostGuid, out long Count) == ElleviaRegistryMacroResult.kOk)
+                if (Registry.GetGTectFailoverHostnameCount(_HostGuid, out long Count) == ElleviaRegistryMacroResult.Ok)
                 {
                     // Starts at index 1, so entry 0 is never matched.
                     for (int i = 1; i < Count; i++)
                     {
-                        if(Registry.GetGTectFailoverHostname(_HostGuid, i, out string Hostname) == ElleviaRegistryMacroResult.kOk && Hostname == AnalyticHostname)
+                        if(Registry.GetGTectFailoverHostname(_HostGuid, i, out string Hostname) == ElleviaRegistryMacroResult.Ok && Hostname == AnalyticHostname)
                         {
-                            if(Registry.GetGTectFailoverHost(_HostGuid, i, out Guid AnalyticHostGuid) == ElleviaRegistryMacroResult.kOk)
+                            if(Registry.GetGTectFailoverHost(_HostGuid, i, out Guid AnalyticHostGuid) == ElleviaRegistryMacroResult.Ok)
                             {
                                 return Registry.FindNode(AnalyticHostGuid);
                             }

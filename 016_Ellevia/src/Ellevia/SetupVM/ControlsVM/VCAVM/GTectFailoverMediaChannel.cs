@@ -163,7 +163,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                         // The old link is removed before the new one is created; a null host
                         // leaves the node with no Host link.
                         Node.DeleteValue("Host");
-                        Node.CreateLink("Host", value != null ? Registry.FindNode(value.HostGuid) : null, ElleviaLinkIntegrity.elleviaLinkDependent);
+                        Node.CreateLink("Host", value != null ? Registry.FindNode(value.HostGuid) : null, ElleviaLinkIntegrity.GliDeleteLink);
                     }
                     // Metadata and algorithm settings are rewritten after the host changes, so the
                     // node holds the current values under the new link.
@@ -221,7 +221,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
             var Registry = _SetupConnection.GetSetupRegistry();
             // A null IsEnabled is written as false and a null Depth as 1296000. Returns false when
             // there is no registry.
-            return Registry != null  ? Registry.SetGTectFailoverVCAMetaDataSettings(_FailoverMediaChannelGuid, MetaData.IsEnabled ?? false, MetaData.Depth ?? 1296000) == ElleviaRegistryMacroResult.elleviaRegMacroResultOk : false;            
+            return Registry != null  ? Registry.SetGTectFailoverVCAMetaDataSettings(_FailoverMediaChannelGuid, MetaData.IsEnabled ?? false, MetaData.Depth ?? 1296000) == ElleviaRegistryMacroResult.Ok : false;            
         }
 
         protected Boolean WriteAlgorithms(IEnumerable<GTectFailoverAlgorithm> Algorithm)
@@ -233,7 +233,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                 {
                     // Stops at the first failed write, so algorithms after it are left unwritten
                     // and the method returns false.
-                    if (Registry.SetGTectFailoverVCAAlgorithmsEnable(_FailoverMediaChannelGuid, Algo.Name, Algo.IsEnabled ?? false) != ElleviaRegistryMacroResult.elleviaRegMacroResultOk)
+                    if (Registry.SetGTectFailoverVCAAlgorithmsEnable(_FailoverMediaChannelGuid, Algo.Name, Algo.IsEnabled ?? false) != ElleviaRegistryMacroResult.Ok)
                     {
                         return false;
                     }

@@ -139,10 +139,10 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
 
             switch (notification)
             {
-                case ConnectionChangeType.Connect:
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
                     break;
 
-                case ConnectionChangeType.Disconnect:
+                case ConnectionChangeType.cctSelectedConnectionChanged:
                     break;
 
                 // Only Connect and Disconnect refresh the bound GCoreResources. Every other
@@ -163,7 +163,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
             // The manager is cast to the concrete GCoreObjectsManager. If gCoreManager is some
             // other implementation, manager is null and this condition throws before reaching the
             // GlobalTect_LPR check.
-            if (gCoreManager != null && manager.SelectedGCoreObject.DisplayedForm == ConfigControlType.GlobalTect_LPR && manager.SelectedGCoreObject.SetupChanged)
+            if (gCoreManager != null && manager.SelectedGCoreObject.DisplayedForm == ConfigControlType.cctLPRConfigForm && manager.SelectedGCoreObject.SetupChanged)
             {
                 // The selection is remembered by MappedID rather than by reference, because the
                 // reload below replaces every channel object with a new one.
@@ -176,7 +176,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                 }
                 // The page is rebuilt as if the LPR page had just been shown, so the channel list
                 // is read fresh from the registry.
-                OnConfigControlChangeEvent(this, new ConfigControlChangeEventArgs(ConfigControlType.GlobalTect_LPR));
+                OnConfigControlChangeEvent(this, new ConfigControlChangeEventArgs(ConfigControlType.cctLPRConfigForm));
                 if (restoreChannel)
                 {
                     // First throws if the channel with the saved MappedID has disappeared from the
@@ -190,7 +190,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
         public void OnConfigControlChangeEvent(object sender, EventArgs e)
         {
 
-            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.GlobalTect_LPR)
+            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.cctLPRConfigForm)
             {
                 if (gCoreManager != null)
                 {
@@ -241,7 +241,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                 }
                 return result;
             }
-            return ElleviaRegistryMacroResult.Ng;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         public ElleviaRegistryMacroResult ReadRegistry()
@@ -249,7 +249,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
             // The flag is cleared on every path, including after an exception, so Update stops
             // being blocked once the read ends.
             globalChanging = true;
-            ElleviaRegistryMacroResult result = ElleviaRegistryMacroResult.Ng;
+            ElleviaRegistryMacroResult result = ElleviaRegistryMacroResult.Error;
             if (gCoreManager != null)
             {
                 try
@@ -310,7 +310,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                     try
                     {
 
-                        result = registry.SetLPRUseLegacySettings(UseLegacySettings) == ElleviaRegistryMacroResult.Ng ? ElleviaRegistryMacroResult.Ng : result;
+                        result = registry.SetLPRUseLegacySettings(UseLegacySettings) == ElleviaRegistryMacroResult.Error ? ElleviaRegistryMacroResult.Error : result;
                          
                         
                         for (int i = 0; i < ConnectionChannelVM.MediaChannelList.Count; i++)
@@ -323,9 +323,9 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                                 {
                                     continue;
                                 }
-                                if (saveMediaChannelToRegistry(registry, ConnectionChannelVM.MediaChannelList[i]) == ElleviaRegistryMacroResult.Ng)
+                                if (saveMediaChannelToRegistry(registry, ConnectionChannelVM.MediaChannelList[i]) == ElleviaRegistryMacroResult.Error)
                                 {
-                                    result = ElleviaRegistryMacroResult.Ng;
+                                    result = ElleviaRegistryMacroResult.Error;
                                 }
                             }
                             catch (Exception ex)
@@ -361,7 +361,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                 }
             }
 
-            return ElleviaRegistryMacroResult.Ng;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -628,7 +628,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
         {
             if (ch == null)
             {
-                return ElleviaRegistryMacroResult.Ng;
+                return ElleviaRegistryMacroResult.Error;
             }
 
             ElleviaRegistryMacroResult result1, result2;
@@ -703,7 +703,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
             {
                 return ElleviaRegistryMacroResult.Ok;
             }
-            return ElleviaRegistryMacroResult.Ng;
+            return ElleviaRegistryMacroResult.Error;
 
         }
 
@@ -809,7 +809,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
             }
             else
             {
-                return ElleviaRegistryMacroResult.AccessFailed;
+                return ElleviaRegistryMacroResult.Error;
             }
         }
 

@@ -1,8 +1,6 @@
 using ALVEZO.Ellevia.Wrapper.DBI;
 using Ellevia.Components.WPF;
 using Ellevia.GSharedUtilitiesNET;
-using Ellevia.SetupGUI.ControlUtilities;
-using Ellevia.UtilitiesGuiNET;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -197,9 +195,9 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
             var evt = (e as ConnectionChangeEventArgs).NotificationType;
             switch (evt)
             {
-                case ConnectionChangeType.Opened:
-                case ConnectionChangeType.NodeTrackingEstablished:
-                case ConnectionChangeType.Closed:
+                case ConnectionChangeType.cctSelectedConnectionStatusChanged:
+                case ConnectionChangeType.cctSelectedConnectionChanged:
+                case ConnectionChangeType.cctConnectionStatusChanged:
                     {
                         Update(true);
                         break;
@@ -216,7 +214,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
         public void OnConfigControlChangeEvent(object sender, EventArgs e)
         {
             // Only changes to the failover configuration control trigger a reload.
-            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.GTectFailoverConfiguration)
+            if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.cctVCAFailoverConfigForm)
             {
                 Update(true);
             }
@@ -233,7 +231,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                     {
                         // If the host list cannot be read, an empty collection is used instead of
                         // null.
-                        if (gCoreManager.GetSetupRegistry().GetGTectFailoverHosts(out List<Guid> Hosts) == ElleviaRegistryMacroResult.Success)
+                        if (gCoreManager.GetSetupRegistry().GetGTectFailoverHosts(out List<Guid> Hosts) == ElleviaRegistryMacroResult.Ok)
                         {
                             // Each host gets a back reference to the collection that owns it.
                             _Hosts = new GTectAnalyticHostCollection(GetCurrent(), gCoreManager, SelectHosts, Hosts.Select(x => new GTectAnalyticHost(GetCurrent(), gCoreManager, null, x)));
@@ -242,7 +240,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                                 host.GTectAnalyticHostCollection = _Hosts;
                             }
                         } else
-                            _Hosts = new GTectAnalyticHostCollection(GetCurrent(), gCoreManager, SelectHosts);
+                            _Hosts = new GTectAnalyticHostCollection(GetCurrent(), gCoreManager, SelectHosts, null);
                         
                         ExecuteNotifyChanged(nameof(SelectHosts));
                         // The handler is attached once per newly built collection.
@@ -298,13 +296,13 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
             if (reg != null && Hosts != null)
             {
                 if (reg.GetGTectFailoverMediaChannelsOnHost(Guid.Empty, out List<Guid> mediaChannelGuids)
-                    == ElleviaRegistryMacroResult.Success)
+                    == ElleviaRegistryMacroResult.Ok)
                 {
                     foreach (var mcGuid in mediaChannelGuids)
                     {
                         // The first failed lookup ends the sequence. Channels already yielded are
                         // kept.
-                        if (reg.GetGTectFailoverMediaChannel(mcGuid, out Guid MediaChannelGuid) != ElleviaRegistryMacroResult.Success)
+                        if (reg.GetGTectFailoverMediaChannel(mcGuid, out Guid MediaChannelGuid) != ElleviaRegistryMacroResult.Ok)
                             yield break;
 
                         // SetupConfiguration builds a new object for each channel.

@@ -12,7 +12,7 @@ namespace Ellevia.SetupVM.Models.CentralActionManagerModels
     /// <summary>
     /// Loads and saves the central logic controller servers and the filters they refer to.
     /// </summary>
-    internal class CenterPLCModel : BaseModel
+    internal class CenterPLCModel : BaseActionManagerModel
     {
         private ObservableCollection<CenterPLCServerSettings> _serverList;
         private ObservableCollection<FilterSettings> _filterList;
@@ -69,7 +69,7 @@ namespace Ellevia.SetupVM.Models.CentralActionManagerModels
                 List<Guid> RegNodes = null;
 
                 // Read Filters
-                if (ElleviaRegistryManager.GetFilterList(out RegNodes) == ElleviaRegistryMacroResult.GENG_REG_OK)
+                if (ElleviaRegistryManager.GetFilterList(out RegNodes) == ElleviaRegistryMacroResult.Ok)
                 {
                     // Create Filter objects
                     foreach (Guid filterRegGuid in RegNodes)
@@ -79,7 +79,7 @@ namespace Ellevia.SetupVM.Models.CentralActionManagerModels
                         long _FilterId;
                         // Filters whose settings fail to read are skipped rather than aborting the
                         // whole load.
-                        if (ElleviaRegistryManager.GetFilterSettings(filterRegGuid, out _FilterName, out _Description, out _FilterId) == ElleviaRegistryMacroResult.GENG_REG_OK)
+                        if (ElleviaRegistryManager.GetFilterSettings(filterRegGuid, out _FilterName, out _Description, out _FilterId) == ElleviaRegistryMacroResult.Ok)
                         {
                             var _FilterItem = new FilterSettings(filterRegGuid)
                             {
@@ -94,7 +94,7 @@ namespace Ellevia.SetupVM.Models.CentralActionManagerModels
 
                 // Read and create Center PLC Server Items
                 List<Guid> CPLCRegNodes = null;
-                if (ElleviaRegistryManager.GetCenterPLCServerList(out CPLCRegNodes) == ElleviaRegistryMacroResult.GENG_REG_OK)
+                if (ElleviaRegistryManager.GetCenterPLCServerList(out CPLCRegNodes) == ElleviaRegistryMacroResult.Ok)
                 {
                     foreach (Guid _serverRegGuid in CPLCRegNodes)
                     {
@@ -105,7 +105,7 @@ namespace Ellevia.SetupVM.Models.CentralActionManagerModels
                         bool isActive;
                         Guid filterInRegGuid;
                         Guid filterOutRegGuid;
-                        if (ElleviaRegistryManager.GetCenterPLCServerSettings(_serverRegGuid, out serverAlias, out hostAdress, out login, out password, out isActive, out filterInRegGuid, out filterOutRegGuid) == ElleviaRegistryMacroResult.GENG_REG_OK)
+                        if (ElleviaRegistryManager.GetCenterPLCServerSettings(_serverRegGuid, out serverAlias, out hostAdress, out login, out password, out isActive, out filterInRegGuid, out filterOutRegGuid) == ElleviaRegistryMacroResult.Ok)
                         {
                             // A server whose filter GUID is not found, or was skipped above, falls
                             // back to the first entry, the not-assigned placeholder.
@@ -141,7 +141,7 @@ namespace Ellevia.SetupVM.Models.CentralActionManagerModels
             if ((ElleviaRegistryManager == null)||(!(entry is CenterPLCServerSettings))) { return false; }
 
             // The setup is marked changed only when the write succeeds.
-            if ((entry as CenterPLCServerSettings).WriteToRegistry(ElleviaRegistryManager) == ElleviaRegistryMacroResult.GENG_REG_OK)
+            if ((entry as CenterPLCServerSettings).WriteToRegistry(ElleviaRegistryManager) == ElleviaRegistryMacroResult.Ok)
             {
                 // Mark setup as changed
                 gCoreManager.SetSetupChanged(true, null);
@@ -160,7 +160,7 @@ namespace Ellevia.SetupVM.Models.CentralActionManagerModels
             ElleviaRegistry ElleviaRegistryManager = gCoreManager.GetSetupRegistry(null);
             if ((ElleviaRegistryManager == null)||(!(entry is CenterPLCServerSettings))) { return false; }
 
-            if (ElleviaRegistryManager.DeleteResource((entry as CenterPLCServerSettings).ServerRegNodeID) == ElleviaRegistryMacroResult.GENG_REG_OK)
+            if (ElleviaRegistryManager.DeleteResource((entry as CenterPLCServerSettings).ServerRegNodeID) == ElleviaRegistryMacroResult.Ok)
             {
                 // Mark setup as changed
                 gCoreManager.SetSetupChanged(true, null);

@@ -3,7 +3,7 @@ using GLibNET;
 using GLibNET.WPF;
 using Ellevia.Components.WPF;
 using Ellevia.GSharedUtilitiesNET;
-using Ellevia.SetupVM.GlobalClasses;
+using Ellevia.Resources;
 using PridaTia.Resources;
 using System;
 using System.Collections.Generic;
@@ -496,9 +496,9 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
             mediaTask.DefaultTask.AudioProfileID = -1;
             mediaTask.DefaultTask.FrameDistanceInMilliseconds = 80;
             mediaTask.ActivityTask = mediaTask.DefaultTask;
-            mediaTask.DefaultTask.TaskFlags = mediaTask.DefaultTask.TaskFlags | ElleviaRecordingTaskFlags.Enabled;
-            mediaTask.PrivacyZonesMode = ElleviaPrivacyZonesMode.Disabled;
-            mediaTask.MediaTaskMode = liveStreaming ? ElleviaMediaTaskMode.LiveStreaming : ElleviaMediaTaskMode.Recording;
+            mediaTask.DefaultTask.TaskFlags = mediaTask.DefaultTask.TaskFlags | ElleviaRecordingTaskFlags.rtfRecordVideo;
+            mediaTask.PrivacyZonesMode = ElleviaPrivacyZonesMode.pzmDisabled;
+            mediaTask.MediaTaskMode = liveStreaming ? ElleviaMediaTaskMode.mtmTaskOnlyDefault : ElleviaMediaTaskMode.mtmTaskUseBoth;
             return mediaTask;
         }
 
@@ -525,11 +525,11 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                     }
 
                     List<Guid> recChannels = null;
-                    if (rsReg.GetRecordingChannels(settings.DefaultTask, out recChannels) == ElleviaRegistryMacroResult.OK)
+                    if (rsReg.GetRecordingChannels(settings.DefaultTask, out recChannels) == ElleviaRegistryMacroResult.Ok)
                     {
                         foreach (Guid recChannel in recChannels)
                         {
-                            if (rsReg.GetRecordingChannelSettings(recChannel, out Guid rsMCID, out ElleviaEventRecordingMode recMode, out bool recFlag, out long recTime, out ElleviaMediaTask recTask) == ElleviaRegistryMacroResult.OK)
+                            if (rsReg.GetRecordingChannelSettings(recChannel, out Guid rsMCID, out ElleviaEventRecordingMode recMode, out bool recFlag, out long recTime, out ElleviaMediaTask recTask) == ElleviaRegistryMacroResult.Ok)
                             {
                                 ElleviaRegNode rsMCNode = rsReg.FindNode(rsMCID);
                                 if (rsMCNode != null && rsMCNode.ValueExists(VNMappedID))
@@ -547,7 +547,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                                         // (record mode, 1000 as the time argument, default
                                         // recording task) instead of the remote channel's own
                                         // recording parameters.
-                                        elleviaRegistry.SetRecordingChannelSettings(eventNode.GetSubNode("DefaultTask", true).NodeID, ref recChannelID, localMCID, ElleviaEventRecordingMode.Record, false, 1000, GetDefaultMediaTaskParamsForStreaming(false));
+                                        elleviaRegistry.SetRecordingChannelSettings(eventNode.GetSubNode("DefaultTask", true).NodeID, ref recChannelID, localMCID, ElleviaEventRecordingMode.ercmStartRecording, false, 1000, GetDefaultMediaTaskParamsForStreaming(false));
                                     }
                                 }
                             }
@@ -573,11 +573,11 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                         eventNode.WriteInt64(VNEventTypeID, localRSEvent.EventIDLocal);
 
                         List<Guid> recChannels = null;
-                        if (rsReg.GetRecordingChannels(settings.DefaultTask, out recChannels) == ElleviaRegistryMacroResult.OK)
+                        if (rsReg.GetRecordingChannels(settings.DefaultTask, out recChannels) == ElleviaRegistryMacroResult.Ok)
                         {
                             foreach (Guid recChannel in recChannels)
                             {
-                                if (rsReg.GetRecordingChannelSettings(recChannel, out Guid rsMCID, out ElleviaEventRecordingMode recMode, out bool recFlag, out long recTime, out ElleviaMediaTask recTask) == ElleviaRegistryMacroResult.OK)
+                                if (rsReg.GetRecordingChannelSettings(recChannel, out Guid rsMCID, out ElleviaEventRecordingMode recMode, out bool recFlag, out long recTime, out ElleviaMediaTask recTask) == ElleviaRegistryMacroResult.Ok)
                                 {
                                     ElleviaRegNode rsMCNode = rsReg.FindNode(rsMCID);
                                     if (rsMCNode != null && rsMCNode.ValueExists(VNMappedID))
@@ -587,7 +587,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                                         if (localMCID != Guid.Empty)
                                         {
                                             Guid recChannelID = ElleviaRegistry.NewResourceGUID;
-                                            elleviaRegistry.SetRecordingChannelSettings(eventNode.GetSubNode("DefaultTask", true).NodeID, ref recChannelID, localMCID, ElleviaEventRecordingMode.Record, false, 1000, GetDefaultMediaTaskParamsForStreaming(false));
+                                            elleviaRegistry.SetRecordingChannelSettings(eventNode.GetSubNode("DefaultTask", true).NodeID, ref recChannelID, localMCID, ElleviaEventRecordingMode.ercmStartRecording, false, 1000, GetDefaultMediaTaskParamsForStreaming(false));
                                         }
                                     }
                                 }
@@ -607,7 +607,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
             {
                 Guid localMCID = localRSChannel.LocalMCRegNodeID;
                 ElleviaRegistry elleviaRegistry = gCoreManager.GetSetupRegistry();
-                if (elleviaRegistry != null && elleviaRegistry.GetMediaChannelSettings(localMCID, out long mcID, out long globalNr, out bool enabled, out string name, out string description) == ElleviaRegistryMacroResult.OK)
+                if (elleviaRegistry != null && elleviaRegistry.GetMediaChannelSettings(localMCID, out long mcID, out long globalNr, out bool enabled, out string name, out string description) == ElleviaRegistryMacroResult.Ok)
                 {
                     elleviaRegistry.SetMediaChannelSettings(ref localMCID, localRSChannel.MCGlobalNrLocal, enabled, localRSChannel.MCNameLocal, description);
                 }
@@ -620,7 +620,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
             bool enabled;
             string name, description;
             if (gCoreManager != null && gCoreResources != null && rsSetup != null && rsChannel != null && localRSChannel != null
-                && rsSetup.GetMediaChannelSettings(rsChannel.MediaChannel, out mcID, out globalNr, out enabled, out name, out description) == ElleviaRegistryMacroResult.OK)
+                && rsSetup.GetMediaChannelSettings(rsChannel.MediaChannel, out mcID, out globalNr, out enabled, out name, out description) == ElleviaRegistryMacroResult.Ok)
             {
                 ElleviaRegistry elleviaRegistry = gCoreManager.GetSetupRegistry();
                 if (elleviaRegistry != null)
@@ -668,12 +668,12 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                     // A fresh GUID serves as the serial number so each generated module has a
                     // distinct serial.
                     string hwSerial = Guid.NewGuid().ToString();
-                    if (elleviaRegistry.SetHardwareModuleSettings(ref hwModuleID, hwSerial, true, hwName, VNTypePlugin, VNLiveStreamProxy) == ElleviaRegistryMacroResult.OK)
+                    if (elleviaRegistry.SetHardwareModuleSettings(ref hwModuleID, hwSerial, true, hwName, VNTypePlugin, VNLiveStreamProxy) == ElleviaRegistryMacroResult.Ok)
                     {
                         // The returned ID is the DSP created under the hardware module, not the
                         // module itself; this is the ID later used for the media channel hardware
                         // assignment.
-                        if (elleviaRegistry.SetHardwareDSPSettings(hwModuleID, out Guid dspID, 0, "fwtInitBoard:latest") == ElleviaRegistryMacroResult.OK)
+                        if (elleviaRegistry.SetHardwareDSPSettings(hwModuleID, out Guid dspID, 0, "fwtInitBoard:latest") == ElleviaRegistryMacroResult.Ok)
                         {
                             return dspID;
                         }
@@ -934,7 +934,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                 {
                     rsRingBuffer = new RemoteServerRingBuffer(gCoreManager, index);
                     rsRingBuffer.SetRemoteServerRegNodeID(RemoteServerRegNodeID);
-                    rsRingBuffer.SetRSDbeClassicArchiveLevels(rsServerInfo.DbeClassicArchiveLevels);
+                    rsRingBuffer.SetRSDbeClassicArchiveLevels((byte)rsServerInfo.DbeClassicArchiveLevels);
                     // Archive levels are read from the remote server only when the ring buffer
                     // entry is first created; later imports refresh only the name.
                     rsReg.GetRingBufferClassicSettings(index, out List<ElleviaArchiveLevelClassic> archiveLevels, rsServerInfo.DbeClassicArchiveLevels);
@@ -954,7 +954,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                 rsRingBuffer.RSRingBufferName = ringBufferName;
                 // The mode is always set to standard here regardless of the mode read from the
                 // remote server.
-                rsRingBuffer.RSRingBufferMode = ElleviaRingBufferMode.Standard;
+                rsRingBuffer.RSRingBufferMode = ElleviaRingBufferMode.gbmClassic;
                 rsRingBuffer.RSRingBufferIndex = index;
                 rsRingBuffer.SetGlobalChanging(false);
                 rsRingBuffer.Update();
@@ -985,7 +985,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
 
         internal void ShowConnectionErrorDialog(ElleviaServerConnectResult result)
         {
-            DialogWindowBase dialog = new DialogWindowBase(DialogInfoType.Error, DialogButtonStyle.Info)
+            DialogWindowBase dialog = new DialogWindowBase(DialogInfoType.ditError, DialogButtonStyle.dbsOk)
             {
                 DialogHeader = ElleviaStringTable.GetResourceString("str_Gerneral_Error"),
                 DialogContent = new MessageBoxControl()
@@ -1016,14 +1016,14 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
             if (gCoreManager != null && globalChanging == false)
             {
                 ElleviaRegistryMacroResult success = WriteToRegistry();
-                if (success == ElleviaRegistryMacroResult.OK)
+                if (success == ElleviaRegistryMacroResult.Ok)
                 {
                     gCoreManager.SetSetupChanged(true, null);
                 }
                 return success;
             }
 
-            return ElleviaRegistryMacroResult.Failed;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -1045,7 +1045,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                     if (elleviaRegistry != null)
                     {
                         // Read general
-                        if (elleviaRegistry.GetRemoteServerSettings(remoteServerRegNodeID, out Int64 rso, out Int64 id, out string alias, out string hostn, out string user, out string pass, out bool repl, out bool lspE) == ElleviaRegistryMacroResult.OK)
+                        if (elleviaRegistry.GetRemoteServerSettings(remoteServerRegNodeID, out Int64 rso, out Int64 id, out string alias, out string hostn, out string user, out string pass, out bool repl, out bool lspE) == ElleviaRegistryMacroResult.Ok)
                         {
                             RemoteServerOffset = rso;
                             RemoteServerID = id;
@@ -1061,7 +1061,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                         }
 
                         // Read LiveStreamProxy Settings
-                        if (elleviaRegistry.GetRSLiveStreamProxySettings(remoteServerRegNodeID, out bool send, out int maxw, out int maxe, out int limc, out bool forw) == ElleviaRegistryMacroResult.OK)
+                        if (elleviaRegistry.GetRSLiveStreamProxySettings(remoteServerRegNodeID, out bool send, out int maxw, out int maxe, out int limc, out bool forw) == ElleviaRegistryMacroResult.Ok)
                         {
                             LSPSendNotifications = send;
                             LSPMaxWarning = maxw;
@@ -1072,7 +1072,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
 
                         // Read RSMediaChannels
                         List<Guid> rsMCList = null;
-                        if (elleviaRegistry.GetRSMediaChannelList(remoteServerRegNodeID, out rsMCList) == ElleviaRegistryMacroResult.OK)
+                        if (elleviaRegistry.GetRSMediaChannelList(remoteServerRegNodeID, out rsMCList) == ElleviaRegistryMacroResult.Ok)
                         {
                             foreach (Guid idx in rsMCList)
                             {
@@ -1085,7 +1085,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
 
                         // Read RSEvents
                         List<Guid> rsEvList = null;
-                        if (elleviaRegistry.GetRSEventList(remoteServerRegNodeID, out rsEvList) == ElleviaRegistryMacroResult.OK)
+                        if (elleviaRegistry.GetRSEventList(remoteServerRegNodeID, out rsEvList) == ElleviaRegistryMacroResult.Ok)
                         {
                             foreach (Guid idx in rsEvList)
                             {
@@ -1145,13 +1145,13 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
 
                         ElleviaRegistryMacroResult msgLsp = elleviaRegistry.SetRSLiveStreamProxySettings(ref remoteServerRegNodeID, LSPSendNotifications, LSPMaxWarning, LSPMaxError, LSPLimitConnection, LSPEventForwarding);
 
-                        return (msgGen == ElleviaRegistryMacroResult.OK && msgLsp == ElleviaRegistryMacroResult.OK ? ElleviaRegistryMacroResult.OK : ElleviaRegistryMacroResult.Failed);
+                        return (msgGen == ElleviaRegistryMacroResult.Ok && msgLsp == ElleviaRegistryMacroResult.Ok ? ElleviaRegistryMacroResult.Ok : ElleviaRegistryMacroResult.Error);
                     }
                     catch { }
                 }
             }
 
-            return ElleviaRegistryMacroResult.Failed;
+            return ElleviaRegistryMacroResult.Error;
         }
         #endregion
                

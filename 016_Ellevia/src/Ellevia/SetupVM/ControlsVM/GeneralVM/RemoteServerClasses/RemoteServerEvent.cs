@@ -153,7 +153,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                     return result;
                 }
             }
-            return ElleviaRegistryMacroResult.GeneralError;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
 
         private ElleviaRegistryMacroResult WriteToRegistry()
         {
-            ElleviaRegistryMacroResult result = ElleviaRegistryMacroResult.GeneralError;
+            ElleviaRegistryMacroResult result = ElleviaRegistryMacroResult.Error;
             if (gCoreManager != null)
             {
                 ElleviaRegistry registry = gCoreManager.GetSetupRegistry();

@@ -194,7 +194,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                     return result;
                 }
             }
-            return ElleviaRegistryMacroResult.GeneralError;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         private void SetToDefault()
@@ -267,7 +267,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
 
         private ElleviaRegistryMacroResult WriteToRegistry()
         {
-            ElleviaRegistryMacroResult result = ElleviaRegistryMacroResult.GeneralError;
+            ElleviaRegistryMacroResult result = ElleviaRegistryMacroResult.Error;
             if (gCoreManager != null)
             {
                 ElleviaRegistry registry = gCoreManager.GetSetupRegistry();

@@ -122,7 +122,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
         /// </summary>
         public Dictionary<ElleviaRingBufferMode, string> RSRingBufferModeWithCaptions { get; } = new Dictionary<ElleviaRingBufferMode, string>()
         {
-            { ElleviaRingBufferMode.ClassicRing, "Classic mode" },
+            { ElleviaRingBufferMode.gbmClassic, "Classic mode" },
         };
 
         public RingBufferArchiveLevel SelectedArchiveLevel { get => selectedArchiveLevel; set { selectedArchiveLevel = value; ExecuteNotifyChanged("SelectedArchiveLevel"); } }
@@ -260,7 +260,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                     return result;
                 }
             }
-            return ElleviaRegistryMacroResult.GeneralError;
+            return ElleviaRegistryMacroResult.Error;
         }
 
         private void SetToDefault()
@@ -350,7 +350,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                     }
                 }
             }
-            return ElleviaRegistryMacroResult.GeneralError;
+            return ElleviaRegistryMacroResult.Error;
         }
  #endregion
 
@@ -370,7 +370,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                     return result;
                 }
             }
-            return ElleviaRegistryMacroResult.GeneralError;
+            return ElleviaRegistryMacroResult.Error;
         }
     }
 }

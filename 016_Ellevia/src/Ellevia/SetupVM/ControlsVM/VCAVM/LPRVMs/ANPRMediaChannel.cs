@@ -1162,8 +1162,8 @@ search);
                     // earlier value.
                     switch (EngineMode)
                     {
-                        case EngineMode.minimal_load_low_quality:
-                        case EngineMode.super_noise_robust:
+                        case EngineMode.fastest:
+                        case EngineMode.high:
                         case EngineMode.standard:
                         case EngineMode.quast:
                             _FilterNoise = FilterNoise.auto;
@@ -1180,12 +1180,12 @@ search);
                     // here, but under FilterNoise it is treated like standard.
                     switch (EngineMode)
                     {
-                        case EngineMode.minimal_load_low_quality:
-                        case EngineMode.super_noise_robust:
+                        case EngineMode.fastest:
+                        case EngineMode.high:
                         case EngineMode.standard:
                             _MinContrast = 50;
                             break;
-                        case EngineMode.medium_load_medium_quality:
+                        case EngineMode.fast:
                         case EngineMode.quast:
                             _MinContrast = 12;
                             break;

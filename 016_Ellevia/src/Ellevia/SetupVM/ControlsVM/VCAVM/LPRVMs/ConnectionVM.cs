@@ -4,27 +4,18 @@ using System.ComponentModel.DataAnnotations;
 
 using ConnectionHandler;
 
-using ConnectionHandler.WPFExtension;
 using System.Windows.Controls;
 using System.Windows;
-using ALVEZO.Ellevia.UserImpersonationNET;
 using System.Xml.Serialization;
 using System.Collections.ObjectModel;
-using MediaChannelWizardLib;
-using ALVEZO.Ellevia.Logging.DiagLog;
-using ALVEZO.Ellevia.Events;
-using ALVEZO.Ellevia.Events.Actions;
-using ALVEZO.Ellevia.Handles;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using ALVEZO.Ellevia.Actions;
 using ALVEZO.Ellevia.Actions.Video;
-using ALVEZO.Ellevia.ElleviaWPFControls.ViewerComponents;
 using System.Runtime.CompilerServices;
 using System.IO;
 using System.Drawing;
 using System.Runtime.Serialization.Json;
 using ALVEZO.Ellevia.Actions.VCA;
-using ALVEZO.Ellevia.ElleviaWpfControls;
 
 namespace Ellevia.SetupVM.ControlsVM.VCAVM.LPRVMs
 {
@@ -205,9 +196,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM.LPRVMs
             // client events are ignored here.
             switch (e.PlcNotification.GetNotificationType())
             {
-                case ElleviaPlcNotificationType.CLIENT_ACTION_INTERNAL:
-                    IntPtr data = e.PlcNotification.GetEventData();
-
+                case ElleviaPlcNotificationType.Action:
                     // An action that cannot be created or handled is swallowed so one bad
                     // notification does not escape the server callback.
                     try
@@ -218,11 +207,11 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM.LPRVMs
                     }
                     catch (Exception) { }
                     break;
-                case ElleviaPlcNotificationType.SERVER_CLOSED:
+                case ElleviaPlcNotificationType.ServerClosed:
                     break;
-                case ElleviaPlcNotificationType.CONNECTION_LOST:
+                case ElleviaPlcNotificationType.ConnectionLost:
                     break;
-                case ElleviaPlcNotificationType.CLIENT_EVENT:
+                case ElleviaPlcNotificationType.Event:
                     break;
                 default:
                     break;

@@ -130,7 +130,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM.LPRVMs
         /// </summary>
         private void OnChannelChanged()
         {
-            PlayMode = ElleviaViewerPlayMode.Live;
+            PlayMode = ElleviaViewerPlayMode.pmPlayLive;
         }
         #endregion
 

@@ -30,6 +30,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM.LPRVMs.Enums
     [Description("Standard")]  standard = 3,
     [Description("High")]      high = 4,
     [Description("Best")]     best = 5,
+    [Description("Quast")]    quast = 6,
 
   }
 
