@@ -1,0 +1,67 @@
+using System.Collections.ObjectModel;
+using System.Linq;
+using Ellevia.GSharedUtilitiesNET;
+using Ellevia.SetupVM.ControlsVM.CentralActionManagerVM;
+using Ellevia.SetupVM.ControlsVM.GeneralVM;
+using Xunit;
+
+namespace Ellevia.Tests
+{
+    /// <summary>
+    /// One test per page whose view model loads under Mono (the tour, Center PLC, filter, audit trail, ATM, Axis,
+    /// remote server, VCA and licence pages reach WPF on their way to the registry), against the DBI stand-in's seed: the page is shown
+    /// (SetupVMMain raises its ID), reads its items, one is changed, and part 010 reads the change back.
+    /// </summary>
+    [Collection("Stand-in server")]
+    public class PageTests
+    {
+        [Fact]
+        public void CyclePageReadsChangesAndWritesBackItsCycles()
+        {
+            using (var host = new Host())
+            {
+                var page = Pages.Create<CenterPLCCycleVM>(("cycleList", new ObservableCollection<CycleSettings>()));
+                page.SetManagerObject(host);
+                host.Raise(ConfigControlType.cctCyclesConfigForm);
+                Assert.Equal(new GSetConfigurationObject(host).Cycles.Select(c => c.Name), page.CycleList.Select(c => c.CycleName));
+
+                page.SelectedCycle.CycleName = "Night round";
+
+                Assert.Contains("Night round", new GSetConfigurationObject(host).Cycles.Select(c => c.Name));
+                Assert.True(host.SetupChanged);
+            }
+        }
+
+        [Fact]
+        public void TimerPageReadsChangesAndWritesBackItsTimers()
+        {
+            using (var host = new Host())
+            {
+                var page = new CenterPLCTimerVM();
+                page.SetManagerObject(host);
+                host.Raise(ConfigControlType.cctTimerConfigForm);
+                Assert.Equal(new GSetConfigurationObject(host).Timer.Select(t => t.Name), page.TimerList.Select(t => t.TimerName));
+
+                page.SelectedTimer.TimerName = "Shift change";
+
+                Assert.Contains("Shift change", new GSetConfigurationObject(host).Timer.Select(t => t.Name));
+            }
+        }
+
+        [Fact]
+        public void BlockingFilterPageReadsRenamesAndWritesBackItsFilters()
+        {
+            using (var host = new Host())
+            {
+                var page = new BlockingFilterVM();
+                page.SetManagerObject(host);
+                host.Raise(ConfigControlType.cctBlockingFilterConfigForm);
+                Assert.Equal(new GSetConfigurationObject(host).BlockingFilters.Select(f => f.Name), page.BlockingFilterList.Select(f => f.Name));
+
+                page.SelectedBlockingFilter.Name = "Maintenance";
+
+                Assert.Contains("Maintenance", new GSetConfigurationObject(host).BlockingFilters.Select(f => f.Name));
+            }
+        }
+    }
+}
