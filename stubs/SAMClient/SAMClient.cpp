@@ -4,13 +4,12 @@
 // ISAMSetupEx2, ISAMClientEx5; every base interface of each is answered by the same object).
 // Behind them stands a licence server that always refuses: it holds no licence and no dongle,
 // reports the demo state, and refuses every transaction (licence key import), soft-dongle request
-// and answer, licence request and routed command; every count is 0. Only its remote licence server
-// settings are kept (in this process); that remote server is never reached.
+// and answer, licence request and routed command; every count is 0. It uses no remote licence
+// server.
 #include <atomic>
 #include <cstdint>
 #include <cstdlib>
 #include <cstring>
-#include <mutex>
 #include <string>
 
 struct GUID
@@ -76,10 +75,6 @@ namespace
         memcpy(Result, Text, (Length + 1) * sizeof(char16_t));
         return Result;
     }
-
-    // The licence server's remote settings (shared by every object of this process).
-    std::mutex Lock;
-    TRemoteSettings Remote = {false, {0}};
 }
 
 // ISAMServerBase: the connection part that all three objects share.
@@ -251,27 +246,19 @@ struct TSetup : TSAMObject<ISAMSetupEx2>
         *DongleCount = 0;
         return Connected;
     }
-    bool SetRemoteSAMConfig(const TRemoteSettings* Settings) override
-    {
-        if (!Connected || !Settings) return false;
-        std::lock_guard<std::mutex> Guard(Lock);
-        Remote = *Settings;
-        Remote.RemoteIP[255] = 0;
-        return true;
-    }
+    // No remote licence server is configured, and none can be set here.
+    bool SetRemoteSAMConfig(const TRemoteSettings*) override { return false; }
     bool GetRemoteSAMConfig(TRemoteSettings* Settings) override
     {
         if (!Connected || !Settings) return false;
-        std::lock_guard<std::mutex> Guard(Lock);
-        *Settings = Remote;
+        Settings->UseRemoteSAM = false;
+        Settings->RemoteIP[0] = 0;
         return true;
     }
-    // A configured remote licence server is never reached.
     bool GetRemoteSAMStatus(TRemoteStatus* Status) override
     {
         if (!Connected || !Status) return false;
-        std::lock_guard<std::mutex> Guard(Lock);
-        Status->Status = Remote.UseRemoteSAM ? csFailure : csNoSAM;
+        Status->Status = csNoSAM;
         return true;
     }
 };

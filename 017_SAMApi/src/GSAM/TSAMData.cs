@@ -14,7 +14,7 @@ namespace GSAM
     /// created. The licence server runs on the recording server's machine, so it is reached under
     /// the name the recording server reports through its connection (ServerHandle). Holds the
     /// application's licence state, the licence list, the dongle list, the soft dongle forms and
-    /// the remote licence server settings shown by the licence page.
+    /// the remote licence server settings (read from the licence server) shown by the licence page.
     /// </summary>
     public class TSAMData : NotificationBaseObject, IDisposable
     {
@@ -38,8 +38,6 @@ namespace GSAM
         TSoftDongle m_SoftDongle;
         bool m_LastResultOK = true;
         string m_LastResultMsg = string.Empty;
-        bool m_UseRemoteSAM;
-        string m_RemoteIP = string.Empty;
 
         public TSAMData(string Alias, IntPtr ServerHandle, TClientType ClientType)
         {
@@ -48,7 +46,6 @@ namespace GSAM
             m_ServerHandle = ServerHandle;
             LicenceList = new TLicenceList();
             ClientState = TApplicationLicenceStatus.alsUnknown;
-            ApplyRemoteSettings = new ActionCommand(OnApplyRemoteSettings);
             SAMExceptionHelper.SAMCheckResult(CreateSAMMonitoringObject(out m_Monitoring) == 0
                 && CreateSAMSetupObject(out m_Setup) == 0
                 && CreateSAMClientObject(out m_Client) == 0);
@@ -99,30 +96,10 @@ namespace GSAM
         /// <summary>Whether the page shows the remote licence server settings.</summary>
         public bool ShowIPConfig { get; set; }
 
-        public bool UseRemoteSAM
-        {
-            get { return m_UseRemoteSAM; }
-            set
-            {
-                m_UseRemoteSAM = value;
-                OnPropertyChanged("UseRemoteSAM");
-            }
-        }
-
-        public string RemoteIP
-        {
-            get { return m_RemoteIP; }
-            set
-            {
-                m_RemoteIP = value;
-                OnPropertyChanged("RemoteIP");
-            }
-        }
-
+        /// <summary>Whether the licence server takes its licences from a remote licence server.</summary>
+        public bool UseRemoteSAM { get; private set; }
+        public string RemoteIP { get; private set; }
         public bool RemoteConnectionEstablished { get; private set; }
-
-        /// <summary>Writes UseRemoteSAM and RemoteIP to the licence server.</summary>
-        public ActionCommand ApplyRemoteSettings { get; private set; }
 
         public IntPtr GetHandle()
         {
@@ -226,22 +203,14 @@ namespace GSAM
         {
             TRemoteSettings Settings = new TRemoteSettings();
             TRemoteStatus Status = new TRemoteStatus();
-            if (m_Setup.GetRemoteSAMConfig(Settings))
-            {
-                UseRemoteSAM = Settings.UseRemoteSAM;
-                RemoteIP = Settings.RemoteIP;
-            }
+            bool Read = m_Setup.GetRemoteSAMConfig(Settings);
+            UseRemoteSAM = Read && Settings.UseRemoteSAM;
+            RemoteIP = Read ? Settings.RemoteIP : string.Empty;
             RemoteConnectionEstablished = m_Setup.GetRemoteSAMStatus(Status)
                 && (Status.Status == TConnectionStatus.csEstablished || Status.Status == TConnectionStatus.csReconnected);
+            OnPropertyChanged("UseRemoteSAM");
+            OnPropertyChanged("RemoteIP");
             OnPropertyChanged("RemoteConnectionEstablished");
-        }
-
-        private void OnApplyRemoteSettings()
-        {
-            if (m_Setup.SetRemoteSAMConfig(new TRemoteSettings { UseRemoteSAM = UseRemoteSAM, RemoteIP = RemoteIP ?? string.Empty }))
-            {
-                ReadRemoteState();
-            }
         }
 
         private bool SetLastResult(bool OK, string Message)

@@ -5,11 +5,11 @@ namespace SAMApi
 {
     /// <summary>
     /// One licence as the licence server reports it (IDongleCallbacks.setTLicenceInfo,
-    /// ILicenceCallbacks.setTFullLicenceInfo): passed as a pointer to this layout. Hidden marks a
-    /// licence that is already imported and needs no showing.
+    /// ILicenceCallbacks.setTFullLicenceInfo), passed by value. Hidden marks a licence that is
+    /// already imported and needs no showing.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-    public class TLicenceInfo
+    public struct TLicenceInfo
     {
         public TTypeID TypeID { get; set; }
 

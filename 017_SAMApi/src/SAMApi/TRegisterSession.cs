@@ -4,10 +4,10 @@ using System.Runtime.InteropServices;
 namespace SAMApi
 {
     /// <summary>
-    /// The arguments of RegisterNewSession in one block, for RegisterNewSessionEx.
+    /// The arguments of RegisterNewSession in one block, passed by value to RegisterNewSessionEx.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-    public class TRegisterSession
+    public struct TRegisterSession
     {
         public Guid SessionID;
         public SAM.TClientType ClientType;
