@@ -1,0 +1,191 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALVEZO.Ellevia.Wrapper.DBI;
+using GeutebruckPlugin;
+using GeutebruckPlugin.PluginDescription;
+using IR.Integriti.Integration.Interface;
+using IR.Integriti.Integration.Interface.InterfaceTypes;
+using Xunit;
+
+namespace AccessControlPlugin.Tests
+{
+    /// <summary>One test per job of part 018, through the plug-in as the host calls it and the stand-in server.</summary>
+    [Collection("Plug-in")]
+    public class JobTests
+    {
+        [Fact]
+        public void StartFindsThePluginInitialisesItAndUnloads()
+        {
+            var hostType = typeof(GeutebruckPluginDescription).Assembly.GetTypes().Single(t => typeof(IPluginHost).IsAssignableFrom(t));
+            var plugin = ((IPluginHost)Activator.CreateInstance(hostType)).GetPluginDescriptors().Single();
+            var licence = (ISpecifyLicenseRequirements)plugin;
+            Assert.Equal(21, licence.RequiredVersionLicense);
+            Assert.Equal(new[] { 5 }, licence.RequiredFeatureLicenses);
+
+            var host = new Host();
+            plugin.Initialize(host);
+            Assert.Same(host, GeutebruckPluginDescription.HostInterface);
+            Assert.Equal(DeviceType.Custom1, plugin.RetrieveNewDeviceType());
+            Assert.Null(plugin.RetrieveEditorType(null));
+
+            // The host's "Refresh Device" action runs the plug-in's refresh.
+            var recorder = Host.Recorder((GeutebruckPluginDescription)plugin);
+            host.Actions["Refresh Device"](recorder);
+            Assert.NotEmpty(recorder.Data.DeserializeItem<GeutebruckRecorderData>().ConfiguredEvents);
+            plugin.Unload();
+        }
+
+        [Fact]
+        public void RecorderSettingsGoThroughTheDefaultEditor()
+        {
+            var plugin = new Host().Start();
+            var recorder = new DeviceInfo(Guid.NewGuid(), "Recorder", DeviceType.Custom1);
+            var defaults = (RecorderConnectionDetails)plugin.RetrieveAttributesForDefaultEditor(recorder);
+            Assert.Equal(15, defaults.PanTiltSpeed);
+            Assert.Contains("LPRRecognition", defaults.ValidActions.Split(','));
+
+            defaults.Address = "localhost";
+            defaults.UserName = Server.User;
+            defaults.Password = Server.Password;
+            defaults.ExportFrameFormat = SnapshotFormat.Bmp;
+            recorder.Data = plugin.SerializeDeviceAttributes(recorder, defaults);
+            plugin.RefreshDevice(recorder);
+
+            var edited = (RecorderConnectionDetails)plugin.RetrieveAttributesForDefaultEditor(recorder);
+            Assert.Equal("localhost", edited.Address);
+            Assert.Equal(SnapshotFormat.Bmp, edited.ExportFrameFormat);
+            edited.ZoomSpeed = 3;
+            recorder.Data = plugin.SerializeDeviceAttributes(recorder, edited);
+            var stored = recorder.Data.DeserializeItem<GeutebruckRecorderData>();
+            Assert.Equal(3, stored.Details.ZoomSpeed);
+            // What the editor does not show (the refreshed alarm events) is kept.
+            Assert.Single(stored.ConfiguredEvents);
+            Assert.Null(plugin.RetrieveAttributesForDefaultEditor(new DeviceInfo(Guid.NewGuid(), "Camera", DeviceType.CCTV)));
+        }
+
+        [Fact]
+        public void ChildCamerasAreTheRecordersMediaChannels()
+        {
+            var plugin = new Host().Start();
+            var recorder = Host.Recorder(plugin);
+            Assert.Equal(new[] { "Entrance", "Parking", "Lobby" }, recorder.ChildDevices.Select(c => c.GetName()));
+            Assert.Equal(new[] { "1", "2", "3" }, recorder.ChildDevices.Select(c => c.UId));
+            Assert.All(recorder.ChildDevices, c => Assert.Equal(typeof(GeutebruckVideoViewer), plugin.RetrieveDeviceConnectionType(c)));
+        }
+
+        [Fact]
+        public void RefreshStoresTheActiveAlarmEvents()
+        {
+            var plugin = new Host().Start();
+            var recorder = Host.Recorder(plugin);
+            plugin.RefreshDevice(recorder);
+            var alarm = recorder.Data.DeserializeItem<GeutebruckRecorderData>().ConfiguredEvents.Single();
+            Assert.Equal(100, alarm.EventId);
+            Assert.Equal("Video alarm", alarm.Name);
+        }
+
+        [Fact]
+        public void PersistedConnectionRaisesHostEventsPlatesAndCameraStates()
+        {
+            var host = new Host();
+            var plugin = host.Start();
+            var recorder = Host.Recorder(plugin);
+            var parking = recorder.ChildDevices[1];
+            plugin.BeginPersistedConnection(recorder);
+            try
+            {
+                Host.WaitFor(() => { lock (host.States) return host.States.Count == 4; });
+                Assert.Equal(DeviceState.Active, host.States[recorder.GetId()]);
+                Assert.Equal(DeviceState.Active, host.States[parking.GetId()]);
+                Assert.Equal(DeviceState.Idle, host.States[recorder.ChildDevices[2].GetId()]);
+
+                using (var server = new Server())
+                {
+                    server.Send("LPRRecognition(PlateNo=\"AB 123\",Channel=2,TimeStamp=\"2026-12-13 10:00:00+00:00\",Weight=87)");
+                    server.Send("SensorVideoAlarm(Channel=1)");
+                }
+                var plate = host.Plates.Single();
+                Assert.Equal("AB 123", plate.PlateText);
+                Assert.Equal(87, plate.PlateConfidence);
+                Assert.Same(parking, plate.TriggerHandle);
+                Assert.Equal(new DateTimeOffset(2026, 12, 13, 10, 0, 0, TimeSpan.Zero), plate.PlateTimestamp);
+
+                // The video alarm action and the event it starts.
+                Assert.Contains(host.Events, e => e.Trigger == recorder.ChildDevices[0] && e.Name == "Sensor Video Alarm" && e.Transition == Transitions.SettingsLoaded);
+                Assert.Contains(host.Events, e => e.Trigger == recorder && e.Name.Contains("'Video alarm'") && e.Name.Contains("Activation"));
+            }
+            finally
+            {
+                plugin.StopPersistedConnection(recorder.GetId());
+            }
+            Assert.Equal(DeviceState.Idle, host.States[recorder.GetId()]);
+            Assert.False(GeutebruckPersistedConnection.PersistedConnectionEnabled(recorder.GetId()));
+        }
+
+        [Fact]
+        public void TransitionsAreOfferedAndEnabledByTheRecordersActionList()
+        {
+            var plugin = new Host().Start();
+            var supported = plugin.GetSupportedTransitions();
+            Assert.Contains((Transitions)4004, supported);
+            Assert.Contains(Transitions.LicensePlateRecognition, supported);
+            Assert.Equal(supported.Count, supported.Distinct().Count());
+
+            var recorder = Host.Recorder(plugin, "LPRRecognition,Unknown");
+            Assert.Equal(new[] { Transitions.DeviceEventActionInformative, Transitions.LicensePlateRecognition, Transitions.SettingsLoaded },
+                plugin.GetEnabledTransitions(recorder));
+            Assert.Null(plugin.GetEnabledTransitions(recorder.ChildDevices[0]));
+        }
+
+        [Fact]
+        public void CommandsStartEventsAndSendActions()
+        {
+            var plugin = new Host().Start();
+            var recorder = Host.Recorder(plugin);
+            var camera = recorder.ChildDevices[0];
+            Assert.Equal(new[] { "Control Event", "Send Custom Action", "Send Action" }, plugin.GetCommands(camera).Select(c => c.Name));
+            Assert.Equal(typeof(ctlEditEventCommand), plugin.RetrieveCommandEditorType(1));
+
+            using (var server = new Server())
+            {
+                string Data(BaseCommand command) => plugin.SerializePluginObject(command);
+                Assert.True(plugin.InvokeCommand(camera, 1, Data(new GeutebruckEventData { EventId = 100, ControlType = EventControl.StartEvent })));
+                Assert.True(plugin.InvokeCommand(camera, 1, Data(new GeutebruckEventData { EventId = 100, ControlType = EventControl.StopEvent })));
+                Assert.Equal(new[] { ElleviaPlcEventNotificationType.PlcEventNotification_Started, ElleviaPlcEventNotificationType.PlcEventNotification_Stopped }, server.Events);
+
+                Assert.True(plugin.InvokeCommand(camera, 2, Data(new GeutebruckCustomActionData { IntParam = 7, StringParam = "door" })));
+                Assert.Equal(7, server.Last("CustomAction").Parameters["Int"].AsNumeric64Bit());
+                Assert.Equal("door", server.Last("CustomAction").Parameters["String"].AsString());
+
+                Assert.True(plugin.InvokeCommand(camera, 3, Data(new GeutebruckSendActionData { ActionDescription = "CustomAction(Int=8,String=\"gate\")" })));
+                Assert.Equal(8, server.Last("CustomAction").Parameters["Int"].AsNumeric64Bit());
+
+                Assert.True(plugin.InvokeCommand(recorder.ChildDevices[2], 4, Data(new GeutebruckPtzCommandData { PtzId = 4 })));
+                var preset = server.Last("PrePosCallUp");
+                Assert.Equal(3, preset.Parameters["Camera"].AsMediaChannel().ChannelID);
+                Assert.Equal(4, preset.Parameters["Position"].AsNumeric32Bit());
+            }
+        }
+
+        [Fact]
+        public void PtzSendsCameraControlActionsWithTheRecordersSpeeds()
+        {
+            var plugin = new Host().Start();
+            var camera = Host.Recorder(plugin).ChildDevices[1];
+            using (var server = new Server())
+            {
+                plugin.SendPTZCommand(new AdvancedCCTVPtzControlRequest(camera, PtzCommand.PtzPanLeft, false));
+                Assert.Equal(15, server.Last("PanLeft").Parameters["Speed"].AsNumeric32Bit());
+                Assert.Equal(2, server.Last("PanLeft").Parameters["Camera"].AsMediaChannel().ChannelID);
+                plugin.SendPTZCommand(new AdvancedCCTVPtzControlRequest(camera, PtzCommand.PtzPanLeft, true));
+                Assert.NotNull(server.Last("PanStop"));
+                plugin.SendPTZCommand(new AdvancedCCTVPtzControlRequest(camera, PtzCommand.PtzZoomIn, false));
+                Assert.Equal(15, server.Last("ZoomIn").Parameters["Speed"].AsNumeric32Bit());
+                plugin.SendPTZCommand(new AdvancedCCTVPtzControlRequest(camera, PtzCommand.PtzGocamerapreset, false, "2"));
+                Assert.Equal(2, server.Last("PrePosCallUp").Parameters["Position"].AsNumeric32Bit());
+            }
+        }
+    }
+}
