@@ -27,7 +27,8 @@ namespace GeutebruckPlugin
 
         public void InitializeControl(DeviceInfo context)
         {
-            var deviceData = IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(context.Data);
+            // The events are the recorder's: a camera's command reads them from its root controller.
+            var deviceData = IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(context.GetRootController().Data);
             if (deviceData != null)
             {
                 bsConfiguredEvents.DataSource = deviceData.ConfiguredEvents;
