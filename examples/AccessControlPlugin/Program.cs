@@ -85,7 +85,7 @@ namespace AccessControlPluginExample
             ((ILicencePlateRecognitionProvider)plugin).InitialiseLPR(host);
             ((IPersistedConnection)plugin).BeginPersistedConnection(recorder);
             Console.WriteLine($"Commands for {entrance.GetName()}: {string.Join(", ", provider.GetCommands(entrance).Select(c => c.Name))}");
-            Invoke(plugin, provider, entrance, 3, "ActionDescription", $"LPRRecognition(PlateNo=\"AB 123\",Channel={entrance.UId},TimeStamp=\"2026-12-13 10:00:00+00:00\",Weight=87)");
+            Invoke(plugin, provider, entrance, 3, "ActionDescription", $"LPRRecognition(PlateNo=\"AB 123\",Channel={entrance.UId} \"{entrance.GetName()}\" {entrance.UId},TimeStamp=\"2026-12-13 10:00:00+00:00\",Weight=87)");
             Invoke(plugin, provider, entrance, 2, "IntParam", 7);
             Invoke(plugin, provider, entrance, 1, "EventId", 100L);
             Thread.Sleep(500);

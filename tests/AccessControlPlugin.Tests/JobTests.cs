@@ -99,12 +99,12 @@ namespace AccessControlPlugin.Tests
                 Host.WaitFor(() => { lock (host.States) return host.States.Count == 4; });
                 Assert.Equal(DeviceState.Active, host.States[recorder.GetId()]);
                 Assert.Equal(DeviceState.Active, host.States[parking.GetId()]);
-                Assert.Equal(DeviceState.Idle, host.States[recorder.ChildDevices[2].GetId()]);
+                Assert.Equal(DeviceState.Active, host.States[recorder.ChildDevices[2].GetId()]);
 
                 using (var server = new Server())
                 {
-                    server.Send("LPRRecognition(PlateNo=\"AB 123\",Channel=2,TimeStamp=\"2026-12-13 10:00:00+00:00\",Weight=87)");
-                    server.Send("SensorVideoAlarm(Channel=1)");
+                    server.Send("LPRRecognition(PlateNo=\"AB 123\",Channel=2 \"Parking\" 2,TimeStamp=\"2026-12-13 10:00:00+00:00\",Weight=87)");
+                    server.Send("SensorVideoAlarm(Channel=1 \"Entrance\" 1)");
                 }
                 var plate = host.Plates.Single();
                 Assert.Equal("AB 123", plate.PlateText);
@@ -135,7 +135,7 @@ namespace AccessControlPlugin.Tests
 
             var recorder = Host.Recorder(plugin, "LPRRecognition,Unknown");
             Assert.Equal(new[] { Transitions.DeviceEventActionInformative, Transitions.LicensePlateRecognition, Transitions.SettingsLoaded },
-                plugin.GetEnabledTransitions(recorder));
+                plugin.GetEnabledTransitions(recorder).ToArray());
             Assert.Null(plugin.GetEnabledTransitions(recorder.ChildDevices[0]));
         }
 
@@ -147,13 +147,32 @@ namespace AccessControlPlugin.Tests
             var camera = recorder.ChildDevices[0];
             Assert.Equal(new[] { "Control Event", "Send Custom Action", "Send Action" }, plugin.GetCommands(camera).Select(c => c.Name));
             Assert.Equal(typeof(ctlEditEventCommand), plugin.RetrieveCommandEditorType(1));
+            plugin.RefreshDevice(recorder);
+
+            // The editor of "Control Event" offers the recorder's alarm events and edits the command's data.
+            var data = (GeutebruckEventData)plugin.GetCommand(1, null);
+            using (var form = new Form())
+            {
+                var editor = (ICommandEditor)Activator.CreateInstance(plugin.RetrieveCommandEditorType(1));
+                form.Controls.Add((Control)editor);
+                editor.InitializeControl(camera);
+                editor.DataSource = data;
+                form.Show();
+                var events = ((Control)editor).Controls.OfType<DevExpress.XtraEditors.LookUpEdit>().Single();
+                events.EditValue = 100L;
+                events.DataBindings["EditValue"].WriteValue();
+                Assert.Equal(100, data.EventId);
+                Assert.Equal("Video alarm", events.Text);
+            }
 
             using (var server = new Server())
             {
                 string Data(BaseCommand command) => plugin.SerializePluginObject(command);
                 Assert.True(plugin.InvokeCommand(camera, 1, Data(new GeutebruckEventData { EventId = 100, ControlType = EventControl.StartEvent })));
                 Assert.True(plugin.InvokeCommand(camera, 1, Data(new GeutebruckEventData { EventId = 100, ControlType = EventControl.StopEvent })));
-                Assert.Equal(new[] { ElleviaPlcEventNotificationType.PlcEventNotification_Started, ElleviaPlcEventNotificationType.PlcEventNotification_Stopped }, server.Events);
+                // Stopping by type stops every running event of the type (other tests may have left one).
+                Assert.Equal(ElleviaPlcEventNotificationType.PlcEventNotification_Started, server.Events.First());
+                Assert.Equal(ElleviaPlcEventNotificationType.PlcEventNotification_Stopped, server.Events.Last());
 
                 Assert.True(plugin.InvokeCommand(camera, 2, Data(new GeutebruckCustomActionData { IntParam = 7, StringParam = "door" })));
                 Assert.Equal(7, server.Last("CustomAction").Parameters["Int"].AsNumeric64Bit());

@@ -24,10 +24,10 @@ namespace AccessControlPlugin.Tests
             {
                 using (var server = new Server())
                 {
-                    server.Send("E2VCAAlarm(Channel=1,RuleName=\"Fence\",RuleType=\"LoitererDetected\")");
-                    server.Send("E2VCAAlarm(Channel=1,RuleName=\"Door\",RuleType=\"ObjectInserted\")");
-                    server.Send("E2VCAAlarm(Channel=2,RuleName=\"Hall\",RuleType=\"Unlisted\")");
-                    server.Send("OnvifNotificationMessage(Channel=3,Time=\"2026-12-13 08:30:00+00:00\",Topic=\"tns1:Device/Trigger\")");
+                    server.Send("E2VCAAlarm(Channel=1 \"Entrance\" 1,RuleName=\"Fence\",RuleType=\"LoitererDetected\")");
+                    server.Send("E2VCAAlarm(Channel=1 \"Entrance\" 1,RuleName=\"Door\",RuleType=\"ObjectInserted\")");
+                    server.Send("E2VCAAlarm(Channel=2 \"Parking\" 2,RuleName=\"Hall\",RuleType=\"Unlisted\")");
+                    server.Send("OnvifNotificationMessage(Channel=3 \"Lobby\" 3,Time=\"2026-12-13 08:30:00+00:00\",Topic=\"tns1:Device/Trigger\")");
                     server.Send("CustomAction(Int=1,String=\"not listed\")");
                 }
                 MonitorEventDetails Named(string name) => host.Events.Single(e => e.Name.StartsWith(name));
@@ -77,8 +77,8 @@ namespace AccessControlPlugin.Tests
             {
                 using (var server = new Server())
                 {
-                    server.Send("NPRRecognition(PlateNo=\" \",Channel=1,Weight=10)");
-                    server.Send("NPRRecognition(PlateNo=\"XY 9\",Channel=3,Weight=55)");
+                    server.Send("NPRRecognition(PlateNo=\" \",Channel=1 \"Entrance\" 1,Weight=10)");
+                    server.Send("NPRRecognition(PlateNo=\"XY 9\",Channel=3 \"Lobby\" 3,Weight=55)");
                 }
                 var plate = host.Plates.Single();
                 Assert.Equal("XY 9", plate.PlateText);
