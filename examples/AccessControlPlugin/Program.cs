@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using ALVEZO.Ellevia.Wrapper.DBI;
 using IR.Integration.Util;
 using IR.Integration.Util.LicensePlateRecognition;
 using IR.Integriti.Integration.Interface;
@@ -64,6 +65,8 @@ namespace AccessControlPluginExample
             Set(settings, "Address", address);
             Set(settings, "UserName", user);
             Set(settings, "Password", password);
+            // The stand-in player writes bitmaps only.
+            Set(settings, "ExportFrameFormat", Enum.Parse(settings.GetType().GetProperty("ExportFrameFormat").PropertyType, "Bmp"));
             recorder.Data = editor.SerializeDeviceAttributes(recorder, settings);
             Console.WriteLine($"Recorder ({recorder.Type}) stored with {recorder.Data.Length} characters of settings");
 
@@ -97,7 +100,8 @@ namespace AccessControlPluginExample
 
             ((IPersistedConnection)plugin).StopPersistedConnection(recorder.GetId());
 
-            // 9. A snapshot of the camera.
+            // 9. A snapshot of the camera, once the camera has sent the recorder a picture.
+            FeedPicture(address, user, password, long.Parse(entrance.UId));
             var export = new ExportCCTVFootageRequest(entrance) { Command = ExportCommand.Snapshot };
             export.CameraTarget.Camera.Id = long.Parse(entrance.UId);
             export.InterfaceFieldValues.Add(new InterfaceFieldValue { Value = recorder.Data });
@@ -107,6 +111,20 @@ namespace AccessControlPluginExample
             plugin.Unload();
             Console.WriteLine("Unloaded");
             return 0;
+        }
+
+        /// <summary>Not the host's part: the camera's, which sends the recorder a live picture.</summary>
+        static void FeedPicture(string address, string user, string password, long channel)
+        {
+            using (var camera = new ElleviaServer(new ElleviaServerConnectParams(address, user, password)))
+            using (var picture = new System.Drawing.Bitmap(8, 6))
+            using (var file = new MemoryStream())
+            {
+                camera.Connect();
+                picture.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
+                camera.SendDirectImageFeedPicture(file.ToArray(), channel, SendDirectImageFeedPictureType.diftLive, 0);
+                camera.Disconnect();
+            }
         }
 
         /// <summary>Sets a field as the host's property editor does.</summary>

@@ -91,6 +91,17 @@ namespace AccessControlPlugin.Tests
 
         public void Send(string action) => plc.SendAction(ElleviaAction.Create(action));
 
+        /// <summary>Feeds a live picture into a channel, as its camera does.</summary>
+        public void Feed(long channel)
+        {
+            using (var picture = new System.Drawing.Bitmap(8, 6))
+            using (var file = new System.IO.MemoryStream())
+            {
+                picture.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
+                server.SendDirectImageFeedPicture(file.ToArray(), channel, SendDirectImageFeedPictureType.diftLive, 0);
+            }
+        }
+
         public ElleviaAction Last(string name)
         {
             lock (Actions) return Actions.Last(a => a.ActionName == name);

@@ -206,5 +206,75 @@ namespace AccessControlPlugin.Tests
                 Assert.Equal(2, server.Last("PrePosCallUp").Parameters["Position"].AsNumeric32Bit());
             }
         }
+
+        /// <summary>The stand-in player writes bitmaps and its own backup files only.</summary>
+        private static DeviceInfo BitmapsAndBackupFiles(DeviceInfo recorder)
+        {
+            var data = recorder.Data.DeserializeItem<GeutebruckRecorderData>();
+            data.Details.ExportFrameFormat = SnapshotFormat.Bmp;
+            data.Details.ExportVideoFormat = VideoFormat.Gbf;
+            recorder.Data = data.SerializeItem();
+            return recorder;
+        }
+
+        private static ExportCCTVFootageRequest Export(DeviceInfo camera, ExportCommand command)
+        {
+            var request = new ExportCCTVFootageRequest(camera) { Command = command };
+            request.CameraTarget.Camera.Id = long.Parse(camera.UId);
+            request.InterfaceFieldValues.Add(new InterfaceFieldValue { Value = camera.GetParentDevice().Data });
+            return request;
+        }
+
+        [Fact]
+        public void ExportGivesSnapshotsAndFootageInTheRecordersFormats()
+        {
+            var plugin = new Host().Start();
+            var camera = BitmapsAndBackupFiles(Host.Recorder(plugin)).ChildDevices[1];
+            var start = DateTimeOffset.Now.AddSeconds(-1);
+            using (var server = new Server())
+                server.Feed(2);
+
+            var snapshot = plugin.Export(Export(camera, ExportCommand.Snapshot));
+            Assert.Equal(".bmp", snapshot.MimeType);
+            Assert.Equal((byte)'B', snapshot.FileData[0]);
+
+            var request = Export(camera, ExportCommand.Footage);
+            request.FootageData.FootageStart = start;
+            request.FootageData.FootageEnd = DateTimeOffset.Now.AddSeconds(1);
+            var footage = plugin.Export(request);
+            Assert.Equal(".gbf", footage.MimeType);
+            Assert.NotEmpty(footage.FileData);
+            Assert.Empty(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.gbf"));
+        }
+
+        [Fact]
+        public void ViewerPlaysLiveAndBackAndExportsItsPicture()
+        {
+            var plugin = new Host().Start();
+            var camera = BitmapsAndBackupFiles(Host.Recorder(plugin)).ChildDevices[0];
+            using (var server = new Server())
+                server.Feed(1);
+
+            var viewer = (ICCTVVideoViewer)plugin.CreateDeviceConnection(camera);
+            using (var form = new Form())
+            {
+                var panel = new Panel();
+                form.Controls.Add(panel);
+                form.Show();
+                Assert.True(viewer.InitialiseUI(panel, null));
+                Assert.True(viewer.Connect(false));
+                var capabilities = viewer.GetDeviceCapabilities(camera);
+                Assert.True(capabilities.PlaybackCommand.HasFlag(PlaybackCommand.PlayReverse));
+                viewer.SendPlaybackCommand(new AdvancedCCTVPlaybackControlRequest { Command = PlaybackCommand.PlayReverse, Time = DateTimeOffset.Now });
+                viewer.SendPlaybackCommand(PlaybackCommand.FastForward);
+                viewer.SendLiveCommand();
+                Assert.Throws<Exception>(() => viewer.SendPlaybackCommand(PlaybackCommand.Live | PlaybackCommand.PlayForward));
+
+                var snapshot = viewer.Export(Export(camera, ExportCommand.Snapshot));
+                Assert.Equal(".bmp", snapshot.MimeType);
+                Assert.NotEmpty(snapshot.FileData);
+                viewer.DestroyConnection();
+            }
+        }
     }
 }
