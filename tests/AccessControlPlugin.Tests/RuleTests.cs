@@ -91,5 +91,23 @@ namespace AccessControlPlugin.Tests
                 plugin.StopPersistedConnection(recorder.GetId());
             }
         }
+
+        [Fact]
+        public void ARecorderThatRefusesTheLoginWaitsForRetryUntilStopped()
+        {
+            var host = new Host();
+            var plugin = host.Start();
+            var recorder = Host.Recorder(plugin);
+            var data = recorder.Data.DeserializeItem<GeutebruckRecorderData>();
+            data.Details.Password = "wrong";
+            recorder.Data = data.SerializeItem();
+
+            plugin.BeginPersistedConnection(recorder);
+            Assert.True(GeutebruckPersistedConnection.PersistedConnectionEnabled(recorder.GetId()));
+            Assert.False(GeutebruckPersistedConnection.s_activePersistedConnections.ContainsKey(recorder.GetId()));
+            Assert.Equal(DeviceState.Idle, host.States[recorder.GetId()]);
+            plugin.StopPersistedConnection(recorder.GetId());
+            Assert.False(GeutebruckPersistedConnection.PersistedConnectionEnabled(recorder.GetId()));
+        }
     }
 }
