@@ -21,16 +21,17 @@ namespace AccessControlPluginExample
     class Host : IHostInterface, IIntegritiMonitorEventInterface, IPluginActionMap, ILicencePlateRecognitionInterface
     {
         public readonly Dictionary<string, Action<DeviceInfo>> Actions = new Dictionary<string, Action<DeviceInfo>>();
+        public readonly Dictionary<Guid, string> Names = new Dictionary<Guid, string>();
 
         public IIntegritiMonitorEventInterface GetIntegritiMonitorEventInterface() => this;
         public IPluginActionMap MapConfigActionsToPluginMethodActions() => this;
         public void Register(string actionName, Action<DeviceInfo> method) => Actions[actionName] = method;
 
         public void RaiseEvent(MonitorEventDetails e) =>
-            Console.WriteLine($"  host event on {e.Trigger?.GetName()}: {e.Transition} '{e.Name}' {e.Description}");
+            Console.WriteLine($"  host event on {e.Trigger?.GetName()}: {e.Transition} '{e.Name}'" + (e.Description == e.Name ? "" : " " + e.Description));
 
         public void SetDeviceState(Guid deviceId, DeviceState state, string text) =>
-            Console.WriteLine($"  host state of {deviceId}: {state} ({text})");
+            Console.WriteLine($"  host state of {(Names.TryGetValue(deviceId, out var name) ? name : deviceId.ToString())}: {state} ({text})");
 
         public void LicensePlateDetected(LicensePlateDetectedDetails d, LPRMonitoringType type) =>
             Console.WriteLine($"  host plate read on {d.TriggerHandle?.GetName()}: {d.PlateText} confidence {d.PlateConfidence} at {d.PlateTimestamp:u}");
@@ -68,12 +69,14 @@ namespace AccessControlPluginExample
             // The stand-in player writes bitmaps only.
             Set(settings, "ExportFrameFormat", Enum.Parse(settings.GetType().GetProperty("ExportFrameFormat").PropertyType, "Bmp"));
             recorder.Data = editor.SerializeDeviceAttributes(recorder, settings);
+            host.Names[recorder.GetId()] = recorder.GetName();
             Console.WriteLine($"Recorder ({recorder.Type}) stored with {recorder.Data.Length} characters of settings");
 
             // 3. and 4. Child cameras and the alarm events of the recorder.
             foreach (var camera in ((IHasChildDevices)plugin).RefreshChildDevices(recorder))
             {
                 recorder.AddChild(camera);
+                host.Names[camera.GetId()] = camera.GetName();
                 Console.WriteLine($"  camera {camera.GetName()} channel {camera.UId} ({camera.Type}), viewer {plugin.RetrieveDeviceConnectionType(camera)?.Name}");
             }
             ((IRefreshDevice)plugin).RefreshDevice(recorder);
