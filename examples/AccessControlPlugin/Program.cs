@@ -18,12 +18,12 @@ using IR.Integriti.Integration.Interface.InterfaceTypes;
 namespace AccessControlPluginExample
 {
     /// <summary>The host's side: its monitor, its action map and its plate recognition print what they get.</summary>
-    class Host : IHostInterface, IIntegritiMonitorEventInterface, IPluginActionMap, ILicencePlateRecognitionInterface
+    class Host : IHostInterface, IMonitorEventInterface, IPluginActionMap, ILicencePlateRecognitionInterface
     {
         public readonly Dictionary<string, Action<DeviceInfo>> Actions = new Dictionary<string, Action<DeviceInfo>>();
         public readonly Dictionary<Guid, string> Names = new Dictionary<Guid, string>();
 
-        public IIntegritiMonitorEventInterface GetIntegritiMonitorEventInterface() => this;
+        public IMonitorEventInterface GetIntegritiMonitorEventInterface() => this;
         public IPluginActionMap MapConfigActionsToPluginMethodActions() => this;
         public void Register(string actionName, Action<DeviceInfo> method) => Actions[actionName] = method;
 

@@ -30,12 +30,12 @@ namespace IR.Integriti.Integration.Interface
     /// <summary>What the host offers a plug-in.</summary>
     public interface IHostInterface
     {
-        IIntegritiMonitorEventInterface GetIntegritiMonitorEventInterface();
+        IMonitorEventInterface GetIntegritiMonitorEventInterface();
         IPluginActionMap MapConfigActionsToPluginMethodActions();
     }
 
     /// <summary>The host's monitor: takes the events and device states that a plug-in reports.</summary>
-    public interface IIntegritiMonitorEventInterface
+    public interface IMonitorEventInterface
     {
         void RaiseEvent(MonitorEventDetails details);
         void SetDeviceState(Guid deviceId, DeviceState state, string text);

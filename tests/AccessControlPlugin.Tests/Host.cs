@@ -14,14 +14,14 @@ using Xunit;
 namespace AccessControlPlugin.Tests
 {
     /// <summary>The host's side, as the tests play it: keeps what the plug-in hands it.</summary>
-    public class Host : IHostInterface, IIntegritiMonitorEventInterface, IPluginActionMap, ILicencePlateRecognitionInterface
+    public class Host : IHostInterface, IMonitorEventInterface, IPluginActionMap, ILicencePlateRecognitionInterface
     {
         public readonly Dictionary<string, Action<DeviceInfo>> Actions = new Dictionary<string, Action<DeviceInfo>>();
         public readonly List<MonitorEventDetails> Events = new List<MonitorEventDetails>();
         public readonly Dictionary<Guid, DeviceState> States = new Dictionary<Guid, DeviceState>();
         public readonly List<LicensePlateDetectedDetails> Plates = new List<LicensePlateDetectedDetails>();
 
-        public IIntegritiMonitorEventInterface GetIntegritiMonitorEventInterface() => this;
+        public IMonitorEventInterface GetIntegritiMonitorEventInterface() => this;
         public IPluginActionMap MapConfigActionsToPluginMethodActions() => this;
         public void Register(string actionName, Action<DeviceInfo> method) => Actions[actionName] = method;
         public void RaiseEvent(MonitorEventDetails details) { lock (Events) Events.Add(details); }
