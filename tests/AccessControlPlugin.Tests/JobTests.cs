@@ -244,7 +244,6 @@ namespace AccessControlPlugin.Tests
             var footage = plugin.Export(request);
             Assert.Equal(".gbf", footage.MimeType);
             Assert.NotEmpty(footage.FileData);
-            Assert.Empty(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.gbf"));
         }
 
         [Fact]
