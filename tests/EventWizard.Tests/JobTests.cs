@@ -1,7 +1,11 @@
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System;
 using Ellevia.Components.WPF;
+using ElleviaActionsDlgsWPF.Data;
+using ElleviaActionsDlgsWPF.Extensions;
+using EventWizard.Controls;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using Ellevia.GSharedUtilitiesNET;
 using EventWizard.Models;
@@ -53,6 +57,77 @@ namespace EventWizard.Tests
             Assert.Equal(new[] { "Entrance motion", "Parking motion", "Lobby motion" },
                 wizard.SerialEventEnumerable.Select(e => e.EventSettings.Name));
             Assert.True(wizard.EventSettings.Valid);
+            }
+        }
+    
+        [Fact]
+        public void SaveWritesTheEventItsActionsRecordingChannelsAndAlarmIntoTheSetup()
+        {
+            using (var host = new Host())
+            {
+                var wizard = Wizard(host);
+                MediaChannelInfoStruct entrance = wizard.Resources.MediaChannels[0];
+                wizard.EventSettings.Name.Template = "Wizard event";
+                wizard.EventSettings.Description = "planned";
+                wizard.EventSettings.TimeRangeSettings.TimeRanges.Add(wizard.Resources.TimeRanges.Single());
+                ActionInfo startBy = wizard.ActionSettings.Actions.Cast<ActionInfo>().First(a => a.ActionParameters.Count == 0);
+                wizard.ActionSettings.Actions_StartBy.Add(new MultiData { startBy });
+                wizard.RecordingSettings.recordChannels.Add(new MultiData { new RecordChannel(entrance, wizard.RecordingSettings.VideoProfiles, wizard.RecordingSettings.AudioProfiles) { Fps = 5 } });
+                wizard.AlarmSettings.Active = true;
+                wizard.AlarmSettings.Name.Template = "Wizard alarm";
+                wizard.AlarmSettings.AlarmPriority = new AlarmPriority { Value = 3, Text = "3" };
+                wizard.AlarmSettings.AlarmMediaChannels.Add(new MultiData { new AlarmMediaChannel(entrance) { PlayAudio = true } });
+
+                Assert.True(wizard.SaveCommand.CanExecute(null));
+                wizard.SaveCommand.Execute(null);
+
+                ElleviaRegistry setup = host.GetSetupRegistry();
+                var saved = new GSetConfigurationObject(host);
+                Event planned = saved.Events.Single(e => e.Name == "Wizard event");
+                Assert.Equal("planned", planned.Description);
+                ElleviaRegNode node = setup.FindNode(planned.RegNode);
+                Assert.True(node.FindSubNode("TimeRanges").ReadBool(wizard.Resources.TimeRanges.Single().RegistryNode.ToString("B")));
+                string action = "";
+                startBy.AsActionString(ref action);
+                Assert.NotEqual("", action);
+                Assert.Equal(action, node.FindSubNode("StartBy").SubNodeByIndex(0).ReadString("Action"));
+
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, setup.GetRecordingChannels(planned.Settings.DefaultTask, out var recording));
+                setup.GetRecordingChannelSettings(recording.Single(), out Guid channel, out _, out _, out _, out ElleviaMediaTask task);
+                Assert.Equal(entrance.MediaChannel, channel);
+                Assert.Equal(200, task.ActivityTask.FrameDistanceInMilliseconds);
+
+                Alarm alarm = saved.Alarms.Single(a => a.Name == "Wizard alarm");
+                Assert.Equal(planned.RegNode, alarm.Event);
+                Assert.Equal(3, alarm.AlarmPriority);
+                ElleviaRegNode shown = setup.FindNode(alarm.Guid).FindSubNode("MediaChannels").SubNodeByIndex(0);
+                Assert.Equal(recording.Single(), new Guid(shown.ReadString("MediaChannel")));
+                Assert.True(shown.ReadBool("PlayAudio"));
+            }
+        }
+    
+        [Fact]
+        public void UndoAndRedoGoBackAndForthOverEditsOfAllPages()
+        {
+            using (var host = new Host())
+            {
+                var wizard = Wizard(host);
+                wizard.SerialEventSettings.Mode = SerialEventMode.ForEachMediaChannel;
+                wizard.SerialEventSettings.AddMediaChannelCommand.Execute(wizard.Resources.MediaChannels[1]);
+                wizard.AlarmSettings.Active = true;
+
+                wizard.UndoCommand.Execute(null);
+                Assert.False(wizard.AlarmSettings.Active);
+                wizard.UndoCommand.Execute(null);
+                Assert.Empty(wizard.SerialEventSettings.MediaChannels);
+                wizard.UndoCommand.Execute(null);
+                Assert.Equal(SerialEventMode.SingleEvent, wizard.SerialEventSettings.Mode);
+                Assert.Empty(wizard.UndoRedoCommandList.ListUndo);
+
+                wizard.RedoCommand.Execute(null);
+                wizard.RedoCommand.Execute(null);
+                Assert.Equal("Parking", wizard.SerialEventSettings.MediaChannels.Single().Name);
+                Assert.Equal(1u, wizard.SerialEventSettings.NumberOfEvents);
             }
         }
     }
