@@ -35,6 +35,7 @@ namespace ElleviaActionsDlgsWPF.Data
         public ActionInfo()
         {
             _Info = new TElleviaActionInfo();
+            ActionParameters = new List<ParameterInfo>();
         }
 
         /// <summary>
@@ -142,7 +143,7 @@ namespace ElleviaActionsDlgsWPF.Data
                         // Unflagged enums are kept as a plain 32-bit number.
                         if (tmp.Flags != ParameterFlag.Unavailable)
                         {
-                            var enumInfos = new PLCEnumConverter().Convert(tmp.Flags, null, null, null) as List<TGCoreEnumPlainInfo>;
+                            var enumInfos = EnumValues(tmp.Flags);
                             tmp.ParameterValue = enumInfos.Single(z => z.EnumValue == action.Parameters[paramName].AsEnum());
                         }
                         else
@@ -157,7 +158,7 @@ namespace ElleviaActionsDlgsWPF.Data
                         tmp.ParameterValue = action.Parameters[paramName].AsNumericFloat();
                         break;
                     case ParameterType.String:
-                        // A password-view string carries a user name and resolves to the account
+                        // A user-name-view string carries a user name and resolves to the account
                         // object. An unknown name gives null, which leaves the parameter unset.
                         // SingleOrDefault throws if two accounts share the name.
                         if (tmp.ParameterView == ParameterView.UserName)
@@ -183,7 +184,7 @@ namespace ElleviaActionsDlgsWPF.Data
                         var channel = action.Parameters[paramName].AsMediaChannel();
                         if (channel == null) break;
                         // Channel views resolve the global number against different configuration
-                        // lists. channel_number keeps the number itself as a decimal. Any other
+                        // lists. ChannelNumber keeps the number itself as a decimal. Any other
                         // view leaves the value null.
                         switch (tmp.ParameterView)
                         {
@@ -246,6 +247,15 @@ namespace ElleviaActionsDlgsWPF.Data
             };
             action.Parameters.Enumerate(enumerator);
             return;
+        }
+
+        /// <summary>
+        /// The values of one enumeration as the converter lists them for the parameter editor. A
+        /// method of its own, so that the parser's body names no WPF type.
+        /// </summary>
+        private static List<TGCoreEnumPlainInfo> EnumValues(ParameterFlag flags)
+        {
+            return new PLCEnumConverter().Convert(flags, null, null, null) as List<TGCoreEnumPlainInfo>;
         }
 
         /// <summary>
