@@ -19,12 +19,16 @@ namespace EventWizard
     public EventWizardMain()
     {
       InitializeComponent();
-      DataContext = _Model;
     }
 
+    /// <summary>
+    /// Hands the wizard its setup; the pages bind to the model from then on, when the setup's
+    /// lists (Resources) are there.
+    /// </summary>
     public void SetManagerObject(IGCoreObjectsManager manager)
     {
       _Model.SetManagerObject(manager);
+      DataContext = _Model;
     }
 
     public ICommand CancelCommand
