@@ -62,6 +62,71 @@ internal partial class Module1
 	[SecurityCritical]
 	public unsafe static extern void* EncodePointer(void* _Ptr);
 
+	[SuppressUnmanagedCodeSecurity]
+	internal static void _invalid_parameter_noinfo_noreturn()
+	{
+		// The C runtime's default handler ends the process.
+		abort();
+	}
+
+	[DllImport("VCRUNTIME140.dll", EntryPoint = "__RTtypeid", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void* __RTtypeid(void* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static void ThrowGLibError(GLibException* p0, char* p1, int p2)
+	{
+		throw new ALVEZO.Ellevia.Exceptions.ElleviaException(new string(p1) + " (" + p2 + ")");
+	}
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static double round(double p0)
+	{
+		// Halfway cases away from zero, as the C runtime rounds.
+		return Math.Round(p0, MidpointRounding.AwayFromZero);
+	}
+
+	[DllImport("VCRUNTIME140.dll", EntryPoint = "__CxxQueryExceptionSize", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int __CxxQueryExceptionSize();
+
+	[DllImport("VCRUNTIME140.dll", EntryPoint = "_CxxThrowException", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+
+	[DllImport("VCRUNTIME140.dll", EntryPoint = "__std_type_info_name", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern sbyte* __std_type_info_name(__std_type_info_data* p0, __type_info_node* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static void SysFreeString(char* p0)
+	{
+		// The block begins at the 4-byte length before the text (see SysAllocStringByteLen).
+		if (p0 != null)
+		{
+			Marshal.FreeHGlobal(new IntPtr((byte*)p0 - 4));
+		}
+	}
+
+	[DllImport("VCRUNTIME140.dll", EntryPoint = "__CxxDetectRethrow", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern int __CxxDetectRethrow(void* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("VCRUNTIME140.dll", EntryPoint = "__CxxUnregisterExceptionObject", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	internal unsafe static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[DllImport("VCRUNTIME140.dll", EntryPoint = "__CxxExceptionFilter", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	internal unsafe static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+
 	[DllImport(MediaPlayerLib, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -452,6 +517,88 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern bool Viewer_MOS(TElleviaViewer* p0, tagRECT p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static std.dp* ConstructDpFromDq(std.dp* p0, std.dq* p1)
+	{
+		// The source string has the same 32-byte layout: its text is held inline up to a capacity of 7.
+		ulong size = ((ulong*)p1)[2];
+		return ConstructDpFromString(p0, ((ulong*)p1)[3] > 7ul ? *(char**)p1 : (char*)p1, (int)size);
+	}
+
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static std.dp* ConstructDpFromString(std.dp* p0, char* p1, int p2)
+	{
+		// 16 bytes of inline text (7 chars and the terminator) or a heap pointer, then size and capacity.
+		char* text = p2 > 7 ? (char*)AllocateRaw((ulong)(p2 + 1) * 2ul) : (char*)p0;
+		if (p2 > 7)
+		{
+			*(char**)p0 = text;
+		}
+		System.Buffer.MemoryCopy(p1, text, p2 * 2L, p2 * 2L);
+		text[p2] = '\0';
+		((ulong*)p0)[2] = (ulong)p2;
+		((ulong*)p0)[3] = p2 > 7 ? (ulong)p2 : 7ul;
+		return p0;
+	}
+
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static char* SysAllocString(char* p0)
+	{
+		uint length = 0;
+		while (p0[length] != '\0')
+		{
+			length++;
+		}
+		return SysAllocStringByteLen((sbyte*)p0, length * 2);
+	}
+
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static void delete(void* p0, ulong p1)
+	{
+		// Blocks come from AllocateRaw.
+		if (p0 != null)
+		{
+			Marshal.FreeHGlobal(new IntPtr(p0));
+		}
+	}
+
+	[DllImport("KERNEL32.dll", EntryPoint = "DuplicateHandle", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern int DuplicateHandle(void* p0, void* p1, void* p2, void** p3, uint p4, int p5, uint p6);
+
+	[DllImport("VCRUNTIME140.dll", EntryPoint = "__std_exception_copy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static void FreeSbyteBuffer(sbyte* p0)
+	{
+		delete(p0, 0ul);
+	}
+
+	[DllImport("VCRUNTIME140.dll", EntryPoint = "__CxxRegisterExceptionObject", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
+
+	[DllImport("KERNEL32.dll", EntryPoint = "GetCurrentProcess", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void* GetCurrentProcess();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static void ReleaseRawMemory(void* p0, ulong p1)
+	{
+		delete(p0, p1);
+	}
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[DllImport("VCRUNTIME140.dll", EntryPoint = "__std_exception_destroy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	internal unsafe static extern void __std_exception_destroy(__std_exception_data* p0);
+
 	[DllImport(MediaPlayerLib, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -499,6 +646,67 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static extern bool GMP_DeInitializeMediaPlayerDLL();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static int strcpy_s(sbyte* p0, ulong p1, sbyte* p2)
+	{
+		// 0 when copied; EINVAL (22) for a missing buffer or source, ERANGE (34) when it does not fit.
+		if (p0 == null || p1 == 0ul)
+		{
+			return 22;
+		}
+		if (p2 == null)
+		{
+			*p0 = 0;
+			return 22;
+		}
+		for (ulong i = 0ul; i < p1; i++)
+		{
+			if ((p0[i] = p2[i]) == 0)
+			{
+				return 0;
+			}
+		}
+		*p0 = 0;
+		return 34;
+	}
+
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static void* _getFiberPtrId()
+	{
+		// An id of the running thread, as the start-up lock tells its owner by it.
+		return (void*)Thread.CurrentThread.ManagedThreadId;
+	}
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static void Sleep(uint p0)
+	{
+		// INFINITE (0xFFFFFFFF) becomes Timeout.Infinite (-1).
+		Thread.Sleep((int)p0);
+	}
+
+	[DllImport("msvcrt.dll", EntryPoint = "abort", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void abort();
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static void __security_init_cookie()
+	{
+		// Managed code has no stack cookie to set up.
+	}
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("VCRUNTIME140.dll", EntryPoint = "__FrameUnwindFilter", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	internal static void terminate()
+	{
+		// With no handler set, terminate aborts.
+		abort();
+	}
 
 	/// <summary>
 	/// Placement form: no memory is allocated, the caller's storage at _Where is handed back
