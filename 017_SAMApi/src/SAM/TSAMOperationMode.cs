@@ -3,8 +3,10 @@ namespace SAM
     /// <summary>
     /// Operation mode of the licence server that a recording server reports
     /// (ElleviaServerInfo.SAMOperationMode). The setup shows a name for the demo and free modes
-    /// only; NotConnected stands for a server that is not connected.
+    /// only, without the two prefix letters; NotConnected stands for a server that is not
+    /// connected.
     /// </summary>
+    [TypeLetters(2)]
     public enum TSAMOperationMode
     {
         omNone = 0,
