@@ -35,10 +35,12 @@ namespace ImexNET
                         if (service.Init(newSetup))
                             service.ConnectToServer("");
                         watcher.UpdateImexSetup(newSetup);
+                        ConnectDestination(setupChannel, newSetup);
                     }
                 };
                 service.Init(setup);
                 service.ConnectToServer("");
+                ConnectDestination(setupChannel, setup);
                 setupChannel.StartListeningAtConfigPort();
 
                 using (FileSystemWatcher setupFile = ImexSetupHelper.InitSetupWatcher((s, e) =>
@@ -66,6 +68,24 @@ namespace ImexNET
                 setupChannel.StopListeningAtConfigPort();
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The setup channel's credentials test goes on from the destination in use.
+        /// </summary>
+        static void ConnectDestination(NetworkConnection setupChannel, Imex_SetupData setup)
+        {
+            if (setup.DestinationSettings().OutputDirectory is DestinationDirectoryPathAndCredentials credentials)
+            {
+                try
+                {
+                    setupChannel.ConnectToDestinationDirectory(credentials);
+                }
+                catch (IOException e)
+                {
+                    Console.Error.WriteLine(e.Message);
+                }
+            }
         }
     }
 }

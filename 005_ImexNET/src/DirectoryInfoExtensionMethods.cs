@@ -26,9 +26,9 @@ public static class DirectoryInfoExtensionMethods
 	}
 
 	/// <summary>
-	/// Trailing spaces and backslashes are ignored so that C:\Dir and C:\Dir\ compare equal.
+	/// Trailing spaces, backslashes and the system's separator are ignored so that C:\Dir and C:\Dir\ compare equal.
 	/// </summary>
-	private static char[] CharactersToTrim = {' ', '\\'};
+	private static char[] CharactersToTrim = {' ', '\\', Path.DirectorySeparatorChar};
 	public static bool IsFullnameEqual(this DirectoryInfo source, string DirectoryPathToCompare)
 	{
 		// The comparison ignores case.

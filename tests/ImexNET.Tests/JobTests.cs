@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using ALVEZO.Ellevia.Actions.Imex;
 using ALVEZO.Ellevia.PLC;
+using ALVEZO.Ellevia.PLC.Enums;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using Xunit;
 
@@ -15,11 +16,14 @@ namespace ImexNET.Tests
     {
         internal readonly string Folder = Path.Combine(Path.GetTempPath(), "imex-" + Guid.NewGuid().ToString("N"));
 
+        static JobTests()
+        {
+            IMEXDebug.OnImexDebugOutput += (m, l, c, b) => Console.WriteLine(c + ": " + m);
+        }
+
         public JobTests()
         {
             Directory.CreateDirectory(Folder);
-            IMEXDebug.OnImexDebugOutput += (m, l, c, b) => Console.WriteLine(c + ": " + m);
-            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener());
         }
 
         public void Dispose() => Directory.Delete(Folder, true);
@@ -84,5 +88,64 @@ namespace ImexNET.Tests
                 }
             }
         }
-    }
+
+        [Fact]
+        public void CapacityWatcherDeletesOldFilesAndSendsItsAction()
+        {
+            using (var client = Client())
+            using (var plc = client.CreatePLC())
+            using (var service = new ImexService(Setup()))
+            {
+                var codes = new System.Collections.Concurrent.ConcurrentQueue<int>();
+                plc.PLCCallback += (s, e) => codes.Enqueue(BitConverter.ToInt32(e.PlcNotification.GetAction(), 4));
+                plc.OpenPushCallback();
+                plc.SubscribeActionsAll();
+                Assert.True(service.ConnectToServer(""));
+                string old = Path.Combine(Folder, "old.BMP"), young = Path.Combine(Folder, "young.BMP");
+                File.WriteAllBytes(old, Picture(Color.Blue));
+                File.WriteAllBytes(young, Picture(Color.Blue));
+                File.SetCreationTimeUtc(old, DateTime.UtcNow.AddDays(-3));
+                File.SetLastWriteTimeUtc(old, DateTime.UtcNow.AddDays(-3));
+                var settings = new ImexService_DestinationSettings(Folder + "/", "", "")
+                {
+                    CapacityAutoDelete = CapacityAutoDeleteSettings.Activ | CapacityAutoDeleteSettings.FilesOlderThan,
+                    FileAgeLimit = TimeSpan.FromDays(1),
+                    DirectoryCheckIntervalSec = 1
+                };
+                using (new DirectoryWatcher.DirectoryWatcher(settings, service.SendAction))
+                {
+                    for (int i = 0; i < 50 && File.Exists(old); i++) Thread.Sleep(100);
+                    Thread.Sleep(300);
+                }
+                Assert.False(File.Exists(old));
+                Assert.True(File.Exists(young));
+                Assert.Contains((int)ActionCode.Code.ImexCapacityFileAutoDeleted, codes);
+            }
+        }
+
+        [Fact]
+        public void SetupChannelTakesAndGivesTheSetupAndTestsCredentials()
+        {
+            Environment.SetEnvironmentVariable("MPR_ACCOUNTS", "operator:secret");
+            using (var service = new NetworkConnection())
+            using (var client = new NetworkConnection())
+            {
+                service.StartListeningAtConfigPort();
+                Assert.True(client.ConnectToServerConfigPort());
+
+                Imex_SetupData sent = Setup();
+                sent.ServiceSettings.FilePathTemplate = "Cam_%MediaChannel";
+                client.SendSetupToService(sent);
+                Assert.True(service.NewDataAvailable.WaitOne(5000));
+                Imex_SetupData received = service.GetReceivedSetup(Setup());
+                Assert.Equal("Cam_%MediaChannel", received.ServiceSettings.FilePathTemplate);
+                Assert.Equal(Folder + "/", received.DestinationSettings().OutputDirectory.Path.TrimEnd('\\'));
+
+                string share = @"\\nas\images\";
+                Assert.StartsWith("SUCCESSFUL", client.TestNetworkCredentials(new DestinationDirectoryPathAndCredentials(share, "operator", "secret"), true));
+                Assert.StartsWith("ERROR", client.TestNetworkCredentials(new DestinationDirectoryPathAndCredentials(share, "operator", "wrong"), true));
+                service.StopListeningAtConfigPort();
+            }
+        }
+}
 }

@@ -35,7 +35,7 @@ namespace ImexNET.DirectoryWatcher
     /// The trailing backslash lets file names be appended directly and lets paths be compared with
     /// the setup path; a null value throws here.
     /// </summary>
-    public string DestinationPath { get { return _DestinationPath; } set { _DestinationPath = value.EndsWith("\\") ? value : value + $"\\"; } }
+    public string DestinationPath { get { return _DestinationPath; } set { _DestinationPath = value.TrimEnd('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar; } }
     public UInt64 TotalFileSize { get { return _TotalFileSize; } set { _TotalFileSize = value; } }
     /*
     The TotalFileSizeMB property is transferred in the alarms.
