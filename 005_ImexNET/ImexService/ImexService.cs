@@ -93,8 +93,11 @@ namespace ImexNET
             ExportTrigger trigger = data.EventNotification == ImexPlcEventNotificationType.plcenEventStarted ? ExportTrigger.StartTime
                 : data.EventNotification == ImexPlcEventNotificationType.plcenEventRetriggered ? ExportTrigger.RetriggerTime
                 : data.EventNotification == ImexPlcEventNotificationType.plcenEventStopped ? ExportTrigger.StopTime : ExportTrigger.Now;
-            if ((_Setup.GetEventSettings(data.EventTypeID).TriggerTime & trigger) == 0)
+            ImexService_EventHandlingOptions options = _Setup.GetEventSettings(data.EventTypeID);
+            if ((options.TriggerTime & trigger) == 0)
                 return;
+            if ((options.GeneralExportSettings & ExportSettings.WithDelay) != 0 && options.ExportDelayTimeEx > 0)
+                await System.Threading.Tasks.Task.Delay(options.ExportDelayTimeEx);
             PictureExportParameter p = new PictureExportParameter(_Setup, data.EventTypeID) { EventData = data, PicTime = DateTimeOffset.MaxValue };
             if (p.DoPeriodicExport)
                 StartPeriodicPictureExport(p, data.EventMediaChannels.Cast<long>().ToArray());

@@ -499,6 +499,7 @@ extern "C"
     *count = (int32_t)p->Rows.size();
     *eof = p->Eof;
     if (!p->Fetched) { Fail(18, "Nothing was fetched."); return false; }
+    p->Fetched = false;   // a fetch is accepted once; its rows stay readable
     return true;
   }
 

@@ -1,7 +1,7 @@
 // Stand-in for the native client library ElleviaDBI (not available): the PLC. An action sent by
 // any connection reaches every PLC of the server that subscribed to actions, as a notification
 // carrying the same bytes; actions that start or stop an event type start or stop an event
-// (recorded for the data sets); tours, cycles, timers and blocking filters notify their
+// (recorded for the data sets, numbered in one sequence with the pictures); tours, cycles, timers and blocking filters notify their
 // subscribers when they are started, stepped or stopped.
 #include "dbi.h"
 
@@ -283,7 +283,7 @@ extern "C"
       {
         if (code == type.StartCode)
         {
-          s->Events.push_back({ s->NextEventId++, type.Id, type.Name, NowUtcMs(), 0, type.Channels });
+          s->Events.push_back({ s->NextPictureId++, type.Id, type.Name, NowUtcMs(), 0, type.Channels });
           events.push_back(EventNotification(s->Events.back(), 0));
         }
         else if (code == type.StopCode)
@@ -315,7 +315,7 @@ extern "C"
       const EventType* type = nullptr;
       for (auto& t : s->EventTypes) if (t.Id == typeId) type = &t;
       if (!type) { Fail(2, "Unknown event type."); return false; }
-      s->Events.push_back({ s->NextEventId++, type->Id, type->Name, NowUtcMs(), 0, type->Channels });
+      s->Events.push_back({ s->NextPictureId++, type->Id, type->Name, NowUtcMs(), 0, type->Channels });
       *eventId = s->Events.back().Id;
       n = EventNotification(s->Events.back(), 0);
     }

@@ -19,6 +19,7 @@ namespace ImexNET.Tests
         static JobTests()
         {
             IMEXDebug.OnImexDebugOutput += (m, l, c, b) => Console.WriteLine(c + ": " + m);
+            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener());
         }
 
         public JobTests()
@@ -147,5 +148,28 @@ namespace ImexNET.Tests
                 service.StopListeningAtConfigPort();
             }
         }
-}
+
+        [Fact]
+        public void EventStartExportsItsPictures()
+        {
+            using (var client = Client())
+            using (var plc = client.CreatePLC())
+            {
+                Imex_SetupData setup = Setup();
+                setup.ServiceSettings.FilePathTemplate = "Event_%MediaChannel";
+                setup.AddEventSettings(new ImexService_EventHandlingOptions(100)
+                    { TriggerTime = ExportTrigger.StartTime, GeneralExportSettings = ExportSettings.WithDelay, ExportDelayTime = 1000 });
+                using (var service = new ImexService(setup))
+                {
+                    Assert.True(service.ConnectToServer(""));
+                    plc.StartEvent(100, null, new ElleviaPlcEventCommandResult());
+                    // The cameras of the event's channels record after it started.
+                    client.SendDirectImageFeedPicture(Picture(Color.Green), 1);
+                    client.SendDirectImageFeedPicture(Picture(Color.Green), 2);
+                    string[] files = WaitForFiles(Folder, 2);
+                    Assert.Equal(new[] { "Event_1.BMP", "Event_2.BMP" }, files.Select(Path.GetFileName).OrderBy(f => f));
+                }
+            }
+        }
+    }
 }
