@@ -100,7 +100,11 @@ namespace ImexNET
                 await System.Threading.Tasks.Task.Delay(options.ExportDelayTimeEx);
             PictureExportParameter p = new PictureExportParameter(_Setup, data.EventTypeID) { EventData = data, PicTime = DateTimeOffset.MaxValue };
             if (p.DoPeriodicExport)
+            {
+                // The pictures follow one another from the event's start.
+                p.PicTime = data.StartTime;
                 StartPeriodicPictureExport(p, data.EventMediaChannels.Cast<long>().ToArray());
+            }
             else
                 GetEventPictures(p);
         }

@@ -171,5 +171,32 @@ namespace ImexNET.Tests
                 }
             }
         }
+
+        [Fact]
+        public void PeriodicExportTakesTheEventTypesCountAndDistance()
+        {
+            using (var client = Client())
+            using (var plc = client.CreatePLC())
+            {
+                Imex_SetupData setup = Setup();
+                setup.ServiceSettings.FilePathTemplate = "P%MediaChannel_%PictureTime_%Milliseconds";
+                setup.AddEventSettings(new ImexService_EventHandlingOptions(100)
+                    { TriggerTime = ExportTrigger.StartTime, GeneralExportSettings = ExportSettings.Interval, PictureCount = 3, PictureDistance = 500 });
+                using (var service = new ImexService(setup))
+                {
+                    Assert.True(service.ConnectToServer(""));
+                    plc.StartEvent(100, null, new ElleviaPlcEventCommandResult());
+                    for (int i = 0; i < 15; i++)
+                    {
+                        client.SendDirectImageFeedPicture(Picture(Color.Yellow), 1);
+                        client.SendDirectImageFeedPicture(Picture(Color.Yellow), 2);
+                        Thread.Sleep(150);
+                    }
+                    string[] files = WaitForFiles(Folder, 6);
+                    Assert.Equal(3, files.Count(f => Path.GetFileName(f).StartsWith("P1_")));
+                    Assert.Equal(3, files.Count(f => Path.GetFileName(f).StartsWith("P2_")));
+                }
+            }
+        }
     }
 }
