@@ -198,5 +198,49 @@ namespace ImexNET.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ExportToBlobStorage()
+        {
+            // Blob storage emulator on loopback, with its well-known development account.
+            const string account = "devstoreaccount1", key = "Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==";
+            string data = Path.Combine(Folder, "blobs");
+            Directory.CreateDirectory(data);
+            var start = new System.Diagnostics.ProcessStartInfo("azurite-blob", $"--blobHost 127.0.0.1 --blobPort 10000 --disableTelemetry --silent --location \"{data}\"") { UseShellExecute = false };
+            using (var azurite = System.Diagnostics.Process.Start(start))
+            using (var client = Client())
+            using (var plc = client.CreatePLC())
+            {
+                try
+                {
+                    string endpoint = "http://127.0.0.1:10000/" + account;
+                    var storage = Microsoft.WindowsAzure.Storage.CloudStorageAccount.Parse($"DefaultEndpointsProtocol=http;AccountName={account};AccountKey={key};BlobEndpoint={endpoint}");
+                    var container = storage.CreateCloudBlobClient().GetContainerReference("pictures");
+                    for (int i = 0; ; i++)
+                    {
+                        try { container.CreateIfNotExists(); break; }
+                        catch (Microsoft.WindowsAzure.Storage.StorageException) when (i < 50) { Thread.Sleep(200); }
+                    }
+                    Imex_SetupData setup = Setup();
+                    setup.DestinationSettingsList.Clear();
+                    setup.DestinationSettingsList.Add(new ImexService_DestinationSettings(InternetProtocol.Http, endpoint, account, key, "pictures"));
+                    using (var service = new ImexService(setup))
+                    {
+                        client.SendDirectImageFeedPicture(Picture(Color.Red), 2);
+                        Assert.True(service.ConnectToServer(""));
+                        plc.SendAction(new ImexExportImageFromDB(new TPlcMediaChannelID(2, 2, "Parking")));
+                        Microsoft.WindowsAzure.Storage.Blob.IListBlobItem blob = null;
+                        for (int i = 0; i < 100 && blob == null; i++, Thread.Sleep(100))
+                            blob = container.ListBlobs(useFlatBlobListing: true).FirstOrDefault();
+                        Assert.NotNull(blob);
+                        Assert.Matches(@"IMEX_\d{6}\.BMP$", blob.Uri.AbsolutePath);
+                    }
+                }
+                finally
+                {
+                    azurite.Kill();
+                }
+            }
+        }
     }
 }
