@@ -26,6 +26,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         {
             foreach (ElleviaLiveStreamData taken in new System.Collections.Generic.List<ElleviaLiveStreamData>(m_Taken.Keys))
                 DoneData(taken, true, ElleviaLiveStreamStatisticsMode.lsmAuto, 0);
+            StopNotification();
             if (m_NativeLiveStreamHandle != null)
             {
                 Module1.ElleviaLiveStream_Destroy(m_NativeLiveStreamHandle);
@@ -34,8 +35,8 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         }
 
         /// <summary>
-        /// Opens the stream of the descriptor's media channel. ReceiveNotification is the native
-        /// counter of the deliveries that wait to be taken.
+        /// Opens the stream of the descriptor's media channel. ReceiveNotification is a wait handle
+        /// that is set while deliveries wait to be taken.
         /// </summary>
         public unsafe void Open(ref ElleviaLiveStreamDescriptor Descriptor, ElleviaLiveStreamConnectionType ConnectionType, out IntPtr ReceiveNotification, out ElleviaMediaTaskMode TaskMode, ElleviaLiveStreamParameter StreamParameter)
         {
@@ -57,7 +58,7 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             TMediaTaskMode taskMode = 0;
             Module1.OpenLiveStream(m_NativeLiveStreamHandle, &descriptor, (TLiveStreamConnectionType)ConnectionType, &notification, &taskMode,
                 StreamParameter != null ? &parameter : null);
-            ReceiveNotification = new IntPtr(notification);
+            ReceiveNotification = NotificationHandle((int*)notification);
             TaskMode = (ElleviaMediaTaskMode)taskMode;
         }
 
