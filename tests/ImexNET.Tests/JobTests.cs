@@ -91,6 +91,22 @@ namespace ImexNET.Tests
         }
 
         [Fact]
+        public void LiveStreamActionExportsTheCurrentPicture()
+        {
+            using (var client = Client())
+            using (var plc = client.CreatePLC())
+            using (var service = new ImexService(Setup()))
+            {
+                client.SendDirectImageFeedPicture(Picture(Color.Blue), 2);
+                Assert.True(service.ConnectToServer(""));
+                plc.SendAction(new ImexExportImageFromLiveStream(new TPlcMediaChannelID(2, 2, "Parking")));
+                string file = WaitForFiles(Folder).Single();
+                using (var bmp = new Bitmap(file))
+                    Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(32, 40).ToArgb());
+            }
+        }
+
+        [Fact]
         public void CapacityWatcherDeletesOldFilesAndSendsItsAction()
         {
             using (var client = Client())
