@@ -421,3 +421,16 @@ extern "C"
     return Hand(data && data->Size ? ReadBin(data->Data, data->Size) : nullptr, true, action, CreateBadBuffer);
   }
 }
+
+extern "C"
+{
+  // The sibling server kind's text form of an action; this library writes both kinds' actions in one
+  // text form, so the action is read and written back. False for a text that holds no action.
+  bool GCore_Action_ConvertElleviaActionTextToGscActionText(const char16_t* text, char16_t** gscText)
+  {
+    TAction* action = text ? ReadText(FromWide(text)) : nullptr;
+    *gscText = action ? AllocBstr(WriteText(*action, true)) : nullptr;
+    delete action;
+    return action != nullptr;
+  }
+}
