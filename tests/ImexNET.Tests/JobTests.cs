@@ -107,6 +107,33 @@ namespace ImexNET.Tests
         }
 
         [Fact]
+        public void SiblingServerKindExportsOnItsAction()
+        {
+            using (var client = Client())
+            using (var plc = client.CreatePLC())
+            {
+                Imex_SetupData setup = Setup();
+                setup.ConnectionSettings = new Imex_ConnectionParam("Local", "127.0.0.1", "sysadmin", "masterkey", "", TConnectionType.GeViScope);
+                using (var service = new ImexService(setup))
+                {
+                    client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                    Assert.True(service.ConnectToServer(""));
+                    Assert.Equal(TConnectionType.GeViScope, service.ConnectionType);
+                    plc.SendAction(new ImexExportImageFromDB(new TPlcMediaChannelID(1, 1, "Entrance")));
+                    Assert.Single(WaitForFiles(Folder));
+                    // Its own actions reach the recording server's clients in their text form.
+                    var received = new System.Collections.Concurrent.BlockingCollection<string>();
+                    plc.PLCCallback += (s, e) => received.Add(ALVEZO.Ellevia.Actions.ElleviaAction.Create(e.PlcNotification.GetAction()).PlainText);
+                    plc.OpenPushCallback();
+                    plc.SubscribeActionsAll();
+                    Assert.True(service.SendAction(new ImexCapacityWarning()));
+                    Assert.True(received.TryTake(out string text, 5000));
+                    Assert.StartsWith("ImexCapacityWarning", text);
+                }
+            }
+        }
+
+        [Fact]
         public void CapacityWatcherDeletesOldFilesAndSendsItsAction()
         {
             using (var client = Client())
