@@ -568,10 +568,10 @@ namespace ImexNET
                         using (MemoryStream fiStream = new MemoryStream())
                         {
                             item.PictureDataBuffer.AsBitmap().Save(fiStream, System.Drawing.Imaging.ImageFormat.Jpeg);
-                            // The free capacity is compared in kilobytes against the picture
+                            // The free capacity is compared in megabytes against the picture
                             // encoded as JPEG. An entry is only written when the drive really
                             // lacks room for it; other causes of failure write nothing here.
-                            if (refCapValues.FreeCapacity < (UInt64)(fiStream.Length / 1024))
+                            if (refCapValues.FreeCapacity < (UInt64)fiStream.Length / ConversionConstants.MBFactor)
                             {
                                 using (System.Diagnostics.EventLog eventLog = new System.Diagnostics.EventLog("Application", ".", "GCoreImex"))
                                 {

@@ -667,11 +667,9 @@ namespace ImexNET
                 {
                     if (count != 0)
                     {
-                        // TimeSpan.Seconds is only the seconds part (0-59), not the total, so a
-                        // wait of 1 min 5 s reads as 5 and the loop keeps going; the check runs
-                        // only after the first frame has been read, so the first attempt is never
-                        // cut short.
-                        if ((DateTimeOffset.Now - startTime).Seconds >10)
+                        // The check runs only after the first frame has been read, so the first
+                        // attempt is never cut short.
+                        if ((DateTimeOffset.Now - startTime).TotalSeconds >10)
                         {
                             IMEXDebug.WriteLine("The picture export from live stream is failed. No I-frame found after 10 seconds. Mediachannel: " + _MediaChannel.ToString(), ImexDebugLevel.High, ImexDebugCategory.Error);
                             return false;

@@ -32,7 +32,7 @@ namespace ImexNET.DirectoryWatcher
     private UInt64 _TotalFileSize;
 
     /// <summary>
-    /// The trailing backslash lets file names be appended directly and lets paths be compared with
+    /// The one trailing separator lets file names be appended directly and lets paths be compared with
     /// the setup path; a null value throws here.
     /// </summary>
     public string DestinationPath { get { return _DestinationPath; } set { _DestinationPath = value.TrimEnd('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar; } }
