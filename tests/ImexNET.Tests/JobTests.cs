@@ -91,6 +91,28 @@ namespace ImexNET.Tests
         }
 
         [Fact]
+        public void EventImageActionExportsTheEventsPictures()
+        {
+            using (var client = Client())
+            using (var plc = client.CreatePLC())
+            {
+                Imex_SetupData setup = Setup();
+                setup.ServiceSettings.FilePathTemplate = "%EventName_%MediaChannel";
+                using (var service = new ImexService(setup))
+                {
+                    Assert.True(service.ConnectToServer(""));
+                    var started = new ElleviaPlcEventCommandResult();
+                    plc.StartEvent(100, null, started);
+                    client.SendDirectImageFeedPicture(Picture(Color.Green), 1);
+                    client.SendDirectImageFeedPicture(Picture(Color.Green), 2);
+                    plc.SendAction(new ImexExportEventImage(started.EventID, new TPlcEventTypeID(100, "Video alarm")));
+                    string[] files = WaitForFiles(Folder, 2);
+                    Assert.Equal(new[] { "Video alarm_1.BMP", "Video alarm_2.BMP" }, files.Select(Path.GetFileName).OrderBy(f => f));
+                }
+            }
+        }
+
+        [Fact]
         public void LiveStreamActionExportsTheCurrentPicture()
         {
             using (var client = Client())
