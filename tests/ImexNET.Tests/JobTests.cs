@@ -29,11 +29,13 @@ namespace ImexNET.Tests
 
         public void Dispose() => Directory.Delete(Folder, true);
 
-        internal Imex_SetupData Setup()
+        internal Imex_SetupData Setup() => Setup(Folder);
+
+        internal static Imex_SetupData Setup(string folder)
         {
             var setup = new Imex_SetupData();
             setup.ConnectionSettings = new Imex_ConnectionParam("Local", "127.0.0.1", "sysadmin", "masterkey", "", TConnectionType.GCore);
-            setup.DestinationSettingsList.Add(new ImexService_DestinationSettings(Folder + "/", "", ""));
+            setup.DestinationSettingsList.Add(new ImexService_DestinationSettings(folder + "/", "", ""));
             return setup;
         }
 
