@@ -12,6 +12,7 @@ using Xunit;
 namespace ImexNET.Tests
 {
     /// <summary>One test per job of part 005, through the service as its start joins it, against the stand-ins.</summary>
+    [Collection("Stand-in server")]
     public class JobTests : IDisposable
     {
         internal readonly string Folder = Path.Combine(Path.GetTempPath(), "imex-" + Guid.NewGuid().ToString("N"));
@@ -208,6 +209,15 @@ namespace ImexNET.Tests
                 Imex_SetupData received = service.GetReceivedSetup(Setup());
                 Assert.Equal("Cam_%MediaChannel", received.ServiceSettings.FilePathTemplate);
                 Assert.Equal(Folder + "/", received.DestinationSettings().OutputDirectory.Path.TrimEnd('\\'));
+
+                // A setup that masks a password keeps the one in use.
+                service.NewDataAvailable.Reset();
+                sent.DestinationSettings().OutputDirectory.Password = "*";
+                client.SendSetupToService(sent);
+                Assert.True(service.NewDataAvailable.WaitOne(5000));
+                Imex_SetupData inUse = Setup();
+                inUse.DestinationSettings().OutputDirectory.Password = "Very secret";
+                Assert.Equal("Very secret", service.GetReceivedSetup(inUse).DestinationSettings().OutputDirectory.Password);
 
                 string share = @"\\nas\images\";
                 Assert.StartsWith("SUCCESSFUL", client.TestNetworkCredentials(new DestinationDirectoryPathAndCredentials(share, "operator", "secret"), true));

@@ -11,6 +11,7 @@ using static ImexNET.Tests.JobTests;
 namespace ImexNET.Tests
 {
     /// <summary>The rules the export jobs rest on: file names, capacity limits, the setup file's passwords.</summary>
+    [Collection("Stand-in server")]
     public class RuleTests : IDisposable
     {
         readonly string Folder = Path.Combine(Path.GetTempPath(), "imex-" + Guid.NewGuid().ToString("N"));
@@ -39,6 +40,74 @@ namespace ImexNET.Tests
                     // A backslash in the template makes a subfolder.
                     Assert.Equal(new[] { "Entrance_1_", "Parking_2_" }.Select(n => Path.Combine(Folder, "Video alarm", n + started.EventID + ".BMP")), files.OrderBy(f => f));
                 }
+            }
+        }
+
+        /// <summary>Runs the capacity watcher over the files once and returns the actions it sent.</summary>
+        string[] WatchCapacity(ImexService_DestinationSettings settings)
+        {
+            var sent = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            using (new DirectoryWatcher.DirectoryWatcher(settings, action => { sent.Enqueue(action.PlainText); return true; }))
+                for (int i = 0; i < 40 && sent.IsEmpty; i++) Thread.Sleep(100);
+            return sent.ToArray();
+        }
+
+        void WriteFile(string name, int kb, int daysOld)
+        {
+            string path = Path.Combine(Folder, name);
+            File.WriteAllBytes(path, new byte[kb * 1024]);
+            File.SetCreationTimeUtc(path, DateTime.UtcNow.AddDays(-daysOld));
+            File.SetLastWriteTimeUtc(path, DateTime.UtcNow.AddDays(-daysOld));
+        }
+
+        [Fact]
+        public void CapacityLimitsDeleteTheOldestFilesAndWarn()
+        {
+            // Three pictures of 300 KB against a limit of 0.5 MB: the oldest go until the rest fits.
+            WriteFile("a.BMP", 300, 3);
+            WriteFile("b.JPG", 300, 2);
+            WriteFile("c.BMP", 300, 1);
+            WriteFile("notes.txt", 300, 4);
+            string[] sent = WatchCapacity(new ImexService_DestinationSettings(Folder + "/", "", "")
+            {
+                CapacityAutoDelete = CapacityAutoDeleteSettings.Activ | CapacityAutoDeleteSettings.UntilMaxSpace,
+                MaxMemorySize = 0.0005,
+                DirectoryCheckIntervalSec = 1
+            });
+            Assert.Equal(new[] { "c.BMP", "notes.txt" }, Directory.GetFiles(Folder).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.StartsWith("ImexCapacityFileAutoDeleted", Assert.Single(sent));
+
+            // Above the warning size of the allocated space, a warning is sent and nothing deleted.
+            WriteFile("d.BMP", 700, 0);
+            sent = WatchCapacity(new ImexService_DestinationSettings(Folder + "/", "", "")
+            {
+                CapacityWarning = CapacityWarningSettings.Activ | CapacityWarningSettings.TotalFileSizeWarning,
+                AllocatedMemoryWarningSize = 0,
+                DirectoryCheckIntervalSec = 1
+            });
+            Assert.Contains(sent, a => a.StartsWith("ImexCapacityWarning") && a.Contains("AllocatedCapacityAboveLimit"));
+            Assert.Equal(3, Directory.GetFiles(Folder).Length);
+        }
+
+        [Fact]
+        public void SetupFileKeepsPasswordsEncrypted()
+        {
+            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Ellevia", "ImexServiceSettings.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                Imex_SetupData setup = Setup(Folder);
+                setup.DestinationSettingsList.Add(new ImexService_DestinationSettings(@"\\nas\images\", "operator", "Very secret"));
+                Assert.True(ImexSetupHelper.WriteSetup(setup));
+                Assert.DoesNotContain("Very secret", File.ReadAllText(file));
+                Imex_SetupData read = ImexSetupHelper.ReadSetup();
+                Assert.Equal("Very secret", read.DestinationSettingsList[1].OutputDirectory.Password);
+                Assert.Equal(string.Empty, read.DestinationSettingsList[0].OutputDirectory.Password);
+            }
+            finally
+            {
+                if (saved != null) File.WriteAllText(file, saved); else File.Delete(file);
             }
         }
     }
