@@ -1,7 +1,7 @@
 // Stand-in for the native client library ElleviaDBI (not available): a control input through which
 // another process plays the server's other clients. When the environment variable ELLEVIADBI_CONTROL
-// names a file, every line appended to it is applied to the server at 127.0.0.1 (or at the address
-// after '@' at the line's end) as if a client had done it:
+// names a file, every line appended to it is applied to the server at 127.0.0.1 (a start, stop or
+// picture line may name another address after '@' at its end) as if a client had done it:
 //   action <text form>              send the action, e.g. action ImexExportImageFromDB(Channel=1001)
 //   start <event type ID>           start an event of the type
 //   stop <event type ID>            stop the running events of the type
