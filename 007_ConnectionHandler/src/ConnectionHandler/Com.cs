@@ -90,7 +90,7 @@ namespace ConnectionHandler
   /// Interface member order defines the vtable layout and must stay in step with the native
   /// component.
   /// </summary>
-  [Guid("31399790-623a-11e3-949a-0800200c9a66"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  [ComImport, Guid("31399790-623a-11e3-949a-0800200c9a66"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
   public interface IConnectionHandler
   {
 
@@ -130,16 +130,16 @@ namespace ConnectionHandler
     /// the caller holds.
     /// </summary>
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    void RemoveTemplateConnection([In, Out] ref IConnection connectionPointer);
+    void RemoveTemplateConnection(ref IConnection connectionPointer);
 
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    void AddTemplateConnection([In, Out] ref IConnection connectionPointer);
+    void AddTemplateConnection(ref IConnection connectionPointer);
 
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    void RemoveConnection([In, Out] ref IConnection connectionPointer);
+    void RemoveConnection(ref IConnection connectionPointer);
 
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    void AddConnection([In, Out] ref IConnection connectionPointer);
+    void AddConnection(ref IConnection connectionPointer);
 
     [MethodImpl(MethodImplOptions.PreserveSig)]
     void SetConnectionsUpdatedCallback(IConnectionsUpdatedCallback callback);
