@@ -2,7 +2,7 @@
 // another process plays the server's other clients. When the environment variable ELLEVIADBI_CONTROL
 // names a file, every line appended to it is applied to the server at 127.0.0.1 (a start, stop or
 // picture line may name another address after '@' at its end) as if a client had done it:
-//   action <text form>              send the action, e.g. action ImexExportImageFromDB(Channel=1001)
+//   action <text form>              send the action, e.g. action ImexExportImageFromDB(Channel=1 "Entrance" 1)
 //   start <event type ID>           start an event of the type
 //   stop <event type ID>            stop the running events of the type
 //   picture <channel ID> <BMP file> store the picture in the channel's recording
