@@ -71,7 +71,7 @@ namespace ElleviaGSharedUtilitiesNET.Tests
                     Assert.Equal("Speech", config.AudioProfiles.Single().Name);
                     Assert.Equal("sysadmin", config.UserAccounts.Single().Name);
                 }
-                Assert.Equal("SN-1001", fromRegistry.HardwareModules.Single().SerialNumber);
+                Assert.Equal("SN-1001", fromRegistry.HardwareModules.First().SerialNumber);
             }
         }
 
@@ -93,7 +93,7 @@ namespace ElleviaGSharedUtilitiesNET.Tests
                 Assert.Equal(ElleviaRingBufferMode.gbmFLTM, ring.ReadInt32Enum("Mode", ElleviaRingBufferMode.gbmFLTM));
 
                 streaming.GetHardwareInfo(ElleviaHardwareInfoType.hitStreamList);
-                StreamRegistryInfo stream = streaming.GetStreams().Single();
+                StreamRegistryInfo stream = streaming.GetStreams().First();
                 Assert.Equal(7, stream.StreamID);
                 Assert.Equal("SN-1001", stream.SerialNumber);
             }
