@@ -70,6 +70,7 @@ namespace Ellevia.CameraFinding
     /// breaks the binary interface.
     /// </summary>
     [ComVisible(true)]
+    [ComImport]
     [Guid("FFFFFFFF-AAAA-2102-2014-095100000000")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface ICameraInfo
@@ -172,6 +173,7 @@ namespace Ellevia.CameraFinding
     };
 
     [ComVisible(true)]
+    [ComImport]
     [Guid("FFFFFFFF-AAAA-1806-2014-140000000000")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface ICameraFinder
