@@ -13,6 +13,7 @@ namespace MediaChannelWizard.Tests
     /// Part 012's jobs whose code loads without WPF (the wizard model and its cameras need it), against the
     /// DBI stand-in's server and the camera finder stand-in.
     /// </summary>
+    [Collection("Stand-in server")]
     public class JobTests
     {
         internal static ElleviaServer Connect()

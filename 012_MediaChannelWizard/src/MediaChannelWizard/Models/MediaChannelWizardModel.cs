@@ -1479,8 +1479,6 @@ namespace MediaChannelWizard.Models
             ElleviaRegistry setupRegistry = serverConnection.CreateRegistry();
             streamRegistry.GetHardwareInfo(ElleviaHardwareInfoType.hitStreamList);
             hardwareRegistry.GetHardwareInfo(ElleviaHardwareInfoType.hitHardwareList);
-            this.registrySettings = new RegistrySettings();
-            this.registrySettings.Initialize(streamRegistry);
 
             ElleviaRegistryReadRequest[] reqStreamsAndEvents ={
                                                               new ElleviaRegistryReadRequest("/", 0)
@@ -1488,12 +1486,14 @@ namespace MediaChannelWizard.Models
             // Reads the whole setup tree from the root, which FillVideoProfiles and the plugin
             // checks depend on.
             setupRegistry.ReadNodes(reqStreamsAndEvents);
+            this.registrySettings = new RegistrySettings();
+            this.registrySettings.Initialize(setupRegistry);
 
             this.HardwareRegistry = hardwareRegistry;
             this.SetupRegistry = setupRegistry;
             this.FillVideoProfiles();
 
-            GSetConfigurationObject setRes = new GSetConfigurationObject(streamRegistry);
+            GSetConfigurationObject setRes = new GSetConfigurationObject(setupRegistry);
             int camGroupId = 0;
             foreach (var mediaChannel in setRes.MediaChannels)
             {
