@@ -282,9 +282,9 @@ namespace Ellevia.SetupVM {
                                 GCoreObjectsManager.SetDisplayedVCLForm(ConfigControlType.cctLicenseConfigForm);
                                 PresentedUserControl = UserControlList.First(obj => obj.UCName == GetDisplayedControlString(ConfigControlType.cctLicenseConfigForm)).UserControlItem;
 
-                                // The ccConnect event is raised only when the changed server is
+                                // The selected-status change is raised only when the changed server is
                                 // the selected one. Any other server gets
-                                // ccConnectIgnoredForNonSelectedServer, so listeners can leave the
+                                // a plain connection status change, so listeners can leave the
                                 // current view alone.
                                 if(GCoreObjectsManager.IsGCoreObjectSelected(changedConnection.Alias))
                                     GCoreObjectsManager.RaiseConnectionChangeEvent(ConnectionChangeType.cctSelectedConnectionStatusChanged);

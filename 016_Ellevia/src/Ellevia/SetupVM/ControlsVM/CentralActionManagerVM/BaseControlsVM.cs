@@ -55,7 +55,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         #region ConnectionManagerHandler Members
         public virtual void OnConnectionChangeEvent(Object sender, EventArgs e)
         {
-            // Disonnecting, ForceDisonnected and Connected reload, and other types are ignored.
+            // Selection, selected-status and any status changes reload, and other types are ignored.
             // The args must be ConnectionChangeEventArgs.
             ConnectionChangeType ct = (e as ConnectionChangeEventArgs).NotificationType;
             switch (ct)

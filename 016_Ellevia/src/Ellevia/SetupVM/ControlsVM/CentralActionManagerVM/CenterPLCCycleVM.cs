@@ -59,7 +59,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
         /// <summary>
         /// Must be called before any read or write. Until then every registry method returns
-        /// Unknown_Error and ReadRegistry leaves the list untouched. GCoreResources is created
+        /// Error and ReadRegistry leaves the list untouched. GCoreResources is created
         /// here, so ReadRegistry depends on this call having run.
         /// </summary>
         public void SetManagerObject(IGCoreObjectsManager manager)
@@ -116,7 +116,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
         public void OnConfigControlChangeEvent(object sender, EventArgs e)
         {
-            // Only SmartIO control changes reload the cycles; other control types are ignored. As
+            // Only the cycle page's ID reload the cycles; other control types are ignored. As
             // with connection events, args is null if a different EventArgs type arrives.
             ConfigControlChangeEventArgs args = e as ConfigControlChangeEventArgs;
 
@@ -359,7 +359,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                             int cycleTime;
                             bool isActive;
                             // A cycle whose settings cannot be read is skipped, and the rest still
-                            // load. The method still returns NoError once the ID list was read.
+                            // load. The method still returns Ok once the ID list was read.
                             if (registry.GetCycleSettings(cycleID, out cycleName, out description, out id, out cycleTime, out isActive) == ElleviaRegistryMacroResult.Ok)
                             {
                                 CycleSettings cycleData = new CycleSettings(cycleID) { CycleName = cycleName, Description = description, CycleID = id, CycleTime = cycleTime, IsActive = isActive };

@@ -112,7 +112,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
         public void OnConnectionChangeEvent(Object sender, EventArgs e)
         {
-            // Only Disonnecting and Connected reload, and other notification types leave the list
+            // Only selection and selected-status changes reload, and other notification types leave the list
             // as it is. The args must be ConnectionChangeEventArgs, because any other type makes
             // the as-cast null and the access throws.
             ConnectionChangeType ct = (e as ConnectionChangeEventArgs).NotificationType;
@@ -149,7 +149,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
         public void OnConfigControlChangeEvent(Object sender, EventArgs e)
         {
-            // Only CenterActionManager changes reload. The args must be
+            // Only the tour page's ID reloads. The args must be
             // ConfigControlChangeEventArgs.
             if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.cctTourConfigForm)
             {

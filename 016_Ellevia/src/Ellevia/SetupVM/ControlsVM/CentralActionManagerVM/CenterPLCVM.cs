@@ -74,7 +74,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             switch (ct)
             {
                 case ConnectionChangeType.cctSelectedConnectionChanged:
-                // This override does not include ForceDisonnected, which the base class also
+                // This override does not include a change of another server, which the base class also
                 // reloads on.
                 case ConnectionChangeType.cctSelectedConnectionStatusChanged:
                     ReadRegistry();
@@ -86,7 +86,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 
         public override void OnConfigControlChangeEvent(Object sender, EventArgs e)
         {
-            // Reacts to CenterPLCServer, whereas the base class reacts to CenterActionManager.
+            // Reacts to the Center PLC page's ID, whereas the base class reacts to the tour page's.
             if ((e as ConfigControlChangeEventArgs).ControlType == ConfigControlType.cctCenterPLCConfigForm)
             {
                 ReadRegistry();

@@ -87,7 +87,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         /// <returns></returns>
         internal ElleviaRegistryMacroResult WriteToRegistry(ElleviaRegistry Registry, Guid filterID)
         {
-            // The result of SetFilterActionSettings is not checked; NoError is returned whenever a
+            // The result of SetFilterActionSettings is not checked; Ok is returned whenever a
             // registry object is passed in. The node ID is passed by ref, so the store may assign
             // or replace it.
             if (Registry != null)

@@ -64,7 +64,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         #region Accessor for callbacks
         /// <summary>
         /// These callbacks are set by the owning view model. While they are null, edits stay in
-        /// memory only and Update/UpdateActions return Unknown_Error.
+        /// memory only and Update/UpdateActions return Error.
         /// </summary>
         internal UpdateRegistryDelegate UpdateCallback
         {

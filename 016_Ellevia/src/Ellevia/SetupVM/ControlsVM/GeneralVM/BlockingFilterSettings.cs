@@ -446,7 +446,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
         /// <summary>
         /// Every property setter calls this to save at once. Without a registered callback nothing
-        /// is saved and gngrmrError is returned, so the setters still work before the callbacks are
+        /// is saved and Error is returned, so the setters still work before the callbacks are
         /// set.
         /// </summary>
         private ElleviaRegistryMacroResult Update()
@@ -465,7 +465,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             return ElleviaRegistryMacroResult.Error;
         }
         /// <summary>
-        /// Removes one action entry by its GUID through the delete callback, or returns gngrmrError
+        /// Removes one action entry by its GUID through the delete callback, or returns Error
         /// when no callback is set.
         /// </summary>
         private ElleviaRegistryMacroResult DeleteAction(Guid posID)
@@ -495,7 +495,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
         private delegate ElleviaRegistryMacroResult SetBlockingFilterActionSettings(Guid blockingFilterGuid, ref Guid actionGuid,int type, ref int order, string value);
      
         /// <summary>
-        /// Writes all three action lists even if an earlier one fails, and returns gngrmrError if
+        /// Writes all three action lists even if an earlier one fails, and returns Error if
         /// any of them failed or the registry is null.
         /// </summary>
         internal ElleviaRegistryMacroResult WriteActionsToRegistry(ElleviaRegistry Registry)

@@ -162,7 +162,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
             GCoreObjectsManager manager = (gCoreManager as GCoreObjectsManager);
             // The manager is cast to the concrete GCoreObjectsManager. If gCoreManager is some
             // other implementation, manager is null and this condition throws before reaching the
-            // GlobalTect_LPR check.
+            // LPR page check.
             if (gCoreManager != null && manager.SelectedGCoreObject.DisplayedForm == ConfigControlType.cctLPRConfigForm && manager.SelectedGCoreObject.SetupChanged)
             {
                 // The selection is remembered by MappedID rather than by reference, because the
