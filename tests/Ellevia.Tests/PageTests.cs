@@ -1,15 +1,17 @@
+using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Ellevia.GSharedUtilitiesNET;
 using Ellevia.SetupVM.ControlsVM.CentralActionManagerVM;
 using Ellevia.SetupVM.ControlsVM.GeneralVM;
+using Ellevia.SetupVM.ControlsVM.VCAVM;
 using Xunit;
 
 namespace Ellevia.Tests
 {
     /// <summary>
     /// One test per page whose view model loads under Mono (the tour, Center PLC, filter, audit trail, ATM, Axis,
-    /// remote server, VCA and licence pages reach WPF on their way to the registry), against the DBI stand-in's seed: the page is shown
+    /// remote server, LPR, AI and licence pages reach WPF on their way to the registry), against the DBI stand-in's seed: the page is shown
     /// (SetupVMMain raises its ID), reads its items, one is changed, and part 010 reads the change back.
     /// </summary>
     [Collection("Stand-in server")]
@@ -61,6 +63,28 @@ namespace Ellevia.Tests
                 page.SelectedBlockingFilter.Name = "Maintenance";
 
                 Assert.Contains("Maintenance", new GSetConfigurationObject(host).BlockingFilters.Select(f => f.Name));
+            }
+        }
+
+        [Fact]
+        public void VCAFailoverPageAddsAnAnalyticHostAndReportsTheHostsStatus()
+        {
+            using (var host = new Host())
+            {
+                var page = new VCAFailoverVM();
+                page.SetManagerObject(host);
+                host.Raise(ConfigControlType.cctVCAFailoverConfigForm);
+                int hosts = page.Hosts.Count;
+
+                page.Hosts.AddItemCommand.Execute("");
+
+                GTectAnalyticHost added = page.Hosts.Last();
+                Assert.Equal(hosts + 1, page.Hosts.Count);
+                Assert.Equal("AnalyticHost", added.Hostname);
+                Assert.Contains("AnalyticHost", new GSetConfigurationObject(host).AnalyticHosts.Select(a => a.Hostname));
+                host.GetElleviaServer().GetGTectFailoverStatus(out var states);
+                Assert.Equal(hosts, states.Count);
+                Assert.All(states, state => Assert.Equal(Guid.Empty, state.ExecutiveHost));
             }
         }
     }

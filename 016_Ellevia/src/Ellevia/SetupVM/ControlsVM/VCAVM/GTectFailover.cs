@@ -124,14 +124,14 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
         [System.ComponentModel.DataAnnotations.Required]
         public string Hostname
         {
-            // Read through the "Host" link; any missing node yields an empty string, which fails
-            // the Required check.
+            // Read and written through the "Host" link; any missing node yields an empty string,
+            // which fails the Required check.
             get => _SetupConnection.GetSetupRegistry()?.FindNode(_HostGuid)?.ReadLink("Host")?.ReadWideString("Hostname") ?? string.Empty;
             set
             {
                 // Compared against the stored name before the write.
                 _SetupConnection.SetSetupChanged(value != Hostname);
-                _SetupConnection.GetSetupRegistry()?.FindNode(_HostGuid)?.WriteWideString("Hostname", value);
+                _SetupConnection.GetSetupRegistry()?.FindNode(_HostGuid)?.ReadLink("Host")?.WriteWideString("Hostname", value);
                 ExecuteNotifyChanged();
                 ExecuteNotifyChanged(nameof(ListItemDisplayName));
                 // Error is refreshed so duplicate-name validation re-runs.
