@@ -10,7 +10,7 @@ using Xunit;
 namespace Ellevia.Tests
 {
     /// <summary>
-    /// One test per page whose view model loads under Mono (the tour, Center PLC, filter, audit trail, ATM, Axis,
+    /// One test per page whose view model loads under Mono (the tour, Center PLC, filter, ATM, Axis,
     /// remote server, LPR, AI and licence pages reach WPF on their way to the registry), against the DBI stand-in's seed: the page is shown
     /// (SetupVMMain raises its ID), reads its items, one is changed, and part 010 reads the change back.
     /// </summary>
@@ -86,6 +86,37 @@ namespace Ellevia.Tests
                 Assert.Equal(hosts, states.Count);
                 Assert.All(states, state => Assert.Equal(Guid.Empty, state.ExecutiveHost));
             }
+        }
+
+        [Fact]
+        public void AuditTrailPageWritesItsSettingsAndReadsThemBack()
+        {
+            using (var host = new Host())
+            {
+                var page = AuditTrailPage(host);
+                page.Enabled = true;
+                page.TimeDepthInDays = 7;
+
+                Assert.Equal(10080u, host.GetSetupRegistry().FindNode("System/AuditTrail").ReadUInt32("TimeDepthInMinutes"));
+                var reread = AuditTrailPage(host);
+                Assert.True(reread.Enabled);
+                Assert.Equal(7, reread.TimeDepthInDays);
+            }
+        }
+
+        /// <summary>The audit trail page as its constructor builds it at run time, shown.</summary>
+        private static AuditTrailVM AuditTrailPage(Host host)
+        {
+            var registration = new ALVEZO.Ellevia.PLC.TElleviaActionsRegistration();
+            registration.Enumerate();
+            var page = Pages.Create<AuditTrailVM>(("timeDepthInMinutes", 43200L), ("timeDepthInDays", 30L),
+                ("auditTrailSettingsNodeID", ALVEZO.Ellevia.Wrapper.DBI.ElleviaRegistry.NewResourceGUID),
+                ("auditTrailActionList", new ObservableCollection<AuditTrailActionSettings>()),
+                ("actionList", new ElleviaActionsDlgsWPF.Data.ActionCollection()), ("actReg", registration));
+            page.UndoRedoCommandList = new Ellevia.Components.WPF.UndoRedoCommandList();
+            page.SetManagerObject(host);
+            host.Raise(ConfigControlType.cctAuditTrailConfigForm);
+            return page;
         }
     }
 }
