@@ -219,23 +219,24 @@ namespace
     return (uint32_t)n;
   }
 
-  // Runs job on a thread of its own with the finder and its data callback kept alive meanwhile.
+  // Runs job on a thread of its own with the finder and its data callback kept alive meanwhile; with no
+  // data callback set, at once with none.
   template <typename Job> void Later(Finder* f, Job job)
   {
     void* callback;
     {
       std::lock_guard<std::mutex> lock(Lock());
       callback = f->DataCallback;
-      if (!callback) return;
-      AddRef(callback);
+      if (callback) AddRef(callback);
     }
+    if (!callback) { job(nullptr); return; }
     AddRefFinder(f);
     std::thread([f, callback, job]() { job(callback); Release(callback); ReleaseFinder(f); }).detach();
   }
 
   void Notify(void* callback, Notification what, CameraInfo* c)
   {
-    Call<void>(callback, 5, (uint32_t)what, (void*)c, c->Type);
+    if (callback) Call<void>(callback, 5, (uint32_t)what, (void*)c, c->Type);
   }
 
   // An 8 x 8 grey bitmap (24 bits per pixel).
@@ -262,6 +263,7 @@ namespace
     if (m.empty()) return;
     Later(f, [m](void* callback)
     {
+      if (!callback) return;
       struct { uint32_t Width, Height; } resolutions[] = { { 1920, 1080 }, { 640, 360 } };
       char16_t* b = Bstr(m);
       Call<void>(callback, 4, b, (void*)resolutions, (uint64_t)2);
