@@ -30,6 +30,7 @@ namespace ch
     std::thread Watcher;
     std::atomic<bool> Watching{false};
     std::atomic<int64_t> Stamp{0};        // the file's state as this handler last read or wrote it
+    std::mutex FileLock;                  // a save and its stamp are one step for the watcher
   };
 
   bool SaveHandlerFile(Handler* h);
@@ -81,9 +82,12 @@ namespace
       while (h->Watching)
       {
         std::this_thread::sleep_for(std::chrono::milliseconds(200));
-        int64_t now = StampOf(h->Path);
-        if (!h->Watching || now == h->Stamp) continue;
-        h->Stamp = now;
+        {
+          std::lock_guard<std::mutex> lock(h->FileLock);
+          int64_t now = StampOf(h->Path);
+          if (!h->Watching || now == h->Stamp) continue;
+          h->Stamp = now;
+        }
         if (h->FileChanged) Call(h->FileChanged, 3);
       }
     });
@@ -280,6 +284,7 @@ namespace ch
 {
   bool SaveHandlerFile(Handler* h)
   {
+    std::lock_guard<std::mutex> lock(h->FileLock);
     if (h->Path.empty() || !WriteFile(h->Path, h->Connections)) return false;
     h->Stamp = StampOf(h->Path);
     return true;
