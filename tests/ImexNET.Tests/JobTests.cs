@@ -12,6 +12,7 @@ using Xunit;
 namespace ImexNET.Tests
 {
     /// <summary>One test per job of part 005, through the service as its start joins it, against the stand-ins.</summary>
+    [Collection("Stand-in server")]
     public class JobTests : IDisposable
     {
         internal readonly string Folder = Path.Combine(Path.GetTempPath(), "imex-" + Guid.NewGuid().ToString("N"));
@@ -29,11 +30,13 @@ namespace ImexNET.Tests
 
         public void Dispose() => Directory.Delete(Folder, true);
 
-        internal Imex_SetupData Setup()
+        internal Imex_SetupData Setup() => Setup(Folder);
+
+        internal static Imex_SetupData Setup(string folder)
         {
             var setup = new Imex_SetupData();
             setup.ConnectionSettings = new Imex_ConnectionParam("Local", "127.0.0.1", "sysadmin", "masterkey", "", TConnectionType.GCore);
-            setup.DestinationSettingsList.Add(new ImexService_DestinationSettings(Folder + "/", "", ""));
+            setup.DestinationSettingsList.Add(new ImexService_DestinationSettings(folder + "/", "", ""));
             return setup;
         }
 
@@ -206,6 +209,15 @@ namespace ImexNET.Tests
                 Imex_SetupData received = service.GetReceivedSetup(Setup());
                 Assert.Equal("Cam_%MediaChannel", received.ServiceSettings.FilePathTemplate);
                 Assert.Equal(Folder + "/", received.DestinationSettings().OutputDirectory.Path.TrimEnd('\\'));
+
+                // A setup that masks a password keeps the one in use.
+                service.NewDataAvailable.Reset();
+                sent.DestinationSettings().OutputDirectory.Password = "*";
+                client.SendSetupToService(sent);
+                Assert.True(service.NewDataAvailable.WaitOne(5000));
+                Imex_SetupData inUse = Setup();
+                inUse.DestinationSettings().OutputDirectory.Password = "Very secret";
+                Assert.Equal("Very secret", service.GetReceivedSetup(inUse).DestinationSettings().OutputDirectory.Password);
 
                 string share = @"\\nas\images\";
                 Assert.StartsWith("SUCCESSFUL", client.TestNetworkCredentials(new DestinationDirectoryPathAndCredentials(share, "operator", "secret"), true));
