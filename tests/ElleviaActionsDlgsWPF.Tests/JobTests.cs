@@ -85,7 +85,7 @@ namespace ElleviaActionsDlgsWPF.Tests
 
                 string text = null;
                 action.AsActionString(ref text);
-                Assert.Equal("NPRRawData(PlateNo=\"AB 123\",Channel=2 \"Parking\" 0,TimeStamp=2024-05-01 13:45:10+01:00,"
+                Assert.Equal("NPRRawData(PlateNo=\"AB 123\",Channel=2 \"Parking\" 2,TimeStamp=2024-05-01 13:45:10+01:00,"
                              + "ZoneRect=000010000020000300000400,Weight=7,CurBest=true)", text);
                 action.AsActionString(ref text, MessageClass.ElleviaMatchAction);
                 Assert.StartsWith("@ NPRRawData(PlateNo=", text);
