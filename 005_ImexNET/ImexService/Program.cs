@@ -32,8 +32,12 @@ namespace ImexNET
                     lock (setupLock)
                     {
                         setup = newSetup;
+                        // Changed connection settings connect anew.
                         if (service.Init(newSetup))
+                        {
+                            service.DisconnectFromServer(false);
                             service.ConnectToServer("");
+                        }
                         watcher.UpdateImexSetup(newSetup);
                         ConnectDestination(setupChannel, newSetup);
                     }
@@ -71,11 +75,12 @@ namespace ImexNET
         }
 
         /// <summary>
-        /// The setup channel's credentials test goes on from the destination in use.
+        /// The setup channel's credentials test goes on from the network destination in use.
         /// </summary>
         static void ConnectDestination(NetworkConnection setupChannel, Imex_SetupData setup)
         {
-            if (setup.DestinationSettings().OutputDirectory is DestinationDirectoryPathAndCredentials credentials)
+            if (setup.DestinationSettings().Type == ImexService_DestinationSettings.DestinationType.Network
+                && setup.DestinationSettings().OutputDirectory is DestinationDirectoryPathAndCredentials credentials)
             {
                 try
                 {
