@@ -2,8 +2,14 @@
 // motion-privacy masking. The parameter set keeps the privacy areas and modes; the callback
 // object, registered with the decompressor, covers the static areas in each picture (black,
 // pixelised or blurred). Motion and never areas are kept; no motion analysis is done here.
+// A channel's privacy registry node, handed over as the registry's XML (SetXMLRegistry, or the
+// client privacy XML of SetGSCPrivacyMasking), is read as a parameter set: the node's values
+// StaticMaskingMode and ImagingFilter, and one sub-node per area with Type (int) and Points
+// (string "x y x y ...", relative to the picture as AddPrivacyArea takes them).
 #include "ElleviaVCA.h"
 #include <algorithm>
+#include <locale>
+#include <sstream>
 #include <vector>
 
 namespace
@@ -101,6 +107,97 @@ public:
     }
 };
 
+// A registry node as the registry's XML holds it: <node name=".."><value name=".." type="..">text
+// </value>...<node ..>..</node></node>.
+struct TRegNode
+{
+    std::vector<std::pair<std::string, std::string>> Values;
+    std::vector<TRegNode> Nodes;
+};
+
+std::string Attribute(const std::string& Tag, const std::string& Name)
+{
+    size_t Start = Tag.find(" " + Name + "=\"");
+    if (Start == std::string::npos)
+        return std::string();
+    Start += Name.size() + 3;
+    return Tag.substr(Start, Tag.find('"', Start) - Start);
+}
+
+// Reads the <node> element at Pos into Node; returns the position after it.
+size_t ReadNode(const std::string& X, size_t Pos, TRegNode& Node)
+{
+    size_t End = X.find('>', Pos);
+    if (End == std::string::npos || X[End - 1] == '/')
+        return End == std::string::npos ? End : End + 1;
+    for (Pos = X.find('<', End); Pos != std::string::npos; Pos = X.find('<', Pos)) {
+        if (X.compare(Pos, 6, "</node") == 0)
+            return X.find('>', Pos) + 1;
+        if (X.compare(Pos, 6, "<node ") == 0) {
+            Node.Nodes.emplace_back();
+            Pos = ReadNode(X, Pos, Node.Nodes.back());
+            continue;
+        }
+        End = X.find('>', Pos);
+        if (End == std::string::npos)
+            break;
+        if (X.compare(Pos, 7, "<value ") == 0) {
+            std::string Name = Attribute(X.substr(Pos, End - Pos), "name");
+            if (X[End - 1] == '/') {
+                Node.Values.emplace_back(Name, std::string());
+            } else {
+                size_t Close = X.find("</value>", End);
+                if (Close == std::string::npos)
+                    break;
+                Node.Values.emplace_back(Name, X.substr(End + 1, Close - End - 1));
+                End = Close + 7;
+            }
+        }
+        Pos = End + 1;
+    }
+    return std::string::npos;
+}
+
+std::string Value(const TRegNode& Node, const char* Name)
+{
+    for (const auto& V : Node.Values)
+        if (V.first == Name)
+            return V.second;
+    return std::string();
+}
+
+template <class T> std::vector<T> Numbers(const std::string& Text)
+{
+    std::istringstream In(Text);
+    In.imbue(std::locale::classic());
+    std::vector<T> Result;
+    for (T Number; In >> Number;)
+        Result.push_back(Number);
+    return Result;
+}
+
+// The parameter set that the privacy registry node in XML describes, or null when there is none.
+TParameterSet* SetFromXML(const std::u16string& XML)
+{
+    std::string X(XML.begin(), XML.end());
+    size_t Root = X.find("<node ");
+    if (Root == std::string::npos)
+        return nullptr;
+    TRegNode Node;
+    ReadNode(X, Root, Node);
+    TParameterSet* Set = new TParameterSet();
+    for (int32_t Mode : Numbers<int32_t>(Value(Node, "StaticMaskingMode")))
+        Set->SetStaticMaskingMode(Mode);
+    for (int32_t Filter : Numbers<int32_t>(Value(Node, "ImagingFilter")))
+        Set->SetImagingFilter(Filter);
+    for (const TRegNode& Area : Node.Nodes) {
+        std::vector<float> Points = Numbers<float>(Value(Area, "Points"));
+        for (int32_t Type : Numbers<int32_t>(Value(Area, "Type")))
+            Set->AddPrivacyArea(Type, Points.data(), uint32_t(Points.size() / 2));
+    }
+    return Set;
+}
+
 class TMotionPrivacy final : public IVCAMotionPrivacy, public IDecompressorRenderCallback
 {
 public:
@@ -129,7 +226,19 @@ public:
     void SetAssumeValue(double Value) override { AssumeValue = Value; }
     void SetResponsivityValue(double Value) override { ResponsivityValue = Value; }
     void SetXMLSetup(const char16_t* XML) override { XMLSetup = FromWide(XML); }
-    void SetXMLRegistry(const char16_t* XML) override { XMLRegistry = FromWide(XML); }
+    void SetXMLRegistry(const char16_t* XML) override
+    {
+        XMLRegistry = FromWide(XML);
+        SetAreasFromXML(XMLRegistry);
+    }
+    // The areas and modes of a privacy registry node replace those in use (none without one).
+    void SetAreasFromXML(const std::u16string& XML)
+    {
+        TParameterSet* Set = SetFromXML(XML);
+        SetParameterSet(Set);
+        if (Set)
+            Set->Release();
+    }
     void SetParameterSet(IVCAMotionPrivacyParameterSet* Set) override
     {
         // Only this library's parameter sets exist in the process; the set is kept, not copied.
@@ -145,6 +254,7 @@ public:
     {
         ClientPrivacyXML = FromWide(ClientPrivacy);
         ADPZXML = FromWide(ADPZ);
+        SetAreasFromXML(ClientPrivacyXML);
         MotionPrivacyEnabled = MotionPrivacy;
         ClientPrivacyEnabled = ClientPrivacyOn;
     }
