@@ -94,6 +94,52 @@ namespace ImexNET.Tests
         }
 
         [Fact]
+        public void ExportedPictureHasTheChannelsPrivacyAreaMasked()
+        {
+            var entrance = new Guid("11111111-2222-4333-8444-555555555501");
+            string[] written = { "System/MediaChannels", "System/UserAccounts" };
+            using (var client = Client())
+            using (var plc = client.CreatePLC())
+            using (var registry = client.CreateRegistry())
+            {
+                registry.ReadSetup(false);
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, registry.GetUserAccount("sysadmin", out Guid user));
+                ElleviaRegNode ias = registry.FindNode(entrance).GetSubNode("IASSettings", true);
+                try
+                {
+                    // A static area over the left half, blacked out, for a user whose recorded pictures are privacy-blocked.
+                    ElleviaRegNode privacy = ias.GetSubNode("PrivacyMasking", true);
+                    privacy.WriteInt32("StaticMaskingMode", 0);
+                    ElleviaRegNode area = privacy.CreateSubNodeAutoName();
+                    area.WriteInt32("Type", 1);
+                    area.WriteString("Points", "0 0 0.5 0 0.5 1 0 1");
+                    registry.SetBlockedMediaChannelSettings(user, entrance, false, false, false, false, false, true);
+                    registry.WriteNodes(written.Select(n => new ElleviaRegistryWriteRequest(n, 0)), false);
+                    using (var service = new ImexService(Setup()))
+                    {
+                        client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                        Assert.True(service.ConnectToServer(""));
+                        plc.SendAction(new ImexExportImageFromDB(new TPlcMediaChannelID(1, 1, "Entrance")));
+                        // Masked pictures are decoded up to the first one recorded at the asked time: the camera goes on.
+                        for (int i = 0; i < 50 && Directory.GetFiles(Folder).Length == 0; i++, Thread.Sleep(200))
+                            client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                        using (var bmp = new Bitmap(WaitForFiles(Folder).Single()))
+                        {
+                            Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(10, 40).ToArgb());
+                            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(54, 40).ToArgb());
+                        }
+                    }
+                }
+                finally
+                {
+                    ias.DeleteSubNode("PrivacyMasking");
+                    registry.SetBlockedMediaChannelSettings(user, entrance, false, false, false, false, false, false);
+                    registry.WriteNodes(written.Select(n => new ElleviaRegistryWriteRequest(n, 0)), false);
+                }
+            }
+        }
+
+        [Fact]
         public void EventImageActionExportsTheEventsPictures()
         {
             using (var client = Client())
