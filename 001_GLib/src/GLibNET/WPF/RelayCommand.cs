@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Runtime.CompilerServices;
 using System.Windows.Input;
 
 namespace GLibNET.WPF
@@ -21,7 +23,25 @@ namespace GLibNET.WPF
             _CanExecute = canExecute;
         }
 
-        public event EventHandler CanExecuteChanged;
+        private EventHandler _CanExecuteChanged;
+        private EventHandler _Requery;
+
+        /// <summary>Raised by ChangeCanExecute and, under WPF, whenever the command manager asks again.</summary>
+        public event EventHandler CanExecuteChanged
+        {
+            add
+            {
+                if (_Requery == null)
+                {
+                    _Requery = CommandRequery.Hook(ChangeCanExecute);
+                }
+                _CanExecuteChanged += value;
+            }
+            remove
+            {
+                _CanExecuteChanged -= value;
+            }
+        }
 
         public bool CanExecute(object parameter)
         {
@@ -36,7 +56,7 @@ namespace GLibNET.WPF
         /// <summary>Tells the bound controls to ask CanExecute again.</summary>
         public void ChangeCanExecute()
         {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+            _CanExecuteChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 
@@ -58,7 +78,25 @@ namespace GLibNET.WPF
             _CanExecute = canExecute;
         }
 
-        public event EventHandler CanExecuteChanged;
+        private EventHandler _CanExecuteChanged;
+        private EventHandler _Requery;
+
+        /// <summary>Raised by ChangeCanExecute and, under WPF, whenever the command manager asks again.</summary>
+        public event EventHandler CanExecuteChanged
+        {
+            add
+            {
+                if (_Requery == null)
+                {
+                    _Requery = CommandRequery.Hook(ChangeCanExecute);
+                }
+                _CanExecuteChanged += value;
+            }
+            remove
+            {
+                _CanExecuteChanged -= value;
+            }
+        }
 
         public bool CanExecute(object parameter)
         {
@@ -72,7 +110,46 @@ namespace GLibNET.WPF
 
         public void ChangeCanExecute()
         {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+            _CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// Hands WPF's CommandManager.RequerySuggested on to a command's ChangeCanExecute. Where
+    /// PresentationCore is missing (Mono), commands are told only through ChangeCanExecute.
+    /// </summary>
+    internal static class CommandRequery
+    {
+        private static bool s_NoCommandManager;
+
+        /// <summary>
+        /// Returns the handler, which the command keeps (RequerySuggested holds it weakly), or null
+        /// without WPF.
+        /// </summary>
+        internal static EventHandler Hook(Action changeCanExecute)
+        {
+            if (s_NoCommandManager)
+            {
+                return null;
+            }
+            EventHandler Handler = (sender, e) => changeCanExecute();
+            try
+            {
+                Subscribe(Handler);
+                return Handler;
+            }
+            catch (FileNotFoundException)
+            {
+                s_NoCommandManager = true;
+                return null;
+            }
+        }
+
+        // Compiled on first call only, so a missing PresentationCore fails here and not in the caller.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void Subscribe(EventHandler handler)
+        {
+            CommandManager.RequerySuggested += handler;
         }
     }
 }
