@@ -39,11 +39,14 @@ namespace SAMControls
             m_Helper.OnClose();
         }
 
-        /// <summary>The soft dongle request takes the serial number as typed.</summary>
+        /// <summary>
+        /// The soft dongle request takes the serial number as typed, only when its check digits pass
+        /// (the text box shows why not).
+        /// </summary>
         private void CreateSMI_Click(object sender, RoutedEventArgs e)
         {
             TSoftDongle SoftDongle = m_Helper.SoftDongle;
-            if (SoftDongle != null && SoftDongle.SMI.Create != null)
+            if (SoftDongle != null && SoftDongle.SMI.Create != null && ValidationHelper.VerifySerial(tbSerialnumber.Text))
             {
                 SoftDongle.SMI.Create.Execute(new SMIRequestData { Serialnumber = tbSerialnumber.Text });
             }

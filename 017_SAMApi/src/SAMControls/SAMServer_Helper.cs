@@ -231,6 +231,7 @@ namespace SAMControls
             OnPropertyChanged("ShowList");
             OnPropertyChanged("ShowIPConfig");
             OnPropertyChanged("SoftDongle");
+            ToggleHideFilter.IsEnabled = null != m_SelectedSAM;
         }
 
         //-----------------------------------------
@@ -318,6 +319,7 @@ namespace SAMControls
             }
 
             m_SelectedSAM = null;
+            ToggleHideFilter.IsEnabled = false;
         }
 
         #endregion
@@ -328,7 +330,8 @@ namespace SAMControls
             // Created in the constructor so the bindings find them on first read.
             RefreshLicenceList = new ActionCommand(OnRefreshLicenceList);
             RefreshDongleList = new ActionCommand(OnRefreshDongleList);
-            ToggleHideFilter = new ActionCommand(OnToggleHideFilter);
+            // Enabled only while a server is selected (ChangeSelectedSAM, OnClose).
+            ToggleHideFilter = new ActionCommand(OnToggleHideFilter) { IsEnabled = false };
             // Always executable. The handler itself tolerates a missing selection.
             ToggleShowConfig = new RelayCommand(OnToggleShowConfig, args => true);
         }
