@@ -84,19 +84,12 @@ namespace ElleviaActionsDlgsWPF
     }
 
     /// <summary>
-    /// Selects the action that the text names and takes over the parameter values read from it;
-    /// a name the catalogue does not know leaves the selection as it is.
+    /// Selects the action that the text names and takes over the parameter values read from it
+    /// (ActionCollection.PreselectAction, which runs without WPF).
     /// </summary>
     public void PreselectAction(string buffer)
     {
-      ActionCollection actions = this.ActionBuilder.ActionList;
-      ActionInfo template = new ActionInfo(buffer, actions.Resources);
-      if (template.ActionParameters == null)
-        return;
-      ActionInfo action = actions.Actions.First(x => x.ActionCode == template.ActionCode);
-      actions.SelectedAction = action;
-      foreach (ParameterInfo parameter in template.ActionParameters.Where(x => x.ParameterValid))
-        action.ActionParameters.Find(x => x.Name == parameter.Name).ParameterValue = parameter.ParameterValue;
+      this.ActionBuilder.ActionList.PreselectAction(buffer);
     }
 
     public void ShowActionBuilder(bool waitForReply = false, ElleviaActionsDlgs.ElleviaActionsDlgsStyle style = ElleviaActionsDlgs.ElleviaActionsDlgsStyle.ShowAsElleviaDialog)

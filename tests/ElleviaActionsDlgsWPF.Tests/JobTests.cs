@@ -70,6 +70,25 @@ namespace ElleviaActionsDlgsWPF.Tests
         }
 
         [Fact]
+        public void PreselectedTemplateKeepsItsValues()
+        {
+            // The builder of the native entry has no setup: plain values are kept, setup values stay unset.
+            var actions = new ActionCollection();
+            actions.Initialize(null);
+            actions.PreselectAction("PanLeft(Camera=14, Speed=35)");
+            Assert.Equal("PanLeft", actions.SelectedAction.Name);
+            Assert.Equal(new object[] { null, 35 }, actions.SelectedAction.ActionParameters.Select(p => p.ParameterValue));
+
+            WithSetup(config =>
+            {
+                actions.Initialize(config);
+                actions.PreselectAction("PanLeft(Camera=2, Speed=40)");
+                Assert.Equal("Parking", ((MediaChannelInfoStruct)actions.SelectedAction.ActionParameters[0].ParameterValue).Name);
+                Assert.Equal(40, actions.SelectedAction.ActionParameters[1].ParameterValue);
+            });
+        }
+
+        [Fact]
         public void TypedValuesAreFormattedAsActionText()
         {
             WithSetup(config =>

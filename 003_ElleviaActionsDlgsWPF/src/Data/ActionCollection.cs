@@ -3,6 +3,8 @@ using System.Collections.ObjectModel;
 using System.Linq;
 
 using ALVEZO.Ellevia.PLC;
+using ALVEZO.Ellevia.Wrapper.DBI;
+using Ellevia.GSharedUtilitiesNET;
 
 using GLibNET.Utils;
 using Ellevia.Components.WPF;
@@ -182,6 +184,22 @@ namespace ElleviaActionsDlgsWPF.Data
             // Empty name refreshes every binding, since the lists were replaced wholesale.
             NotifyPropertyChanged("");
             NotifyPropertyChanged(NotifyPropertyChangedBase.GetPropertyName(() => SelectedAction));
+        }
+
+        /// <summary>
+        /// Selects the action that the text names and takes over the parameter values read from it;
+        /// a name the catalogue does not know leaves the selection as it is. The text is read against
+        /// the setup in Resources, or an empty one where there is none, so that plain values are kept.
+        /// </summary>
+        public void PreselectAction(string buffer)
+        {
+            ActionInfo template = new ActionInfo(buffer, Resources as GSetConfigurationObject ?? new GSetConfigurationObject((ElleviaRegistry)null));
+            if (template.ActionParameters == null)
+                return;
+            ActionInfo action = Actions.First(x => x.ActionCode == template.ActionCode);
+            SelectedAction = action;
+            foreach (ParameterInfo parameter in template.ActionParameters.Where(x => x.ParameterValid))
+                action.ActionParameters.Find(x => x.Name == parameter.Name).ParameterValue = parameter.ParameterValue;
         }
 
         private void SelectedActionChanged(ActionInfo oldAct, ActionInfo newAct)
