@@ -97,11 +97,7 @@ namespace ALVEZO.GeViScope.Wrapper.DBI
         public void SubscribeEventsAll() => _Inner.SubscribeEventsAll();
         public void SubscribeActions(GscActionCode[] codes) => _Inner.SubscribeActions(codes.Select(c => (int)c).ToArray());
 
-        public bool SendAction(GscAction action)
-        {
-            _Inner.SendAction(action.Inner);
-            return true;
-        }
+        public bool SendAction(GscAction action) => _Inner.SendAction(action.Inner);
 
         /// <summary>Starts an event of the type; the data action's handle is not carried by this stand-in.</summary>
         public bool StartEvent(long eventTypeID, IntPtr dataAction, GscPlcEventCommandResult result, ValueType foreignKey)
