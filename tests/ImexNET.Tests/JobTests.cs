@@ -205,6 +205,27 @@ namespace ImexNET.Tests
         }
 
         [Fact]
+        public void ChangeOfServerKindConnectsAnewAndExports()
+        {
+            using (var client = Client())
+            using (var plc = client.CreatePLC())
+            using (var service = new ImexService(Setup()))
+            {
+                Assert.True(service.ConnectToServer(""));
+                Imex_SetupData sibling = Setup();
+                sibling.ConnectionSettings = new Imex_ConnectionParam("Local", "127.0.0.1", "sysadmin", "masterkey", "", TConnectionType.GeViScope);
+                // The service's start connects anew when the new setup's Init reports a change.
+                Assert.True(service.Init(sibling));
+                service.DisconnectFromServer(false);
+                Assert.True(service.ConnectToServer(""));
+                Assert.Equal(TConnectionType.GeViScope, service.ConnectionType);
+                client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                plc.SendAction(new ImexExportImageFromDB(new TPlcMediaChannelID(1, 1, "Entrance")));
+                Assert.Single(WaitForFiles(Folder));
+            }
+        }
+
+        [Fact]
         public void CapacityWatcherDeletesOldFilesAndSendsItsAction()
         {
             using (var client = Client())

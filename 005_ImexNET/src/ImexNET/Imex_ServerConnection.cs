@@ -174,16 +174,18 @@ namespace ImexNET
 			// only passes it the new parameters. A database interface created for the old
 			// connection is not torn down here, so that only happens through a status change or
 			// Dispose.
-			if (newSettings.ConnectionSettings.ConnectionType != ConnectionType)
+			bool kindChanged = newSettings.ConnectionSettings.ConnectionType != ConnectionType;
+			if (kindChanged)
 			{
 				_ServerConnection.Dispose();
 				CreateConnectionObject(newSettings.ConnectionSettings);
 			}
+			// The new kind's object is built from the new settings, so its Init sees no change: it reconnects all the same.
 			return _ServerConnection.Init(newSettings.ConnectionSettings.ServerName,
 								   newSettings.ConnectionSettings.ServerAddress,
 								   newSettings.ConnectionSettings.UserName,
 								   newSettings.ConnectionSettings.Password,
-								   newSettings.ConnectionSettings.Comment);
+								   newSettings.ConnectionSettings.Comment) || kindChanged;
 		}
 
 		///<summary>
