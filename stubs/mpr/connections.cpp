@@ -1,7 +1,8 @@
 // Stand-in for the Windows network provider library mpr (not on this system): connections to network
-// shares. Nothing is mounted; a connection is accepted when its user and password are among the
-// accounts that the environment variable MPR_ACCOUNTS lists ("user:password;..."), else refused as a
-// failed logon, so callers see both outcomes.
+// shares. Nothing is mounted: under Mono a share \\server\share is the folder /server/share on this
+// machine. A connection is accepted when its user and password are among the accounts that the
+// environment variable MPR_ACCOUNTS lists ("user:password;..."), else refused as a failed logon, so
+// callers see both outcomes.
 #include <cstdlib>
 #include <mutex>
 #include <set>

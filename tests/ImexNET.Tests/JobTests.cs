@@ -140,6 +140,29 @@ namespace ImexNET.Tests
         }
 
         [Fact]
+        public void ExportToNetworkDestinationWithAcceptedAccount()
+        {
+            Environment.SetEnvironmentVariable("MPR_ACCOUNTS", "operator:secret");
+            // Under Mono a network path \\server\share\... is the folder /server/share/... on this machine: here the test's folder.
+            string share = @"\\" + Folder.TrimStart('/').Replace('/', '\\') + @"\";
+            Imex_SetupData setup = Setup();
+            setup.DestinationSettingsList.Clear();
+            setup.DestinationSettingsList.Add(new ImexService_DestinationSettings(share, "operator", "secret"));
+            using (var client = Client())
+            using (var plc = client.CreatePLC())
+            using (var connection = new NetworkConnection())
+            using (var service = new ImexService(setup))
+            {
+                // The logon to the share, as the service's start makes it.
+                connection.ConnectToDestinationDirectory((DestinationDirectoryPathAndCredentials)setup.DestinationSettings().OutputDirectory);
+                client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                Assert.True(service.ConnectToServer(""));
+                plc.SendAction(new ImexExportImageFromDB(new TPlcMediaChannelID(1, 1, "Entrance")));
+                Assert.Matches(@"IMEX_\d{6}\.BMP$", WaitForFiles(Folder).Single());
+            }
+        }
+
+        [Fact]
         public void EventImageActionExportsTheEventsPictures()
         {
             using (var client = Client())

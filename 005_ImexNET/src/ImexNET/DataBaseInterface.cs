@@ -309,9 +309,8 @@ namespace ImexNET
         {
             // The directory path is joined to the file name by plain string concatenation, so
             // DirectoryPath must already end with a separator, or the two run together.
-            string path = controlParam.DirectoryPath;
-
-            path += fileName;
+            // The full path is in the system's form (under Mono a network path \\server\share\... is /server/share/...).
+            string path = Path.GetFullPath(controlParam.DirectoryPath + fileName);
             if (!Directory.Exists(Path.GetDirectoryName(path)))
             {
                 try
