@@ -468,7 +468,9 @@ namespace ImexNET
                         {
                             if (controlParam.InsertEventData != InsertInfoText.None)
                             {
-                                this.InsertPictureInfo(currentPicture, item.MediaDesc.SystemTime, controlParam.InsertEventData, mc, controlParam.EventData);
+                                // One overlay is drawn at a time (parallel exports share the save's lock).
+                                lock (_CSPictureSave)
+                                    this.InsertPictureInfo(currentPicture, item.MediaDesc.SystemTime, controlParam.InsertEventData, mc, controlParam.EventData);
                             }
                             //Get path & file info and save pictures
                             string path = controlParam.FileNameTemplate;
