@@ -1127,8 +1127,7 @@ namespace ImexNET
                     _Db.SetSQLStatement("select EventData from EventData with Eventdata.Eventdataid > " + Convert.ToString(eventID) + " and EventData.Eventid = " + Convert.ToString(eventID));
                     _Db.Open();
 
-                    // fetchRemove is used on the same packet for the second query, unlike the
-                    // fetchReload of the first.
+                    // The second query is fetched into the same packet, from its first record like the first.
                     _DataPacket.Fetch(_Db, ALVEZO.Ellevia.Wrapper.DBI.ElleviaSQLFetchMode.sfmFetchFirst, ref fetchEx);
 
                     _DataPacket.Accept(out dpState);
