@@ -309,9 +309,8 @@ namespace ImexNET
         {
             // The directory path is joined to the file name by plain string concatenation, so
             // DirectoryPath must already end with a separator, or the two run together.
-            string path = controlParam.DirectoryPath;
-
-            path += fileName;
+            // The full path is in the system's form (under Mono a network path \\server\share\... is /server/share/...).
+            string path = Path.GetFullPath(controlParam.DirectoryPath + fileName);
             if (!Directory.Exists(Path.GetDirectoryName(path)))
             {
                 try
@@ -469,7 +468,9 @@ namespace ImexNET
                         {
                             if (controlParam.InsertEventData != InsertInfoText.None)
                             {
-                                this.InsertPictureInfo(currentPicture, item.MediaDesc.SystemTime, controlParam.InsertEventData, mc, controlParam.EventData);
+                                // One overlay is drawn at a time (parallel exports share the save's lock).
+                                lock (_CSPictureSave)
+                                    this.InsertPictureInfo(currentPicture, item.MediaDesc.SystemTime, controlParam.InsertEventData, mc, controlParam.EventData);
                             }
                             //Get path & file info and save pictures
                             string path = controlParam.FileNameTemplate;
@@ -1126,8 +1127,7 @@ namespace ImexNET
                     _Db.SetSQLStatement("select EventData from EventData with Eventdata.Eventdataid > " + Convert.ToString(eventID) + " and EventData.Eventid = " + Convert.ToString(eventID));
                     _Db.Open();
 
-                    // fetchRemove is used on the same packet for the second query, unlike the
-                    // fetchReload of the first.
+                    // The second query is fetched into the same packet, from its first record like the first.
                     _DataPacket.Fetch(_Db, ALVEZO.Ellevia.Wrapper.DBI.ElleviaSQLFetchMode.sfmFetchFirst, ref fetchEx);
 
                     _DataPacket.Accept(out dpState);
