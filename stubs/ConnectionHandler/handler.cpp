@@ -27,6 +27,7 @@ namespace ch
     void* DeviceBrowser = nullptr;        // IDeviceBrowserInfoChangedCallback
     void* FileChanged = nullptr;          // INotifyConnectionFileChangedCallback
     void* SystemIdInvalid = nullptr;      // INotifyConnectionFileSystemIDInvalidCallback
+    std::atomic<bool> SystemIdPending{false}; // the linked file is another system's, not yet reported
     std::thread Watcher;
     std::atomic<bool> Watching{false};
     std::atomic<int64_t> Stamp{0};        // the file's state as this handler last read or wrote it
@@ -102,7 +103,7 @@ namespace
     std::vector<Conn*> read;
     bool ok = ReadFile(path, read, foreign) || (!mustExist && StampOf(path) == 0);
     for (Conn* c : read) Take(h, h->Connections, c);
-    if (foreign && h->SystemIdInvalid) Call(h->SystemIdInvalid, 3);
+    h->SystemIdPending = foreign;
     StartWatching(h);
     ConnectionsUpdated(h);
     return ok;
@@ -166,8 +167,16 @@ namespace
       if (callback) Call(callback, 3, f[0].c_str(), f[1].c_str(), f[2].c_str(), f[3].c_str());
   }
 
-  int32_t GetFirstConnection(void* self, void** out) { H(self)->Cursor = 0; return Next(H(self)->Connections, H(self)->Cursor, out) ? 1 : 0; }
-  int32_t GetNextConnection(void* self, void** out) { return Next(H(self)->Connections, H(self)->Cursor, out) ? 1 : 0; }
+  // A file of another system is reported once its list has been handed on (read to its end), so
+  // the caller holds the connections whose password saving it switches off.
+  int32_t Handed(Handler* h, Conn* c)
+  {
+    if (!c && h->SystemIdPending.exchange(false) && h->SystemIdInvalid) Call(h->SystemIdInvalid, 3);
+    return c ? 1 : 0;
+  }
+
+  int32_t GetFirstConnection(void* self, void** out) { H(self)->Cursor = 0; return Handed(H(self), Next(H(self)->Connections, H(self)->Cursor, out)); }
+  int32_t GetNextConnection(void* self, void** out) { return Handed(H(self), Next(H(self)->Connections, H(self)->Cursor, out)); }
   int32_t GetFirstTemplateConnection(void* self, void** out) { H(self)->TemplateCursor = 0; return Next(H(self)->Templates, H(self)->TemplateCursor, out) ? 1 : 0; }
   int32_t GetNextTemplateConnection(void* self, void** out) { return Next(H(self)->Templates, H(self)->TemplateCursor, out) ? 1 : 0; }
 

@@ -73,8 +73,10 @@ namespace ConnectionHandler.Tests
     {
       using (var lib = new Library("system = another-system\n" + Library.LocalServer))
       {
-        Assert.Equal(1, lib.SystemIdInvalid);
+        // Reported once the list is handed on, as the logics switch its password saving off.
+        Assert.Equal(0, lib.SystemIdInvalid);
         var co = lib.List()[0];
+        Assert.Equal(1, lib.SystemIdInvalid);
         Assert.False(co.PW1Valid);
         Assert.Equal("sysadmin", co.User1);
       }
