@@ -306,6 +306,7 @@ namespace ConnectionHandler
                     if (_SelectedConnection == value) return;
                     _SelectedConnection = value;
                     OnPropertyChanged();
+                    OnPropertyChanged(nameof(ItemSelected));
                     OnSelectedConnectionChanged?.Invoke(this, _SelectedConnection);
                 }
         }
@@ -813,7 +814,7 @@ namespace ConnectionHandler
         /// Copies the connections into templates, selects the one matching the current selection,
         /// and opens the editor. Background reconnecting is stopped for the edit. When the host
         /// accepts ConnectionBeginEditCommand, the editor is embedded and the method returns at
-        /// once; auto-connect is not restarted on that path.
+        /// once; auto-connect is then restarted by the host when ConnectionFinishEditCommand runs.
         /// </summary>
         public bool EditAllConnections(object obj)
         {
