@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using ConnectionHandler;
+using GLibNET.WPF;
 using Ellevia.SetupVM.ControlsVM.CentralActionManagerVM;
 using Ellevia.SetupVM.ControlsVM.EmptyVM;
 using Ellevia.SetupVM.ControlsVM.GeneralVM;
@@ -12,7 +13,8 @@ namespace Ellevia.SetupVM
     /// <summary>
     /// The setup program's main window over SetupVMMain: fills its page list, runs part 007's
     /// connection list with the setup's client type and turns its events into SetupVMMain's
-    /// commands, and sends the setup when it closes.
+    /// commands, keeps its connections reconnecting in the background while no editing is open,
+    /// and sends the setup when it closes.
     /// </summary>
     public partial class MainWindow : Window
     {
@@ -51,7 +53,12 @@ namespace Ellevia.SetupVM
             connections.OnBeforeReinitConnectionHandler += info => setup.BeforeReinitConnectionHandler.Execute(info);
             connections.OnSelectedConnectionChanged += (sender, connection) => setup.SelectionChanged.Execute(connection);
             connections.ConnectionBeginEditCommand = setup.ConnectionWizardOpenedCommand;
-            connections.ConnectionFinishEditCommand = setup.ConnectionWizardClosedCommand;
+            // Editing stops the background reconnect; it resumes when editing ends (OK or cancel).
+            connections.ConnectionFinishEditCommand = new RelayCommand(param =>
+            {
+                setup.ConnectionWizardClosedCommand.Execute(param);
+                connections.AutoConnectAll(true);
+            });
             connections.Initialize();
             connections.ClientType = setup.GSetClientType;
             setup.ConnectionObjectsList = connections.ConnectionObjectList;
@@ -71,10 +78,12 @@ namespace Ellevia.SetupVM
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
             setup.InitializedCommand.Execute(null);
+            connections.AutoConnectAll(true);
         }
 
         private void OnClosing(object sender, CancelEventArgs e)
         {
+            connections.StopConstantAutoConnect();
             setup.SendSetupOnClosing();
             setup.OnBeforeClosing();
             licencePage.Close();
