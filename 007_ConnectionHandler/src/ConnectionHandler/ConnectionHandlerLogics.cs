@@ -47,20 +47,20 @@ namespace ConnectionHandler
         private object lockobject = new object();
         /// <summary>
         /// Starts the reconnect thread only when constantreconnect is true; false does nothing.
-        /// Only one reconnect thread runs at a time: while it is alive, a further call changes
-        /// nothing.
+        /// Only one reconnect thread runs at a time: while it is alive (a stopped loop ends only at
+        /// its next check), a further call sets the flag again so that it keeps running.
         /// </summary>
         public void AutoConnectAll(bool constantreconnect)
         {
             if (constantreconnect)
             {
+                // The flag is set before Start, so the loop does not exit on its first check.
+                lock (lockobject)
+                    connecting = true;
                 if (connectthread == null)
                     connectthread = new Thread(ConnstantAutoConnect);
                 if (connectthread.IsAlive == false)
                 {
-                    // The flag is set before Start, so the loop does not exit on its first check.
-                    lock (lockobject)
-                        connecting = true;
                     // A Thread that has finished cannot be started again (Start throws
                     // ThreadStateException), so a stopped thread is replaced by a new one.
                     if (connectthread.ThreadState == ThreadState.Stopped)
