@@ -29,8 +29,11 @@ namespace
     return nullptr;
   }
 
+  // The empty GUID names no node (the root's ID is empty).
   Node* FindById(Node* node, const Guid& id)
   {
+    static const Guid empty{};
+    if (memcmp(id.Bytes, empty.Bytes, 16) == 0) return nullptr;
     if (memcmp(node->Id.Bytes, id.Bytes, 16) == 0) return node;
     for (auto& child : node->Children)
       if (Node* found = FindById(child.get(), id)) return found;

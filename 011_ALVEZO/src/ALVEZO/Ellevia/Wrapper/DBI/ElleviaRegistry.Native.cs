@@ -153,7 +153,8 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
 
         /// <summary>
         /// Writes the settings, name, description, backup folder and group of an event; a new event
-        /// (Guid.Empty or NewResourceGUID) gets a new GUID.
+        /// (Guid.Empty or NewResourceGUID) gets a new GUID. An event without a default task gets its
+        /// own task node (its sub-node DefaultTask), which holds its recording channels.
         /// </summary>
         public ElleviaRegistryMacroResult SetEventSettings(ref Guid Event, ElleviaEventSettings Settings, string Name, string Description, string BackupToSubFolder, string Group)
         {
@@ -169,6 +170,8 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             node.WriteString("Description", Description ?? "");
             node.WriteString("BackupToSubFolder", BackupToSubFolder);
             node.WriteString("Group", Group ?? "");
+            if (Settings.DefaultTask == Guid.Empty)
+                Settings.DefaultTask = node.GetSubNode("DefaultTask", true).NodeID;
             WriteProperties(node, Settings);
             return ElleviaRegistryMacroResult.Ok;
         }
