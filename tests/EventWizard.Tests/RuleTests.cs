@@ -51,6 +51,7 @@ namespace EventWizard.Tests
                 name.Template = "video ALARM";
                 Assert.False(wizard.EventSettings.Valid);
                 Assert.Equal("The event name \"video ALARM\" is already in use.", name["Template"]);
+                Assert.False(wizard.SaveCommand.CanExecute(null));
 
                 wizard.AlarmSettings.Name.Template = "Door alarm";
                 Assert.False(wizard.AlarmSettings.Name.Valid);

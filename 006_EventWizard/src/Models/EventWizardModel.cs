@@ -57,6 +57,17 @@ namespace EventWizard.Models
             SerialEventEnumerable = new SerialEventEnumerable(this);
 
             _Export = new EventWizardExport( SerialEventEnumerable );
+
+            // The pages' validity is the wizard's: it opens the last page and the save.
+            System.ComponentModel.PropertyChangedEventHandler PageValidChanged = (s, e) =>
+            {
+                if (e.PropertyName != GetPropertyName(() => Valid)) return;
+                ExecuteNotifyChanged(GetPropertyName(() => Valid));
+                if (_SaveCommand != null) _SaveCommand.ChangeCanExecute();
+            };
+            SerialEventSettings.PropertyChanged += PageValidChanged;
+            EventSettings.PropertyChanged += PageValidChanged;
+            AlarmSettings.PropertyChanged += PageValidChanged;
         }
 
         /// <summary>
@@ -301,9 +312,18 @@ namespace EventWizard.Models
             }
         }
 
+        /// <summary>
+        /// Saving needs a manager and every page valid (the series, the event name, the alarm name),
+        /// so a name already in use is not saved.
+        /// </summary>
         public bool WriteToRegistryPossible()
         {
-            return _Manager != null;
+            return _Manager != null && Valid;
+        }
+
+        public bool Valid
+        {
+            get { return SerialEventSettings.Valid && EventSettings.Valid && AlarmSettings.Valid; }
         }
 
         #region Properties
