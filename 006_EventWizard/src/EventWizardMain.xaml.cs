@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Ellevia.Components.WPF.Behaviors;
 using Ellevia.GSharedUtilitiesNET;
 using EventWizard.Models;
 
@@ -19,6 +20,11 @@ namespace EventWizard
     public EventWizardMain()
     {
       InitializeComponent();
+
+      // Part 013's drag trigger hands the chosen items of each source list to the AppendListBox
+      // drop targets as "ItemList" (the action list drags its own).
+      foreach (var Source in new[] { AvailableDigitalOutputs, AvailableRecordChannels, AvailableAlarmChannels })
+        new StartDragEventTrigger { EventName = "MouseMove", Items = Source.SelectedItems, DragSender = Source }.Attach(Source);
     }
 
     /// <summary>

@@ -107,6 +107,36 @@ namespace EventWizard.Tests
         }
     
         [Fact]
+        public void EachEventOfASeriesKeepsItsOwnRecordingChannel()
+        {
+            using (var host = new Host())
+            {
+                var wizard = Wizard(host);
+                var channels = wizard.Resources.MediaChannels.Take(2).ToList();
+                wizard.SerialEventSettings.Mode = SerialEventMode.ForEachMediaChannel;
+                var perEvent = new MultiData { DifferentItemsAllowed = true };
+                foreach (MediaChannelInfoStruct channel in channels)
+                {
+                    wizard.SerialEventSettings.AddMediaChannelCommand.Execute(channel);
+                    perEvent.Add(wizard.RecordingSettings.AvailableRecordChannels.Single(r => r.Equals(channel)));
+                }
+                wizard.RecordingSettings.recordChannels.Add(perEvent);
+                wizard.EventSettings.Name.Template = " recorded";
+                wizard.SaveCommand.Execute(null);
+
+                ElleviaRegistry setup = host.GetSetupRegistry();
+                var saved = new GSetConfigurationObject(host);
+                foreach (MediaChannelInfoStruct channel in channels)
+                {
+                    Event planned = saved.Events.Single(e => e.Name == channel.Name + " recorded");
+                    Assert.Equal(ElleviaRegistryMacroResult.Ok, setup.GetRecordingChannels(planned.Settings.DefaultTask, out var recording));
+                    setup.GetRecordingChannelSettings(recording.Single(), out Guid recorded, out _, out _, out _, out _);
+                    Assert.Equal(channel.MediaChannel, recorded);
+                }
+            }
+        }
+
+        [Fact]
         public void UndoAndRedoGoBackAndForthOverEditsOfAllPages()
         {
             using (var host = new Host())

@@ -550,12 +550,19 @@ namespace EventWizard.Models
 
     public GSetConfigurationObject Resources
     {
-      // Write-only: the resources are passed to the name, where they drive the uniqueness check.
+      // Write-only: the resources are passed to the name, where they drive the uniqueness check,
+      // and give the channels to choose from.
       set
       {
         Name.Resources = value;
+        AvailableMediaChannels = value.MediaChannels.Select(MediaChannel => new AlarmMediaChannel(MediaChannel)).ToList();
       }
     }
+
+    /// <summary>
+    /// The alarm channels to drop on the list: one per media channel of the setup.
+    /// </summary>
+    public IReadOnlyList<AlarmMediaChannel> AvailableMediaChannels { get; protected set; }
 
     public override AlarmSettingsData GetEventSettings(int EventIndex)
     {

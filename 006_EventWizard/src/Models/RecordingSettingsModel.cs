@@ -7,6 +7,7 @@ namespace EventWizard.Models
     using System.Windows.Input;
     using ALVEZO.Ellevia.Wrapper.DBI;
     using System.Collections.Generic;
+    using System.Linq;
     using EventWizard.Controls;
     using System.Windows;
 
@@ -129,6 +130,16 @@ namespace EventWizard.Models
 
         public IReadOnlyList<QualityProfile> VideoProfiles { get; set; }
 
+        IReadOnlyList<MediaChannelInfoStruct> _MediaChannels = new MediaChannelInfoStruct[0];
+        /// <summary>
+        /// The recording channels to drop on the list: one new channel per media channel of the setup
+        /// on each read.
+        /// </summary>
+        public IReadOnlyList<RecordChannel> AvailableRecordChannels
+        {
+            get { return _MediaChannels.Select(MediaChannel => new RecordChannel(MediaChannel, VideoProfiles, AudioProfiles)).ToList(); }
+        }
+
         /// <summary>
         /// Stellt die Sampling ausprägungen bereit
         /// </summary>
@@ -138,6 +149,7 @@ namespace EventWizard.Models
             // one element each.
             this.AudioProfiles = ResourceObject.AudioProfiles;
             this.VideoProfiles = ResourceObject.VideoProfiles;
+            _MediaChannels = ResourceObject.MediaChannels;
         }
 
         protected ICommand _AddRecordChannelCommand;
