@@ -1,6 +1,6 @@
 // Stand-in for the native media player library ElleviaMediaPlayer (not available): set-up, the
-// last error, the media-channel list of a server, the pictures of a channel, bitmaps and the
-// decompression buffers.
+// last error, the media-channel list of a server (global number and active flag from each
+// channel's registry node), the pictures of a channel, bitmaps and the decompression buffers.
 #include "player.h"
 
 #include <algorithm>
@@ -147,8 +147,18 @@ extern "C"
     if (index < 0 || (size_t)index >= s->Channels.size()) { player::Fail(3, "No such media channel."); return false; }
     const Channel& channel = s->Channels[index];
     record->ChannelID = channel.Id;
-    record->GlobalNumber = channel.Id;
-    record->IsActive = 1;
+    // The global number and whether the channel is active stand in the channel's registry node
+    // (none: 0 and inactive).
+    record->GlobalNumber = 0;
+    record->IsActive = 0;
+    if (Node* channels = FindPath(&s->Registry, "System/MediaChannels", false))
+      for (auto& node : channels->Children)
+      {
+        Value* id = node->FindValue("MediaChannelID");
+        if (!id || id->Int != channel.Id) continue;
+        if (Value* number = node->FindValue("GlobalNumber")) record->GlobalNumber = number->Int;
+        if (Value* active = node->FindValue("Active")) record->IsActive = active->Int != 0;
+      }
     ustring text = Widen(channel.Name);
     record->NameLength = (int32_t)text.size();
     record->DescLength = 0;

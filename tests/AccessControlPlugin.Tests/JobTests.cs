@@ -99,7 +99,8 @@ namespace AccessControlPlugin.Tests
                 Host.WaitFor(() => { lock (host.States) return host.States.Count == 4; });
                 Assert.Equal(DeviceState.Active, host.States[recorder.GetId()]);
                 Assert.Equal(DeviceState.Active, host.States[parking.GetId()]);
-                Assert.Equal(DeviceState.Active, host.States[recorder.ChildDevices[2].GetId()]);
+                // The seed holds the lobby channel inactive.
+                Assert.Equal(DeviceState.Idle, host.States[recorder.ChildDevices[2].GetId()]);
 
                 using (var server = new Server())
                 {

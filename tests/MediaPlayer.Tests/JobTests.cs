@@ -24,7 +24,9 @@ namespace MediaPlayer.Tests
                 var list = channels.Cast<ElleviaMediaChannelData>().ToList();
                 Assert.Equal(new long[] { 1, 2, 3 }, list.Select(c => c.ChannelID));
                 Assert.Equal(new[] { "Entrance", "Parking", "Lobby" }, list.Select(c => c.Name));
-                Assert.All(list, c => Assert.True(c.IsActive));
+                // As the channels' registry nodes of the seed hold them.
+                Assert.Equal(new long[] { 1, 2, 3 }, list.Select(c => c.GlobalNumber));
+                Assert.Equal(new[] { true, true, false }, list.Select(c => c.IsActive));
             }
         }
 
