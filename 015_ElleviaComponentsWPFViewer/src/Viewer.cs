@@ -510,6 +510,8 @@ namespace Ellevia.Components.WPF.Viewer
             // the return value has been assigned.
             Viewer.SetCustomDrawCallBack(this.DrawCallback);
             Viewer.SetNewDataCallBack(this.NewDataCallback, ElleviaMediaMask.mmVideo);
+            if (DecompressorCallback != IntPtr.Zero)
+                Viewer.RegisterDecompressorCallback(0, DecompressorCallback);
             ElleviaViewTextParams TextParameters;
             Viewer.GetTextParams(out TextParameters);
             // Values that were set on the properties before the window existed are applied here.

@@ -4,8 +4,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using ALVEZO.Ellevia.Wrapper.MediaPlayer;
+using VCA;
 using Xunit;
 
 namespace MediaPlayer.Tests
@@ -96,7 +98,7 @@ namespace MediaPlayer.Tests
         }
 
         [Fact]
-        public unsafe void OffscreenViewerFillsItsBufferAndCallsBack()
+        public void OffscreenViewerFillsItsBufferAndCallsBack()
         {
             using (var server = Pictures.Connect())
             using (var buffer = new ElleviaDecompBuffer())
@@ -115,14 +117,43 @@ namespace MediaPlayer.Tests
                 viewer.Refresh();
 
                 Assert.Equal(new[] { fed[0].PictureID }, pictures);
-                void* pixels;
-                uint width, height, pitch;
-                Module1.GetBufPointerOrFail(buffer.m_NativeDecompBufferHandle, &pixels, &width, &height, &pitch);
+                buffer.GetBufPointer(out IntPtr pixels, out uint width, out uint height, out uint pitch);
                 Assert.Equal(new uint[] { 5, 2, 20 }, new[] { width, height, pitch });
-                byte* first = (byte*)pixels;
-                Assert.Equal(new byte[] { 0, 255, 0 }, new[] { first[0], first[1], first[2] });
+                Assert.Equal(0x00FF00, Marshal.ReadInt32(pixels) & 0xFFFFFF);
                 viewer.Disconnect(true);
             }
+        }
+
+        [Fact]
+        public void RenderCallbackOfTheViewerMasksThePlayedPicture()
+        {
+            // A part 009 privacy object that blacks out the left half.
+            Assert.Equal(0, VCAClientDll.CreateMotionPrivacyParameterSetObject(out IVCAMotionPrivacyParameterSet set));
+            Assert.Equal(0, VCAClientDll.CreateMotionPrivacyCallbackObject(out IVCAMotionPrivacy privacy));
+            set.SetInitialValues();
+            set.SetStaticMaskingMode(PrivacyMaskingStaticMaskingMode.MaskingMode_Black);
+            set.AddPrivacyArea(PrivacyPolygonType.PrivacyZone_Static, new float[,] { { 0, 0 }, { 0.5f, 0 }, { 0.5f, 1 }, { 0, 1 } }, 4);
+            privacy.SetParameterSet(set);
+            Guid renderCallback = new Guid("FFEEFFF7-227C-1123-9A3A-DB423AFFD9EF");
+            IntPtr unknown = Marshal.GetIUnknownForObject(privacy);
+            Assert.Equal(0, Marshal.QueryInterface(unknown, ref renderCallback, out IntPtr callback));
+            using (var server = Pictures.Connect())
+            using (var buffer = new ElleviaDecompBuffer())
+            using (var viewer = new ElleviaOffscreenViewer(buffer))
+            {
+                Pictures.Feed(server, 1, Pictures.Bitmap(4, 2, 255, 255, 255));
+                viewer.RegisterDecompressorCallback(0, callback);
+                viewer.ConnectDB(Pictures.Channel(server, 1), ElleviaViewerPlayMode.pmPlayLive);
+                buffer.GetBufPointer(out IntPtr pixels, out _, out _, out _);
+                Assert.Equal(new[] { 0, 0xFFFFFF }, new[] { Marshal.ReadInt32(pixels) & 0xFFFFFF, Marshal.ReadInt32(pixels, 12) & 0xFFFFFF });
+
+                viewer.DeregisterDecompressorCallback(typeof(IVCAMotionPrivacy).GUID);
+                viewer.Refresh();
+                Assert.Equal(0xFFFFFF, Marshal.ReadInt32(pixels) & 0xFFFFFF);
+                viewer.Disconnect(true);
+            }
+            Marshal.Release(callback);
+            Marshal.Release(unknown);
         }
 
         [Fact]

@@ -15,6 +15,21 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
             m_NativeDecompBufferHandle = buffer;
         }
 
+        /// <summary>
+        /// The picture the buffer holds: its first pixel (32-bit, top row first), size and the bytes
+        /// from one row to the next; fails while it holds none.
+        /// </summary>
+        public unsafe void GetBufPointer(out IntPtr Buf, out uint Width, out uint Height, out uint Pitch)
+        {
+            void* buf;
+            uint width, height, pitch;
+            Module1.GetBufPointerOrFail(m_NativeDecompBufferHandle, &buf, &width, &height, &pitch);
+            Buf = new IntPtr(buf);
+            Width = width;
+            Height = height;
+            Pitch = pitch;
+        }
+
         protected virtual unsafe void Dispose(bool disposing)
         {
             if (m_NativeDecompBufferHandle == null)

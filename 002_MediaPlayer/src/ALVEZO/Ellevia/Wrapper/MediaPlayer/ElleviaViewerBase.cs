@@ -176,6 +176,22 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
             Module1.SetNewDataCallbackOrFail(m_NativeViewerHandle, Marshal.GetFunctionPointerForDelegate(NewDataEntry), m_NewDataSlot, (int)MediaMask);
         }
 
+        /// <summary>
+        /// Hands each decompressed picture, before it is shown, to Callback (an
+        /// IDecompressorRenderCallback interface pointer, such as an analytics object's); callbacks
+        /// run in ascending Order and are held while registered.
+        /// </summary>
+        public unsafe void RegisterDecompressorCallback(uint Order, IntPtr Callback)
+        {
+            Module1.RegisterCallbackOrFail(m_NativeViewerHandle, Order, (IDecompressorRenderCallback*)Callback);
+        }
+
+        /// <summary>Drops the render callbacks that answer to the interface CallbackInterface.</summary>
+        public unsafe void DeregisterDecompressorCallback(Guid CallbackInterface)
+        {
+            Module1.DeregisterCallbackOrFail(m_NativeViewerHandle, (_GUID*)&CallbackInterface);
+        }
+
         /// <summary>Writes the current picture to a file as Params says.</summary>
         public unsafe void ExportSinglePicture(ElleviaMPPictureExportParams Params)
         {
