@@ -38,13 +38,14 @@ namespace AccessControlPlugin.Tests
         }
 
         /// <summary>A recorder for the stand-in server, set up in the default editor, with its cameras.</summary>
-        public static DeviceInfo Recorder(GeutebruckPluginDescription plugin, string validActions = null)
+        public static DeviceInfo Recorder(GeutebruckPluginDescription plugin, string validActions = null, bool monitorActions = true)
         {
             var recorder = new DeviceInfo(Guid.NewGuid(), "Recorder", plugin.RetrieveNewDeviceType());
             var details = (RecorderConnectionDetails)plugin.RetrieveAttributesForDefaultEditor(recorder);
             details.Address = Server.Address;
             details.UserName = Server.User;
             details.Password = Server.Password;
+            details.MonitorActions = monitorActions;
             if (validActions != null)
                 details.ValidActions = validActions;
             recorder.Data = plugin.SerializeDeviceAttributes(recorder, details);

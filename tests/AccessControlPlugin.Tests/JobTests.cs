@@ -126,6 +126,27 @@ namespace AccessControlPlugin.Tests
         }
 
         [Fact]
+        public void MonitorActionsOffKeepsActionsFromTheHost()
+        {
+            var host = new Host();
+            var plugin = host.Start();
+            var recorder = Host.Recorder(plugin, monitorActions: false);
+            plugin.BeginPersistedConnection(recorder);
+            try
+            {
+                using (var server = new Server())
+                    server.Send("SensorVideoAlarm(Channel=1 \"Entrance\" 1)");
+                // The event the action starts still reaches the host; the action does not.
+                Assert.Contains(host.Events, e => e.Trigger == recorder && e.Name.Contains("'Video alarm'"));
+                Assert.DoesNotContain(host.Events, e => e.Name == "Sensor Video Alarm");
+            }
+            finally
+            {
+                plugin.StopPersistedConnection(recorder.GetId());
+            }
+        }
+
+        [Fact]
         public void TransitionsAreOfferedAndEnabledByTheRecordersActionList()
         {
             var plugin = new Host().Start();

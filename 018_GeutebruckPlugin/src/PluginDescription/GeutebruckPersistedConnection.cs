@@ -350,9 +350,9 @@ namespace GeutebruckPlugin.PluginDescription
         private static void OnGeutebruckActionNotification(GeutebruckConnectionDetails details, PLCCallbackEventArgs e)
         {
             ElleviaAction action = ElleviaAction.Create(e.PlcNotification.GetAction());
-            // Actions that cannot be parsed are dropped. Recorder-filtered actions not in
-            // ValidActions are dropped too.
-            if (action == null || (details.UseRecorderActionCodes && !details.ValidActions.Contains((int)action.ActionCode)))
+            // Actions that cannot be parsed are dropped, every action while the recorder's
+            // "Monitor Actions" is off, and recorder-filtered actions not in ValidActions.
+            if (action == null || !details.LoginDetails.MonitorActions || (details.UseRecorderActionCodes && !details.ValidActions.Contains((int)action.ActionCode)))
             {
                 return;
             }
