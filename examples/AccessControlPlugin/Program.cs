@@ -22,6 +22,9 @@ namespace AccessControlPluginExample
     {
         public readonly Dictionary<string, Action<DeviceInfo>> Actions = new Dictionary<string, Action<DeviceInfo>>();
         public readonly Dictionary<Guid, string> Names = new Dictionary<Guid, string>();
+        // The licences the host keeps: its licensed version and features (none here).
+        public readonly int VersionLicence = 0;
+        public readonly List<int> FeatureLicences = new List<int>();
 
         public IMonitorEventInterface GetIntegritiMonitorEventInterface() => this;
         public IPluginActionMap MapConfigActionsToPluginMethodActions() => this;
@@ -51,11 +54,14 @@ namespace AccessControlPluginExample
             var plugin = ((IPluginHost)Activator.CreateInstance(hostType)).GetPluginDescriptors().Single();
             Console.WriteLine($"Plug-in {plugin.PluginName} ({plugin.PluginId}) from {hostType.Name}");
 
-            // The host keeps no licences, so a plug-in that needs any is not licensed here.
-            var licence = (ISpecifyLicenseRequirements)plugin;
-            Console.WriteLine($"Licence: needs version {licence.RequiredVersionLicense} and features {string.Join(",", licence.RequiredFeatureLicenses)}: not met (this host keeps no licences); going on as the tests do");
-
+            // The host's licences against the plug-in's requirements.
             var host = new Host();
+            var licence = (ISpecifyLicenseRequirements)plugin;
+            var missing = licence.RequiredFeatureLicenses.Where(f => !host.FeatureLicences.Contains(f)).ToList();
+            bool met = host.VersionLicence >= licence.RequiredVersionLicense && missing.Count == 0;
+            Console.WriteLine($"Licence: needs version {licence.RequiredVersionLicense} (host has {host.VersionLicence}) and features {string.Join(",", licence.RequiredFeatureLicenses)} (host lacks {string.Join(",", missing)}): "
+                + (met ? "met" : "not met; going on as the tests do"));
+
             plugin.Initialize(host);
             Console.WriteLine($"Initialized; registered actions: {string.Join(", ", host.Actions.Keys)}; runs in {((ISpecifyTargetProcessorType)plugin).GetTargetProcessorType()}");
 
