@@ -99,7 +99,8 @@ namespace AccessControlPlugin.Tests
                 Host.WaitFor(() => { lock (host.States) return host.States.Count == 4; });
                 Assert.Equal(DeviceState.Active, host.States[recorder.GetId()]);
                 Assert.Equal(DeviceState.Active, host.States[parking.GetId()]);
-                Assert.Equal(DeviceState.Active, host.States[recorder.ChildDevices[2].GetId()]);
+                // The seed holds the lobby channel inactive.
+                Assert.Equal(DeviceState.Idle, host.States[recorder.ChildDevices[2].GetId()]);
 
                 using (var server = new Server())
                 {
@@ -122,6 +123,27 @@ namespace AccessControlPlugin.Tests
             }
             Assert.Equal(DeviceState.Idle, host.States[recorder.GetId()]);
             Assert.False(GeutebruckPersistedConnection.PersistedConnectionEnabled(recorder.GetId()));
+        }
+
+        [Fact]
+        public void MonitorActionsOffKeepsActionsFromTheHost()
+        {
+            var host = new Host();
+            var plugin = host.Start();
+            var recorder = Host.Recorder(plugin, monitorActions: false);
+            plugin.BeginPersistedConnection(recorder);
+            try
+            {
+                using (var server = new Server())
+                    server.Send("SensorVideoAlarm(Channel=1 \"Entrance\" 1)");
+                // The event the action starts still reaches the host; the action does not.
+                Assert.Contains(host.Events, e => e.Trigger == recorder && e.Name.Contains("'Video alarm'"));
+                Assert.DoesNotContain(host.Events, e => e.Name == "Sensor Video Alarm");
+            }
+            finally
+            {
+                plugin.StopPersistedConnection(recorder.GetId());
+            }
         }
 
         [Fact]
