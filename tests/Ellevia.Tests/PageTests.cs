@@ -35,6 +35,29 @@ namespace Ellevia.Tests
         }
 
         [Fact]
+        public void CyclePageChannelOrderComesBackAsThePageNumbersIt()
+        {
+            using (var host = new Host())
+            {
+                var page = Pages.Create<CenterPLCCycleVM>(("cycleList", new ObservableCollection<CycleSettings>()));
+                page.SetManagerObject(host);
+                host.Raise(ConfigControlType.cctCyclesConfigForm);
+                CycleSettings cycle = page.CycleList.First();
+                foreach (int number in new[] { 7, 12 })
+                {
+                    cycle.GNR = number;
+                    cycle.OnAddGlobalMediaChannelCommand.Execute(number);
+                }
+
+                cycle.OnMoveSelectedPositionUpCommand.Execute(null);
+
+                var orders = new GSetConfigurationObject(host).Cycles.Single(c => c.RegNode == cycle.CycleRegNodeID).Channels.ToDictionary(c => c.RegNode, c => c.Order);
+                Assert.Equal(new[] { 12, 7 }, cycle.ChannelList.Select(c => c.GlobalNumber));
+                Assert.Equal(new[] { 0, 1 }, cycle.ChannelList.Select(c => orders[c.CycleChannelRegNodeID]));
+            }
+        }
+
+        [Fact]
         public void TimerPageReadsChangesAndWritesBackItsTimers()
         {
             using (var host = new Host())
@@ -59,6 +82,7 @@ namespace Ellevia.Tests
                 page.SetManagerObject(host);
                 host.Raise(ConfigControlType.cctBlockingFilterConfigForm);
                 Assert.Equal(new GSetConfigurationObject(host).BlockingFilters.Select(f => f.Name), page.BlockingFilterList.Select(f => f.Name));
+                Assert.False(page.ShowUp);
 
                 page.SelectedBlockingFilter.Name = "Maintenance";
 

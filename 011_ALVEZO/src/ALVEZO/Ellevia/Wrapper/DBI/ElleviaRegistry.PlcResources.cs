@@ -23,10 +23,10 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             return GetNode(Path, true).GetSubNode(Id.ToString("B"), true);
         }
 
-        /// <summary>The next order number below Path (the number of its members plus one) when Order is 0.</summary>
+        /// <summary>The order number below Path as the caller gives it (the callers number their lists from 0).</summary>
         private int NextOrder(string Path, int Order)
         {
-            return Order != 0 ? Order : GetNode(Path, true).SubNodeCount + 1;
+            return Order;
         }
 
         public ElleviaRegistryMacroResult GetTourSettings(Guid Tour, out string Name, out string Description, out long TourID, out int DwellTime, out bool Active)
