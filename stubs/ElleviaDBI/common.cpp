@@ -240,6 +240,7 @@ namespace dbi
         std::string data = rest.size() > 2 ? rest.substr(2) : "";
         if (v.Type == 'd') v.Real = atof(data.c_str());
         else if (v.Type == 's') v.Text = Widen(data);
+        else if (v.Type == 'k') { Guid target; ParseGuid(data, target); v.Text.assign(target.Bytes, target.Bytes + 16); }
         else v.Int = strtoll(data.c_str(), nullptr, 10);
         node->Values.emplace_back(Trim(t.substr(0, eq)), v);
         continue;

@@ -113,6 +113,24 @@ namespace Ellevia.Tests
         }
 
         [Fact]
+        public void VCAFailoverPageShowsTheChosenBackupHostAfterReload()
+        {
+            using (var host = new Host())
+            {
+                var page = new VCAFailoverVM();
+                page.SetManagerObject(host);
+                host.Raise(ConfigControlType.cctVCAFailoverConfigForm);
+                page.Hosts.AddItemCommand.Execute("");
+                Assert.Equal("localhost", page.Hosts.First().Hostname);
+
+                page.Hosts.First().FailoverHosts.Single(f => f.ListItemDisplayName == "AnalyticHost").IsActive = true;
+                host.Raise(ConfigControlType.cctVCAFailoverConfigForm);
+
+                Assert.True(page.Hosts.First().FailoverHosts.Single(f => f.ListItemDisplayName == "AnalyticHost").IsActive);
+            }
+        }
+
+        [Fact]
         public void AuditTrailPageWritesItsSettingsAndReadsThemBack()
         {
             using (var host = new Host())

@@ -531,8 +531,8 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
             {
                 if (Registry.GetGTectFailoverHostnameCount(_HostGuid, out long Count) == ElleviaRegistryMacroResult.Ok)
                 {
-                    // Starts at index 1, so entry 0 is never matched.
-                    for (int i = 1; i < Count; i++)
+                    // The host names count from 1.
+                    for (int i = 1; i <= Count; i++)
                     {
                         if(Registry.GetGTectFailoverHostname(_HostGuid, i, out string Hostname) == ElleviaRegistryMacroResult.Ok && Hostname == AnalyticHostname)
                         {
