@@ -50,7 +50,7 @@ namespace ElleviaGSharedUtilitiesNET.Tests
                     Assert.Equal(new[] { "Intrusion" }, config.EventGroups);
                     Assert.Equal(videoAlarm.RegNode, config.Alarms.Single(a => a.Name == "Door alarm").Event);
                     BlockingFilter filter = config.BlockingFilters.Single();
-                    Assert.Equal(new[] { "Alarm()", "VCAlarmQueueNotification()" }, filter.FilterActions.Select(a => a.Value));
+                    Assert.Equal(new[] { "SensorVideoAlarm()", "VCAlarmQueueNotification()" }, filter.FilterActions.Select(a => a.Value));
                     Assert.All(filter.FilterActions, a => Assert.Equal(2, a.Type));
                     Assert.Equal("Door contact", config.DigitalInputs.Single(d => d.GlobalNumber == 1).Name);
                     Assert.Equal("Siren", config.DigitalOutputs.Single(d => d.GlobalNumber == 2).Name);
