@@ -32,6 +32,39 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             }
         }
 
+        /// <summary>A new remote server with the defaults: written under a new node (SetRemoteServerSettings creates it) and selected.</summary>
+        public GLibNET.WPF.RelayCommand AddCommand => addCommand = addCommand ?? new GLibNET.WPF.RelayCommand(param =>
+        {
+            RemoteServer remoteServer = new RemoteServer(gCoreManager, ElleviaRegistry.NewResourceGUID);
+            remoteServer.SetGlobalChanging(true);
+            remoteServer.SetToDefault();
+            remoteServer.SetGlobalChanging(false);
+            if (remoteServer.Update() == ElleviaRegistryMacroResult.Ok)
+            {
+                RemoteServerList.Add(remoteServer);
+                SelectedRemoteServer = remoteServer;
+            }
+        });
+
+        /// <summary>The remote server given, with the local channels and events made for it, leaves the setup.</summary>
+        public GLibNET.WPF.RelayCommand DeleteCommand => deleteCommand = deleteCommand ?? new GLibNET.WPF.RelayCommand(param =>
+        {
+            ElleviaRegistry registry = gCoreManager?.GetSetupRegistry();
+            if (param is RemoteServer remoteServer && registry != null)
+            {
+                remoteServer.DeleteAllLocalResources();
+                if (registry.DeleteResource(remoteServer.RemoteServerRegNodeID) == ElleviaRegistryMacroResult.Ok)
+                {
+                    RemoteServerList.Remove(remoteServer);
+                    SelectedRemoteServer = RemoteServerList.FirstOrDefault();
+                    gCoreManager.SetSetupChanged(true, null);
+                }
+            }
+        });
+
+        private GLibNET.WPF.RelayCommand addCommand;
+        private GLibNET.WPF.RelayCommand deleteCommand;
+
         public void SetManagerObject(IGCoreObjectsManager manager)
         {
             gCoreManager = manager;
