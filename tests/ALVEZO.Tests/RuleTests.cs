@@ -133,7 +133,8 @@ namespace ALVEZO.Tests
                 Guid position = Guid.Empty;
                 int order = 0;
                 registry.SetTourPositionSettings(tour, ref position, ref order, 7);
-                Assert.Equal(3, order);
+                registry.GetTourPositionSettings(position, out int stored, out int at);
+                Assert.Equal((0, 7), (stored, at));
                 registry.GetTourPositionList(tour, out List<Guid> positions);
                 Assert.Equal(position, positions[2]);
                 Assert.Equal(ElleviaRegistryMacroResult.NodeNotFound, registry.SetTourPositionSettings(Guid.NewGuid(), ref position, ref order, 1));
