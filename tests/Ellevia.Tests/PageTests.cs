@@ -35,7 +35,7 @@ namespace Ellevia.Tests
         }
 
         [Fact]
-        public void CyclePageChannelOrderComesBackAsThePageNumbersIt()
+        public void CyclePageChannelOrderComesBackAsThePageNumbersItAndAfterReload()
         {
             using (var host = new Host())
             {
@@ -54,6 +54,9 @@ namespace Ellevia.Tests
                 var orders = new GSetConfigurationObject(host).Cycles.Single(c => c.RegNode == cycle.CycleRegNodeID).Channels.ToDictionary(c => c.RegNode, c => c.Order);
                 Assert.Equal(new[] { 12, 7 }, cycle.ChannelList.Select(c => c.GlobalNumber));
                 Assert.Equal(new[] { 0, 1 }, cycle.ChannelList.Select(c => orders[c.CycleChannelRegNodeID]));
+
+                host.Raise(ConfigControlType.cctCyclesConfigForm);
+                Assert.Equal(new[] { 12, 7 }, page.CycleList.Single(c => c.CycleRegNodeID == cycle.CycleRegNodeID).ChannelList.Select(c => c.GlobalNumber));
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Ellevia;
 
@@ -108,19 +109,23 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             return FindNode(MemberGuid.ToString("B"));
         }
 
-        /// <summary>Fills the list with the GUIDs that name the sub-nodes at Path.</summary>
+        /// <summary>Fills the list with the GUIDs that name the sub-nodes at Path, by their order numbers.</summary>
         private ElleviaRegistryMacroResult ListMembers(string Path, IList Members)
         {
             ElleviaRegNode node = FindNode(Path);
             if (node == null)
                 return ElleviaRegistryMacroResult.NodeNotFound;
+            var members = new List<KeyValuePair<int, Guid>>();
             int count = node.SubNodeCount;
             for (int i = 0; i < count; i++)
             {
                 Guid id;
-                if (Guid.TryParse(node.SubNodeByIndex(i).Name, out id))
-                    Members.Add(id);
+                ElleviaRegNode member = node.SubNodeByIndex(i);
+                if (Guid.TryParse(member.Name, out id))
+                    members.Add(new KeyValuePair<int, Guid>(member.ReadInt32("Order", 0), id));
             }
+            foreach (var member in members.OrderBy(m => m.Key))
+                Members.Add(member.Value);
             return ElleviaRegistryMacroResult.Ok;
         }
 
