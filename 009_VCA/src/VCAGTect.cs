@@ -1,4 +1,3 @@
-using ALVEZO.Ellevia.Wrapper.DBI;
 using GLibNET.Utils;
 using System;
 using System.Runtime.CompilerServices;
@@ -6,6 +5,8 @@ using System.Runtime.InteropServices;
 
 namespace VCA
 {
+	// A repeat: part 009's src/VCAClientDll.cs holds the copy that is built.
+#if VCA_UNBUILT_REPEAT
 	#region VCA
 	[Guid("1AB39A61-2AD8-44E0-9640-E3180A126931"),
 	InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
@@ -24,6 +25,7 @@ namespace VCA
 		IntPtr GetAction();
 	}
 	#endregion VCA
+#endif
 
 	/// <summary>
 	/// PreserveSig on every method means HRESULTs are not turned into exceptions, so native
@@ -157,6 +159,8 @@ namespace VCA
 
 	#endregion
 
+	// A repeat: part 009's src/VCAClientDll.cs holds the copy that is built.
+#if VCA_UNBUILT_REPEAT
 #region G-TectDraw
 	[Guid("2F9D20D2-FA7F-42A6-BB83-A3B4D96ED8F8"),
 	InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
@@ -232,4 +236,5 @@ namespace VCA
 	}
 
 	#endregion
+#endif
 }

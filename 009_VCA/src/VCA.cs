@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using ALVEZO.Ellevia.Wrapper.DBI;
 using GLibNET.Utils;
 
 #region SMD
@@ -76,6 +75,8 @@ public struct T_YUV_Decompress_Helper
 
 namespace VCA
 {
+	// A repeat: part 009's src/VCAClientDll.cs holds the copy that is built.
+#if VCA_UNBUILT_REPEAT
 	#region kernel_coder
 	/// <summary>
 	/// The values are not contiguous (cbmPixelise is 4), so they must not be treated as indices.
@@ -91,4 +92,5 @@ namespace VCA
 		cbmDummy = 0x7FFFFFFF
 	};
 	#endregion
+#endif
 }

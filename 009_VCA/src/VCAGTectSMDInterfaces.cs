@@ -108,7 +108,7 @@ namespace VCA
         bool HasAreaWithID([In] int ID);
 
 		[PreserveSig]
-		void GetAreaPolygon([In]int ID, IBuffer Buffer);
+		void GetAreaPolygon([In]int ID, ISingleDataBuffer Buffer);
 
         /// <summary>
         /// Index runs from 0 to GetNumberOfAreas() - 1; the returned ID is the key used by every
@@ -280,7 +280,7 @@ namespace VCA
 		new bool HasAreaWithID([In] int ID);
 
 		[PreserveSig]
-		new void GetAreaPolygon([In]int ID, IBuffer Buffer);
+		new void GetAreaPolygon([In]int ID, ISingleDataBuffer Buffer);
 
 		[PreserveSig]
 		[return: MarshalAs(UnmanagedType.I4)]

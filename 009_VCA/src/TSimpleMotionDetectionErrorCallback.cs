@@ -1,0 +1,5 @@
+using System;
+using System.Runtime.InteropServices;
+
+public delegate void TSimpleMotionDetectionErrorCallback([In, MarshalAs(UnmanagedType.SysInt)] IntPtr Instance,
+	[In, MarshalAs(UnmanagedType.I4)] Int32 ErrorCode);
