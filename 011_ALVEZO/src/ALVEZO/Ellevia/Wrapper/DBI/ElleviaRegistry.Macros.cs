@@ -125,12 +125,28 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
             return ElleviaRegistryMacroResult.Ok;
         }
 
-        /// <summary>Writes a media channel; a new one (Guid.Empty) gets a new GUID.</summary>
+        /// <summary>
+        /// Writes a media channel; a new one (Guid.Empty, NewResourceGUID or NewAVChannelGUID) gets a new
+        /// GUID and the channel ID after the highest one in use.
+        /// </summary>
         public ElleviaRegistryMacroResult SetMediaChannelSettings(ref Guid MediaChannel, long GlobalNumber, bool Enabled, string Name, string Description)
         {
-            if (MediaChannel == Guid.Empty || MediaChannel == NewResourceGUID)
+            ElleviaRegNode channels = GetNode(MediaChannelsPath, true);
+            long channelID = 0;
+            if (MediaChannel == Guid.Empty || MediaChannel == NewResourceGUID || MediaChannel == NewAVChannelGUID)
+            {
                 MediaChannel = Guid.NewGuid();
-            ElleviaRegNode node = GetNode(MediaChannelsPath, true).GetSubNode(MediaChannel.ToString("B"), true);
+                for (int i = 0; i < channels.SubNodeCount; i++)
+                {
+                    ElleviaRegNode channel = channels.SubNodeByIndex(i);
+                    if (channel.ValueExists("MediaChannelID"))
+                        channelID = Math.Max(channelID, channel.ReadInt64("MediaChannelID"));
+                }
+                channelID++;
+            }
+            ElleviaRegNode node = channels.GetSubNode(MediaChannel.ToString("B"), true);
+            if (channelID > 0)
+                node.WriteInt64("MediaChannelID", channelID);
             node.WriteInt32("GlobalNumber", (int)GlobalNumber);
             node.WriteBool("Active", Enabled);
             node.WriteString("Name", Name ?? "");
