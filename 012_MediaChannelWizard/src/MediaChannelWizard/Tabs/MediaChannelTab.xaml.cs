@@ -40,6 +40,17 @@ namespace MediaChannelWizard.Tabs
             MediaChannelWizardModel.Global.SelectedDetectedList = detectedDevices;
         }
 
+        /// <summary>
+        /// Tells the chosen channel whether its global number box has the focus; on leaving it the
+        /// channel applies the typed number.
+        /// </summary>
+        void GlobalNumberFocusChanged(object sender, RoutedEventArgs e)
+        {
+            var channel = ((FrameworkElement)sender).DataContext as DetectedHardware;
+            if (channel != null)
+                channel.HasFocus = e.RoutedEvent == GotFocusEvent;
+        }
+
 
         void PTZJoystickPanel_ExecutePTZCommand(object sender, Ellevia.Components.WPF.PTZJoystick.PTZCommandEventArgs e)
         {
