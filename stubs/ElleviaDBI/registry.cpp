@@ -179,16 +179,19 @@ extern "C"
     return false;
   }
 
-  // The stream list (hitStreamList, 2) stands at the root of the server's tree as "streamlist".
+  // The stream list (hitStreamList, 2) stands at the root of the server's tree as "streamlist". The
+  // hardware the server has (hitHardwareList, 1: its devices and the instances of its installed plug-ins,
+  // used in the setup or not) stands there as "hardwarelist" and is reported as "Hardware"; the setup's
+  // own "Hardware" holds only the modules it uses.
   bool ElleviaRegistry_GetHardwareInfo(Registry* r, int32_t type)
   {
     std::lock_guard<std::mutex> lock(Lock());
     Server* s = TargetOf(r);
     if (!s) return false;
-    const char* path = (type & 2) ? "streamlist" : "Hardware";
+    const char* path = (type & 2) ? "streamlist" : "hardwarelist";
     Node* source = FindPath(&s->Registry, path, false);
     if (!source) return NotFound(path) != nullptr;
-    FindPath(&r->Root, path, true)->CopyFrom(*source, r->Graveyard);
+    FindPath(&r->Root, (type & 2) ? path : "Hardware", true)->CopyFrom(*source, r->Graveyard);
     return true;
   }
 

@@ -67,7 +67,7 @@ namespace ElleviaGSharedUtilitiesNET.Tests
                     Assert.Equal(5000, config.AnalyticHosts.Single().CheckInterval);
                     AILogicRuleInfo rule = config.AILogicRuleInfos.Single();
                     Assert.Equal(new object[] { "Doorway", "person", 0.1, 0.9, 0.75 }, new object[] { rule.RoiName, rule.ClassifierID, rule.Left, rule.Bottom, rule.AlarmSensitivity });
-                    Assert.Equal("Full HD", config.VideoProfiles.Single().Name);
+                    Assert.Equal(new[] { "Full HD", "H264 1080p", "H264 720p" }, config.VideoProfiles.Select(p => p.Name));
                     Assert.Equal("Speech", config.AudioProfiles.Single().Name);
                     Assert.Equal("sysadmin", config.UserAccounts.Single().Name);
                 }
