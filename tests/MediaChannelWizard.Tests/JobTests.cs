@@ -79,7 +79,9 @@ namespace MediaChannelWizard.Tests
         /// <summary>
         /// ServerPluginCreator.AddPlugin's registry steps for one camera (the camera it takes holds a WPF picture and
         /// does not load under Mono): a module for a free instance of the plug-in in the server's hardware, a module
-        /// channel, a new media channel with group and profiles, the link.
+        /// channel, a new media channel with group and profiles, the link. The copy of the instance's Params with the
+        /// camera's address and login is left out: part 011's CreateFromGscXML fills the module node itself (dropping
+        /// its module channel) instead of creating the Params node below it, which ServerPluginCreator then writes.
         /// </summary>
         static void Save(ElleviaRegistry setup, ElleviaRegistry hardware, string name, long number, string group, int profile)
         {
