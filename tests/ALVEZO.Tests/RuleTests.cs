@@ -94,8 +94,9 @@ namespace ALVEZO.Tests
                 ElleviaRegNode module = registry.FindNode(hardware);
                 module.WriteBytes("key", new byte[] { 0, 1, 255 });
                 module.GetSubNode("params", true).WriteDouble("gain", 0.25);
-                ElleviaRegNode copy = registry.GetNode("System/Copies", true).CreateSubNodeAutoName();
-                copy.CreateFromGscXML(module.AsGscXML(), true);
+                ElleviaRegNode copies = registry.GetNode("System/Copies", true);
+                copies.CreateFromGscXML(module.AsGscXML(), true);
+                ElleviaRegNode copy = copies.FindSubNode(module.Name);
                 Assert.Equal(new byte[] { 0, 1, 255 }, copy.ReadBytes("key"));
                 Assert.Equal("SN-9", copy.ReadString("serialnumber"));
                 Assert.Equal(0.25, copy.FindSubNode("params").ReadDouble("gain"));

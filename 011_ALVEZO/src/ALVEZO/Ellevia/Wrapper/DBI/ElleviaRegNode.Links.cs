@@ -136,18 +136,16 @@ namespace ALVEZO.Ellevia.Wrapper.DBI
         }
 
         /// <summary>
-        /// Fills this node from the XML of AsGscXML: its values, and its sub-nodes (after removing
-        /// the present ones when Replace is set).
+        /// Creates the node of the XML of AsGscXML below this node, with its values and sub-nodes;
+        /// Replace first removes a present sub-node of that name.
         /// </summary>
         public void CreateFromGscXML(string Xml, bool Replace)
         {
             XElement element = XElement.Parse(Xml);
-            if (Replace)
-            {
-                while (SubNodeCount > 0)
-                    SubNodeByIndex(0).DeleteSelf();
-            }
-            FromXml(this, element);
+            string name = (string)element.Attribute("name");
+            if (Replace && SubNodeExists(name))
+                DeleteSubNode(name);
+            FromXml(GetSubNode(name, true), element);
         }
 
         private static void FromXml(ElleviaRegNode Node, XElement Element)
