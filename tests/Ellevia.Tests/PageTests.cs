@@ -134,6 +134,27 @@ namespace Ellevia.Tests
         }
 
         [Fact]
+        public void VCAFailoverPageSetsTheCheckIntervalOfAnAddedHost()
+        {
+            using (var host = new Host())
+            {
+                var page = new VCAFailoverVM();
+                page.SetManagerObject(host);
+                host.Raise(ConfigControlType.cctVCAFailoverConfigForm);
+                page.Hosts.AddItemCommand.Execute("");
+                Assert.Equal(60000, page.Hosts.First().CheckInterval);
+
+                GTectAnalyticHost added = page.Hosts.Last();
+                page.SelectHosts.Add(added);
+                page.SelectHosts.Proxy.Hostname = "Interval host";
+                page.SelectHosts.Proxy.CheckInterval = 15000;
+                host.GetSetupRegistry().WriteSetup(false);
+
+                Assert.Equal(15000, host.Reread().FindNode(added.HostGuid).ReadInt64("CheckInterval"));
+            }
+        }
+
+        [Fact]
         public void AuditTrailPageWritesItsSettingsAndReadsThemBack()
         {
             using (var host = new Host())

@@ -142,7 +142,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
         public long? CheckInterval
         {
             // Defaults to 60000 when the node or value is missing.
-            get => _SetupConnection?.GetSetupRegistry()?.FindNode(_HostGuid)?.ReadInt64("CheckInterval") ?? 60000;
+            get => _SetupConnection?.GetSetupRegistry()?.FindNode(_HostGuid)?.ReadInt64("CheckInterval", 60000) ?? 60000;
 
             set
             {
