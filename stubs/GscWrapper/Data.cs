@@ -6,13 +6,13 @@ using ALVEZO.Ellevia.Wrapper.DBI;
 
 namespace ALVEZO.GeViScope.Wrapper.DBI
 {
-    /// <summary>The fetch modes of this SDK; the raw values 2 and 3 that callers cast are last and previous.</summary>
+    /// <summary>The fetch modes of this SDK; callers cast the raw values 2 (first) and 3 (last).</summary>
     public enum GscSQLFetchMode
     {
-        GET_FIRST_REC = ElleviaSQLFetchMode.sfmFetchFirst,
-        GET_NEXT_REC = ElleviaSQLFetchMode.sfmFetchNext,
-        GET_LAST_REC = ElleviaSQLFetchMode.sfmFetchLast,
-        GET_PREV_REC = ElleviaSQLFetchMode.sfmFetchPrev,
+        GET_NEXT_REC = 0,
+        GET_PREV_REC = 1,
+        GET_FIRST_REC = 2,
+        GET_LAST_REC = 3,
         GET_START_OF_PACKET = 4,
         fetchReload = 5,
         fetchRemove = 6
@@ -88,8 +88,14 @@ namespace ALVEZO.GeViScope.Wrapper.DBI
         static ElleviaSQLFetchMode Mode(GscSQLFetchMode mode)
         {
             // A packet start goes on after the bookmarked packet; reload and remove read the result again.
-            if (mode == GscSQLFetchMode.GET_START_OF_PACKET) return ElleviaSQLFetchMode.sfmFetchNext;
-            return mode <= GscSQLFetchMode.GET_PREV_REC ? (ElleviaSQLFetchMode)mode : ElleviaSQLFetchMode.sfmFetchFirst;
+            switch (mode)
+            {
+                case GscSQLFetchMode.GET_NEXT_REC:
+                case GscSQLFetchMode.GET_START_OF_PACKET: return ElleviaSQLFetchMode.sfmFetchNext;
+                case GscSQLFetchMode.GET_LAST_REC: return ElleviaSQLFetchMode.sfmFetchLast;
+                case GscSQLFetchMode.GET_PREV_REC: return ElleviaSQLFetchMode.sfmFetchPrev;
+                default: return ElleviaSQLFetchMode.sfmFetchFirst;
+            }
         }
 
         public void Fetch(GscDataSet dataSet, GscSQLFetchMode mode, ref GscFetchExtension fetchExt)

@@ -1,9 +1,11 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using ALVEZO.Ellevia.Actions.Imex;
 using ALVEZO.Ellevia.PLC;
+using ALVEZO.Ellevia.PLC.Enums;
 using ALVEZO.Ellevia.Wrapper.DBI;
 using Xunit;
 using static ImexNET.Tests.JobTests;
@@ -33,12 +35,43 @@ namespace ImexNET.Tests
                     Assert.True(service.ConnectToServer(""));
                     var started = new ElleviaPlcEventCommandResult();
                     plc.StartEvent(100, null, started);
-                    client.SendDirectImageFeedPicture(Picture(System.Drawing.Color.Green), 1);
-                    client.SendDirectImageFeedPicture(Picture(System.Drawing.Color.Green), 2);
+                    client.SendDirectImageFeedPicture(Picture(Color.Green), 1);
+                    client.SendDirectImageFeedPicture(Picture(Color.Green), 2);
                     plc.SendAction(new ImexExportEventImage(started.EventID, new TPlcEventTypeID(100, "Video alarm")));
                     string[] files = WaitForFiles(Folder, 2);
                     // A backslash in the template makes a subfolder.
                     Assert.Equal(new[] { "Entrance_1_", "Parking_2_" }.Select(n => Path.Combine(Folder, "Video alarm", n + started.EventID + ".BMP")), files.OrderBy(f => f));
+                }
+            }
+        }
+
+        [Fact]
+        public void SiblingKindExportsTakeThePictureNearestTheSearchTime()
+        {
+            using (var client = Client())
+            using (var plc = client.CreatePLC())
+            {
+                Imex_SetupData setup = Setup(Folder);
+                setup.ConnectionSettings = new Imex_ConnectionParam("Local", "127.0.0.1", "sysadmin", "masterkey", "", TConnectionType.GeViScope);
+                using (var service = new ImexService(setup))
+                {
+                    DateTimeOffset before = DateTimeOffset.Now;
+                    Thread.Sleep(50);
+                    client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                    Thread.Sleep(50);
+                    client.SendDirectImageFeedPicture(Picture(Color.Green), 1);
+                    Assert.True(service.ConnectToServer(""));
+                    var channel = new TPlcMediaChannelID(1, 1, "Entrance");
+                    // Without a time the action takes the newest picture before it; with one, the first picture after that time.
+                    plc.SendAction(new ImexExportImageFromDB(channel) { FilePath = "Newest" });
+                    plc.SendAction(new ImexExportImageFromDB(channel) { FilePath = "After", PictureTime = before });
+                    WaitForFiles(Folder, 2);
+                    using (var newest = new Bitmap(Path.Combine(Folder, "Newest.BMP")))
+                    using (var after = new Bitmap(Path.Combine(Folder, "After.BMP")))
+                    {
+                        Assert.Equal(Color.Green.ToArgb(), newest.GetPixel(32, 40).ToArgb());
+                        Assert.Equal(Color.Red.ToArgb(), after.GetPixel(32, 40).ToArgb());
+                    }
                 }
             }
         }
