@@ -153,7 +153,7 @@ namespace ImexNET.Tests
             using (var connection = new NetworkConnection())
             using (var service = new ImexService(setup))
             {
-                // The logon to the share, as the service's start makes it.
+                // The test logs on to the share itself, with the destination's account.
                 connection.ConnectToDestinationDirectory((DestinationDirectoryPathAndCredentials)setup.DestinationSettings().OutputDirectory);
                 client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
                 Assert.True(service.ConnectToServer(""));
