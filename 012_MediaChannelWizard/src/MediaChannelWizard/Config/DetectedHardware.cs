@@ -634,6 +634,9 @@ namespace MediaChannelWizard.Config
             set
             {
                 SetPropertyUndoRedo(ref currentCameraGroupIndex, value);
+                // The save writes the group's name, so a chosen group's name follows its index.
+                if (CameraGroups != null && value >= 0 && value < CameraGroups.Count)
+                    CurrentCameraGroupText = CameraGroups[value].CameraGroupName;
             }
         }
         string cameraName;

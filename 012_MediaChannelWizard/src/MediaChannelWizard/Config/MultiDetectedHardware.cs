@@ -328,11 +328,12 @@ namespace MediaChannelWizard.Config
         /// <param name="cameraGroupName"></param>
         void AddCameraGroupAutoIndex(string cameraGroupName)
         {
-            // The new group is added through the first device's own command, which is expected to
-            // select it; the index is then re-raised so the combined value is read again across
-            // all selected devices.
+            // Each device's own command adds the name or, as the devices share one group list,
+            // selects the group the first one added; the index is then re-raised so the combined
+            // value is read again across all selected devices.
             if (MediaChannelWizardModel.Global.SelectedAvailableList != null && MediaChannelWizardModel.Global.SelectedAvailableList.Count > 0)
-                MediaChannelWizardModel.Global.SelectedAvailableList.First().AddCameraGroupCommand.Execute(cameraGroupName);
+                foreach (DetectedHardware d in MediaChannelWizardModel.Global.SelectedAvailableList)
+                    d.AddCameraGroupCommand.Execute(cameraGroupName);
             ExecuteNotifyChanged("CurrentCameraGroupIndex", null);
         }
 

@@ -38,6 +38,8 @@ namespace MediaChannelWizard.Tabs
             }
 
             MediaChannelWizardModel.Global.SelectedDetectedList = detectedDevices;
+            // The group box above the list shows and sets the groups of these channels.
+            MediaChannelWizardModel.Global.SelectedAvailableList = detectedDevices;
         }
 
         /// <summary>
@@ -49,6 +51,16 @@ namespace MediaChannelWizard.Tabs
             var channel = ((FrameworkElement)sender).DataContext as DetectedHardware;
             if (channel != null)
                 channel.HasFocus = e.RoutedEvent == GotFocusEvent;
+        }
+
+        /// <summary>
+        /// Return in the group box's "+" field hands the typed name to the selected channels' add
+        /// command, which adds the group and selects it.
+        /// </summary>
+        void GroupEditPreviewKeyDown(object sender, RoutedEventArgs e)
+        {
+            if (((KeyEventArgs)e.OriginalSource).Key == Key.Return)
+                MediaChannelWizardModel.Global.MultiDetectedSettings.AddCameraGroupCommand.Execute(GroupCB.Text);
         }
 
 
