@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using Ellevia.Components.WPF.Behaviors;
 using Ellevia.GSharedUtilitiesNET;
 
 namespace EventWizard.Controls
@@ -57,6 +58,11 @@ namespace EventWizard.Controls
         public EditMultiItemControl()
         {
             InitializeComponent();
+
+            // As on the wizard's pages, part 013's drag trigger hands the chosen channels to the inner
+            // list as "ItemList", one per event of the series.
+            foreach (var Source in new[] { RecordChannelList.MediaChannelView, AlarmChannelList.MediaChannelView })
+                new StartDragEventTrigger { EventName = "MouseMove", Items = Source.SelectedItems, DragSender = Source }.Attach(Source);
         }
 
         public IEnumerable<MediaChannelInfoStruct> MediaChannels
