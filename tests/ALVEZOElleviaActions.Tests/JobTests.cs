@@ -20,7 +20,7 @@ namespace ALVEZOElleviaActions.Tests
         [Fact]
         public void CreateByNameOrCodeAndUseParametersByName()
         {
-            var byName = new ElleviaAction("PanLeft");
+            using var byName = new ElleviaAction("PanLeft");
             var byCode = new ElleviaAction(ActionCode.Code.PanLeft);
             Assert.Equal(ActionCode.Code.PanLeft, byName.ActionCode);
             Assert.Equal("PanLeft", byCode.ActionName);
@@ -80,7 +80,8 @@ namespace ALVEZOElleviaActions.Tests
             Assert.Equal(pan.ActionText, ElleviaAction.Create(pan.EventData).ActionText);
             Assert.Equal(bytes, pan.EventData.EventData);
 
-            var read = new PanLeft(ElleviaAction.Create(pan.ActionText).Action);
+            using var text = ElleviaAction.Create(pan.ActionText);
+            var read = new PanLeft(text.Action);
             Assert.Equal("Cam 12", read.Camera.ChannelName);
             Assert.Equal(7, read.Camera.ChannelID);
         }
@@ -98,7 +99,8 @@ namespace ALVEZOElleviaActions.Tests
             Assert.Null(raised);
             Assert.Null(unknown);
 
-            dispatcher.Dispatch(ElleviaAction.Create("PanLeft(Camera=4,Speed=9)"));
+            using var pan = ElleviaAction.Create("PanLeft(Camera=4,Speed=9)");
+            dispatcher.Dispatch(pan);
             Assert.Equal(9, raised.Speed);
             Assert.Equal(4, raised.Camera.GlobalNo);
         }
@@ -134,7 +136,7 @@ namespace ALVEZOElleviaActions.Tests
         [Fact]
         public void ParametersAreRenderedAndFiltered()
         {
-            var action = new ElleviaAction("CustomAction");
+            using var action = new ElleviaAction("CustomAction");
             action.Parameters.Add("Int", 42L);
             action.Parameters.Add("String", "text");
             action.Parameters.Add("ClientHost", "host");
@@ -150,7 +152,7 @@ namespace ALVEZOElleviaActions.Tests
             Assert.Equal(new[] { "Int", "String", "Client host" }, all);
 
             // A parameter that is both the action's own and generic is listed once.
-            var video = new ElleviaAction("VideoResult");
+            using var video = new ElleviaAction("VideoResult");
             video.Parameters["StringFieldA"].SetAsString("a");
             Assert.Single(video.Action.GetEventParameters());
 
@@ -160,7 +162,7 @@ namespace ALVEZOElleviaActions.Tests
             Assert.Equal(1, clone.GetNumberOfParameters());
             Assert.Equal(3, action.Parameters.Length);
 
-            var settings = new ElleviaAction("SystemSettingsChanged");
+            using var settings = new ElleviaAction("SystemSettingsChanged");
             settings.Parameters["TimeRange"].SetAsResource(new TPlcResourceID(new Guid("baa41e7c-9328-427e-943d-a66b44ef2fdb"), "all day"));
             Assert.Equal("Rest of time", settings.Parameters.AsPlainValue("TimeRange"));
             Assert.Equal("Cam (12)", new TPlcMediaChannelID(1, 12, "Cam").AsPlain());

@@ -20,8 +20,10 @@ namespace ALVEZOElleviaActions.Tests
             {
                 var action = JobTests.BuildTyped(type, out var ctor, out var args);
                 var native = type.GetConstructor(new[] { typeof(IGCoreAction) });
-                var fromText = (ElleviaAction)native.Invoke(new object[] { ElleviaAction.Create(action.ActionText).Action });
-                var fromBytes = (ElleviaAction)native.Invoke(new object[] { ElleviaAction.Create(action.BinaryBuffer).Action });
+                using var text = ElleviaAction.Create(action.ActionText);
+                using var bytes = ElleviaAction.Create(action.BinaryBuffer);
+                var fromText = (ElleviaAction)native.Invoke(new object[] { text.Action });
+                var fromBytes = (ElleviaAction)native.Invoke(new object[] { bytes.Action });
                 foreach (var p in ctor.GetParameters())
                 {
                     var property = type.GetProperty(p.Name);
@@ -38,38 +40,42 @@ namespace ALVEZOElleviaActions.Tests
         {
             // The forms part 003 writes: numbers, raw strings, local times, upper-case GUIDs,
             // event names, channel numbers and six-digit rectangle edges.
-            var action = ElleviaAction.Create("@ CustomAction(Int=12,String=two words, one comma)");
+            using var action = ElleviaAction.Create("@ CustomAction(Int=12,String=two words, one comma)");
             Assert.Equal("two words, one comma", action.Parameters["String"].AsString());
             Assert.Equal(12, action.Parameters["Int"].AsNumeric64Bit());
             Assert.Equal(MessageClass.ElleviaAction, action.Action.GetMessageClass());
 
-            var time = ElleviaAction.Create("SetClock(Date=2024-05-01 13:45:10)").Parameters["Date"].AsDateTime();
+            using var clock = ElleviaAction.Create("SetClock(Date=2024-05-01 13:45:10)");
+            var time = clock.Parameters["Date"].AsDateTime();
             Assert.Equal(new DateTime(2024, 5, 1, 13, 45, 10), time.DateTime);
             Assert.Equal(TimeZoneInfo.Local.GetUtcOffset(time.DateTime), time.Offset);
 
-            var zone = ElleviaAction.Create("LPRRecognition(ZoneRect=000010000020000300000400)").Parameters["ZoneRect"].AsRect();
+            using var lpr = ElleviaAction.Create("LPRRecognition(ZoneRect=000010000020000300000400)");
+            var zone = lpr.Parameters["ZoneRect"].AsRect();
             Assert.Equal(("10", "20", "300", "400"), (zone.Left.ToString(), zone.Top.ToString(), zone.Right.ToString(), zone.Bottom.ToString()));
-            var ev = ElleviaAction.Create("StartEvent(TypeID=Door alarm)").Parameters["TypeID"].AsEventType();
+            using var start = ElleviaAction.Create("StartEvent(TypeID=Door alarm)");
+            var ev = start.Parameters["TypeID"].AsEventType();
             Assert.Equal("Door alarm", ev.EventName);
         }
 
         [Fact]
         public void EnumParametersCarryTheirFlagAndPlainName()
         {
-            var abort = new ElleviaAction("CancelExport");
+            using var abort = new ElleviaAction("CancelExport");
             var typed = new CancelExport(abort.Action) { AbortFlag = PlcExportAbort.NoUserRights };
             Assert.Equal(ParameterFlag.EnumPlcExportAbort, typed.Parameters["AbortFlag"].ParameterFlags);
             Assert.Equal((int)PlcExportAbort.NoUserRights, typed.Parameters["AbortFlag"].AsEnum());
             Assert.Equal("No user rights", typed.Parameters["AbortFlag"].AsPlainValue());
             Assert.Contains("AbortFlag=NoUserRights", typed.PlainText);
             Assert.Contains("AbortFlag=" + (int)PlcExportAbort.NoUserRights, typed.ActionText);
-            Assert.Equal(PlcExportAbort.NoUserRights, new CancelExport(ElleviaAction.Create(typed.PlainText).Action).AbortFlag);
+            using var read = ElleviaAction.Create(typed.PlainText);
+            Assert.Equal(PlcExportAbort.NoUserRights, new CancelExport(read.Action).AbortFlag);
         }
 
         [Fact]
         public void MissingParametersReadAsAbsent()
         {
-            var action = new ElleviaAction("CustomAction");
+            using var action = new ElleviaAction("CustomAction");
             action.Parameters["String"].SetAsString("x");
             var missing = action.Parameters["Int"];
             Assert.False(missing.Exists());
@@ -108,7 +114,8 @@ namespace ALVEZOElleviaActions.Tests
             var action = new ElleviaAction("SetClock");
             action.Parameters["Date"].SetAsDateTime(west);
             Assert.Contains("Date=1990-12-31 23:59:59.999-05:30", action.ActionText);
-            Assert.Equal(west.Offset, ElleviaAction.Create(action.ActionText).Parameters["Date"].AsDateTime().Offset);
+            using var back = ElleviaAction.Create(action.ActionText);
+            Assert.Equal(west.Offset, back.Parameters["Date"].AsDateTime().Offset);
         }
     }
 }

@@ -42,7 +42,9 @@ namespace VCA.Tests
         [Fact]
         public void EventsFrameThePictureWhileTheirAlarmIsRaised()
         {
-            var events = new[] { Event(Start, new GTectVMDAlarm(Channel).Action), Event(Start.AddSeconds(2), new GTectVMDAlarmFinished(Channel).Action) };
+            using var alarm = new GTectVMDAlarm(Channel);
+            using var finished = new GTectVMDAlarmFinished(Channel);
+            var events = new[] { Event(Start, alarm.Action), Event(Start.AddSeconds(2), finished.Action) };
             var draw = Draw();
             foreach (var (seconds, framed) in new[] { (-1, false), (1, true), (3, false) })
             {
@@ -57,9 +59,9 @@ namespace VCA.Tests
         [Fact]
         public void EventKeepsItsTimeAndAction()
         {
-            var ev = Event(Start, new GTectAIAlarm().Action);
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
+            var alarm = new GTectAIAlarm();
+            var ev = Event(Start, alarm.Action);
+            alarm.Dispose();
             Assert.Equal(Start.DateTime, (DateTime)ev.GetStartTime());
             var action = (IGCoreAction)Marshal.GetObjectForIUnknown(ev.GetAction());
             Assert.Equal(ActionCode.Code.GTectAIAlarm, action.GetActionCode());
@@ -81,6 +83,7 @@ namespace VCA.Tests
         {
             IntPtr native = Marshal.GetComInterfaceForObject(action.Action, typeof(IGCoreAction));
             draw.NotifyAction(native);
+            GC.KeepAlive(action);
             Marshal.Release(native);
         }
     }

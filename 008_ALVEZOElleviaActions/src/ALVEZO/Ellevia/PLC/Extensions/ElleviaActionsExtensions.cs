@@ -21,7 +21,9 @@ namespace ALVEZO.Ellevia.PLC.Extensions
 		{
 			// Returns null when the action has no parameter with this name, so the indexer is
 			// never reached for a missing name.
-			return action.HasParameter(name) ? new ElleviaAction(action).Parameters[name].AsPlainValue() : null;
+			if (!action.HasParameter(name)) return null;
+			using var copy = new ElleviaAction(action);
+			return copy.Parameters[name].AsPlainValue();
 		}			
 
 		#endregion
@@ -730,7 +732,8 @@ namespace ALVEZO.Ellevia.PLC.Extensions
 		/// <returns></returns>
 		public static IEnumerable<KeyValuePair<string, string>> GetEventParameters(this TPlcActionEventDataRecord actionEventData, ActionPriority priority = ActionPriority.Priority5, bool showAuditParameters = false, bool showCenterPLCParameters = false)
 		{
-			return ElleviaAction.Create(actionEventData).Action.GetEventParameters(priority, showAuditParameters, showCenterPLCParameters);
+			using var action = ElleviaAction.Create(actionEventData);
+			return action.Action.GetEventParameters(priority, showAuditParameters, showCenterPLCParameters);
 		}
 
 		/// <summary>
@@ -742,7 +745,8 @@ namespace ALVEZO.Ellevia.PLC.Extensions
 		/// <returns></returns>
 		public static IEnumerable<Tuple<KeyValuePair<string, string>, ActionPriority>> GetEventParametersEx(this TPlcActionEventDataRecord actionEventData, bool showAuditParameters = false, bool showCenterPLCParameters = false)
 		{
-			return ElleviaAction.Create(actionEventData).Action.GetEventParametersEx(showAuditParameters, showCenterPLCParameters);
+			using var action = ElleviaAction.Create(actionEventData);
+			return action.Action.GetEventParametersEx(showAuditParameters, showCenterPLCParameters);
 		}
 
 
@@ -783,7 +787,8 @@ namespace ALVEZO.Ellevia.PLC.Extensions
 		/// <param name="showCenterPLCParameters">Show center plc parameters.</param>
 		public static void ToActionText(this TPlcActionEventDataRecord actionEventData, out string output, ActionPriority priority = ActionPriority.Priority5, bool showAuditParameters = true, bool showCenterPLCParameters = true)
 		{
-			ElleviaAction.Create(actionEventData).WriteToTextInternal(out output, priority, showAuditParameters, showCenterPLCParameters);
+			using var action = ElleviaAction.Create(actionEventData);
+			action.WriteToTextInternal(out output, priority, showAuditParameters, showCenterPLCParameters);
 		}
 		
 		/// <summary>
@@ -836,7 +841,8 @@ namespace ALVEZO.Ellevia.PLC.Extensions
 		/// <param name="showCenterPLCParameters">Show center plc parameters.</param>
 		public static void ToPlainText(this TPlcActionEventDataRecord actionEventData, out string output, ActionPriority priority = ActionPriority.Priority5, bool showAuditParameters = true, bool showCenterPLCParameters = true)
 		{
-			ElleviaAction.Create(actionEventData).WriteToTextPlain(out output, priority, showAuditParameters, showCenterPLCParameters);
+			using var action = ElleviaAction.Create(actionEventData);
+			action.WriteToTextPlain(out output, priority, showAuditParameters, showCenterPLCParameters);
 		}
 
 		/// <summary>
