@@ -79,6 +79,7 @@ namespace ImexNET.Tests
             using (var service = new ImexService(Setup()))
             {
                 client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                Thread.Sleep(20);
                 Assert.True(service.ConnectToServer(""));
                 plc.SendAction(new ImexExportImageFromDB(new TPlcMediaChannelID(1, 1, "Entrance")));
                 string file = WaitForFiles(Folder).Single();
@@ -118,6 +119,7 @@ namespace ImexNET.Tests
                     using (var service = new ImexService(Setup()))
                     {
                         client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                        Thread.Sleep(20);
                         Assert.True(service.ConnectToServer(""));
                         plc.SendAction(new ImexExportImageFromDB(new TPlcMediaChannelID(1, 1, "Entrance")));
                         // Masked pictures are decoded up to the first one recorded at the asked time: the camera goes on.
@@ -156,6 +158,7 @@ namespace ImexNET.Tests
                 // The test logs on to the share itself, with the destination's account.
                 connection.ConnectToDestinationDirectory((DestinationDirectoryPathAndCredentials)setup.DestinationSettings().OutputDirectory);
                 client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                Thread.Sleep(20);
                 Assert.True(service.ConnectToServer(""));
                 plc.SendAction(new ImexExportImageFromDB(new TPlcMediaChannelID(1, 1, "Entrance")));
                 Assert.Matches(@"IMEX_\d{6}\.BMP$", WaitForFiles(Folder).Single());
@@ -175,6 +178,7 @@ namespace ImexNET.Tests
                     Assert.True(service.ConnectToServer(""));
                     var started = new ElleviaPlcEventCommandResult();
                     plc.StartEvent(100, null, started);
+                    Thread.Sleep(20);
                     client.SendDirectImageFeedPicture(Picture(Color.Green), 1);
                     client.SendDirectImageFeedPicture(Picture(Color.Green), 2);
                     plc.SendAction(new ImexExportEventImage(started.EventID, new TPlcEventTypeID(100, "Video alarm")));
@@ -192,6 +196,7 @@ namespace ImexNET.Tests
             using (var service = new ImexService(Setup()))
             {
                 client.SendDirectImageFeedPicture(Picture(Color.Blue), 2);
+                Thread.Sleep(20);
                 Assert.True(service.ConnectToServer(""));
                 plc.SendAction(new ImexExportImageFromLiveStream(new TPlcMediaChannelID(2, 2, "Parking")));
                 string file = WaitForFiles(Folder).Single();
@@ -211,6 +216,7 @@ namespace ImexNET.Tests
                 using (var service = new ImexService(setup))
                 {
                     client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                    Thread.Sleep(20);
                     Assert.True(service.ConnectToServer(""));
                     Assert.Equal(TConnectionType.GeViScope, service.ConnectionType);
                     plc.SendAction(new ImexExportImageFromDB(new TPlcMediaChannelID(1, 1, "Entrance")));
@@ -243,6 +249,7 @@ namespace ImexNET.Tests
                 Assert.True(service.ConnectToServer(""));
                 Assert.Equal(TConnectionType.GeViScope, service.ConnectionType);
                 client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                Thread.Sleep(20);
                 plc.SendAction(new ImexExportImageFromDB(new TPlcMediaChannelID(1, 1, "Entrance")));
                 Assert.Single(WaitForFiles(Folder));
             }
@@ -330,6 +337,7 @@ namespace ImexNET.Tests
                 {
                     Assert.True(service.ConnectToServer(""));
                     plc.StartEvent(100, null, new ElleviaPlcEventCommandResult());
+                    Thread.Sleep(20);
                     // The cameras of the event's channels record after it started.
                     client.SendDirectImageFeedPicture(Picture(Color.Green), 1);
                     client.SendDirectImageFeedPicture(Picture(Color.Green), 2);
@@ -353,6 +361,7 @@ namespace ImexNET.Tests
                 {
                     Assert.True(service.ConnectToServer(""));
                     plc.StartEvent(100, null, new ElleviaPlcEventCommandResult());
+                    Thread.Sleep(20);
                     for (int i = 0; i < 15; i++)
                     {
                         client.SendDirectImageFeedPicture(Picture(Color.Yellow), 1);
@@ -394,6 +403,7 @@ namespace ImexNET.Tests
                     using (var service = new ImexService(setup))
                     {
                         client.SendDirectImageFeedPicture(Picture(Color.Red), 2);
+                        Thread.Sleep(20);
                         Assert.True(service.ConnectToServer(""));
                         plc.SendAction(new ImexExportImageFromDB(new TPlcMediaChannelID(2, 2, "Parking")));
                         Microsoft.WindowsAzure.Storage.Blob.IListBlobItem blob = null;

@@ -35,6 +35,7 @@ namespace ImexNET.Tests
                     Assert.True(service.ConnectToServer(""));
                     var started = new ElleviaPlcEventCommandResult();
                     plc.StartEvent(100, null, started);
+                    Thread.Sleep(20);
                     client.SendDirectImageFeedPicture(Picture(Color.Green), 1);
                     client.SendDirectImageFeedPicture(Picture(Color.Green), 2);
                     plc.SendAction(new ImexExportEventImage(started.EventID, new TPlcEventTypeID(100, "Video alarm")));
