@@ -17,8 +17,8 @@ namespace ElleviaActionsDlgsWPF
             DependencyProperty.Register("ProcessBuiltActionCommand", typeof(ICommand), typeof(ActionBuilder));
 
         /// <summary>
-        /// The default ActionCollection lives in shared metadata, so every ActionBuilder that never
-        /// sets ActionList works on one and the same instance.
+        /// The default ActionCollection in the metadata is replaced per instance in the constructor,
+        /// so every ActionBuilder that never sets ActionList works on its own collection.
         /// </summary>
         public static readonly DependencyProperty ActionListProperty =
             DependencyProperty.Register("ActionList", typeof(ActionCollection), typeof(ActionBuilder)
@@ -111,6 +111,7 @@ namespace ElleviaActionsDlgsWPF
 
         public ActionBuilder()
         {
+            SetCurrentValue(ActionListProperty, new ActionCollection());
             InitializeComponent();
             // Enumerates actions right away with a null context, so the list is filled before any
             // MetaInformation arrives.
