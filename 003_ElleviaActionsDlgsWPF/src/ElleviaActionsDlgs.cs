@@ -11,7 +11,7 @@ namespace ElleviaActionsDlgsWPF
 {
   /// <summary>
   /// Hosts ActionBuilder either in a plain window or in a Ellevia dialog. Each host is built once and
-  /// reused for every later show.
+  /// reused for every later show; a host is built again after it has been closed.
   /// </summary>
   public class ElleviaActionsDlgs
   {
@@ -41,8 +41,8 @@ namespace ElleviaActionsDlgsWPF
     }
 
     /// <summary>
-    /// Only the first call builds the dialog. Later calls keep its button style and content, even
-    /// when they ask for a different style.
+    /// Only the first call builds the dialog until it is closed. Later calls keep its button style
+    /// and content, even when they ask for a different style.
     /// </summary>
     private void InitElleviaDialog(Ellevia.Resources.DialogButtonStyle btnStyle = ~Ellevia.Resources.DialogButtonStyle.dbsInvalid)
     {
@@ -62,11 +62,19 @@ namespace ElleviaActionsDlgsWPF
         MaxHeight = 560.0
       };
       ((System.Windows.FrameworkElement) this._elleviaDialog).DataContext = (object) this;
+      Ellevia.Components.WPF.DialogWindowBase dlg = this._elleviaDialog;
+      dlg.Closed += (s, e) =>
+      {
+        dlg.DialogContent = null;
+        if (this._elleviaDialog == dlg)
+          this._elleviaDialog = null;
+      };
       ((System.Windows.Window) this._elleviaDialog).Activate();
     }
 
     /// <summary>
-    /// Built once. Later calls reuse the window and the ActionBuilder it was given the first time.
+    /// Built once per open window. Later calls reuse the window and the ActionBuilder it was given
+    /// until it is closed; closing it releases the content so a new window can be built.
     /// </summary>
     private void InitDialogWindow()
     {
@@ -81,6 +89,13 @@ namespace ElleviaActionsDlgsWPF
       this._dialogWnd.Height = 455.0;
       this._dialogWnd.Width = 750.0;
       this._dialogWnd.Title = this._dialogTitle;
+      System.Windows.Window wnd = this._dialogWnd;
+      wnd.Closed += (s, e) =>
+      {
+        wnd.Content = null;
+        if (this._dialogWnd == wnd)
+          this._dialogWnd = null;
+      };
     }
 
     /// <summary>
