@@ -64,8 +64,8 @@ namespace GLib
 		private GetImagesAsyncCallback _GetImageCallback;
 
 		/// <summary>
-		/// Set by Dispose and cleared again by ReInitializeDeompressor. Nothing else in this class
-		/// reads it.
+		/// Set by Dispose and cleared again by ReInitializeDeompressor, which reads it to restart
+		/// the background worker.
 		/// </summary>
 		public bool Disposed { get; set; }
 
@@ -280,6 +280,12 @@ namespace GLib
 			lock (_CSTaskQueue)
 			{
 				_TaskQueue.Clear();
+			}
+			if (Disposed)
+			{
+				_CancellationSourceBackroundWorker = new CancellationTokenSource();
+				_BackroundWorker = new Task(BackroundWorkerTask, _CancellationSourceBackroundWorker.Token, _CancellationSourceBackroundWorker.Token);
+				_BackroundWorker.Start();
 			}
 			Disposed = false;
 		}
@@ -1698,9 +1704,8 @@ namespace GLib
 							using (Ellevia.MediaProcessor.Decompressor decompressor = new Ellevia.MediaProcessor.Decompressor())
 							{
 								IVCAMotionPrivacy VCAObject;
-								// On Gsc, the first channel gets full masking through
-								// SetGSCPrivacyMasking. Later channels are switched only through
-								// SetXMLRegistry at 1656 and 1734.
+								// On Gsc, every channel gets full masking through
+								// SetGSCPrivacyMasking when its turn comes.
 								int VCAObjectRes = VCAClientDll.CreateMotionPrivacyCallbackObject(out VCAObject);
 
 								IntPtr MoPObject = Marshal.GetIUnknownForObject(VCAObject);
@@ -1811,7 +1816,10 @@ namespace GLib
 
 											if (i < parameter.MediaChannels.Count)
 											{
-												VCAObject.SetXMLRegistry(parameter.MediaChannels[i].CPSettings);
+												VCAObject.SetGSCPrivacyMasking(parameter.MediaChannels[i].CPSettings,
+													parameter.MediaChannels[i].ADPZSettings,
+													parameter.MediaChannels[i].BlockSettings.BlockMotionPrivacy,
+													parameter.MediaChannels[i].BlockSettings.BlockClientPrivacyZones);
 											}
 											i++;
 
@@ -1889,7 +1897,10 @@ namespace GLib
 
 											if (i < parameter.MediaChannels.Count)
 											{
-												VCAObject.SetXMLRegistry(parameter.MediaChannels[i].CPSettings);
+												VCAObject.SetGSCPrivacyMasking(parameter.MediaChannels[i].CPSettings,
+													parameter.MediaChannels[i].ADPZSettings,
+													parameter.MediaChannels[i].BlockSettings.BlockMotionPrivacy,
+													parameter.MediaChannels[i].BlockSettings.BlockClientPrivacyZones);
 											}
 											i++;
 										}
@@ -2328,8 +2339,13 @@ namespace GLib
 				}
 			}
 
-			// Dereferences tempMediaDesc after the search loop. If no I-frame was found, it holds
-			// a disposed descriptor or null.
+			// If no I-frame was found, the search loop ran past count and there is nothing to
+			// decode.
+			if (j > count)
+			{
+				sampleDataFieldDef.Dispose();
+				return null;
+			}
 			Ellevia.MediaProcessor.TRGB32DecompBuffer buffA = new Ellevia.MediaProcessor.TRGB32DecompBuffer(tempMediaDesc.SubHdr.VideoHdr.HSize, tempMediaDesc.SubHdr.VideoHdr.VSize);
 			Ellevia.MediaProcessor.TRGB32DecompBuffer buffB = null;
 			// Two output buffers take turns, so the previously decoded frame stays intact in
@@ -2376,10 +2392,10 @@ namespace GLib
 
 						ArrayList eventIDs = new ArrayList();
 						dynamic picDesc = tempMediaDesc;
-						// The fallback to the kept frame happens only when reading the event ID
-						// vector fails and the list does not contain EventID. When the read
-						// succeeds, the current frame is used.
-						if (!dataPacket.AsInt64Vector(out eventIDs, j, eventIDFieldDef.FieldIndex))
+						// The fallback to the kept frame happens only when an event ID is
+						// requested, the event ID vector is read and it does not contain EventID.
+						// Otherwise the current frame is used.
+						if (status.EventID != 0 && dataPacket.AsInt64Vector(out eventIDs, j, eventIDFieldDef.FieldIndex))
 						{
 							if (!eventIDs.Contains(status.EventID))
 							{
