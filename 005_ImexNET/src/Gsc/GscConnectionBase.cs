@@ -270,8 +270,19 @@ namespace Gsc
             {
                 // EndInvoke rethrows any exception thrown inside ConnectToServer here on the pool
                 // thread.
-                CallingObj.ConnectAsyncFunction.EndInvoke(result);
-                CallingObj.ConnectAsyncFunction = null;
+                try
+                {
+                    CallingObj.ConnectAsyncFunction.EndInvoke(result);
+                }
+                catch (System.Exception ex)
+                {
+                    Trace.WriteLine(ex.ToString());
+                    CallingObj.bcon_IsConnecting = false;
+                }
+                finally
+                {
+                    CallingObj.ConnectAsyncFunction = null;
+                }
             }
 
         }
@@ -396,14 +407,14 @@ namespace Gsc
                 bcon_GscServer = null;
             }
 
-            // Same as on connect failure: without a handler the stored status is left unchanged.
+            // The stored status is always updated; the event is raised only when a handler is attached.
+            bcon_Status = Common.ConnectionStatus.cstDisconnect;
+            if (ConnectionGotLost)
+            {
+                bcon_Status = Common.ConnectionStatus.cstConnectError;
+            }
             if (OnConnectionStatusChanged != null)
             {
-                bcon_Status = Common.ConnectionStatus.cstDisconnect;
-                if (ConnectionGotLost)
-                {
-                    bcon_Status = Common.ConnectionStatus.cstConnectError;
-                }
                 OnConnectionStatusChanged(this, bcon_Status);
             }
 
