@@ -58,7 +58,10 @@ namespace ImexNET
             if (settings != null)
                 SetTextFormatParameters(settings);
             else
+            {
                 _Font = new Font("Arial", 10);
+                _TextColor = new SolidBrush(Color.White);
+            }
 
             _LiveStreamHandleList = new List<LiveStreamHandle>();
 
