@@ -70,11 +70,12 @@ namespace ImexNET.DirectoryWatcher
 
         if (autoDeleteActive)
         {
-          // Repeats while InternalAutoDelete asks for a fresh list (false) and the rescan
-          // succeeds, so a file list capped by FileListSize is refilled and trimmed until a pass
-          // finishes or the scan fails.
-          while (!this.InternalAutoDelete(DateTime.UtcNow, currentSettings, isCanceled) && InternalUpdate(currentSettings.FileListSize))
-            ;
+          // Repeats while InternalAutoDelete asks for a fresh list (false), the pass deleted at
+          // least one file and the rescan succeeds, so a file list capped by FileListSize is
+          // refilled and trimmed until a pass finishes, deletes nothing or the scan fails.
+          UInt64 sizeBeforePass = TotalFileSize;
+          while (!this.InternalAutoDelete(DateTime.UtcNow, currentSettings, isCanceled) && TotalFileSize != sizeBeforePass && InternalUpdate(currentSettings.FileListSize))
+            sizeBeforePass = TotalFileSize;
         }
 
         if (capacityWarningActive)
