@@ -92,7 +92,7 @@ namespace ImexNET.DirectoryWatcher
       {
         // Paths are compared as plain strings; the stored path always ends in a backslash, so a
         // setup path without one is removed here and then re-added.
-        _Destinations.RemoveAll( ( DestinationFileList item ) => { return newSetup.DestinationSettings().OutputDirectory.Path != item.DestinationPath; } ); // lösche alle nicht mehr vorhandenen Pfade
+        _Destinations.RemoveAll( ( DestinationFileList item ) => { return !_Settings.IsLocalOrNetwork || newSetup.DestinationSettings().OutputDirectory.Path != item.DestinationPath; } ); // lösche alle nicht mehr vorhandenen Pfade
         if( _Settings.IsLocalOrNetwork && !_Destinations.Exists( ( DestinationFileList item ) => { return item.DestinationPath == newSetup.DestinationSettings().OutputDirectory.Path; } ) )
         {
           _Destinations.Add( new DestinationFileList( newSetup.DestinationSettings().OutputDirectory.Path, _SendActionMethod ) );
