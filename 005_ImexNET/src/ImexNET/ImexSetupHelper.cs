@@ -57,10 +57,23 @@ namespace ImexNET
 
                 using (XMLBuilder<Imex_SetupData> SD = new XMLBuilder<Imex_SetupData>(setupFilePath))
                 {
-                    // encrypt the passwords
-                    if (encrypt) { foreach (ImexService_DestinationSettings destSetting in imexSetup.DestinationSettingsList) { destSetting.OutputDirectory.Password = ImexSetupHelper.EncryptPassword(destSetting.OutputDirectory.Password); } }
+                    List<string> plainPasswords = imexSetup.DestinationSettingsList.Select(item => item.OutputDirectory.Password).ToList();
+                    bool written;
+                    try
+                    {
+                        // encrypt the passwords
+                        if (encrypt) { foreach (ImexService_DestinationSettings destSetting in imexSetup.DestinationSettingsList) { destSetting.OutputDirectory.Password = ImexSetupHelper.EncryptPassword(destSetting.OutputDirectory.Password); } }
 
-                    if (!SD.Write(imexSetup))
+                        written = SD.Write(imexSetup);
+                    }
+                    finally
+                    {
+                        // restore the plain passwords in the passed object
+                        int i = 0;
+                        foreach (ImexService_DestinationSettings destSetting in imexSetup.DestinationSettingsList) { destSetting.OutputDirectory.Password = plainPasswords[i++]; }
+                    }
+
+                    if (!written)
                     {
                         // Removes the partial temp file before reporting the failure.
                         File.Delete(setupFilePath);
@@ -149,9 +162,9 @@ namespace ImexNET
                         }
                     }
 
-                    // The result of Write is ignored, so a write the builder reports as failed
-                    // still returns true.
-                    SD.Write(Options);
+                    // A write the builder reports as failed returns false.
+                    if (!SD.Write(Options))
+                        return false;
                 }
             }
             catch (Exception)
