@@ -197,7 +197,11 @@ namespace ImexNET
 				lock (_DataBaseHandlerCS)
 				{
 					// The handler is rebuilt from scratch on every call; any previous instance is
-					// replaced without being disposed here.
+					// disposed before it is replaced.
+					if (_DataBaseHandler != null)
+					{
+						_DataBaseHandler.Dispose();
+					}
 					_DataBaseHandler = new DataBaseInterface(this, settings);
 					// Start the live stream if the media channels are already loaded and the database is loaded (as this function is called) and that settings exist.
 					if (liveSettings != null)
