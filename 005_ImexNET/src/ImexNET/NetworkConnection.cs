@@ -224,7 +224,9 @@ namespace ImexNET
             }
             catch(Exception )
             {
-
+                // Accept new connection requests.
+                tcpListener.BeginAcceptSocket(AcceptTcpClientCallback, tcpListener);
+                return;
             }
             
             // Start polling data from the client.
@@ -407,7 +409,7 @@ namespace ImexNET
                 state.message.AddRange(state.Buffer.Take(read));
 
                 // Check for end of message.
-                if (Encoding.Unicode.GetString(state.message.ToArray(), state.message.Count - _QuitSequence.Length, _QuitSequence.Length).IndexOf(Encoding.Unicode.GetString(_QuitSequence)) > -1)
+                if (state.message.Count >= _QuitSequence.Length && Encoding.Unicode.GetString(state.message.ToArray(), state.message.Count - _QuitSequence.Length, _QuitSequence.Length).IndexOf(Encoding.Unicode.GetString(_QuitSequence)) > -1)
                 {
                     state.message.RemoveRange(state.message.Count - _QuitSequence.Length, _QuitSequence.Length);
                     //All data received: Read the data and take action.
@@ -488,7 +490,7 @@ namespace ImexNET
                                     cred.Password = Encoding.Unicode.GetString(pwBytes);
                                 }
                                 packetIndex += credentialItemLength;
-                            } else
+                            } else if (string.Equals(cred.Path, _CurrentCredentials.Path, StringComparison.OrdinalIgnoreCase))
                             {
                                 cred.Password = _CurrentCredentials.Password;
                             }
