@@ -90,9 +90,12 @@ namespace ImexNET
             GlobalChannelNo = -1;
             ChannelName = null;
             PictureTime = new DateTimeOffset();
-            // aTypeID is not null-checked, unlike aDestination.
-            EventTypeID = Init.aTypeID.EventTypeID;
-            EventName = Init.aTypeID.Name;
+            // aTypeID is optional, like aDestination.
+            if (Init.aTypeID != null)
+            {
+                EventTypeID = Init.aTypeID.EventTypeID;
+                EventName = Init.aTypeID.Name;
+            }
             FilePath = Init.aFilePath;
             EventID = Init.aEventID;
             if (Init.aDestination != null)
@@ -104,10 +107,13 @@ namespace ImexNET
             EventID = -1;
             EventTypeID = -1;
             EventName = null;
-            // aChannel is used without a null check.
-            ChannelID = Init.aChannel.ChannelID;
-            GlobalChannelNo = Init.aChannel.GlobalNo;
-            ChannelName = Init.aChannel.Name;
+            // aChannel is optional.
+            if (Init.aChannel != null)
+            {
+                ChannelID = Init.aChannel.ChannelID;
+                GlobalChannelNo = Init.aChannel.GlobalNo;
+                ChannelName = Init.aChannel.Name;
+            }
             if (Init.aPictureTime.HasValue)
                 PictureTime = Init.aPictureTime.Value;
             FilePath = Init.aFilePath;
@@ -121,9 +127,12 @@ namespace ImexNET
             EventTypeID = -1;
             EventName = null;   
             PictureTime = new DateTimeOffset();
-            ChannelID = Init.aChannel.ChannelID;
-            GlobalChannelNo = Init.aChannel.GlobalNo;
-            ChannelName = Init.aChannel.Name;
+            if (Init.aChannel != null)
+            {
+                ChannelID = Init.aChannel.ChannelID;
+                GlobalChannelNo = Init.aChannel.GlobalNo;
+                ChannelName = Init.aChannel.Name;
+            }
             FilePath = Init.aFilePath;
             if (Init.aDestination != null)
                 DestinationPath = Init.aDestination.Name;
