@@ -208,7 +208,7 @@ namespace ImexNET
             {
                 // The local time string depends on the machine's culture. Spaces become
                 // underscores here and the regex below strips colons.
-                templatePath += "_" + Convert.ToString(picTime.LocalDateTime).Replace(" ", "_");
+                templatePath += "_" + Convert.ToString(picTime.LocalDateTime).Replace(" ", "_").Replace("/", "-");
                 templatePath += "_" + Convert.ToString(picTime.Millisecond);
             }
 
