@@ -90,7 +90,7 @@ namespace ImexNET
             string text = source.ToString();
 
             for (int index = -1, i = 0; 
-                (index = text.IndexOf(oldValue, index + 1, StringComparison.OrdinalIgnoreCase)) >= 0; 
+                (index = text.IndexOf(oldValue, index < 0 ? 0 : index + Math.Max(1, oldValue.Length), StringComparison.OrdinalIgnoreCase)) >= 0; 
                 i++)
             {
                 // Moves the snapshot index by the length change of the i earlier replacements.
@@ -122,13 +122,13 @@ namespace ImexNET
                 {
                     if (Pattern[i] == '\t')
                     {
-                        // The width comes from the position of the first tab in the pattern.
-                        // TotalEnlargement stays 0, so every tab gets the same width. Example:
-                        // first tab at index 3 and TabLength 8 give 5 spaces per tab.
-                        int targetTabLength = Pattern.IndexOf('\t') - TotalEnlargement;
-                        // If the first tab is at or beyond TabLength, the count is negative and
-                        // the string constructor throws.
+                        // The width comes from the current column in the output, which is
+                        // i plus the extra characters added by earlier tabs. Example:
+                        // a tab at column 3 and TabLength 8 gives 5 spaces.
+                        int targetTabLength = (i + TotalEnlargement) % TabLength;
+                        // The count runs up to the next tab stop.
                         Output += new string(' ', TabLength - targetTabLength);
+                        TotalEnlargement += TabLength - targetTabLength - 1;
                     }
                     else
                     {
