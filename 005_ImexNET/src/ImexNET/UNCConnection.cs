@@ -175,6 +175,9 @@ namespace ImexNET
 			netResource.ResourceType = ResourceType.Disk;
 			netResource.RemoteName = uncPath;
 
+			if (!string.IsNullOrEmpty(domain))
+				username = domain + @"\" + username;
+
 			//Connect to the UNC share.
 			int Result = WNetAddConnection2(netResource, password, username, 0);
 
@@ -216,6 +219,8 @@ namespace ImexNET
 			if(root.StartsWith(@"\\"))
 				return true;
 			// check if mapped
+			if (root == string.Empty)
+				return false;
 			DriveInfo drive = new DriveInfo(root);
 			if (drive.DriveType == DriveType.Network)
 				return true;
