@@ -232,10 +232,10 @@ namespace ImexNET
                     case TypeCode.UInt64:
                         this.WriteElement(objectName, (UInt64)data, WriteElementAsAttribute);
                         break;
-                    // Int16 is read as int from the boxed value.
+                    // Int16 is converted to int from the boxed value.
                     case TypeCode.Int16:
                     case TypeCode.Int32:
-                        this.WriteElement(objectName, (int)data, WriteElementAsAttribute);
+                        this.WriteElement(objectName, Convert.ToInt32(data), WriteElementAsAttribute);
                         break;
                     case TypeCode.Int64:
                         this.WriteElement(objectName, (Int64)data, WriteElementAsAttribute);
@@ -296,7 +296,7 @@ namespace ImexNET
                     this._XMLWriter.WriteEndElement();
                 }
             }
-            else if (objectType.BaseType.IsGenericType)
+            else if (objectType.BaseType != null && objectType.BaseType.IsGenericType)
             {
                 //Sure there a a better way to handle this...
                 if (objectType.BaseType.GetGenericTypeDefinition() == typeof(KeyedCollection<,>))
@@ -395,7 +395,11 @@ namespace ImexNET
 
             // The root element must be named after TObject. Otherwise default is returned.
             if (!this._XMLReader.IsStartElement(this._ObjectType.Name))
+            {
+                this._XMLReader.Close();
+                this._XMLFileHandler.Position = 0;
                 return default(TObject);
+            }
 
             object _Object = Activator.CreateInstance(this._ObjectType);
             
@@ -458,6 +462,7 @@ namespace ImexNET
                     case TypeCode.UInt64:
                         return currentReader.ReadElementContentAs(typeof(UInt64), null);
                     case TypeCode.Int16:
+                        return currentReader.ReadElementContentAs(typeof(Int16), null);
                     case TypeCode.Int32:
                         return currentReader.ReadElementContentAsInt();
                     case TypeCode.Int64:
@@ -519,7 +524,7 @@ namespace ImexNET
                         UntilEndOfCollection.Read();
                         UntilEndOfCollection.Read();
 
-                        if (UntilEndOfCollection.HasAttributes)
+                        if (UntilEndOfCollection.HasAttributes && UntilEndOfCollection.AttributeCount > (UntilEndOfCollection.GetAttribute(SUBCLASS) == null ? 0 : 1))
                         {
                             UntilEndOfCollection.MoveToFirstAttribute();
                             object value = this.ReadAttribute(genericArgumentTypes[0], UntilEndOfCollection);
