@@ -66,6 +66,26 @@ namespace VCA
 	InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IVCAGTectCPA : IVCAGTect
 	{
+		[MethodImpl(MethodImplOptions.PreserveSig)]
+		new void Analyze([In][MarshalAs(UnmanagedType.Struct)] ref T_YUV_Decompress_Helper Image);
+
+		[MethodImpl(MethodImplOptions.PreserveSig)]
+		new void SetMediaChannelID([In][MarshalAs(UnmanagedType.I8)] Int64 MediaChannelID);
+
+		[MethodImpl(MethodImplOptions.PreserveSig)]
+		new void SetMediaChannelName([In][MarshalAs(UnmanagedType.LPWStr)] String MediaChannelName);
+
+		[MethodImpl(MethodImplOptions.PreserveSig)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		new void CheckStatus();
+
+		[MethodImpl(MethodImplOptions.PreserveSig)]
+		new void SetArmed([In][MarshalAs(UnmanagedType.U1)] bool Armd);
+
+		[MethodImpl(MethodImplOptions.PreserveSig)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		new bool IsArmed();
+
 		/// <summary>
 		/// Instance is handed back as the first argument of Callback, so one callback can serve
 		/// several objects.
