@@ -161,12 +161,12 @@ namespace VCA
 		bool GetRelativeActivity([In] int ID, out float Result);
 
 		/// <summary>
-		/// Result is passed by value despite Out, so the caller never sees the value written by
-		/// native code.
+		/// Result is passed by reference as an out parameter, so the caller receives the value
+		/// written by native code.
 		/// </summary>
 		[PreserveSig]
 		[return: MarshalAs(UnmanagedType.U1)]
-		bool GetAbsoluteActivity([In] int ID, [Out, MarshalAs(UnmanagedType.U2)] ushort Result);
+		bool GetAbsoluteActivity([In] int ID, [MarshalAs(UnmanagedType.U2)] out ushort Result);
 
 		[PreserveSig]
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -326,7 +326,7 @@ namespace VCA
 
 		[PreserveSig]
 		[return: MarshalAs(UnmanagedType.U1)]
-		new bool GetAbsoluteActivity([In] int ID, [Out, MarshalAs(UnmanagedType.U2)] ushort Result);
+		new bool GetAbsoluteActivity([In] int ID, [MarshalAs(UnmanagedType.U2)] out ushort Result);
 
 		[PreserveSig]
 		[return: MarshalAs(UnmanagedType.U1)]
