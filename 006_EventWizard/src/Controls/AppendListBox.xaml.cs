@@ -469,7 +469,9 @@ namespace EventWizard.Controls
                     {
                         // The index is read before removal so the event can report where the entry
                         // was.
-                        int index = DataList.IndexOf(((AppendListBoxItemBase)obj).DataContext);
+                        int index = obj is MultiItemObject
+                            ? DataList.IndexOf(((MultiItemObject)obj).multiData)
+                            : DataList.IndexOf(((AppendListBoxItemBase)obj).DataContext);
                         if (obj.GetType() == typeof(MultiItemObject))
                         {
                             DataList.Remove(((MultiItemObject) obj).multiData);
@@ -619,11 +621,13 @@ namespace EventWizard.Controls
                 SuppressDataListCollectionChanged = true;
                 IList<object> DroppedItemList = DroppedData as IList<object>;
                 int countOfChanges = 0;
+                NotifyCollectionChangedEventHandler countHandler = (s, args) => ++countOfChanges;
+                ((INotifyCollectionChanged)DataList).CollectionChanged += countHandler;
                 for (var i = 0; i < DroppedItemList.Count; i++)
                 {
                     InsertDroppedItem(DroppedItemList[i], positionDropped, i);
-                    ++countOfChanges;
                 }
+                ((INotifyCollectionChanged)DataList).CollectionChanged -= countHandler;
                 if (countOfChanges > 1)
                 {
                     DataList.CombineLastUndoEntries(countOfChanges);
