@@ -49,9 +49,11 @@ namespace EventWizard.Controls
                     // The length check needs at least one character after the root and its
                     // separator. Example: root "C:\Data" (7 chars), chosen "C:\Data\Backup" gives
                     // "Backup".
-                    if (dlg.SelectedPath.Length > DirectoryRootPath.Length + 1 && DirectoryRootPath == dlg.SelectedPath.Substring(0, DirectoryRootPath.Length))
+                    string root = DirectoryRootPath.TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar);
+                    if (dlg.SelectedPath.Length > root.Length + 1 && root == dlg.SelectedPath.Substring(0, root.Length)
+                        && (dlg.SelectedPath[root.Length] == System.IO.Path.DirectorySeparatorChar || dlg.SelectedPath[root.Length] == System.IO.Path.AltDirectorySeparatorChar))
                     {
-                        this.PART_TEXTBOX.Text = dlg.SelectedPath.Substring(DirectoryRootPath.Length + 1);
+                        this.PART_TEXTBOX.Text = dlg.SelectedPath.Substring(root.Length + 1);
                     }
                 }
                 else
