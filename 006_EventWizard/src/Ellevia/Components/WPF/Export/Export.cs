@@ -101,7 +101,10 @@ namespace Ellevia.Components.WPF.Export
             devExpressGrid.MainView.ExportToText(fileName);
           }
         }
-        catch (Exception) { }
+        catch (Exception ex)
+        {
+          System.Windows.MessageBox.Show("Export failed: " + ex.Message, "Export", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+        }
       }
     }
 
