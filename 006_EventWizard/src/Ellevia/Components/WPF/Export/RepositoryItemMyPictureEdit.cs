@@ -42,7 +42,7 @@ namespace Ellevia.Components.WPF.Export
     {
       EditorRegistrationInfo.Default.Editors.Add(
         new EditorClassInfo(EditorName, typeof(MyPictureEdit),
-        typeof(RepositoryItemPictureEdit), typeof(BaseEditViewInfo),
+        typeof(RepositoryItemMyPictureEdit), typeof(BaseEditViewInfo),
         new BaseEditPainter(), true, null));
     }
 
