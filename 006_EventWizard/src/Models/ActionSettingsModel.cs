@@ -62,7 +62,7 @@ namespace EventWizard.Models
     {
       get
       {
-        // Holds exactly the first ten enumerated actions, in enumeration order, not sorted.
+        // Holds at most the first ten enumerated actions, in enumeration order, not sorted.
         return RecentlyUsedActionInfos;
       }
 
@@ -128,9 +128,9 @@ namespace EventWizard.Models
         ActionInfos.Add(ActionInfo);
       }
 
-      // Needs at least ten enumerated actions, otherwise the index throws. RecentlyUsedActionInfos
-      // is never cleared, so each further call adds ten more entries.
-      for (int Index = 0; Index < 10; Index++)
+      // Takes up to ten enumerated actions, fewer if fewer were enumerated. RecentlyUsedActionInfos
+      // is never cleared, so each further call adds up to ten more entries.
+      for (int Index = 0; Index < Math.Min(10, ActionInfos.Count); Index++)
       {
         RecentlyUsedActionInfos.Add(ActionInfos[Index]);
       }
