@@ -108,6 +108,7 @@ namespace EventWizard.Models
                 // The add command can only run once the list exists, so its CanExecute state is
                 // refreshed after the list is first created.
                 if (_AddEventGroupCommand != null) _AddEventGroupCommand.ChangeCanExecute();
+                ExecuteNotifyChanged("EventGroups");
                 ExecuteNotifyChanged(GetPropertyName(() => Valid));
             }
         }
