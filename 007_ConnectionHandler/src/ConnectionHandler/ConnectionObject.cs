@@ -93,7 +93,7 @@ namespace ConnectionHandler
       }
       else
       {
-        throw new ArgumentOutOfRangeException("AddressFamily", "Cannot compare two addresses no in the same Address Family.");
+        modifier = x.AddressFamily.CompareTo(y.AddressFamily);
       }
 
       return modifier;
@@ -449,9 +449,9 @@ namespace ConnectionHandler
     public ServerConnectionBandwidthType SCBT
     {
       // The type is derived from Address and bandwidth, not taken from the stored field. Reading
-      // it also runs CalcBandwidthEnum. So for a non-Default bandwidth, a read rewrites Bandwidth
-      // from SCBRT. Example: Address "srv" with DSLLowSpeed reads as WANRouter, and the bandwidth
-      // becomes DSLMediumSpeed when SCBRT is left at its initial value.
+      // it runs CalcBandwidthEnum only for LAN and WAN. So for a non-Default bandwidth, a read
+      // leaves Bandwidth as stored. Example: Address "srv" with DSLLowSpeed reads as WANRouter,
+      // and the bandwidth stays DSLLowSpeed whatever SCBRT holds.
       get
       {
         if (this.Address == "localhost" && this.BandwidthEnum == ServerConnectionBandwidth.Default)
@@ -466,21 +466,22 @@ namespace ConnectionHandler
         {
           this._Scbt = ServerConnectionBandwidthType.WANRouter;
         }
-        this.CalcBandwidthEnum();
+        if (this._Scbt != ServerConnectionBandwidthType.WANRouter)
+          this.CalcBandwidthEnum();
         return _Scbt;
       }
 
       set
       {
         // Switching to LAN saves the current address and replaces it with "localhost". Any other
-        // type restores the saved address. The saved address is "" until the first switch to LAN.
+        // type restores the saved address when the address is "localhost". The saved address is "" until the first switch to LAN.
         _Scbt = value;
         if (value == ServerConnectionBandwidthType.LAN)
         {
           _LastValidAddress = this.Address;
           this.Address = "localhost";
         }
-        else
+        else if (this.Address == "localhost")
         {
           this.Address = _LastValidAddress;
         }
