@@ -120,7 +120,7 @@ namespace Ellevia.Components.WPF.Export
                 }
                 catch (Exception ex)
                 {
-
+                    System.Windows.MessageBox.Show("Export failed: " + ex.Message, "Export", MessageBoxButton.OK, MessageBoxImage.Error);
                 }
 
             }
