@@ -33,7 +33,7 @@ namespace Ellevia.Components.WPF.Export
        
         public static void Register()
         {
-            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(EditorName, typeof(MyPictureEdit), typeof(RepositoryItemPictureEdit), 
+            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(EditorName, typeof(MyPictureEdit), typeof(RepositoryItemMyPictureEdit), 
                 typeof(BaseEditViewInfo), new BaseEditPainter(), true, null));
         }
         public override string EditorTypeName
