@@ -154,15 +154,17 @@ namespace MediaChannelWizard.Config
 		#region SettingsSetWithUndoRedo
         /// <summary>
         /// Records the edit through the undo list, which drops a directly preceding entry for the
-        /// same property. The four CameraSettingsChanged notifications fire only when the overall
-        /// changed state flips, but the summary text is refreshed on every edit.
+        /// same property. The four CameraSettingsChanged notifications fire only when the overall,
+        /// auth or network changed state flips, but the summary text is refreshed on every edit.
         /// </summary>
         protected void SetIpCameraSettingUndoRedo<T>(ref T field, T value, [System.Runtime.CompilerServices.CallerMemberName] string name = "")
         {            
             bool oldSendingStatus = CameraSettingsChanged;
+            bool oldAuthStatus = CameraAuthSettingsChanged;
+            bool oldNetworkStatus = CameraNetworkSettingsChanged;
             base.SetPropertyUndoRedoRemovePreviousIfSameAndUseValueOfPrevious<T>(ref field, value, name);
             bool newSendingStatus = CameraSettingsChanged;
-            if (oldSendingStatus != newSendingStatus)
+            if (oldSendingStatus != newSendingStatus || oldAuthStatus != CameraAuthSettingsChanged || oldNetworkStatus != CameraNetworkSettingsChanged)
             {
                 NotifyCameraSettingsChanged();
             }
