@@ -83,8 +83,8 @@ namespace MediaChannelWizard.Config
 			if (modelRef != null)
 			{
 				// The camera is added at idle priority. Invoke blocks until the dispatcher of the
-				// calling thread processes it.
-				Dispatcher.CurrentDispatcher.Invoke(new Action(
+				// UI thread (without an application, of the calling thread) processes it.
+				(Application.Current?.Dispatcher ?? Dispatcher.CurrentDispatcher).Invoke(new Action(
 					() =>
 					{
 						modelRef.AddHardware(newHw);
