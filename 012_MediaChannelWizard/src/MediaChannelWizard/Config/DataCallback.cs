@@ -108,9 +108,9 @@ namespace MediaChannelWizard.Config
                 return;
             }
 
-            // Invokes on the dispatcher of the calling thread. If that thread has no running
-            // dispatcher loop, the work runs synchronously on the caller.
-            System.Windows.Threading.Dispatcher.CurrentDispatcher.Invoke(
+            // Invokes on the application's UI dispatcher, so the model is only changed on the UI
+            // thread; without an application it runs on the calling thread's dispatcher.
+            (System.Windows.Application.Current?.Dispatcher ?? System.Windows.Threading.Dispatcher.CurrentDispatcher).Invoke(
                 (Action)(() =>
                 {
                     switch (whatChanged)
