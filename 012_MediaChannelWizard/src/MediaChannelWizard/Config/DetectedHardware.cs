@@ -557,8 +557,10 @@ namespace MediaChannelWizard.Config
                     {
                         if (idList[i] - lastId > 1)
                         {
-                            lastCamIndex = lastId + 1;
+                            lastCamIndex = lastId;
+                            break;
                         }
+                        lastId = idList[i];
                     }
                 }
                 else
