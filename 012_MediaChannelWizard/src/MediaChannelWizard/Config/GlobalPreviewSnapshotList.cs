@@ -31,8 +31,13 @@ namespace MediaChannelWizard.Config
                     detectedHardwareList[newCamera.MacAddress] = newCamera;
             }
 
-            if (imageList.Keys.Contains(newCamera.MacAddress))
-                NewImage(newCamera.MacAddress, imageList[newCamera.MacAddress]);
+            BitmapImage knownImage;
+            bool hasImage;
+            lock (imageList)
+                hasImage = imageList.TryGetValue(newCamera.MacAddress, out knownImage);
+
+            if (hasImage)
+                NewImage(newCamera.MacAddress, knownImage);
         }
 
         /// <summary>
@@ -41,7 +46,11 @@ namespace MediaChannelWizard.Config
         /// </summary>
         public void NewImage(string mac, BitmapImage image)
         {
-            if (detectedHardwareList.Keys.Contains(mac))
+            bool known;
+            lock (detectedHardwareList)
+                known = detectedHardwareList.ContainsKey(mac);
+
+            if (known)
             {
                 // Assigns the thumbnail on the calling thread's dispatcher at idle priority; the
                 // lock guards against concurrent AddCamera calls.
@@ -55,7 +64,8 @@ namespace MediaChannelWizard.Config
                 DispatcherPriority.ApplicationIdle);
             }
 
-            imageList[mac] = image;
+            lock (imageList)
+                imageList[mac] = image;
         }
 
         public static GlobalPreviewSnapshotList Global
