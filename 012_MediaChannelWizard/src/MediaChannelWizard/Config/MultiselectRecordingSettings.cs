@@ -59,14 +59,15 @@ namespace MediaChannelWizard.Config
         }
 
         /// <summary>
-        /// Three-state result: null means the selected cameras differ. Unlike the other getters
-        /// there is no empty-list guard, so First() throws when nothing is selected.
+        /// Three-state result: null means the selected cameras differ or nothing is selected.
         /// </summary>
         public bool? IsActive
         {
             get
             {
                 bool check = true;
+                if (MediaChannelWizardModel.Global.SelectedDetectedList.Count == 0)
+                    return null;
                 if (Live)
                 {
                     check = MediaChannelWizardModel.Global.SelectedDetectedList.First().LiveStream.IsActive;
@@ -93,8 +94,10 @@ namespace MediaChannelWizard.Config
             }
             set
             {
-                // value.Value throws if the view writes null, which a three-state checkbox can do
-                // when cycling through its states.
+                // A null arrives when a three-state checkbox cycles to its mixed state; it is
+                // ignored so that no camera is changed.
+                if (value == null)
+                    return;
                 SetPropertyUndoRedo(ref isActive, value.Value, "IsActive");
                 foreach (var detectedHardware in MediaChannelWizardModel.Global.SelectedDetectedList)
                 {
