@@ -60,13 +60,15 @@ namespace MediaChannelWizard.Config
         }
 
         /// <summary>
-        /// Indexes the array filled by AddResolution using the profile index. It throws when the
-        /// index is -1 or beyond the array.
+        /// The selected profile's quality; without a selected profile it indexes the array filled
+        /// by AddResolution using the profile index, and throws when the index is -1 or beyond it.
         /// </summary>
         public int QualityLevel
         {
             get
             {
+                if (CurrentSelectedVideoProfile != null)
+                    return CurrentSelectedVideoProfile.Quality;
                 return resolutions[currentSelectedVideoProfileIndex].Q;
             }
         }
@@ -76,9 +78,9 @@ namespace MediaChannelWizard.Config
             if (videoProfileList != null)
             {
                 videoProfileList.CropVideoProfiles(maxRes, minRes);
+                // After cropping, the first remaining profile is selected.
+                CurrentSelectedVideoProfileIndex = 0;
             }
-            // After cropping, the first remaining profile is selected.
-            CurrentSelectedVideoProfileIndex = 0;
         }
         private struct Resolution
         {
