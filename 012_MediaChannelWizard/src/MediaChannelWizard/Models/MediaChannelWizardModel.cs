@@ -97,6 +97,8 @@ namespace MediaChannelWizard.Models
         {
             try
             {
+                this.liveMultiRecordingSettings = new MultiselectRecordingSettings(true);
+                this.storageMultiRecordingSettings = new MultiselectRecordingSettings(false);
                 this.Groups = new ObservableCollection<CameraGroup>();
                 this.DetectedHardwareCollection = new ObservableCollection<DetectedHardware>();
                 this.GetNetworkServerCamlist();
@@ -123,8 +125,8 @@ namespace MediaChannelWizard.Models
                     param => true);
             };
 
-            // Overwrites whatever GetNetworkServerCamlist set above; this overload does not create
-            // the recording settings or attach the collection handlers.
+            // Overwrites whatever GetNetworkServerCamlist set above; this overload does not attach
+            // the collection handlers.
             this.FilterList = individualFilter;
         }
         #endregion
