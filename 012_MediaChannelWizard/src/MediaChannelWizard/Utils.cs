@@ -17,25 +17,29 @@ namespace MediaChannelWizard
         /// </summary>
         public static bool IsInDesignMode()
         {
-            // Double-checked: the outer test skips the lock once the value is cached, and the
-            // inner test keeps a waiting thread from repeating the dispatcher call.
+            // Double-checked: the outer test skips the dispatcher call once the value is cached, and the
+            // inner test, taken on the dispatcher thread, keeps a queued call from repeating the query.
             if (!isInDesignModeSet)
             {
-                lock (sync)
                 {
-                    if (!isInDesignModeSet)
                     {
                         try
                         {
                             System.Windows.Application.Current.Dispatcher.Invoke(() =>
                                 {
-                                    if (o == null)
+                                    lock (sync)
                                     {
-                                        o = new DependencyObject();
-                                    }
+                                        if (!isInDesignModeSet)
+                                        {
+                                            if (o == null)
+                                            {
+                                                o = new DependencyObject();
+                                            }
 
-                                    isInDesignMode = System.ComponentModel.DesignerProperties.GetIsInDesignMode(o);
-                                    isInDesignModeSet = true;
+                                            isInDesignMode = System.ComponentModel.DesignerProperties.GetIsInDesignMode(o);
+                                            isInDesignModeSet = true;
+                                        }
+                                    }
                                 });
                         }
                         catch (Exception)
