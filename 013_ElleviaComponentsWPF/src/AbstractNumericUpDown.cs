@@ -92,7 +92,11 @@ namespace Ellevia.Components.WPF
             base.OnPreviewKeyDown(e);
         }
 
-        protected override void OnTextChanged(TextChangedEventArgs e) => OnTextChanged(Text);
+        protected override void OnTextChanged(TextChangedEventArgs e)
+        {
+            OnTextChanged(Text);
+            base.OnTextChanged(e);
+        }
         protected void OnTextChanged(string Text) => SyncTextAndValueProperties(TextProperty);
 
         protected void SyncTextAndValueProperties(DependencyProperty p)
