@@ -93,10 +93,14 @@ namespace Ellevia.Components.WPF
             if ((appendText != null) && (appendText.Length > 0))
             {
                 // This check ends the loop. SetValue below calls TextPropertyChanged again, which
-                // finds the ending already present and returns. A null or empty ending and an
-                // empty text are left unchanged.
+                // finds the ending already present and returns. A null or empty ending adds
+                // nothing and only writes back text that has changed.
                 if (stringValue.EndsWith(appendText)) return;
                 block.SetValue(AdvancedTextBlock.TextProperty, stringValue + appendText);
+            }
+            else if (stringValue != (block.GetValue(AdvancedTextBlock.TextProperty) as string))
+            {
+                block.SetValue(AdvancedTextBlock.TextProperty, stringValue);
             }
         }
     }
