@@ -35,8 +35,18 @@ namespace Ellevia.Components.WPF
             {
                 // The popup closes when the app is deactivated, so it does not float over other
                 // windows. It reopens only if this box still has focus.
-                Application.Current.Activated += Current_Activated;
-                Application.Current.Deactivated += Current_Deactivated;
+                Loaded += delegate
+                {
+                    Application.Current.Activated -= Current_Activated;
+                    Application.Current.Deactivated -= Current_Deactivated;
+                    Application.Current.Activated += Current_Activated;
+                    Application.Current.Deactivated += Current_Deactivated;
+                };
+                Unloaded += delegate
+                {
+                    Application.Current.Activated -= Current_Activated;
+                    Application.Current.Deactivated -= Current_Deactivated;
+                };
             }
         }
 
