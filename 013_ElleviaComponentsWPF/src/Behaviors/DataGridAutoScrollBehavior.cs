@@ -104,6 +104,7 @@ namespace Ellevia.Components.WPF.Behaviors
         void initScrollViewerIfNeccessary()
         {
             if (AssociatedScrollViewer == null
+                    && VisualTreeHelper.GetChildrenCount(AssociatedObject) > 0
                     && VisualTreeHelper.GetChild(AssociatedObject, 0) is Border)
             {
                 Border AssociatedBorder = VisualTreeHelper.GetChild(AssociatedObject, 0) as Border;
@@ -164,10 +165,16 @@ namespace Ellevia.Components.WPF.Behaviors
                         if (AssociatedObject.SelectedItem != null && AssociatedScrollViewer != null && AssociatedObject.Items.Count > 0)
                         {
                             // The removed first row pushed everything up by about one row height.
-                            // Scrolling back by that amount keeps the selected row where it was,
+                            // Scrolling back by that amount (one unit when the grid scrolls by item)
+                            // keeps the selected row where it was,
                             // for example an offset of 105 becomes 84 with a 21-pixel row.
-                            AssociatedScrollViewer.ScrollToVerticalOffset(AssociatedScrollViewer.VerticalOffset - firstItemRowHeight);
-                            firstItemRowHeight = (int)((DataGridRow)AssociatedObject.ItemContainerGenerator.ContainerFromIndex(0)).ActualHeight;
+                            bool itemScrolling = AssociatedScrollViewer.CanContentScroll && VirtualizingPanel.GetScrollUnit(AssociatedObject) == ScrollUnit.Item;
+                            AssociatedScrollViewer.ScrollToVerticalOffset(AssociatedScrollViewer.VerticalOffset - (itemScrolling ? 1 : firstItemRowHeight));
+                            DataGridRow firstRow = AssociatedObject.ItemContainerGenerator.ContainerFromIndex(0) as DataGridRow;
+                            if (firstRow != null)
+                            {
+                                firstItemRowHeight = (int)firstRow.ActualHeight;
+                            }
                         }
                     });
                 }
