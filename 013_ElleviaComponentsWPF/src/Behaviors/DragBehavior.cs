@@ -25,7 +25,7 @@ namespace Ellevia.Components.WPF.Behaviors
             AssociatedObject.MouseLeftButtonDown += (sender, e) =>
             {
                 this.elementStartPosition = this.AssociatedObject.TranslatePoint(new Point(), parent);
-                this.mouseStartPosition = e.GetPosition(parent);
+                this.mouseStartPosition = e.GetPosition(parent) - new Vector(this.transform.X, this.transform.Y);
                 // Capture keeps MouseMove coming while the pointer leaves the element, and it also
                 // gates the move handler.
                 this.AssociatedObject.CaptureMouse();
@@ -36,8 +36,8 @@ namespace Ellevia.Components.WPF.Behaviors
             AssociatedObject.MouseMove += (sender, e) =>
             {
                 var currentPosition = e.GetPosition(parent);
-                // The offset is from the press point. For example, a press at (100,50) and a move
-                // to (130,70) gives a translation of (30,20).
+                // The offset is from the press point, added to the offset left by earlier drags. For
+                // example, on a first drag a press at (100,50) and a move to (130,70) gives a translation of (30,20).
                 var diff = currentPosition - this.mouseStartPosition;
 
                 if (AssociatedObject.IsMouseCaptured)
