@@ -9,7 +9,7 @@ namespace Ellevia.Components.WPF.Behaviors
     {
         public static readonly DependencyProperty KeyProperty =
           DependencyProperty.Register("Key", typeof(Key), typeof(KeyEventTriggerBase),
-          new PropertyMetadata(Key.None));
+          new PropertyMetadata(Key.Return));
 
         public Key Key
         {
@@ -34,14 +34,14 @@ namespace Ellevia.Components.WPF.Behaviors
             else if (EventArgs is RoutedEventArgs)
                 eventArgs = (EventArgs as RoutedEventArgs).OriginalSource as KeyEventArgs;
 
-            // Fires only for the Return key.
-            if (null != eventArgs && eventArgs.Key == Key.Return)
+            // Fires only for the configured key.
+            if (null != eventArgs && eventArgs.Key == Key)
                 base.OnEvent(EventArgs);
         }
     }
 
     /// <summary>
-    /// Binds the Enter check to KeyDown by event name.
+    /// Binds the Key check (Return by default) to KeyDown by event name.
     /// </summary>
     public class KeyDownEventTrigger : KeyEventTriggerBase
     {
@@ -50,7 +50,7 @@ namespace Ellevia.Components.WPF.Behaviors
     }
 
     /// <summary>
-    /// Binds the Enter check to KeyUp by event name.
+    /// Binds the Key check (Return by default) to KeyUp by event name.
     /// </summary>
     public class KeyUpEventTrigger : KeyEventTriggerBase
     {
