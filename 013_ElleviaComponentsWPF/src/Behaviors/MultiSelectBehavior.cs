@@ -18,6 +18,7 @@ namespace Ellevia.Components.WPF.Behaviors
     public static readonly DependencyProperty SelectedItemsProperty =
         DependencyProperty.Register("SelectedItems", typeof(IList), typeof(MultiSelectBehavior), new PropertyMetadata(new System.Collections.ObjectModel.ObservableCollection<object>(), PropertyChangedCallback));
     bool _selectionChangedInProgress = false;
+    NotifyCollectionChangedEventHandler _outerCollectionChanged;
 
     dynamic Target
     {
@@ -68,7 +69,10 @@ namespace Ellevia.Components.WPF.Behaviors
     /// </summary>
     static void PropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs args)
     {
-      var outerCollectionChanged = new NotifyCollectionChangedEventHandler((s, e) => SelectedItemsChanged(sender, e));
+      var behavior = (MultiSelectBehavior)sender;
+      if (behavior._outerCollectionChanged == null)
+        behavior._outerCollectionChanged = new NotifyCollectionChangedEventHandler((s, e) => SelectedItemsChanged(sender, e));
+      var outerCollectionChanged = behavior._outerCollectionChanged;
       if (args.OldValue is INotifyCollectionChanged)
         (args.OldValue as INotifyCollectionChanged).CollectionChanged -= outerCollectionChanged;
 
@@ -82,7 +86,7 @@ namespace Ellevia.Components.WPF.Behaviors
       {
         try
         {
-          var target = (sender as MultiSelectBehavior).TargetSelectedItems;
+          IList target = (sender as MultiSelectBehavior).Target.SelectedItems;
           // Old items are handled before new ones. The Contains checks make a missing removal or a
           // repeated addition do nothing.
           if (e.OldItems != null)
