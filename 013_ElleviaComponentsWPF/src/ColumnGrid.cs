@@ -421,7 +421,7 @@ namespace Ellevia.Components.WPF
                     // RowHeights indexes rows, so every right column must have no more rows than
                     // the left column has children. Otherwise this index goes past the end of the
                     // list.
-                    RowHeights[i] = Math.Max(RowHeights[i], child.DesiredSize.Height);
+                    RowHeights[i] = Math.Max(RowHeights[i], child.DesiredSize.Height + buggedChildThicknessHeight);
                     // rightColumn is never reset between columns, so it keeps the widest cell seen
                     // so far. Each RightColumnWidth entry and the returned width both use that
                     // running maximum.
@@ -446,8 +446,8 @@ namespace Ellevia.Components.WPF
                 firstColumn +
                 // Space between columns
                 SpaceColumn +
-                // equal max of childrens width
-                rightColumn,
+                // equal max of childrens width, once per right column
+                rightColumn * (ColumnCount - 1),
                 // equal actualy of childrens height
                 RowHeights.Sum() + (RowHeights.Count - 1) * SpaceRow);
 
