@@ -28,7 +28,7 @@ namespace Ellevia.Components.WPF
                 {
                     if (s is ContentSwitchRadionButton)
                     {
-                        (s as ContentSwitchRadionButton).Content = (s as ContentSwitchRadionButton).IsEnabled ? e.NewValue : (s as ContentSwitchRadionButton).Content;
+                        (s as ContentSwitchRadionButton).Content = (s as ContentSwitchRadionButton).IsEnabled && (s as ContentSwitchRadionButton).IsChecked != true ? e.NewValue : (s as ContentSwitchRadionButton).Content;
                     }
                 })));
 
