@@ -176,7 +176,9 @@ namespace Ellevia.Components.WPF.Converters
             // The value to match is whichever input is not the collection.
             object value = values[1-index];
 
-            foreach (var item in values[index] as IEnumerable)
+            IEnumerable collection = values[index] as IEnumerable;
+            if (collection == null) return DependencyProperty.UnsetValue;
+            foreach (var item in collection)
             {
                 // An item without the named property gives null, so it never matches.
                 object currentValue = GetPropertyValueByName(item, PropertyName);
@@ -411,6 +413,7 @@ namespace Ellevia.Components.WPF.Converters
         {
             // The element type is the runtime type of the value. For example, a string gives a
             // List<string> holding that one string.
+            if (value == null) return null;
             var _ret = Activator.CreateInstance(typeof(List<>).MakeGenericType(value.GetType()));
             ((IList)_ret).Add(value);
             return _ret;
