@@ -50,7 +50,7 @@ namespace Ellevia.Components.WPF
                             {
                                 // The + 1 skips the separator after the root, so the names are
                                 // relative to the root.
-                                if (!String.IsNullOrEmpty(DirectoryRootPath)) result.Add(subInfo.FullName.Substring(DirectoryRootPath.Length + 1));
+                                if (!String.IsNullOrEmpty(DirectoryRootPath)) result.Add(subInfo.FullName.Substring(Path.GetFullPath(DirectoryRootPath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).Length + 1));
                                 else result.Add(subInfo.FullName);
                             }
                         }
