@@ -45,7 +45,7 @@ namespace Ellevia.Components.WPF
                             }
                             else
                             {
-                                if (!String.IsNullOrEmpty(DirectoryRootPath)) Directories.Add(subInfo.FullName.Substring(DirectoryRootPath.Length + 1));
+                                if (!String.IsNullOrEmpty(DirectoryRootPath)) Directories.Add(subInfo.FullName.Substring(DirectoryRootPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).Length + 1));
                                 else Directories.Add(subInfo.FullName);
                             }
                         }
