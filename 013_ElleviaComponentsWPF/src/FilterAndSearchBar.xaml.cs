@@ -295,9 +295,8 @@ namespace Ellevia.Components.WPF
                 throw new InvalidOperationException();
 
             var objResult = prop.GetValue(Obj);
-            // A null intermediate value in a nested path makes the recursive call fail on
-            // Obj.GetType().
-            return (string.IsNullOrEmpty(PropertyNameRest) ? objResult : GetPropertyByName(objResult, PropertyNameRest));
+            // A null intermediate value in a nested path yields null for the whole path.
+            return (string.IsNullOrEmpty(PropertyNameRest) || objResult == null ? objResult : GetPropertyByName(objResult, PropertyNameRest));
         }
 
         private void GroupComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
