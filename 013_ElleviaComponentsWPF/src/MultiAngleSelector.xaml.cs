@@ -14,10 +14,10 @@ namespace Ellevia.Components.WPF
     public partial class MultiAngleSelector : UserControl
     {
         /// <summary>
-        /// Registered on this class with default true; the commands and pointer logic below never
+        /// Refers to the framework's IsEnabled property, default true; the commands and pointer logic below never
         /// read it.
         /// </summary>
-        public static readonly DependencyProperty IsEnabledProperty = DependencyProperty.Register("IsEnabled", typeof(bool), typeof(MultiAngleSelector), new PropertyMetadata(true));
+        public static readonly DependencyProperty IsEnabledProperty = UIElement.IsEnabledProperty;
         public bool IsEnabled { get { return (bool)GetValue(IsEnabledProperty); } set { SetValue(IsEnabledProperty, value); } }
 
         public static readonly DependencyProperty BackgroundProperty = DependencyProperty.Register("Background", typeof(Brush), typeof(MultiAngleSelector), new PropertyMetadata(Brushes.SkyBlue));
