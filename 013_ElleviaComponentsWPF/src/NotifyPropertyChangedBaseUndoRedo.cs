@@ -228,7 +228,7 @@ namespace Ellevia.Components.WPF
             // Replaces the last count entries with one entry that runs them newest first, as
             // single undo steps would. Fewer entries than count, or a blocked list, leaves the list
             // unchanged.
-            List<IUndoRedoCommand> undoList = undoRedoCommandList.ListUndo;
+            List<IUndoRedoCommand> undoList = undoRedoCommandList?.ListUndo;
             if (undoList != null)
             {
 
