@@ -105,7 +105,7 @@ namespace Ellevia.Components.WPF
                 if (sender != null)
                 {
                     var newValue = (bool)e.NewValue;
-                    if (!newValue)
+                    if (!newValue && sender._joystickContainer != null)
                     {
                         sender._joystickContainer.ReleaseMouseCapture();
                     }
@@ -326,6 +326,7 @@ namespace Ellevia.Components.WPF
                 _joystickContainer.MouseDown += JoystickContainer_MouseDown;
                 _joystickContainer.MouseUp += JoystickContainer_MouseUp;
                 _joystickContainer.MouseMove += JoystickContainer_MouseMove;
+                _joystickContainer.LostMouseCapture += JoystickContainer_LostMouseCapture;
                 this.Loaded += PTZJoystick_Loaded;
             }
             catch (Exception ex)
@@ -388,13 +389,14 @@ namespace Ellevia.Components.WPF
 
 
                 var joystickContainerOffset = _joystickContainer.PointToScreen(new Point(0, 0));
+                var joystickContainerFarCorner = _joystickContainer.PointToScreen(new Point(_joystickContainerDiameter, _joystickContainerDiameter));
 
                 double left, top, right, bottom = 0.0;
                 // The int casts drop fractional screen pixels before the one-pixel inset.
                 left = (int)joystickContainerOffset.X + 1;
                 top = (int)joystickContainerOffset.Y + 1;
-                right = ((int)_viewboxDiameter + (int)joystickContainerOffset.X) - 1;
-                bottom = ((int)_viewboxDiameter + (int)joystickContainerOffset.Y) - 1;
+                right = (int)joystickContainerFarCorner.X - 1;
+                bottom = (int)joystickContainerFarCorner.Y - 1;
               
                 // The Rect's third and fourth arguments carry the right and bottom edges, not
                 // sizes. ClipCursorHelper hands them to user32, which reads those slots as edges.
@@ -415,12 +417,12 @@ namespace Ellevia.Components.WPF
         {
             try
             {
+                _mouseDown = false;
                 if (CaptureMouse)
                 {
                     _joystickContainer.ReleaseMouseCapture();
                 }
 
-                _mouseDown = false;
                 // At the exact centre neither axis branch in PositionChanged fires, so recentring
                 // sends no pan or tilt command.
                 var mousePos = new Point(_joystickContainerRadius, _joystickContainerRadius);
@@ -439,6 +441,14 @@ namespace Ellevia.Components.WPF
             catch (Exception ex)
             {
                 Trace.WriteLine("EXCEPTION: " + ex.Message + " - FUNCTION: " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + "()", _controlName);
+            }
+        }
+
+        private void JoystickContainer_LostMouseCapture(object sender, MouseEventArgs e)
+        {
+            if (_mouseDown)
+            {
+                JoystickContainer_MouseUp(sender, null);
             }
         }
 
