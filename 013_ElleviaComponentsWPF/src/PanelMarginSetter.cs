@@ -26,9 +26,13 @@ public class PanelMarginSetter
             return;
         }
 
-        // Margins are applied on Loaded, because children may not exist yet when the attached
-        // value is set during XAML parsing.
+        // Margins are applied on Loaded (or at once if the panel is already loaded), because children
+        // may not exist yet when the attached value is set during XAML parsing.
         panelControl.Loaded += new RoutedEventHandler(panel_Loaded);
+        if (panelControl.IsLoaded)
+        {
+            panel_Loaded(panelControl, null);
+        }
     }
 
     private static void panel_Loaded(object sender, RoutedEventArgs e)
