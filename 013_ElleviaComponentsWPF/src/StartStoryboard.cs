@@ -79,8 +79,8 @@ public class StartStoryboard : FrameworkElement
 
     public string Source
     {
-        get => (string)GetValue(SourceProperty);
-        set => SetValue(SourceProperty, value);
+        get => ((bool)GetValue(SourceProperty)).ToString();
+        set => SetValue(SourceProperty, bool.Parse(value));
     }
 
     public event RoutedEventHandler NewStoryboard
