@@ -43,16 +43,16 @@ namespace Ellevia.Components.WPF
         {
             get
             {
-                if (Parent != null)
+                if (Parent is TabControl)
                 {
                     return (Parent as TabControl).Angle;
                 }
-                else if (TemplatedParent != null)
+                else if (TemplatedParent is TabControl)
                 {
                     return (TemplatedParent as TabControl).Angle;
                 }
 
-                // With neither a logical nor a templated parent, the slant angle falls back to 64
+                // With neither a logical nor a templated TabControl parent, the slant angle falls back to 64
                 // degrees.
                 return 64;
             }
