@@ -24,11 +24,11 @@ namespace Ellevia.Components.WPF.Validators
 
             if (baseResult.IsValid)
             {
-                // Runs only after the base rule accepted the text. IPAddress.Parse also takes IPv6
+                // Runs only after the base rule accepted the text. IPAddress.TryParse also takes IPv6
                 // text such as "::1", which fails the family check below.
-                IPAddress IP = IPAddress.Parse(value.ToString());
+                IPAddress IP;
 
-                if (IP.AddressFamily != AddressFamily.InterNetwork)
+                if (!IPAddress.TryParse(value.ToString(), out IP) || IP.AddressFamily != AddressFamily.InterNetwork)
                 {
                     // The localized message is also kept in ErrorText.
                     ErrorText = ElleviaStringTable.GetResourceString("str_ValidationMessage_IPAddressShouldBeAnIPv4Address");
