@@ -277,9 +277,9 @@ namespace Ellevia.Components.WPF
                     });
             });
 
-            // Every item must be a TabItem of this namespace, since the foreach cast throws for
-            // any other type. Only items present now are watched.
-            foreach (TabItem tabItem in this.Items)
+            // Items that are not TabItems of this namespace are skipped. Only items present now
+            // are watched.
+            foreach (TabItem tabItem in this.Items.OfType<TabItem>())
             {
                 tabItem.IsEnabledChanged += this.TabItemIsEnabledChanged;
             }
