@@ -52,10 +52,14 @@ namespace RalvaFen
               using(DeflateStream ds = new DeflateStream(ms,System.IO.Compression.CompressionMode.Decompress))
                 {
                 byte[] Temp = new byte[0x800000];
-                int OutputBufferSize = ds.Read(Temp,0,Temp.Length);
+                MemoryStream os = new MemoryStream();
+                int ReadCount;
+                while((ReadCount = ds.Read(Temp,0,Temp.Length)) > 0)
+                  os.Write(Temp,0,ReadCount);
+                int OutputBufferSize = (int)os.Length;
                 if(OutputBufferSize > 0)
                   {
-                  Array.Resize(ref Temp,OutputBufferSize);
+                  Temp = os.ToArray();
                   return Temp;
                   }
                 }
@@ -68,10 +72,14 @@ namespace RalvaFen
               using(GZipStream ds = new GZipStream(ms,System.IO.Compression.CompressionMode.Decompress))
                 {
                 byte[] Temp = new byte[0x800000];
-                int OutputBufferSize = ds.Read(Temp,0,Temp.Length);
+                MemoryStream os = new MemoryStream();
+                int ReadCount;
+                while((ReadCount = ds.Read(Temp,0,Temp.Length)) > 0)
+                  os.Write(Temp,0,ReadCount);
+                int OutputBufferSize = (int)os.Length;
                 if(OutputBufferSize > 0)
                   {
-                  Array.Resize(ref Temp,OutputBufferSize);
+                  Temp = os.ToArray();
                   return Temp;
                   }
                 }
