@@ -473,7 +473,8 @@ namespace RalvaFen
 												using(DeflateStream ds = new DeflateStream(ms,CompressionMode.Decompress))
 													{
 													byte[] OutputBuffer = new byte[0x800000];
-													int OutputBufferSize = ds.Read(OutputBuffer,0,OutputBuffer.Length);
+													int OutputBufferSize = 0;
+													for(int BytesRead;OutputBufferSize < OutputBuffer.Length && (BytesRead = ds.Read(OutputBuffer,OutputBufferSize,OutputBuffer.Length - OutputBufferSize)) > 0;OutputBufferSize += BytesRead);
 													if(OutputBufferSize > 0)
 														{
 														unsafe
@@ -491,7 +492,8 @@ namespace RalvaFen
 												using(GZipStream ds = new GZipStream(ms,CompressionMode.Decompress))
 													{
 													byte[] OutputBuffer = new byte[0x800000];
-													int OutputBufferSize = ds.Read(OutputBuffer,0,OutputBuffer.Length);
+													int OutputBufferSize = 0;
+													for(int BytesRead;OutputBufferSize < OutputBuffer.Length && (BytesRead = ds.Read(OutputBuffer,OutputBufferSize,OutputBuffer.Length - OutputBufferSize)) > 0;OutputBufferSize += BytesRead);
 													if(OutputBufferSize > 0)
 														{
 														unsafe
@@ -536,6 +538,8 @@ namespace RalvaFen
 		      break;
 		      }
         }
+      if(result && RecordWrittenCounter >= RecordCount && Reader.Read())
+        result = false;
       if(ChannelIDOffsetsList.Count > 0)
 				{
 				Reader.Close();
@@ -548,14 +552,14 @@ namespace RalvaFen
 					// interne INT-Werte  parameterloses select sql text
 					Command.CommandText
 						= "select GlobalEventID,ChannelID from EventMediaChannels where "
-						+ InSQL;
+						+ InSQL + " order by GlobalEventID";
 					}
 				else
 					{
 					// Effektiver für viele ids, zumindest mit SQLEXPRESS. Externe Int-Werte
 					// Statement: parametertisches select mit einem Parameter
 					Command.CommandText
-						= "select GlobalEventID,ChannelID from EventMediaChannels where GlobalEventID in (select ChannelID from @IDList)";
+						= "select GlobalEventID,ChannelID from EventMediaChannels where GlobalEventID in (select ChannelID from @IDList) order by GlobalEventID";
 					Command.Parameters.Add("@IDList",SqlDbType.Structured).TypeName = "TChannelIDList";
 
 					DataTable table = new DataTable();
