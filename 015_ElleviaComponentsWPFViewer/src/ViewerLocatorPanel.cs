@@ -56,7 +56,6 @@ namespace Ellevia.Components.WPF.Viewer
                     if (resolution.Width/2 > resolution.Height)
                     { // Hmmm, seems that we are using DualView or Prismview!
                         resolution.Height *= 2;
-                        InvalidateMeasure();
                     }
                     var requestedAspect = resolution.Width / (resolution.Height);
                     var availableAspect = baseRect.Width / baseRect.Height;
