@@ -89,6 +89,7 @@ namespace Ellevia.Components.WPF.Viewer {
 					X = X,
 					Y = Y
 				};
+				this._P1 = this._P0;
 				this._CurrentlySpanRect = true;
 			}
 		}
