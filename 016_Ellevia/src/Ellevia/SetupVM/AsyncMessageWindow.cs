@@ -23,6 +23,8 @@ namespace Ellevia.SetupVM
 
             messageWindow.Activate();
 
+            Exception workError = null;
+
             // The worker starts only after Loaded, so a quick job cannot close the window before
             // ShowDialog has shown it.
             messageWindow.Loaded +=
@@ -43,8 +45,9 @@ namespace Ellevia.SetupVM
                     bw.RunWorkerCompleted +=
                         (s, workerArgs) =>
                         {
-                            // Also runs when the work throws. The exception then only sits in
-                            // workerArgs.Error and is not raised to the caller.
+                            // Also runs when the work throws. The exception is kept and shown
+                            // to the user once the dialog has closed; no caller catches it.
+                            workError = workerArgs.Error;
                             messageWindow.Close();
                         };
 
@@ -52,6 +55,9 @@ namespace Ellevia.SetupVM
                 };
 
             messageWindow.ShowDialog();
+
+            if (workError != null)
+                MessageBox.Show(workError.Message, header);
         }
     }
 }
