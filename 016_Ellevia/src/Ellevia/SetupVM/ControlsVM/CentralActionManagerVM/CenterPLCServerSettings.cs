@@ -182,7 +182,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         {
             get
             {
-                return !serverPass.Equals(string.Empty);
+                return !string.IsNullOrEmpty(serverPass);
             }
         }
 
@@ -235,7 +235,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         {
             get
             {
-                return serverPass.Length;
+                return serverPass == null ? 0 : serverPass.Length;
             }
         }
         #endregion Commands
