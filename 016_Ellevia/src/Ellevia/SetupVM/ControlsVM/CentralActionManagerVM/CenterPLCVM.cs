@@ -327,15 +327,21 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
             {
                 _globalChangeFlag = true;
             }
-            if (_baseModel != null)
+            try
             {
-                _baseModel.ReadRegistry();
+                if (_baseModel != null)
+                {
+                    _baseModel.ReadRegistry();
+                }
+                // After a reload the first server, or null for an empty list, is selected.
+                SelectedServer = serverList.FirstOrDefault();
             }
-            // After a reload the first server, or null for an empty list, is selected.
-            SelectedServer = serverList.FirstOrDefault();
-            lock (_lockObj)
+            finally
             {
-                _globalChangeFlag = false;
+                lock (_lockObj)
+                {
+                    _globalChangeFlag = false;
+                }
             }
         }
 
