@@ -142,8 +142,8 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
             set
             {
                 // The old selection's IsSelectedInList flag is cleared before it is replaced, so
-                // at most one machine is marked. Setting null clears the mark but raises no
-                // SelectedAtm notification and refreshes no ports.
+                // at most one machine is marked. Setting null clears the mark and refreshes no
+                // ports.
                 if (!object.ReferenceEquals(selectedAtm, value))
                 {
                     if (selectedAtm != null)
@@ -155,8 +155,8 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                         // Ports are refreshed whenever a machine is selected. Another machine may
                         // have taken or freed a port since this one's list was built.
                         UpdateAvailablePorts(selectedAtm);
-                        this.ExecuteNotifyChanged("SelectedAtm", null);
                     }
+                    this.ExecuteNotifyChanged("SelectedAtm", null);
                 }
             }
         }
@@ -268,7 +268,8 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                         AtmList.Remove(atm);                       
                         // Deleting another machine may free its serial port, so the selected
                         // machine's port list is rebuilt.
-                        UpdateAvailablePorts(SelectedAtm);
+                        if (SelectedAtm != null)
+                            UpdateAvailablePorts(SelectedAtm);
                     }
                 }else
                     System.Windows.MessageBox.Show("Error deleting ATM!");
