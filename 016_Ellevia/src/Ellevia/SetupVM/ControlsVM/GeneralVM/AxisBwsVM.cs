@@ -266,9 +266,8 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 return;
             }
 
-            // With a null list, the comparison null != 0 is true, so the branch is also taken
-            // then.
-            if (camList?.CameraObjects?.Count != 0)
+            // A null list is treated like an empty one, so the branch is not taken then.
+            if (camList?.CameraObjects?.Count > 0)
             {
                 // Everything imported starts selected with audio on. UpdateAxisBodyCamList may
                 // then take over the audio choice of cameras already known.
@@ -561,13 +560,12 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                                     if (mc != null && mc.ValueExists(VNName))
                                     {
                                         string mcName = mc?.ReadWideString(VNName);
-                                        // HardwareGuid is compared with the module channel 0000
-                                        // ID, while the new object is built with the module node
-                                        // ID. The two may differ, so a matching entry may not be
-                                        // removed.
-                                        if (bodyCams.Any(bc => bc.HardwareGuid == node0000.NodeID))
+                                        // HardwareGuid is compared with the module node ID, the
+                                        // same ID the new object is built with, so a matching
+                                        // entry is replaced.
+                                        if (bodyCams.Any(bc => bc.HardwareGuid == node.NodeID))
                                         {
-                                            bodyCams.RemoveAll(bc => bc.HardwareGuid == node0000.NodeID);
+                                            bodyCams.RemoveAll(bc => bc.HardwareGuid == node.NodeID);
                                         }
 
                                         // The module name read from the hardware settings is used
@@ -670,10 +668,13 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                                         {
                                             // The channel has no hardware, so a freed entry is
                                             // reused before a new plugin is created. If
-                                            // AddHardwareToRegistry returns null, reading NodeID
-                                            // throws and the whole write is reported as Error.
-                                            var hw = unusedHardware.Count > 0 ? unusedHardware[0] : AddHardwareToRegistry(reg, hwReg, bodycam).NodeID;
-                                            AssignHardwareToMediachannel(reg, bodycam, hw, mChGuid, ref unusedHardware, ref assignedHardware);
+                                            // AddHardwareToRegistry returns null, the channel is
+                                            // left without hardware.
+                                            var hw = unusedHardware.Count > 0 ? unusedHardware[0] : AddHardwareToRegistry(reg, hwReg, bodycam)?.NodeID ?? Guid.Empty;
+                                            if (hw != Guid.Empty)
+                                            {
+                                                AssignHardwareToMediachannel(reg, bodycam, hw, mChGuid, ref unusedHardware, ref assignedHardware);
+                                            }
                                         }
                                     }
                                 }
@@ -695,7 +696,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                             if (hw == Guid.Empty)
                             {
                                 hwNode = AddHardwareToRegistry(reg, hwReg, bodycam);
-                                hw = hwNode.NodeID;
+                                hw = hwNode?.NodeID ?? Guid.Empty;
                             }
                             else
                             {
