@@ -352,10 +352,10 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
         private void OnMoveFilterUpExecute(object param)
         {
-            if(this.BlockingFilterList.Where(x => x.Order > this.SelectedBlockingFilter.Order) != null)
+            if(this.BlockingFilterList.IndexOf(this.SelectedBlockingFilter) > 0)
             {
-                // The swap assumes the selected filter is not at index 0. ShowUp only guards this
-                // when Order matches the list position.
+                // The swap needs the selected filter to be past index 0, which the guard above
+                // ensures.
                 int selectedObjectIndex = this.BlockingFilterList.IndexOf(this.SelectedBlockingFilter);
                 BlockingFilterSettings selectedObject = this.BlockingFilterList.ElementAt(selectedObjectIndex);
                 BlockingFilterSettings prevObject = this.BlockingFilterList.ElementAt(selectedObjectIndex - 1);
@@ -364,10 +364,11 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 // then selected goes to 1 and prev moves to 2.
                 this.BlockingFilterList.Remove(selectedObject);
                 this.BlockingFilterList.Remove(prevObject);
-                // Order values are swapped along with positions so that Order keeps matching the
-                // list index. ShowUp, ShowDown and AutoGenerateUniqueOrder rely on that.
-                selectedObject.Order -= 1;
-                prevObject.Order += 1;
+                // Order values are swapped along with positions so that Order keeps following the
+                // list order. ShowUp, ShowDown and AutoGenerateUniqueOrder rely on that.
+                int prevOrder = prevObject.Order;
+                prevObject.Order = selectedObject.Order;
+                selectedObject.Order = prevOrder;
                 this.UpdateFilterInRegistry(selectedObject);
                 this.UpdateFilterInRegistry(prevObject);
                 this.BlockingFilterList.Insert(selectedObjectIndex - 1, prevObject);
@@ -388,8 +389,9 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                 BlockingFilterSettings nextObject = this.BlockingFilterList.ElementAt(selectedObjectIndex + 1);
                 this.BlockingFilterList.Remove(selectedObject);
                 this.BlockingFilterList.Remove(nextObject);
-                selectedObject.Order += 1;
-                nextObject.Order -= 1;
+                int nextOrder = nextObject.Order;
+                nextObject.Order = selectedObject.Order;
+                selectedObject.Order = nextOrder;
                 // Both filters are written so the store holds the swapped orders. The results are
                 // not checked, so a failed write leaves the list and the store out of step.
                 this.UpdateFilterInRegistry(selectedObject);
