@@ -343,6 +343,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM.RemoteServerClasses
                             ac.Add(new ElleviaArchiveLevelClassic(arc.ArchiveLevelDepthInMinutes, Convert.ToInt32(arc.ALPriority), arc.ALAutoDelete));
                         }
                         registry.SetRSRingBufferClassicSettings(RemoteServerRegNodeID, RSRingBufferIndex, ac);
+                        return ElleviaRegistryMacroResult.Ok;
                     }
                     catch
                     {
