@@ -159,9 +159,11 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
             get { return _mouseUp; }
             set
             {
-                if (value.Equals(_mouseUp)) return;
-                _mouseUp = value;
-                ExecuteNotifyChanged(nameof(MouseUp));
+                if (!value.Equals(_mouseUp))
+                {
+                    _mouseUp = value;
+                    ExecuteNotifyChanged(nameof(MouseUp));
+                }
                 OnMouseDownChanged(false);
                 SaveROIParams();               
             }
@@ -480,11 +482,12 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
         /// </summary>
         private void ConfigTimerCallback(Object state)
         {
-            if (SelectedChannel != null)
+            var server = _connection as ElleviaServer;
+            if (SelectedChannel != null && server != null && server.IsConnected)
             {
                 ALVEZO.Ellevia.Actions.Video.MediaChannelSetupInfo mediaChannelAction = new ALVEZO.Ellevia.Actions.Video.MediaChannelSetupInfo(
                         new TPlcMediaChannelID((int)SelectedChannel.GlobalNumber), DateTimeOffset.Now, "GTectAI Setup Online");
-                (_connection as ElleviaServer).CreatePLC().SendAction(mediaChannelAction);
+                server.CreatePLC().SendAction(mediaChannelAction);
                 RequestAIInfo();
             }
         }
@@ -589,15 +592,18 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                     if (SelectedTabItem.Roi.RoiParams.FirstOrDefault(
                         rpo => rpo.ClassID == reportObject.ClassID && rpo.Confidence <= reportObject.Confidence * 100) != null)
                     {
-                        _detectedObjsToDraw.Add(new DetectedObject()
+                        lock (_detectedObjsToDraw)
                         {
-                            Confidence = Math.Round(reportObject.Confidence * 100, 2),
-                            ClassName = new string(reportObject.ClassName),
-                            Rect = new Rect(reportObject.X, reportObject.Y, reportObject.Width, reportObject.Height),
-                            ChannelGlobalNumber = SelectedChannel.GlobalNumber,
-                            DrawColor = Color.FromArgb((int)reportObject.DrawColor),
-                            Path = reportObject.ObjectPath
-                        });
+                            _detectedObjsToDraw.Add(new DetectedObject()
+                            {
+                                Confidence = Math.Round(reportObject.Confidence * 100, 2),
+                                ClassName = new string(reportObject.ClassName),
+                                Rect = new Rect(reportObject.X, reportObject.Y, reportObject.Width, reportObject.Height),
+                                ChannelGlobalNumber = SelectedChannel.GlobalNumber,
+                                DrawColor = Color.FromArgb((int)reportObject.DrawColor),
+                                Path = reportObject.ObjectPath
+                            });
+                        }
                     }
                 }
                 _drawStuff = true;
@@ -679,7 +685,14 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
 
                     // A copy is taken because the PLC callback thread adds to _detectedObjsToDraw
                     // while this loop runs.
-                    var detectedObjsToDraw = new List<DetectedObject>(_detectedObjsToDraw);
+                    List<DetectedObject> detectedObjsToDraw;
+                    lock (_detectedObjsToDraw)
+                    {
+                        detectedObjsToDraw = new List<DetectedObject>(_detectedObjsToDraw);
+                        // Detections are drawn for a single repaint only. The next report refills the
+                        // list and sets _drawStuff again.
+                        _detectedObjsToDraw.Clear();
+                    }
                     foreach (var obj in detectedObjsToDraw)
                     {
                         if (obj.ChannelGlobalNumber == SelectedChannel.GlobalNumber)
@@ -700,9 +713,6 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                             Args.ViewerDC.DrawString(obj.Confidence.ToString(), font, brush, rect.X, rect.Y + 14);
                         }
                     }
-                    // Detections are drawn for a single repaint only. The next report refills the
-                    // list and sets _drawStuff again.
-                    _detectedObjsToDraw.Clear();
                 }
                 Args.DoUpdateBackbuffer = true;
                 // Drawing stops here until something sets _drawStuff again, such as a report, an
@@ -980,7 +990,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
         /// </summary>
         private void OnAddRoi()
         {
-            if (RoisToDraw.Count > MaxAIRois)
+            if (RoisToDraw.Count > MaxAIRois || SelectedChannel == null || _registryHelper == null)
             {
                 return;
             }
