@@ -185,7 +185,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM.GTectAIVMHelper
                     LogicInfo logicInfo = NetContainer.LogicInfos[key];
                     
                     // Get the NetworkInfo object of selected classifier
-                    var networkInfo = NetContainer.NetworkInfos.SingleOrDefault(x => x.Value.NetworkName == SelectedClassifier);
+                    var networkInfo = NetContainer.NetworkInfos.FirstOrDefault(x => x.Value.NetworkName == SelectedClassifier);
 
                     // Handle Common Logic where FunctionalID == 0
                     bool isCommonLogic()
