@@ -179,9 +179,9 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                 OnConfigControlChangeEvent(this, new ConfigControlChangeEventArgs(ConfigControlType.cctLPRConfigForm));
                 if (restoreChannel)
                 {
-                    // First throws if the channel with the saved MappedID has disappeared from the
-                    // reloaded list.
-                    ConnectionChannelVM.CurrentlySelectedMediaChannel = ConnectionChannelVM.MediaChannelList.First(x => x.MappedID == SelectedID);
+                    // The selection becomes null if the channel with the saved MappedID has
+                    // disappeared from the reloaded list.
+                    ConnectionChannelVM.CurrentlySelectedMediaChannel = ConnectionChannelVM.MediaChannelList.FirstOrDefault(x => x.MappedID == SelectedID);
                 }
             }
 
