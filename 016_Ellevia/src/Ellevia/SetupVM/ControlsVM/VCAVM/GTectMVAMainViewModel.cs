@@ -266,7 +266,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
 
         private void Hosts_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
-            if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
+            if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove && _MediaChannels != null && _Hosts != null)
             {
                 // Channels whose host is no longer in the collection lose their host assignment.
                 var unsel = _MediaChannels.Where(x => x.AnalyticHost != null && !_Hosts.Contains(x.AnalyticHost));
