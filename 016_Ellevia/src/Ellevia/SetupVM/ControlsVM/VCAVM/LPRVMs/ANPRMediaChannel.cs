@@ -61,7 +61,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM.LPRVMs
         private List<double> _RoiRect = new List<double>(4);
         /// <summary>
         /// This counts changed ROI edges since the last "RoiRect" notification. It goes back to 0
-        /// once it reaches 4.
+        /// after each notification.
         /// </summary>
         private int numberRoiChanges;
 
@@ -530,12 +530,11 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM.LPRVMs
         private void saveRoiToReg()
         {
             // Each edge setter reaches this point only when its value really changes. The
-            // "RoiRect" notification, and the save it triggers, goes out on every fourth counted
-            // change. Setting all four edges to new values, as the apply methods do, gives one
-            // notification. If only three edges change, the count carries over and the next single
-            // change fires it. The list in RoiRect is not rebuilt from the edges here.
+            // "RoiRect" notification, and the save it triggers, goes out on every counted
+            // change, so a single edge change is saved at once. The list in RoiRect is not
+            // rebuilt from the edges here.
             numberRoiChanges++;
-            if (numberRoiChanges >= 4)
+            if (numberRoiChanges >= 1)
             {
                 OnPropertyChanged("RoiRect");
                 numberRoiChanges = 0;
