@@ -392,8 +392,9 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM.LPRVMs
                             }
                         }
                         // The bound collections are changed through the UI dispatcher. The lambda
-                        // reads Result, Channel and the other properties when it runs, so it
-                        // stores whatever they hold at that moment.
+                        // uses the values of this reading, copied before it is posted.
+                        string plateResult = Result, plateChannel = Channel, plateCountry = Country;
+                        double plateConfidence = Confidence; int plateSymbolHeight = SymbolHeight;
                         Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                         {
                             // Same cap as in SetFilteredList, so ResultList settles at 101
@@ -402,7 +403,7 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM.LPRVMs
                             {
                                 ResultList.RemoveAt(0);
                             }
-                            ResultList.Add(new ANPRResult(Result, Channel, Confidence, SymbolHeight, Country, DateTime.Now));
+                            ResultList.Add(new ANPRResult(plateResult, plateChannel, plateConfidence, plateSymbolHeight, plateCountry, DateTime.Now));
 
                             #region TheJustGetsTheFilledLPRResultsFromCurrentChannels
                             // This covers readings that arrive before the filter was ever switched
@@ -485,13 +486,15 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM.LPRVMs
                                 GTectLPRVM.ViewerVM.LastUpdatedCurrentDetection = DateTime.Now;
                             }
                         }
+                        string plateResult = Result, plateChannel = Channel, plateCountry = Country;
+                        double plateConfidence = Confidence; int plateSymbolHeight = SymbolHeight;
                         Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                         {
                             if (ResultList.Count > 100)
                             {
                                 ResultList.RemoveAt(0);
                             }
-                            ResultList.Add(new ANPRResult(Result, Channel, Confidence, SymbolHeight, Country, DateTime.Now));
+                            ResultList.Add(new ANPRResult(plateResult, plateChannel, plateConfidence, plateSymbolHeight, plateCountry, DateTime.Now));
 
                             #region TheJustGetsTheFilledLPRResultsFromCurrentChannels
                             if (FilteredList == null)
