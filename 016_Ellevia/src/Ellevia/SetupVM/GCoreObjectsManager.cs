@@ -197,6 +197,10 @@ namespace Ellevia.SetupVM
     public void SetRegistry(ConnectionHandler.ConnectionObject connection, IntPtr registry, RegistryType regType)
     {
       var selectedGCore = _gcoreObjectList.FirstOrDefault(obj => obj.Alias == connection.Alias);
+      if (selectedGCore == null)
+      {
+        return;
+      }
       // Only the three registry types below are handled; any other value leaves the entry
       // unchanged.
       switch (regType)
