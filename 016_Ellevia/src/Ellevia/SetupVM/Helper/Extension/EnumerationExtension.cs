@@ -34,9 +34,9 @@ namespace Ellevia.SetupVM.Helper.Extension
                 if (enumType.IsEnum == false)
                     throw new ArgumentException("Type must be an Enum.");
 
-                // The original type, which may be nullable, is stored. Enum.GetValues in
-                // ProvideValue throws for a nullable enum, because it needs the enum type itself.
-                _enumType = value;
+                // The underlying enum type is stored, because Enum.GetValues in
+                // ProvideValue needs the enum type itself.
+                _enumType = enumType;
             }
         }
 
