@@ -247,8 +247,7 @@ namespace Ellevia.SetupVM.Helper
         }
 
         /// <summary>
-        /// Switches off every classifier under GTectAI only when more than one is active. One
-        /// active classifier is left as it is.
+        /// Switches off every classifier under GTectAI when at least one is active.
         /// </summary>
         public void DisableAllClassifierInRegistry_MC(long globalNumber)
         {
@@ -283,7 +282,7 @@ namespace Ellevia.SetupVM.Helper
                             }
                         }
 
-                        if (activeNodeCounter > 1)
+                        if (activeNodeCounter > 0)
                         {
                             foreach (var child in classifierNode.SubNodes())
                             {
@@ -299,13 +298,16 @@ namespace Ellevia.SetupVM.Helper
         }
 
         /// <summary>
-        /// Must run the disable step first, so that a newly chosen classifier becomes the only
-        /// active one once several were active. A value of zero or less for fps or rotation, or an
+        /// Must run the disable step first when a classifier is given, so that a newly chosen
+        /// classifier becomes the only active one. A value of zero or less for fps or rotation, or an
         /// empty classifier, leaves that setting untouched.
         /// </summary>
         public void WriteFPSAndClassifierToRegistry(long globalNumber, int fps, int rotateImageValue, string classifier)
         {
-            DisableAllClassifierInRegistry_MC(globalNumber);
+            if (classifier != string.Empty)
+            {
+                DisableAllClassifierInRegistry_MC(globalNumber);
+            }
 
             if (gCoreManager == null)
             {
