@@ -87,7 +87,7 @@ namespace Ellevia.SetupVM
                             if (cond == true)
                                 result[i] = ((v & (ElleviaUserRights)val2) <= 0) || ((v & ElleviaUserRights.Grt_Administrator) > 0);
                             else
-                                result[i] = ((v & (ElleviaUserRights)val2) > 0) && !((v & ElleviaUserRights.Grt_Administrator) > 0);
+                                result[i] = ((v & (ElleviaUserRights)val2) > 0) || ((v & ElleviaUserRights.Grt_Administrator) > 0);
 
                             break;
 
