@@ -717,8 +717,6 @@ namespace Ellevia.SetupVM {
                 else
                     PresentedUserControl = UserControlList.First(obj => obj.UCName == "DefaultControl").UserControlItem;
             }
-            else
-                _vclCom.TopMenuItemPressed((int)SetupMenuItem.smiViewStartScreen);
             HasViewer  = HasViewerFrame(menuItemId);
             IsVCLVisible  = subSequentCallToVCL;
         }
