@@ -853,8 +853,8 @@ namespace Ellevia.SetupVM
         }
         public static void FloatingPointIgnore()
         {
-            // Masks all floating-point exceptions (_MCW_EM) by setting the control word to 4.
-            NativeMethods._controlfp(4, NativeMethods._MCW_EM);
+            // Masks all floating-point exceptions (_MCW_EM) by setting every exception mask bit.
+            NativeMethods._controlfp(NativeMethods._MCW_EM, NativeMethods._MCW_EM);
         }
         #endregion
     }
