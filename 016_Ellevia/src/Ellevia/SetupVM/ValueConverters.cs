@@ -119,8 +119,11 @@ namespace Ellevia.SetupVM
       if (!(parameter is string parameterString))
         return DependencyProperty.UnsetValue;
       
-      // The incoming value is not inspected: whichever control writes back sets the source to its
+      // An unchecked control leaves the source alone; a checked control sets the source to its
       // own parameter value.
+      if (value is bool isChecked && !isChecked)
+        return Binding.DoNothing;
+
       return Enum.Parse(targetType, parameterString);
     }
   }
