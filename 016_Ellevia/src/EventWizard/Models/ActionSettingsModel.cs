@@ -130,10 +130,9 @@ namespace EventWizard.Models
                 ActionInfos.Add(ActionInfo);
             }
 
-            // Takes the first ten enumerated actions; fewer than ten actions throws
-            // ArgumentOutOfRangeException. Calling Initialize again appends ten more, since this
-            // list is never cleared.
-            for (int i = 0; i < 10; i++)
+            // Takes at most the first ten enumerated actions. Calling Initialize again appends
+            // up to ten more, since this list is never cleared.
+            for (int i = 0; i < 10 && i < ActionInfos.Count; i++)
             {
                 RecentlyUsedActionInfos.Add(ActionInfos[i]);
             }
