@@ -253,6 +253,7 @@ namespace GeutebruckPlugin
                 // released, which undoes the order used in Connect.
                 this.mElleviaViewer.Disconnect(true);
                 this.mElleviaViewer.Dispose();
+                this.mElleviaViewer = null;
             }
 
             GeutebruckHelpers.DisconnectFromServer(this.mElleviaServer);
@@ -298,11 +299,17 @@ namespace GeutebruckPlugin
 
             switch (request.Command)
             {
-                // No movement changes nothing and keeps the current stream mode; GotoPlaybackTime
-                // uses it, so a seek without play is dropped here.
+                // No movement without a time changes nothing and keeps the current stream mode;
+                // with a time, as GotoPlaybackTime sends it, the stream seeks there paused.
                 case InterfaceTypes.PlaybackCommand.NoMovement:
                     {
-                        return;
+                        if (request.Time == DateTimeOffset.MinValue)
+                        {
+                            return;
+                        }
+
+                        mode = ElleviaViewerPlayMode.pmStop;
+                        break;
                     }
                 case InterfaceTypes.PlaybackCommand.PlayForward:
                     {
