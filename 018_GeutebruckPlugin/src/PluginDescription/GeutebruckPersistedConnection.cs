@@ -83,7 +83,10 @@ namespace GeutebruckPlugin.PluginDescription
             GeutebruckConnectionDetails details = CreateConnectionDetailsForDevice(deviceInfo);
 
             //Set of deviceids that we should be working with
-            s_activePersistedConnections[details.GetId()] = details;
+            lock (s_lock)
+            {
+                s_activePersistedConnections[details.GetId()] = details;
+            }
 
             //Open persistent connection
             if (!ActivatePersistedConnection(details))
@@ -199,21 +202,25 @@ namespace GeutebruckPlugin.PluginDescription
         public static void StopPersistedConnection(Guid deviceId)
         {
             GeutebruckConnectionDetails static_conn;
-            // s_lock guards only the retry queue, which the timer callback also walks. The active
-            // map is touched outside the lock.
+            GeutebruckConnectionDetails conn;
+            // s_lock guards the retry queue, which the timer callback also walks, and the active
+            // map.
             lock (s_lock)
             {
                 if (s_validPersistedConnections.TryGetValue(deviceId, out static_conn))
                 {
                     _ = s_validPersistedConnections.Remove(deviceId);
                 }
+                if (s_activePersistedConnections.TryGetValue(deviceId, out conn))
+                {
+                    bool success = s_activePersistedConnections.Remove(deviceId);
+                }
             }
-            if (s_activePersistedConnections.TryGetValue(deviceId, out GeutebruckConnectionDetails conn))
+            if (conn != null)
             {
               // false means the link was open normally, so the PLC is unsubscribed, closed and
               // disposed.
               DeactivatePersistedConnection(conn, false);
-              bool success = s_activePersistedConnections.Remove(deviceId);
             }
             // The active entry is preferred for the close message. The queued entry is used only
             // if the device was waiting for retry.
@@ -281,17 +288,17 @@ namespace GeutebruckPlugin.PluginDescription
                 Util.Misc.GeneralDeviceMessage(connectionDetails.Oracle, LoggingLevel.Verbose, "Moving device connection to check queue.", connectionDetails.Bridge);
             }
 
-            //If removed out of active devices
-            if (!s_activePersistedConnections.ContainsKey(connectionDetails.GetId()))
-            {
-                // If the device was stopped meanwhile, it is not re-queued. This keeps a stopped
-                // device from being revived by the retry timer.
-                return;
-
-            }
-            s_activePersistedConnections.Remove(connectionDetails.GetId());
             lock (s_lock)
             {
+                //If removed out of active devices
+                if (!s_activePersistedConnections.ContainsKey(connectionDetails.GetId()))
+                {
+                    // If the device was stopped meanwhile, it is not re-queued. This keeps a stopped
+                    // device from being revived by the retry timer.
+                    return;
+
+                }
+                s_activePersistedConnections.Remove(connectionDetails.GetId());
                 s_validPersistedConnections[connectionDetails.GetId()] = connectionDetails;
             }
             // First retry runs 10 s from now, then every 60 s. Each new queued device resets the
@@ -507,7 +514,7 @@ namespace GeutebruckPlugin.PluginDescription
 
             // The poll stops within one sleep (30 s, or 60 s after an error) once Running is
             // cleared.
-            while (details.Running)
+            while (details.Running && details.StatusThread == Thread.CurrentThread)
             {
                 try
                 {
