@@ -14,6 +14,7 @@ namespace GeutebruckPlugin
             PanTiltSpeed = 15;
             BufferSize = 100;
             ZoomSpeed = 15;
+            FocusSpeed = 15;
         }
 
         [Display(GroupName = "Monitoring/")]
