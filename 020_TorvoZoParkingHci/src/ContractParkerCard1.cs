@@ -259,10 +259,11 @@ namespace TorvoZo.Parking.Hci {
 		}
 
 		/// <summary>
-		/// Builds a card from host data without any range checks. The check field is never assigned
-		/// here, so later setter calls on such a card throw.
+		/// Builds a card from host data without any range checks. The check field is kept for
+		/// later setter calls.
 		/// </summary>
 		internal ContractParkerCard1(ContractParkerCardData1 data, ParameterRanges1 check) {
+			this.check = check;
 			this.torvoZoTicketId = data.TorvozoTicketId;
 			this.articleId = data.ArticleId;
 			this.beginDate = data.ValidFrom;
