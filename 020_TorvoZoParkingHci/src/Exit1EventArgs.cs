@@ -24,7 +24,7 @@ namespace TorvoZo.Parking.Hci
         private DateTime reservationValidFrom;
 
         /// <summary>
-        /// reservationKey must not be null, because its members are read without a check.
+        /// reservationKey may be null when the vehicle exits without a reservation.
         /// </summary>
         internal Exit1EventArgs(string transactionId, int carParkId, int entryDeviceId, DateTime timeOfEntry,
             int exitDeviceId, DateTime timeOfExit, DateTime timeOfLastPayment, DateTime timeOfRateEnd, string country,
@@ -41,9 +41,12 @@ namespace TorvoZo.Parking.Hci
             // An empty string is always passed as the fifth plate field, since exit data carries
             // no value for it.
             this.licencePlate = new LicensePlate1(country, province, type, number, string.Empty);
-            this.reservationIdType = reservationKey.TicketType;
-            this.reservationIdValue = reservationKey.Key;
-            this.reservationValidFrom = reservationKey.ValidFrom;
+            if (reservationKey != null)
+            {
+                this.reservationIdType = reservationKey.TicketType;
+                this.reservationIdValue = reservationKey.Key;
+                this.reservationValidFrom = reservationKey.ValidFrom;
+            }
         }
 
         public string TransactionId
