@@ -51,6 +51,7 @@ namespace TorvoZo.Parking.Hci
 		private bool bHeartbeatActive;
 		private int heartbeatCycleTime;
 		private Facility heartbeatFac;
+		private Facility heartbeatOwner;
 		private bool bUnicodeTransfer;
 
 		private EventHandler onConnectionStateChangedEvent;
@@ -199,7 +200,7 @@ namespace TorvoZo.Parking.Hci
 				// is used.
 				facilityIP = Dns.GetHostByAddress( facilityAddress ).AddressList[ 0 ];
 			}
-			catch (SocketException)
+			catch (Exception)
 			{
 				try
 				{
@@ -3000,6 +3001,7 @@ namespace TorvoZo.Parking.Hci
 		{
 			// A response is silently dropped when the connection is down; it is not reported as an
 			// error.
+			lock(this)
 			if ( this.isConnected )
 			{
 				Message message = new Message(
@@ -3233,9 +3235,8 @@ namespace TorvoZo.Parking.Hci
 					this.streamSsl.Close();
 					this.streamSsl = null;
 				}
-				// A failed handshake returns without an exception. Callers must check IsConnected
-				// to find out the connection is missing.
-				return;
+				// A failed handshake is passed on to the caller as an exception.
+				throw;
 			}
 			// The reader thread must be running before the protocol probe, otherwise the probe's
 			// response would never be read.
@@ -3372,11 +3373,11 @@ namespace TorvoZo.Parking.Hci
 							// the header. The entry is removed under the same lock that
 							// SendRequest uses to add it.
 							dialog = (Dialog)this.pendingDialogs[msg.Header.Consecutive];
-						    this.pendingDialogs.Remove(dialog.Id);
+						    if ( dialog != null ) this.pendingDialogs.Remove(dialog.Id);
 						}
 						// The dialog is completed outside the lock so its callbacks cannot block
 						// other senders or the receive loop.
-						dialog.ResponseReceived( msg.Data );
+						if ( dialog != null ) dialog.ResponseReceived( msg.Data );
 					}
 					else if ( msg.Header.MessageType == MessageType.Control )
 					{
@@ -4020,7 +4021,7 @@ namespace TorvoZo.Parking.Hci
 			// Heartbeats are sent by a separate Facility instance that shares this connection's
 			// streams. Its own Init gives it its own formatter.
 			if(this.heartbeatFac == null)
-			heartbeatFac = new Facility();
+			heartbeatFac = new Facility(this.bUnicodeTransfer);
 
 			// Check if connected
 			if ( !this.isConnected )
@@ -4065,6 +4066,8 @@ namespace TorvoZo.Parking.Hci
 				heartbeatFac.heartbeatCycleTime = heartbeatCycleTime;
                 // copy facilityId
                 heartbeatFac.facilityId = this.facilityId;
+                // sends are serialized on the owning facility
+                heartbeatFac.heartbeatOwner = this;
                 // ssl flag
                 heartbeatFac.ssl = this.ssl;
                 // copy unicode flag
@@ -4192,7 +4195,7 @@ namespace TorvoZo.Parking.Hci
 					// Send heartbeat
 					try
 					{
-						lock(this)
+						lock(this.heartbeatOwner)
 						{
 							if(ssl == true)
 							{
