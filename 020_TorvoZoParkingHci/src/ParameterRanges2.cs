@@ -42,19 +42,19 @@ namespace TorvoZo.Parking.Hci
         internal virtual DateTime CpcSuspendPeriodBegin(DateTime value, DateTime lowerLimit, DateTime upperLimit)
         {
             // A value equal to DateTimeMinValue (1994-01-01) skips the check. Any other value is
-            // checked only against upperLimit, because the lower limit is the value itself.
+            // checked against lowerLimit and upperLimit.
             if (value != this.DateTimeMinValue)
             {
-                return Check("SuspendPeriodBegin", value, value, upperLimit);
+                return Check("SuspendPeriodBegin", value, lowerLimit, upperLimit);
             }
             return value;
         }
         internal virtual DateTime CpcSuspendPeriodEnd(DateTime value, DateTime lowerLimit, DateTime upperLimit)
         {
-            // The same DateTimeMinValue rule applies here. Otherwise only lowerLimit is enforced.
+            // The same DateTimeMinValue rule applies here. Otherwise lowerLimit and upperLimit are enforced.
             if (value != this.DateTimeMinValue)
             {
-                return Check("SuspendPeriosEnd", value, lowerLimit, value);
+                return Check("SuspendPeriosEnd", value, lowerLimit, upperLimit);
             }
             return value;
         }
