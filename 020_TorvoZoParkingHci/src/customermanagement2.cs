@@ -28,14 +28,14 @@ using System.Runtime.InteropServices;
 			// fails on the first field read.
 			Customer2 c = customer as Customer2;
 			// Fields left unset (null) are sent as fallbacks: empty strings, zero deposit and
-			// level, false flags, the current local time for the begin date and a fixed
-			// end-of-2016 date for end and blocked-since. LastName, ZipCode, City and ContractId
+			// level, false flags, the current local time for the begin date, the last
+			// date the host takes (end of 2049) for the end and a fixed end-of-2016 date for blocked-since. LastName, ZipCode, City and ContractId
 			// are sent as they stand, with no fallback.
 			Dialog d = new Dialog(this, new CreateCustomer2(c.CustomerId, ( (c.title == null) ? string.Empty : customer.Title ), c.LastName, ( (c.firstName == null) ? string.Empty : customer.FirstName ),
 				( (c.Street == null) ? string.Empty : customer.Street ), c.ZipCode, c.City, ( (c.country == null) ? string.Empty : customer.Country ),
 				( (c.taxId == null) ? string.Empty : customer.TaxId ), ( (c.idDocumentNumber == null) ? string.Empty : customer.IdDocumentNumber ),
 				( (c.tel == null) ? string.Empty : customer.Tel ), c.ContractId, ( (c.remarks == null) ? string.Empty : customer.Remarks ),
-				( (c.contractBeginDate == null) ? DateTime.Now : customer.ContractBeginDate ), ( (c.contractEndDate == null) ? new DateTime(2016, 12, 31) : customer.ContractEndDate ),
+				( (c.contractBeginDate == null) ? DateTime.Now : customer.ContractBeginDate ), ( (c.contractEndDate == null) ? new DateTime(2049, 12, 31) : customer.ContractEndDate ),
 				( (c.deposit == null) ? Decimal.Zero : customer.Deposit ), ( ( c.trackMaxLevelPerCarPark != null ) && customer.TrackMaxLevelPerCarPark ),
 				( (c.maxLevelTotal == null) ? 0 : customer.TotalMaxLevel ), ( ( c.entryAllowedOnMaxLevelReached != null ) && customer.EntryAllowedOnMaxLevelReached ),
 				( ( c.ticketReturnAllowed != null ) && customer.TicketReturnAllowed ), ( ( c.groupCounting != null ) && customer.GroupCounting ), ( ( c.blocked != null ) && customer.Blocked ),
