@@ -2539,6 +2539,13 @@ namespace GLib
 				}
 			}
 
+			// If no I-frame was found, the search loop ran past count and there is nothing to
+			// decode.
+			if (j > count)
+			{
+				sampleDataFieldDef.Dispose();
+				return null;
+			}
 			Ellevia.MediaProcessor.TRGB32DecompBuffer buffA = new Ellevia.MediaProcessor.TRGB32DecompBuffer(tempMediaDesc.SubHdr.VideoHdr.HSize, tempMediaDesc.SubHdr.VideoHdr.VSize);
 			Ellevia.MediaProcessor.TRGB32DecompBuffer buffB = null;
 			Ellevia.MediaProcessor.TRGB32DecompBuffer destBuff = buffA;
@@ -2575,7 +2582,7 @@ namespace GLib
 
 						ArrayList eventIDs = new ArrayList();
 						dynamic picDesc = tempMediaDesc;
-						if (!dataPacket.AsInt64Vector(out eventIDs, j, eventIDFieldDef.FieldIndex))
+						if (status.EventID != 0 && dataPacket.AsInt64Vector(out eventIDs, j, eventIDFieldDef.FieldIndex))
 						{
 							if (!eventIDs.Contains(status.EventID))
 							{
