@@ -190,8 +190,16 @@ namespace Ellevia {
             if (lConnection != null) {
                 // EndInvoke must be called for every BeginInvoke; clearing the field afterwards
                 // allows the next ConnectToServerAsync call.
-                lConnection.ConnectAsyncFunction.EndInvoke(result);
-                lConnection.ConnectAsyncFunction = null;
+                try {
+                    lConnection.ConnectAsyncFunction.EndInvoke(result);
+                }
+                catch (Exception ex) {
+                    Trace.WriteLine(ex.ToString());
+                    lConnection.bcon_IsConnecting = false;
+                }
+                finally {
+                    lConnection.ConnectAsyncFunction = null;
+                }
             }
         }
 
