@@ -542,7 +542,7 @@ namespace ImexNET
                 return _Object;
 
             }
-            else if (elementType.BaseType.IsGenericType)
+            else if (elementType.BaseType != null && elementType.BaseType.IsGenericType)
             {
                 //Sure there a a better way to handle this...
                 if (elementType.BaseType.GetGenericTypeDefinition() == typeof(KeyedCollection<,>))
@@ -556,7 +556,7 @@ namespace ImexNET
                     {
                         UntilEndOfCollection.Read();
                         UntilEndOfCollection.Read();
-                        if (UntilEndOfCollection.HasAttributes)
+                        if (UntilEndOfCollection.HasAttributes && UntilEndOfCollection.AttributeCount > (UntilEndOfCollection.GetAttribute(SUBCLASS) == null ? 0 : 1))
                         {
                             UntilEndOfCollection.MoveToFirstAttribute();
                             object value = this.ReadAttribute(genericArgumentType, UntilEndOfCollection);
@@ -667,6 +667,7 @@ namespace ImexNET
                     case TypeCode.UInt64:
                         return currentReader.ReadContentAs(typeof(UInt64), null);
                     case TypeCode.Int16:
+                        return currentReader.ReadContentAs(typeof(Int16), null);
                     case TypeCode.Int32:
                         return currentReader.ReadContentAsInt();
                     case TypeCode.Int64:
