@@ -95,6 +95,22 @@ namespace ImexNET.Tests
         }
 
         [Fact]
+        public void ServerConnectionWithoutTextSettingsExportsThePicture()
+        {
+            using (var client = Client())
+            using (var connection = new Imex_ServerConnection(Setup().ConnectionSettings))
+            {
+                client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                Thread.Sleep(20);
+                // Its database interface starts with the default font and colour.
+                Assert.True(connection.ConnectToServer(""));
+                connection.GetNewPicture(new PictureExportParameter(Setup()) { PicTime = DateTimeOffset.MaxValue }, new long[] { 1 });
+                using (var bmp = new Bitmap(WaitForFiles(Folder).Single()))
+                    Assert.Contains(Enumerable.Range(0, 64 * 12), i => bmp.GetPixel(i % 64, i / 64).ToArgb() != Color.Red.ToArgb());
+            }
+        }
+
+        [Fact]
         public void ExportedPictureHasTheChannelsPrivacyAreaMasked()
         {
             var entrance = new Guid("11111111-2222-4333-8444-555555555501");

@@ -144,5 +144,20 @@ namespace ImexNET.Tests
                 if (saved != null) File.WriteAllText(file, saved); else File.Delete(file);
             }
         }
+
+        [Fact]
+        public void SetupTextKeepsTheCallersPasswords()
+        {
+            Imex_SetupData setup = Setup(Folder);
+            setup.DestinationSettingsList.Add(new ImexService_DestinationSettings(@"\\nas\images\", "operator", "Very secret"));
+            for (int i = 0; i < 2; i++)
+            {
+                ImexSetupHelper.ReadSetupFileAsString(out string text, setup);
+                Assert.DoesNotContain("Very secret", text);
+                Assert.Equal("Very secret", setup.DestinationSettingsList[1].OutputDirectory.Password);
+                ImexSetupHelper.ConvertStringToSetupObject(out Imex_SetupData read, text);
+                Assert.Equal("Very secret", read.DestinationSettingsList[1].OutputDirectory.Password);
+            }
+        }
     }
 }
