@@ -137,6 +137,47 @@ namespace EventWizard.Tests
         }
 
         [Fact]
+        public void AnEmptySlotOfASeriesLeavesItsEventWithoutRecordingAndTheOthersAreSaved()
+        {
+            using (var host = new Host())
+            {
+                var wizard = Wizard(host);
+                var channels = wizard.Resources.MediaChannels.Take(2).ToList();
+                wizard.SerialEventSettings.Mode = SerialEventMode.ForEachMediaChannel;
+                channels.ForEach(c => wizard.SerialEventSettings.AddMediaChannelCommand.Execute(c));
+                // The first event's slot is left empty, the second records its own channel.
+                var perEvent = new MultiData { null, wizard.RecordingSettings.AvailableRecordChannels.Single(r => r.Equals(channels[1])) };
+                perEvent.DifferentItemsAllowed = true;
+                wizard.RecordingSettings.recordChannels.Add(perEvent);
+                wizard.EventSettings.Name.Template = " recorded";
+                wizard.SaveCommand.Execute(null);
+
+                ElleviaRegistry setup = host.GetSetupRegistry();
+                var saved = new GSetConfigurationObject(host);
+                Event first = saved.Events.Single(e => e.Name == channels[0].Name + " recorded");
+                setup.GetRecordingChannels(first.Settings.DefaultTask, out var none);
+                Assert.Empty(none ?? new System.Collections.Generic.List<Guid>());
+                Event second = saved.Events.Single(e => e.Name == channels[1].Name + " recorded");
+                Assert.Equal(ElleviaRegistryMacroResult.Ok, setup.GetRecordingChannels(second.Settings.DefaultTask, out var recording));
+                setup.GetRecordingChannelSettings(recording.Single(), out Guid recorded, out _, out _, out _, out _);
+                Assert.Equal(channels[1].MediaChannel, recorded);
+            }
+        }
+
+        [Fact]
+        public void TheEventGroupsOfTheSetupAreAnnouncedToTheView()
+        {
+            using (var host = new Host())
+            {
+                var wizard = Wizard(host);
+                var announced = new System.Collections.Generic.List<string>();
+                wizard.EventSettings.PropertyChanged += (s, e) => announced.Add(e.PropertyName);
+                wizard.EventSettings.Resources = wizard.Resources;
+                Assert.Contains("EventGroups", announced);
+            }
+        }
+
+        [Fact]
         public void UndoAndRedoGoBackAndForthOverEditsOfAllPages()
         {
             using (var host = new Host())
