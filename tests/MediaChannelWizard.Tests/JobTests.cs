@@ -144,6 +144,44 @@ namespace MediaChannelWizard.Tests
         }
 
         [Fact]
+        public void AStreamsQualityIsItsChosenProfilesAfterTheCamerasResolutionsCropTheProfiles()
+        {
+            var profiles = new ObservableCollection<VideoProfile>
+            {
+                new VideoProfile { ID = 101, Name = "Full HD", X = 1920, Y = 1080, Quality = 91 },
+                new VideoProfile { ID = 102, Name = "HD", X = 1280, Y = 720, Quality = 85 },
+                new VideoProfile { ID = 103, Name = "HD low", X = 1280, Y = 720, Quality = 60 },
+            };
+            var stream = new RecordingSettings(new UndoRedoCommandList(), new AvailableVideoProfiles { Profiles = profiles }, null);
+            stream.CurrentSelectedVideoProfileIndex = 2;
+            Assert.Equal(60, stream.QualityLevel);
+
+            // A camera of at most 1280 x 720 leaves HD and HD low; the first is chosen.
+            stream.CropVideoProfiles(new SResolution { Width = 1280, Height = 720 }, new SResolution { Width = 640, Height = 360 });
+            Assert.Equal("HD", stream.CurrentProfileName);
+            Assert.Equal(85, stream.QualityLevel);
+        }
+
+        [Fact]
+        public void ANetworkEditAfterALoginEditEnablesTheNetworkSendAndCancel()
+        {
+            var camera = new CameraConfigSettings(new UndoRedoCommandList())
+            {
+                IpAddress = "127.0.0.11", SubNetMask = "255.255.255.0", Gateway = "127.0.0.1", Username = "admin", Password = "admin"
+            };
+            camera.InitializeReferenceSettings();
+            var notified = new List<string>();
+            camera.PropertyChanged += (sender, e) => notified.Add(e.PropertyName);
+
+            camera.Password = "secret";
+            notified.Clear();
+            camera.IpAddress = "127.0.0.12";
+            Assert.True(camera.CameraNetworkSettingsChanged);
+            Assert.Contains("CameraNetworkSettingsChanged", notified);
+            Assert.Contains("NetworkCancelButtonEnabled", notified);
+        }
+
+        [Fact]
         public void CamerasThatOtherServersUseAreInTheFilterWithTheirServers()
         {
             using (var server = Connect())
