@@ -110,10 +110,11 @@ namespace Ellevia.Components.WPF
         protected override void OnTextChanged(TextChangedEventArgs e)
         {
             // Empty text maps to null instead of being handed to the base parser, which would
-            // otherwise treat it as invalid input.
+            // otherwise treat it as invalid input. TextChanged is still raised.
             if (string.IsNullOrEmpty(Text))
             {
                 Value = null;
+                RaiseEvent(e);
             }
             else
             {
