@@ -27,12 +27,12 @@ namespace Ellevia.Components.WPF
             new System.Windows.PropertyMetadata(null,
                 new System.Windows.PropertyChangedCallback((System.Windows.DependencyObject s, System.Windows.DependencyPropertyChangedEventArgs e) =>
                 {
-                    // A new EnabledContent is shown at once only while the button is enabled.
-                    // Otherwise the current Content is kept until the state changes.
+                    // A new EnabledContent is shown at once only while the button is enabled and
+                    // not pressed. Otherwise the current Content is kept until the state changes.
                     if (s is ContentSwitchButton)
                     {
                         (s as ContentSwitchButton).Content = (s as
-                            ContentSwitchButton).IsEnabled ? e.NewValue : (s as ContentSwitchButton).Content;
+                            ContentSwitchButton).IsEnabled && !(s as ContentSwitchButton).IsPressed ? e.NewValue : (s as ContentSwitchButton).Content;
                     }
                 })));
 

@@ -41,7 +41,7 @@ namespace Ellevia.Components.WPF
                 {
                     if (s is ContentSwitchRadionButton)
                     {
-                        (s as ContentSwitchRadionButton).Content = (s as ContentSwitchRadionButton).IsChecked.HasValue ? ((s as ContentSwitchRadionButton).IsChecked.Value ? (e.NewValue) : ((s as ContentSwitchRadionButton).Content)) : ((s as ContentSwitchRadionButton).Content);
+                        (s as ContentSwitchRadionButton).Content = (s as ContentSwitchRadionButton).IsEnabled && (s as ContentSwitchRadionButton).IsChecked.HasValue ? ((s as ContentSwitchRadionButton).IsChecked.Value ? (e.NewValue) : ((s as ContentSwitchRadionButton).Content)) : ((s as ContentSwitchRadionButton).Content);
                     }
                 })));
 
