@@ -81,6 +81,7 @@ namespace Ellevia.Components.WPF
             }
             else
             {
+                rel.BeginAnimation(AnimatedPercentageProperty, null);
                 rel._ActualPercentage = rel.Percentage;
                 rel.CalculateGauge();
             }
