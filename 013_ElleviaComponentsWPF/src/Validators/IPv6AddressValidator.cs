@@ -16,12 +16,12 @@ namespace Ellevia.Components.WPF.Validators
             }
 
             // The family test runs only after the base format check passes. Any address that
-            // parses to a family other than IPv6 is rejected with its own message.
+            // does not parse or parses to a family other than IPv6 is rejected with its own message.
             ValidationResult baseResult = base.Validate(value, cultureInfo);
             if (baseResult.IsValid)
             {
-                IPAddress iPAddress = IPAddress.Parse((string)value);
-                if (iPAddress.AddressFamily != AddressFamily.InterNetworkV6)
+                IPAddress iPAddress;
+                if (!IPAddress.TryParse((string)value, out iPAddress) || iPAddress.AddressFamily != AddressFamily.InterNetworkV6)
                 {
                     this.ErrorText = PridaTia.Resources.ElleviaStringTable.GetResourceString("str_ValidationMessage_IPAddressShouldBeAnIPv6Address");
                     return new ValidationResult(false, this.ErrorText);
