@@ -48,5 +48,33 @@ namespace ConnectionHandler.Tests
         Assert.Equal(new[] { "10.0.0.2", "10.0.0.10", "Alpha", "Zeta" }, list.Select(c => c.Alias));
       }
     }
+
+    [Fact]
+    public void AddressesOfBothFamiliesSortTheV4OnesFirst()
+    {
+      var file = string.Join("", new[] { "::1", "10.0.0.2" }.Select(a => "[connection]\nalias = " + a + "\n"));
+      using (var lib = new Library(file))
+      {
+        var list = lib.List();
+        list.Sort((x, y) => x.CompareTo(y));
+        Assert.Equal(new[] { "10.0.0.2", "::1" }, list.Select(c => c.Alias));
+      }
+    }
+
+    [Fact]
+    public void ReadingTheBandwidthTypeKeepsTheBandwidthAndLeavingLanOnlyRestoresALanAddress()
+    {
+      using (var lib = new Library("[connection]\nalias = Site\naddress = srv\nbandwidth = 18\n[connection]\nalias = Other\naddress = srv2\n"))
+      {
+        var list = lib.List();
+        Assert.Equal(ServerConnectionBandwidthType.WANRouter, list[0].SCBT);
+        Assert.Equal(ServerConnectionBandwidth.DSLLowSpeed, list[0].BandwidthEnum);
+        list[1].SCBT = ServerConnectionBandwidthType.WAN;
+        Assert.Equal("srv2", list[1].Address);
+        list[1].SCBT = ServerConnectionBandwidthType.LAN;
+        list[1].SCBT = ServerConnectionBandwidthType.WANRouter;
+        Assert.Equal("srv2", list[1].Address);
+      }
+    }
   }
 }
