@@ -94,7 +94,7 @@ namespace Ellevia.Tests
         }
 
         [Fact]
-        public void VCAFailoverPageAddsAnAnalyticHostAndReportsTheHostsStatus()
+        public void VCAFailoverPageAddsAnAnalyticHostReportsTheHostsStatusAndRemovesIt()
         {
             using (var host = new Host())
             {
@@ -112,6 +112,10 @@ namespace Ellevia.Tests
                 host.GetElleviaServer().GetGTectFailoverStatus(out var states);
                 Assert.Equal(hosts, states.Count);
                 Assert.All(states, state => Assert.Equal(Guid.Empty, state.ExecutiveHost));
+
+                page.Hosts.RemoveItemCommand.Execute(added);
+                Assert.Equal(hosts, page.Hosts.Count);
+                Assert.Null(host.GetSetupRegistry().FindNode(added.HostGuid));
             }
         }
 
