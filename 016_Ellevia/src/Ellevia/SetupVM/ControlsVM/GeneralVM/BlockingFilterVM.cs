@@ -379,11 +379,11 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
 
         private void OnMoveFilterDownExecute(object param)
         {
-            if (this.BlockingFilterList.Where(x => x.Order < this.SelectedBlockingFilter.Order) != null)
+            if (this.BlockingFilterList.IndexOf(this.SelectedBlockingFilter) < this.BlockingFilterList.Count - 1)
             {
-                // The swap assumes an item exists after the selected one. With selected at i,
-                // selected is inserted at i and then next is inserted at i, so next ends at i and
-                // selected at i + 1.
+                // The swap needs an item after the selected one, which the guard above ensures.
+                // With selected at i, selected is inserted at i and then next is inserted at i, so
+                // next ends at i and selected at i + 1.
                 int selectedObjectIndex = this.BlockingFilterList.IndexOf(this.SelectedBlockingFilter);
                 BlockingFilterSettings selectedObject = this.BlockingFilterList.ElementAt(selectedObjectIndex);
                 BlockingFilterSettings nextObject = this.BlockingFilterList.ElementAt(selectedObjectIndex + 1);
