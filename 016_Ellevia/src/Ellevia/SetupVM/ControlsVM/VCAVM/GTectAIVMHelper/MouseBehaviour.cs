@@ -56,7 +56,11 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM.GTectAIVMHelper
         {
             var point = GetRelativePosition(AssociatedObject);
 
-            MousePointUp = point;
+            // A release at the last release's point changes no value, so it is handed on as is.
+            if (MousePointUp == point)
+                System.Windows.Data.BindingOperations.GetBindingExpression(this, MousePointUpProperty)?.UpdateSource();
+            else
+                MousePointUp = point;
         }
 
         private void AssociatedObjectOnMouseLeftButtonDown(object sender, MouseButtonEventArgs mouseButtonEventArgs)
