@@ -57,7 +57,7 @@ namespace TorvoZo.Parking.Hci {
             Customer1 c1 = customer as Customer1;
             // Last name, zip code, city and contract ID are read straight through, so a blank
             // customer sends null for them. Unset dates default to now for the begin date and a
-            // fixed end-of-2016 date for the end and blocked dates, the deposit to zero, the total
+            // fixed end-of-2049 date for the end and end-of-2016 for the blocked date, the deposit to zero, the total
             // level to 0, and flags to false.
             Dialog d = new Dialog(this,
                                   new CreateCustomer1(
@@ -76,7 +76,7 @@ namespace TorvoZo.Parking.Hci {
                      (c1.remarks == null) ? String.Empty : customer.Remarks,
                      (c1.contractBeginDate == null) ? 
                                     DateTime.Now : customer.ContractBeginDate,
-                     (c1.contractEndDate == null) ? new System.DateTime(2016,12,31)
+                     (c1.contractEndDate == null) ? new System.DateTime(2049,12,31)
                                                   : customer.ContractEndDate,
                                                   /* .Net does not support "-1"
                                                    dates such as DateTime.MaxValue */

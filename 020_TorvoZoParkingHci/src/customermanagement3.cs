@@ -27,8 +27,8 @@ using System.Runtime.InteropServices;
 			// reads throw.
 			Customer3 c = customer as Customer3;
 			// Like version 2 but with e-mail, department and two remarks fields added, all
-			// defaulting to empty strings when unset; the date defaults are the same current time
-			// and end-of-2016 values.
+			// defaulting to empty strings when unset; the date defaults are the same current time,
+			// end-of-2049 and end-of-2016 values.
 			Dialog d = new Dialog(this, new CreateCustomer3(c.CustomerId, ( (c.title == null) ? string.Empty : customer.Title ), c.LastName,
 				( (c.firstName == null) ? string.Empty : customer.FirstName ), ( (c.Street == null) ? string.Empty : customer.Street ),
 				c.ZipCode, c.City, ( (c.country == null) ? string.Empty : customer.Country ), ( (c.taxId == null) ? string.Empty : customer.TaxId ),
@@ -36,7 +36,7 @@ using System.Runtime.InteropServices;
 				( (c.eMail == null) ? string.Empty : customer.EMail ), ( (c.department == null) ? string.Empty : customer.Department ), 
 				c.ContractId, ( (c.remarks == null) ? string.Empty : customer.Remarks ), ( (c.remarks2 == null) ? string.Empty : customer.Remarks2 ), 
 				( (c.remarks3 == null) ? string.Empty : customer.Remarks3 ), ( (c.contractBeginDate == null) ? DateTime.Now : customer.ContractBeginDate ), 
-				( (c.contractEndDate == null) ? new DateTime(2016,12,31) : customer.ContractEndDate ), ( (c.deposit == null) ? Decimal.Zero : customer.Deposit ), 
+				( (c.contractEndDate == null) ? new DateTime(2049,12,31) : customer.ContractEndDate ), ( (c.deposit == null) ? Decimal.Zero : customer.Deposit ), 
 				( ( c.trackMaxLevelPerCarPark != null ) && customer.TrackMaxLevelPerCarPark ),
 				( (c.maxLevelTotal == null) ? 0 : customer.TotalMaxLevel ), ( ( c.entryAllowedOnMaxLevelReached != null ) && customer.EntryAllowedOnMaxLevelReached ),
 				( ( c.ticketReturnAllowed != null ) && customer.TicketReturnAllowed ), ( ( c.groupCounting != null ) && customer.GroupCounting ), 

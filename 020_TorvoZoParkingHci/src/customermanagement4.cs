@@ -22,7 +22,7 @@ using System.Runtime.InteropServices;
 		public void CreateCustomer(ICustomer3 customer) {
 			Customer3 c = customer as Customer3;
 			// Same defaults as version 3: empty strings, zero, false, the current time for the
-			// begin date and end-of-2016 for the end and blocked-since dates.
+			// begin date, end-of-2049 for the end and end-of-2016 for the blocked-since date.
 			Dialog d = new Dialog(this, new CreateCustomer4(c.CustomerId, ( (c.title == null) ? string.Empty : customer.Title ), c.LastName,
 				( (c.firstName == null) ? string.Empty : customer.FirstName ), ( (c.Street == null) ? string.Empty : customer.Street ),
 				c.ZipCode, c.City, ( (c.country == null) ? string.Empty : customer.Country ), ( (c.taxId == null) ? string.Empty : customer.TaxId ),
@@ -30,7 +30,7 @@ using System.Runtime.InteropServices;
 				( (c.eMail == null) ? string.Empty : customer.EMail ), ( (c.department == null) ? string.Empty : customer.Department ),
 				c.ContractId, ( (c.remarks == null) ? string.Empty : customer.Remarks ), ( (c.remarks2 == null) ? string.Empty : customer.Remarks2 ),
 				( (c.remarks3 == null) ? string.Empty : customer.Remarks3 ), ( (c.contractBeginDate == null) ? DateTime.Now : customer.ContractBeginDate ),
-				( (c.contractEndDate == null) ? new DateTime(2016, 12, 31) : customer.ContractEndDate ), ( (c.deposit == null) ? Decimal.Zero : customer.Deposit ),
+				( (c.contractEndDate == null) ? new DateTime(2049, 12, 31) : customer.ContractEndDate ), ( (c.deposit == null) ? Decimal.Zero : customer.Deposit ),
 				( ( c.trackMaxLevelPerCarPark != null ) && customer.TrackMaxLevelPerCarPark ),
 				( (c.maxLevelTotal == null) ? 0 : customer.TotalMaxLevel ), ( ( c.entryAllowedOnMaxLevelReached != null ) && customer.EntryAllowedOnMaxLevelReached ),
 				( ( c.ticketReturnAllowed != null ) && customer.TicketReturnAllowed ), ( ( c.groupCounting != null ) && customer.GroupCounting ),
