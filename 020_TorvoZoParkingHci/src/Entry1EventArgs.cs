@@ -21,8 +21,8 @@ namespace TorvoZo.Parking.Hci
 		private System.DateTime reservationValidFrom;
 
 		/// <summary>
-		/// The plate is built with an empty last component, and reservationKey must not be null
-		/// because its members are read directly.
+		/// The plate is built with an empty last component; reservationKey may be null when the
+		/// vehicle enters without a reservation.
 		/// </summary>
 		internal Entry1EventArgs
 			(
@@ -45,9 +45,12 @@ namespace TorvoZo.Parking.Hci
 			this.licencePlate = 
 				new LicensePlate1(country, province, type, number, String.Empty);
 			 
-			this.reservationIdType = reservationKey.TicketType;
-			this.reservationIdValue = reservationKey.Key;
-			this.reservationValidFrom = reservationKey.ValidFrom;
+			if (reservationKey != null)
+			{
+				this.reservationIdType = reservationKey.TicketType;
+				this.reservationIdValue = reservationKey.Key;
+				this.reservationValidFrom = reservationKey.ValidFrom;
+			}
 		}
 
 		/// <summary>
