@@ -91,6 +91,18 @@ namespace TorvoZoParkingHci.Tests
         }
 
         [Fact]
+        public void KeepsAUnicodeLinkAliveReachedByHostName()
+        {
+            Facility f = new Facility(true);
+            f.Connect("test", 1, "localhost", server.Port);
+            f.Logon("Hci", "Admin", "secret");
+            Assert.True(f.Heartbeat(5));
+            Until(() => server.Heartbeats > 1);
+            Assert.Equal("Miller", f.GetCustomerManagement5().GetCustomer(1).LastName);
+            f.Close();
+        }
+
+        [Fact]
         public void ReadsFacilityInformation()
         {
             Facility f = Connect();
@@ -206,6 +218,15 @@ namespace TorvoZoParkingHci.Tests
             Assert.Equal("BlockCardBatch", server.Tables["CardBatch"].Find(100)["lastCommand"]);
             f.GetExternalCardSystemManagement1().ClearWhitelist();
             Last("ClearWhitelist1");
+        }
+
+        [Fact]
+        public void NewCustomersContractRunsOnWithoutAnEndDate()
+        {
+            Facility f = Connect();
+            f.GetCustomerManagement2().CreateCustomer(f.GetCustomerManagement2().NewCustomer(3, "Carter", "12345", "Rivertown", "K-3"));
+            Rec sent = Last("CreateCustomer2").Data;
+            Assert.True(Convert.ToDateTime(sent["teminationDate"]) > Convert.ToDateTime(sent["beginDate"]));
         }
 
         [Fact]
