@@ -295,6 +295,7 @@ namespace AccessControlPlugin.Tests
                 Assert.Equal(".bmp", snapshot.MimeType);
                 Assert.NotEmpty(snapshot.FileData);
                 viewer.DestroyConnection();
+                Assert.False(viewer.IsConnected());
             }
         }
     }
