@@ -17,7 +17,7 @@ internal partial class Module1
     }
 
     /// <summary>Allocation of large (4096 bytes or more) blocks.</summary>
-    internal static unsafe void* asb(ulong _Bytes)
+    internal static unsafe void* AllocateLargeBlock(ulong _Bytes)
     {
         return @new(_Bytes);
     }
@@ -38,13 +38,13 @@ internal partial class Module1
     }
 
     /// <summary>Reports a failed native call by the function's name.</summary>
-    internal static unsafe void azp(sbyte* functionName)
+    internal static unsafe void ReportFailedCall(sbyte* functionName)
     {
         throw new InvalidOperationException(new string(functionName) + " failed");
     }
 
     /// <summary>Destroys a GLib exception (it holds no native resources).</summary>
-    internal static unsafe void alf(GLib.GLibException* e)
+    internal static unsafe void DestroyGLibException(GLib.GLibException* e)
     {
     }
 
@@ -52,7 +52,7 @@ internal partial class Module1
     /// Stores a GLib date-time word: the low 48 bits are the UTC milliseconds since 1601, the
     /// top 16 bits the signed bias in minutes.
     /// </summary>
-    internal static unsafe void ama(GLib.TGLibDateTime* e, long Milliseconds, short ATZBias)
+    internal static unsafe void StoreDateTime(GLib.TGLibDateTime* e, long Milliseconds, short ATZBias)
     {
         *(long*)e = (Milliseconds & 0xFFFFFFFFFFFF) | ((long)ATZBias << 48);
     }
@@ -90,7 +90,7 @@ internal partial class Module1
     }
 
     // std::vector<TPlcVideoResultData>: first, last and end pointers; elements own their text.
-    internal static unsafe void amp(ElleviaPLC.TPlcVideoResultData* _Ptr)
+    internal static unsafe void DestroyVideoResult(ElleviaPLC.TPlcVideoResultData* _Ptr)
     {
         if (_Ptr->Text != null)
         {
@@ -99,19 +99,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void amp(ElleviaPLC.TPlcVideoResultData* _Ptr, ElleviaPLC.TPlcVideoResultData* _Src)
+    internal static unsafe void CopyVideoResult(ElleviaPLC.TPlcVideoResultData* _Ptr, ElleviaPLC.TPlcVideoResultData* _Src)
     {
         *_Ptr = *_Src;
         _Ptr->Text = _Src->Text == null ? null : (char*)Marshal.StringToHGlobalUni(new string(_Src->Text)).ToPointer();
     }
 
-    internal static unsafe void arb(ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, std.dy* _Al)
+    internal static unsafe void DestroyVideoResultRange(ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, std.dy* _Al)
     {
         for (; _First != _Last; _First++)
-            amp(_First);
+            DestroyVideoResult(_First);
     }
 
-    internal static unsafe ElleviaPLC.TPlcVideoResultData* asp(ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, ElleviaPLC.TPlcVideoResultData* _Dest, std.dy* _Al)
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* MoveVideoResultRange(ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, ElleviaPLC.TPlcVideoResultData* _Dest, std.dy* _Al)
     {
         for (; _First != _Last; _First++, _Dest++)
         {
@@ -121,35 +121,35 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe void aob(std.dx* e)
+    internal static unsafe void FreeVideoResultVector(std.dx* e)
     {
         ElleviaPLC.TPlcVideoResultData** v = (ElleviaPLC.TPlcVideoResultData**)e;
         if (v[0] != null)
         {
-            arb(v[0], v[1], (std.dy*)e);
+            DestroyVideoResultRange(v[0], v[1], (std.dy*)e);
             Marshal.FreeHGlobal(new IntPtr(v[0]));
         }
         v[0] = v[1] = v[2] = null;
     }
 
     // std::vector<ActionEventDescriptionDescriptor>: 72-byte elements moved as plain blocks.
-    internal static unsafe void aub(ActionEventDescriptionDescriptor* _Ptr, ActionEventDescriptionDescriptor* _Src)
+    internal static unsafe void CopyDescriptor(ActionEventDescriptionDescriptor* _Ptr, ActionEventDescriptionDescriptor* _Src)
     {
         *_Ptr = *_Src;
     }
 
-    internal static unsafe void awv(ActionEventDescriptionDescriptor* _Ptr, uint _Flags)
+    internal static unsafe void DestroyDescriptor(ActionEventDescriptionDescriptor* _Ptr, uint _Flags)
     {
     }
 
-    internal static unsafe ActionEventDescriptionDescriptor* awl(ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest, std.jm* _Al)
+    internal static unsafe ActionEventDescriptionDescriptor* MoveDescriptorRange(ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest, std.jm* _Al)
     {
         for (; _First != _Last; _First++, _Dest++)
             *_Dest = *_First;
         return _Dest;
     }
 
-    internal static unsafe void aul(std.jj* e, ActionEventDescriptionDescriptor* _Val)
+    internal static unsafe void PushBackDescriptor(std.jj* e, ActionEventDescriptionDescriptor* _Val)
     {
         ActionEventDescriptionDescriptor** v = (ActionEventDescriptionDescriptor**)e;
         long count = v[0] == null ? 0 : v[1] - v[0];
@@ -158,18 +158,18 @@ internal partial class Module1
         {
             long newCapacity = capacity == 0 ? 4 : capacity * 2;
             ActionEventDescriptionDescriptor* block = (ActionEventDescriptionDescriptor*)@new((ulong)(newCapacity * 72));
-            awl(v[0], v[1], block, (std.jm*)e);
+            MoveDescriptorRange(v[0], v[1], block, (std.jm*)e);
             if (v[0] != null)
                 Marshal.FreeHGlobal(new IntPtr(v[0]));
             v[0] = block;
             v[1] = block + count;
             v[2] = block + newCapacity;
         }
-        aub(v[1], _Val);
+        CopyDescriptor(v[1], _Val);
         v[1]++;
     }
 
-    internal static unsafe void avd(std.jj* e)
+    internal static unsafe void FreeDescriptorVector(std.jj* e)
     {
         ActionEventDescriptionDescriptor** v = (ActionEventDescriptionDescriptor**)e;
         if (v[0] != null)

@@ -85,11 +85,11 @@ internal partial class Module1
 
     internal static unsafe void CheckResult(int result, sbyte* functionName)
     {
-        // Only a zero result reaches azp with the function name. Any nonzero result is treated as
+        // Only a zero result reaches ReportFailedCall with the function name. Any nonzero result is treated as
         // success and ignored.
         if (result == 0)
         {
-            azp(functionName);
+            ReportFailedCall(functionName);
         }
     }
 
@@ -112,7 +112,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyDateTimeException(GLib.EGLibDateTime* e)
     {
-        alf((GLib.GLibException*)e);
+        DestroyGLibException((GLib.GLibException*)e);
     }
 
     internal static int BiasToMilliseconds(int BiasInMinutes)
@@ -133,7 +133,7 @@ internal partial class Module1
             // as already in milliseconds, so no tick rounding happens.
             milliseconds = ATZBias * 60000 + Milliseconds;
         }
-        ama(e, milliseconds, ATZBias);
+        StoreDateTime(e, milliseconds, ATZBias);
     }
 
     internal static unsafe long GetMilliseconds(GLib.TGLibDateTime* e)
@@ -167,7 +167,7 @@ internal partial class Module1
             // unchanged.
             milliseconds = ATZBias * 60000 + fileTimeMilliseconds;
         }
-        ama(e, milliseconds, ATZBias);
+        StoreDateTime(e, milliseconds, ATZBias);
         return e;
     }
 
@@ -185,7 +185,7 @@ internal partial class Module1
         {
             milliseconds = ATZBias * 60000 + fileTimeMilliseconds;
         }
-        ama(e, milliseconds, ATZBias);
+        StoreDateTime(e, milliseconds, ATZBias);
     }
 
     [SpecialName]
@@ -244,7 +244,7 @@ internal partial class Module1
         bias = (short)-Convert.ToInt16(offset.TotalMinutes);
         // ToFileTime already yields UTC ticks, so only the tick-to-millisecond rounding is applied
         // and the bias is passed along as is.
-        ama(e, (fileTime + 5000L) / 10000L, bias);
+        StoreDateTime(e, (fileTime + 5000L) / 10000L, bias);
         return e;
     }
 
@@ -367,7 +367,7 @@ internal partial class Module1
 
     internal static unsafe void Destroy(std.dx* e)
     {
-        aob(e);
+        FreeVideoResultVector(e);
     }
 
     internal static unsafe std.dy* SelectAllocator(std.dy* e)
@@ -498,7 +498,7 @@ internal partial class Module1
         // 4096 threshold and the null-on-zero rule match the other Allocate overloads.
         if (_Count >= 4096)
         {
-            result = asb(_Count);
+            result = AllocateLargeBlock(_Count);
         }
         else if (_Count != 0)
         {
@@ -543,7 +543,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRange(std.dx* e, ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last)
     {
-        arb(_First, _Last, (std.dy*)e);
+        DestroyVideoResultRange(_First, _Last, (std.dy*)e);
     }
 
     internal static unsafe ulong MaxSize(std.dx* e)
@@ -564,12 +564,12 @@ internal partial class Module1
             byteCount = ulong.MaxValue;
         }
         void* result;
-        // Requests of 4096 bytes or more go through asb and smaller ones through @new. A byte
+        // Requests of 4096 bytes or more go through AllocateLargeBlock and smaller ones through @new. A byte
         // count of zero returns null without allocating, so callers must accept null for an empty
         // request.
         if (byteCount >= 4096)
         {
-            result = asb(byteCount);
+            result = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0)
         {
@@ -648,7 +648,7 @@ internal partial class Module1
         void* result;
         if (byteCount >= 4096)
         {
-            result = asb(byteCount);
+            result = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0)
         {
@@ -758,7 +758,7 @@ internal partial class Module1
     {
         if (_Bytes >= 4096)
         {
-            return asb(_Bytes);
+            return AllocateLargeBlock(_Bytes);
         }
         if (_Bytes != 0)
         {
@@ -868,7 +868,7 @@ internal partial class Module1
 
     internal static unsafe ElleviaPLC.TPlcVideoResultData* MoveRange(std.dx* e, ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, ElleviaPLC.TPlcVideoResultData* _Dest)
     {
-        return asp(_First, _Last, _Dest, (std.dy*)e);
+        return MoveVideoResultRange(_First, _Last, _Dest, (std.dy*)e);
     }
 
     internal static unsafe long Distance(ElleviaPLC.TPlcVideoResultData** _First, ElleviaPLC.TPlcVideoResultData** _Last)
@@ -880,7 +880,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyElement(std.dy* __unnamed000, ElleviaPLC.TPlcVideoResultData* _Ptr)
     {
-        amp(_Ptr);
+        DestroyVideoResult(_Ptr);
     }
 
     internal static unsafe long Distance(ElleviaPLC.TPlcVideoResultData** _First, ElleviaPLC.TPlcVideoResultData** _Last, std.random_access_iterator_tag __unnamed002)
@@ -910,7 +910,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructElement(std.dy* __unnamed000, ElleviaPLC.TPlcVideoResultData* _Ptr, ElleviaPLC.TPlcVideoResultData* e)
     {
-        amp(_Ptr, e);
+        CopyVideoResult(_Ptr, e);
     }
 
     internal static unsafe void AdoptIterator(std._Iterator_base0* e, void* A_0)
@@ -1065,12 +1065,12 @@ internal partial class Module1
 
     internal static unsafe void PushBack(std.jj* e, ActionEventDescriptionDescriptor* _Val)
     {
-        aul(e, _Val);
+        PushBackDescriptor(e, _Val);
     }
 
     internal static unsafe void Destroy(std.jj* e)
     {
-        avd(e);
+        FreeDescriptorVector(e);
     }
 
     [SecuritySafeCritical]
@@ -1212,7 +1212,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructElement(std.jm* __unnamed000, ActionEventDescriptionDescriptor* _Ptr, ActionEventDescriptionDescriptor* e)
     {
-        aub(_Ptr, e);
+        CopyDescriptor(_Ptr, e);
     }
 
     internal static unsafe std.fl* Move(std.fl* _Arg)
@@ -1232,12 +1232,12 @@ internal partial class Module1
 
     internal static unsafe void UninitializedMove(std.jj* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest)
     {
-        awl(_First, _Last, _Dest, (std.jm*)e);
+        MoveDescriptorRange(_First, _Last, _Dest, (std.jm*)e);
     }
 
     internal static unsafe ActionEventDescriptionDescriptor* MoveRange(std.jj* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest)
     {
-        return awl(_First, _Last, _Dest, (std.jm*)e);
+        return MoveDescriptorRange(_First, _Last, _Dest, (std.jm*)e);
     }
 
     internal static unsafe ulong MaxSize(std.jj* e)
@@ -1259,7 +1259,7 @@ internal partial class Module1
         void* result;
         if (byteCount >= 4096)
         {
-            result = asb(byteCount);
+            result = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0)
         {
@@ -1289,7 +1289,7 @@ internal partial class Module1
 
     internal static unsafe void UninitializedMove(std.jj* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest, std.bz __unnamed003)
     {
-        awl(_First, _Last, _Dest, (std.jm*)e);
+        MoveDescriptorRange(_First, _Last, _Dest, (std.jm*)e);
     }
 
     internal static unsafe std.jm* GetDescriptorAllocatorConst(std.jn* e)
@@ -1325,7 +1325,7 @@ internal partial class Module1
     {
         // This passes 0 as the second argument to the descriptor cleanup, not a flags value chosen
         // by the caller.
-        awv(_Ptr, 0u);
+        DestroyDescriptor(_Ptr, 0u);
     }
 
     internal static unsafe ActionEventDescriptionDescriptor* ToAddress(ActionEventDescriptionDescriptor* _Ptr)
