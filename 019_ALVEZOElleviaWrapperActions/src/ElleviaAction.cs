@@ -98,7 +98,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions
           // The native call returns the number of bytes written; zero is treated as failure. The
           // incoming bufferSize is never passed on, so the caller must supply a buffer large
           // enough for the encoded action.
-          RequiredBuffer = Module1.ElleviaAct_EncodeToBinBuffer((std.ju*)buffer.ToPointer(), (ElleviaPLC.CElleviaMessage*)NativeAction);
+          RequiredBuffer = Module1.ElleviaAct_EncodeToBinBuffer((std.ByteBuffer*)buffer.ToPointer(), (ElleviaPLC.CElleviaMessage*)NativeAction);
           // bufferSize is overwritten even on failure, where it becomes 0.
           bufferSize = RequiredBuffer;
           return RequiredBuffer != 0;

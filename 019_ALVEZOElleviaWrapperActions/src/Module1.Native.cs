@@ -42,7 +42,7 @@ internal partial class Module1
     /// failure). With a null Buffer only the size is returned.
     /// </summary>
     [DllImport(ActionsLibrary)]
-    internal static extern unsafe uint ElleviaAct_EncodeToBinBuffer(std.ju* Buffer, ElleviaPLC.CElleviaMessage* Message);
+    internal static extern unsafe uint ElleviaAct_EncodeToBinBuffer(std.ByteBuffer* Buffer, ElleviaPLC.CElleviaMessage* Message);
 
     [DllImport(ActionsLibrary)]
     [return: MarshalAs(UnmanagedType.U1)]

@@ -105,13 +105,13 @@ internal partial class Module1
         _Ptr->Text = _Src->Text == null ? null : (char*)Marshal.StringToHGlobalUni(new string(_Src->Text)).ToPointer();
     }
 
-    internal static unsafe void DestroyVideoResultRange(ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, std.dy* _Al)
+    internal static unsafe void DestroyVideoResultRange(ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, std.VideoResultAllocator* _Al)
     {
         for (; _First != _Last; _First++)
             DestroyVideoResult(_First);
     }
 
-    internal static unsafe ElleviaPLC.TPlcVideoResultData* MoveVideoResultRange(ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, ElleviaPLC.TPlcVideoResultData* _Dest, std.dy* _Al)
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* MoveVideoResultRange(ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, ElleviaPLC.TPlcVideoResultData* _Dest, std.VideoResultAllocator* _Al)
     {
         for (; _First != _Last; _First++, _Dest++)
         {
@@ -121,12 +121,12 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe void FreeVideoResultVector(std.dx* e)
+    internal static unsafe void FreeVideoResultVector(std.VideoResultVector* e)
     {
         ElleviaPLC.TPlcVideoResultData** v = (ElleviaPLC.TPlcVideoResultData**)e;
         if (v[0] != null)
         {
-            DestroyVideoResultRange(v[0], v[1], (std.dy*)e);
+            DestroyVideoResultRange(v[0], v[1], (std.VideoResultAllocator*)e);
             Marshal.FreeHGlobal(new IntPtr(v[0]));
         }
         v[0] = v[1] = v[2] = null;
@@ -142,14 +142,14 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe ActionEventDescriptionDescriptor* MoveDescriptorRange(ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest, std.jm* _Al)
+    internal static unsafe ActionEventDescriptionDescriptor* MoveDescriptorRange(ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest, std.DescriptorAllocator* _Al)
     {
         for (; _First != _Last; _First++, _Dest++)
             *_Dest = *_First;
         return _Dest;
     }
 
-    internal static unsafe void PushBackDescriptor(std.jj* e, ActionEventDescriptionDescriptor* _Val)
+    internal static unsafe void PushBackDescriptor(std.DescriptorVector* e, ActionEventDescriptionDescriptor* _Val)
     {
         ActionEventDescriptionDescriptor** v = (ActionEventDescriptionDescriptor**)e;
         long count = v[0] == null ? 0 : v[1] - v[0];
@@ -158,7 +158,7 @@ internal partial class Module1
         {
             long newCapacity = capacity == 0 ? 4 : capacity * 2;
             ActionEventDescriptionDescriptor* block = (ActionEventDescriptionDescriptor*)@new((ulong)(newCapacity * 72));
-            MoveDescriptorRange(v[0], v[1], block, (std.jm*)e);
+            MoveDescriptorRange(v[0], v[1], block, (std.DescriptorAllocator*)e);
             if (v[0] != null)
                 Marshal.FreeHGlobal(new IntPtr(v[0]));
             v[0] = block;
@@ -169,7 +169,7 @@ internal partial class Module1
         v[1]++;
     }
 
-    internal static unsafe void FreeDescriptorVector(std.jj* e)
+    internal static unsafe void FreeDescriptorVector(std.DescriptorVector* e)
     {
         ActionEventDescriptionDescriptor** v = (ActionEventDescriptionDescriptor**)e;
         if (v[0] != null)

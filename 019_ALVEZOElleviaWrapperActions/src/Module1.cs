@@ -353,121 +353,121 @@ internal partial class Module1
         return 0d;
     }
 
-    internal static unsafe ElleviaPLC.TPlcVideoResultData* GetVideoResultAt(std.dx* e, ulong _Pos)
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* GetVideoResultAt(std.VideoResultVector* e, ulong _Pos)
     {
         // Elements are 24 bytes apart, so position 3 lies 72 bytes past the first element. No
         // bounds check is made.
         return (ElleviaPLC.TPlcVideoResultData*)(*(byte**)e + _Pos * 24);
     }
 
-    internal static unsafe ElleviaPLC.TPlcVideoResultData* GetVideoResultData(std.dx* e)
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* GetVideoResultData(std.VideoResultVector* e)
     {
         return *(ElleviaPLC.TPlcVideoResultData**)e;
     }
 
-    internal static unsafe void Destroy(std.dx* e)
+    internal static unsafe void Destroy(std.VideoResultVector* e)
     {
         FreeVideoResultVector(e);
     }
 
-    internal static unsafe std.dy* SelectAllocator(std.dy* e)
+    internal static unsafe std.VideoResultAllocator* SelectAllocator(std.VideoResultAllocator* e)
     {
         return e;
     }
 
-    internal static unsafe void Destroy(std.ey* e)
+    internal static unsafe void Destroy(std.WideString* e)
     {
     }
 
-    internal static unsafe void Destroy(std.ez* e)
+    internal static unsafe void Destroy(std.NarrowString* e)
     {
     }
 
-    internal static unsafe void Destroy(std.fc* e)
+    internal static unsafe void Destroy(std.WideStringPair* e)
     {
     }
 
-    internal static unsafe void Destroy(std.fd* e)
+    internal static unsafe void Destroy(std.NarrowStringPair* e)
     {
     }
 
-    internal static unsafe void Destroy(std.fg* e)
+    internal static unsafe void Destroy(std.WideStringValue* e)
     {
     }
 
-    internal static unsafe void Destroy(std.fh* e)
+    internal static unsafe void Destroy(std.NarrowStringValue* e)
     {
     }
 
-    internal static unsafe ElleviaPLC.TPlcVideoResultData** GetFirst(std.fi* e)
+    internal static unsafe ElleviaPLC.TPlcVideoResultData** GetFirst(std.VideoResultVectorBase* e)
     {
         return (ElleviaPLC.TPlcVideoResultData**)e;
     }
 
-    internal static unsafe ElleviaPLC.TPlcVideoResultData** GetFirstConst(std.fi* e)
+    internal static unsafe ElleviaPLC.TPlcVideoResultData** GetFirstConst(std.VideoResultVectorBase* e)
     {
         return (ElleviaPLC.TPlcVideoResultData**)e;
     }
 
-    internal static unsafe void Destroy(std.fg._Bxty* e)
+    internal static unsafe void Destroy(std.WideStringValue._Bxty* e)
     {
     }
 
-    internal static unsafe std.fl* CopyAllocator(std.fl* e, std.fl* _Al)
-    {
-        return e;
-    }
-
-    internal static unsafe std.fg* GetStringValue(std.ey* e)
-    {
-        return (std.fg*)e;
-    }
-
-    internal static unsafe std.fg* GetStringValueConst(std.ey* e)
-    {
-        return (std.fg*)e;
-    }
-
-    internal static unsafe std.fl* GetCharAllocator(std.ey* e)
-    {
-        return (std.fl*)e;
-    }
-
-    internal static unsafe std.fl* GetCharAllocatorConst(std.ey* e)
-    {
-        return (std.fl*)e;
-    }
-
-    internal static unsafe void Destroy(std.fh._Bxty* e)
-    {
-    }
-
-    internal static unsafe std.fn* CopyAllocator(std.fn* e, std.fn* _Al)
+    internal static unsafe std.WideCharAllocator* CopyAllocator(std.WideCharAllocator* e, std.WideCharAllocator* _Al)
     {
         return e;
     }
 
-    internal static unsafe std.fh* GetStringValue(std.ez* e)
+    internal static unsafe std.WideStringValue* GetStringValue(std.WideString* e)
     {
-        return (std.fh*)e;
+        return (std.WideStringValue*)e;
     }
 
-    internal static unsafe std.fh* GetStringValueConst(std.ez* e)
+    internal static unsafe std.WideStringValue* GetStringValueConst(std.WideString* e)
     {
-        return (std.fh*)e;
+        return (std.WideStringValue*)e;
     }
 
-    internal static unsafe std.fn* GetCharAllocator(std.ez* e)
+    internal static unsafe std.WideCharAllocator* GetCharAllocator(std.WideString* e)
     {
-        return (std.fn*)e;
+        return (std.WideCharAllocator*)e;
     }
 
-    internal static unsafe std.fn* GetCharAllocatorConst(std.ez* e)
+    internal static unsafe std.WideCharAllocator* GetCharAllocatorConst(std.WideString* e)
     {
-        return (std.fn*)e;
+        return (std.WideCharAllocator*)e;
     }
 
-    internal static unsafe void Tidy(std.ez* e)
+    internal static unsafe void Destroy(std.NarrowStringValue._Bxty* e)
+    {
+    }
+
+    internal static unsafe std.NarrowCharAllocator* CopyAllocator(std.NarrowCharAllocator* e, std.NarrowCharAllocator* _Al)
+    {
+        return e;
+    }
+
+    internal static unsafe std.NarrowStringValue* GetStringValue(std.NarrowString* e)
+    {
+        return (std.NarrowStringValue*)e;
+    }
+
+    internal static unsafe std.NarrowStringValue* GetStringValueConst(std.NarrowString* e)
+    {
+        return (std.NarrowStringValue*)e;
+    }
+
+    internal static unsafe std.NarrowCharAllocator* GetCharAllocator(std.NarrowString* e)
+    {
+        return (std.NarrowCharAllocator*)e;
+    }
+
+    internal static unsafe std.NarrowCharAllocator* GetCharAllocatorConst(std.NarrowString* e)
+    {
+        return (std.NarrowCharAllocator*)e;
+    }
+
+    internal static unsafe void Tidy(std.NarrowString* e)
     {
     }
 
@@ -491,7 +491,7 @@ internal partial class Module1
         return e;
     }
 
-    internal static unsafe sbyte* Allocate(std.fn* e, ulong _Count)
+    internal static unsafe sbyte* Allocate(std.NarrowCharAllocator* e, ulong _Count)
     {
         void* result;
         // For byte-sized elements the count is the byte count, so no overflow clamp is needed. The
@@ -522,38 +522,38 @@ internal partial class Module1
         return (char*)memmove((void*)_First1, (void*)_First2, _Count * 2);
     }
 
-    internal static unsafe std.fq* GetVideoResultValue(std.fi* e)
+    internal static unsafe std.VideoResultVectorValue* GetVideoResultValue(std.VideoResultVectorBase* e)
     {
-        return (std.fq*)e;
+        return (std.VideoResultVectorValue*)e;
     }
 
-    internal static unsafe std.fq* GetVideoResultValueConst(std.fi* e)
+    internal static unsafe std.VideoResultVectorValue* GetVideoResultValueConst(std.VideoResultVectorBase* e)
     {
-        return (std.fq*)e;
+        return (std.VideoResultVectorValue*)e;
     }
 
-    internal static unsafe std.dy* GetVideoResultAllocator(std.fi* e)
+    internal static unsafe std.VideoResultAllocator* GetVideoResultAllocator(std.VideoResultVectorBase* e)
     {
-        return (std.dy*)e;
+        return (std.VideoResultAllocator*)e;
     }
 
-    internal static unsafe void Destroy(std.fi* e)
+    internal static unsafe void Destroy(std.VideoResultVectorBase* e)
     {
     }
 
-    internal static unsafe void DestroyRange(std.dx* e, ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last)
+    internal static unsafe void DestroyRange(std.VideoResultVector* e, ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last)
     {
-        DestroyVideoResultRange(_First, _Last, (std.dy*)e);
+        DestroyVideoResultRange(_First, _Last, (std.VideoResultAllocator*)e);
     }
 
-    internal static unsafe ulong MaxSize(std.dx* e)
+    internal static unsafe ulong MaxSize(std.VideoResultVector* e)
     {
         // This equals ulong.MaxValue / 24 rounded down, the largest element count whose byte size
         // fits in a ulong.
         return 768614336404564650UL;
     }
 
-    internal static unsafe ElleviaPLC.TPlcVideoResultData* Allocate(std.dy* e, ulong _Count)
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* Allocate(std.VideoResultAllocator* e, ulong _Count)
     {
         ulong byteCount = _Count * 24;
         // If the count is above ulong.MaxValue / 24 (768614336404564650), then _Count * 24 would
@@ -582,51 +582,51 @@ internal partial class Module1
         return (ElleviaPLC.TPlcVideoResultData*)result;
     }
 
-    internal static unsafe std.fg* GetStringValue(std.fc* e)
+    internal static unsafe std.WideStringValue* GetStringValue(std.WideStringPair* e)
     {
-        return (std.fg*)e;
+        return (std.WideStringValue*)e;
     }
 
-    internal static unsafe std.fg* GetStringValueConst(std.fc* e)
+    internal static unsafe std.WideStringValue* GetStringValueConst(std.WideStringPair* e)
     {
-        return (std.fg*)e;
+        return (std.WideStringValue*)e;
     }
 
-    internal static unsafe std.fl* GetCharAllocator(std.fc* e)
+    internal static unsafe std.WideCharAllocator* GetCharAllocator(std.WideStringPair* e)
     {
-        return (std.fl*)e;
+        return (std.WideCharAllocator*)e;
     }
 
-    internal static unsafe std.fl* GetCharAllocatorConst(std.fc* e)
+    internal static unsafe std.WideCharAllocator* GetCharAllocatorConst(std.WideStringPair* e)
     {
-        return (std.fl*)e;
+        return (std.WideCharAllocator*)e;
     }
 
-    internal static unsafe void Tidy(std.ey* e)
+    internal static unsafe void Tidy(std.WideString* e)
     {
     }
 
-    internal static unsafe std.fh* GetStringValue(std.fd* e)
+    internal static unsafe std.NarrowStringValue* GetStringValue(std.NarrowStringPair* e)
     {
-        return (std.fh*)e;
+        return (std.NarrowStringValue*)e;
     }
 
-    internal static unsafe std.fh* GetStringValueConst(std.fd* e)
+    internal static unsafe std.NarrowStringValue* GetStringValueConst(std.NarrowStringPair* e)
     {
-        return (std.fh*)e;
+        return (std.NarrowStringValue*)e;
     }
 
-    internal static unsafe std.fn* GetCharAllocator(std.fd* e)
+    internal static unsafe std.NarrowCharAllocator* GetCharAllocator(std.NarrowStringPair* e)
     {
-        return (std.fn*)e;
+        return (std.NarrowCharAllocator*)e;
     }
 
-    internal static unsafe std.fn* GetCharAllocatorConst(std.fd* e)
+    internal static unsafe std.NarrowCharAllocator* GetCharAllocatorConst(std.NarrowStringPair* e)
     {
-        return (std.fn*)e;
+        return (std.NarrowCharAllocator*)e;
     }
 
-    internal static unsafe ulong MaxSize(std.fn* A_0)
+    internal static unsafe ulong MaxSize(std.NarrowCharAllocator* A_0)
     {
         return ulong.MaxValue;
     }
@@ -636,7 +636,7 @@ internal partial class Module1
         return 9223372036854775806UL;
     }
 
-    internal static unsafe char* Allocate(std.fl* e, ulong _Count)
+    internal static unsafe char* Allocate(std.WideCharAllocator* e, ulong _Count)
     {
         ulong byteCount = _Count * 2;
         // The limit is ulong.MaxValue / 2 for 2-byte chars. Above it, doubling would wrap, so the
@@ -661,39 +661,39 @@ internal partial class Module1
         return (char*)result;
     }
 
-    internal static unsafe std.fq* GetVideoResultValue(std.fv* e)
+    internal static unsafe std.VideoResultVectorValue* GetVideoResultValue(std.VideoResultVectorPair* e)
     {
-        return (std.fq*)e;
+        return (std.VideoResultVectorValue*)e;
     }
 
-    internal static unsafe std.fq* GetVideoResultValueConst(std.fv* e)
+    internal static unsafe std.VideoResultVectorValue* GetVideoResultValueConst(std.VideoResultVectorPair* e)
     {
-        return (std.fq*)e;
+        return (std.VideoResultVectorValue*)e;
     }
 
-    internal static unsafe std.dy* GetVideoResultAllocator(std.fv* e)
+    internal static unsafe std.VideoResultAllocator* GetVideoResultAllocator(std.VideoResultVectorPair* e)
     {
-        return (std.dy*)e;
+        return (std.VideoResultAllocator*)e;
     }
 
-    internal static unsafe ulong MaxSize(std.dy* A_0)
+    internal static unsafe ulong MaxSize(std.VideoResultAllocator* A_0)
     {
         return 768614336404564650UL;
     }
 
-    internal static unsafe std.dy* GetVideoResultAllocatorConst(std.fi* e)
+    internal static unsafe std.VideoResultAllocator* GetVideoResultAllocatorConst(std.VideoResultVectorBase* e)
     {
-        return (std.dy*)e;
+        return (std.VideoResultAllocator*)e;
     }
 
-    internal static unsafe ulong MaxSize(std.fl* A_0)
+    internal static unsafe ulong MaxSize(std.WideCharAllocator* A_0)
     {
         return 9223372036854775807UL;
     }
 
-    internal static unsafe std.dy* GetVideoResultAllocatorConst(std.fv* e)
+    internal static unsafe std.VideoResultAllocator* GetVideoResultAllocatorConst(std.VideoResultVectorPair* e)
     {
-        return (std.dy*)e;
+        return (std.VideoResultAllocator*)e;
     }
 
     internal static unsafe ulong* MinOf(ulong* _Left, ulong* _Right)
@@ -731,11 +731,11 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void Destroy(std.fl* __unnamed000, char** _Ptr)
+    internal static unsafe void Destroy(std.WideCharAllocator* __unnamed000, char** _Ptr)
     {
     }
 
-    internal static unsafe void Construct(std.fl* __unnamed000, char** _Ptr, char** e)
+    internal static unsafe void Construct(std.WideCharAllocator* __unnamed000, char** _Ptr, char** e)
     {
         *_Ptr = *e;
     }
@@ -745,11 +745,11 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void Destroy(std.fn* __unnamed000, sbyte** _Ptr)
+    internal static unsafe void Destroy(std.NarrowCharAllocator* __unnamed000, sbyte** _Ptr)
     {
     }
 
-    internal static unsafe void Construct(std.fn* __unnamed000, sbyte** _Ptr, sbyte** e)
+    internal static unsafe void Construct(std.NarrowCharAllocator* __unnamed000, sbyte** _Ptr, sbyte** e)
     {
         *_Ptr = *e;
     }
@@ -771,7 +771,7 @@ internal partial class Module1
     {
         ulong e = _Count * 24;
         ulong byteCount;
-        // This matches the clamp in Allocate(std.dy*): counts up to 768614336404564650 give count
+        // This matches the clamp in Allocate(std.VideoResultAllocator*): counts up to 768614336404564650 give count
         // * 24, and anything larger gives ulong.MaxValue.
         if (768614336404564650UL >= _Count)
         {
@@ -803,22 +803,22 @@ internal partial class Module1
         return e;
     }
 
-    internal static unsafe std.fl* SelectAllocator(std.fl* e)
+    internal static unsafe std.WideCharAllocator* SelectAllocator(std.WideCharAllocator* e)
     {
         return e;
     }
 
-    internal static unsafe std.fn* SelectAllocator(std.fn* e)
+    internal static unsafe std.NarrowCharAllocator* SelectAllocator(std.NarrowCharAllocator* e)
     {
         return e;
     }
 
-    internal static unsafe std.fg._Bxty* AddressOf(std.fg._Bxty* e)
+    internal static unsafe std.WideStringValue._Bxty* AddressOf(std.WideStringValue._Bxty* e)
     {
         return e;
     }
 
-    internal static unsafe std.fh._Bxty* AddressOf(std.fh._Bxty* e)
+    internal static unsafe std.NarrowStringValue._Bxty* AddressOf(std.NarrowStringValue._Bxty* e)
     {
         return e;
     }
@@ -832,17 +832,17 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe std.dy* Forward(std.dy* _Arg)
+    internal static unsafe std.VideoResultAllocator* Forward(std.VideoResultAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.fl* Forward(std.fl* _Arg)
+    internal static unsafe std.WideCharAllocator* Forward(std.WideCharAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.fn* Forward(std.fn* _Arg)
+    internal static unsafe std.NarrowCharAllocator* Forward(std.NarrowCharAllocator* _Arg)
     {
         return _Arg;
     }
@@ -866,9 +866,9 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe ElleviaPLC.TPlcVideoResultData* MoveRange(std.dx* e, ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, ElleviaPLC.TPlcVideoResultData* _Dest)
+    internal static unsafe ElleviaPLC.TPlcVideoResultData* MoveRange(std.VideoResultVector* e, ElleviaPLC.TPlcVideoResultData* _First, ElleviaPLC.TPlcVideoResultData* _Last, ElleviaPLC.TPlcVideoResultData* _Dest)
     {
-        return MoveVideoResultRange(_First, _Last, _Dest, (std.dy*)e);
+        return MoveVideoResultRange(_First, _Last, _Dest, (std.VideoResultAllocator*)e);
     }
 
     internal static unsafe long Distance(ElleviaPLC.TPlcVideoResultData** _First, ElleviaPLC.TPlcVideoResultData** _Last)
@@ -878,7 +878,7 @@ internal partial class Module1
         return (*(long*)_Last - *(long*)_First) / 24L;
     }
 
-    internal static unsafe void DestroyElement(std.dy* __unnamed000, ElleviaPLC.TPlcVideoResultData* _Ptr)
+    internal static unsafe void DestroyElement(std.VideoResultAllocator* __unnamed000, ElleviaPLC.TPlcVideoResultData* _Ptr)
     {
         DestroyVideoResult(_Ptr);
     }
@@ -908,7 +908,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructElement(std.dy* __unnamed000, ElleviaPLC.TPlcVideoResultData* _Ptr, ElleviaPLC.TPlcVideoResultData* e)
+    internal static unsafe void ConstructElement(std.VideoResultAllocator* __unnamed000, ElleviaPLC.TPlcVideoResultData* _Ptr, ElleviaPLC.TPlcVideoResultData* e)
     {
         CopyVideoResult(_Ptr, e);
     }
@@ -1031,7 +1031,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorNotEquals(std.jh* e, std.jh* _Right)
+    internal static unsafe bool IteratorNotEquals(std.DescriptorConstIterator* e, std.DescriptorConstIterator* _Right)
     {
         return *(long*)e != *(long*)_Right;
     }
@@ -1040,41 +1040,41 @@ internal partial class Module1
     /// This advances by exactly one 72-byte descriptor. It must stay in step with the 72 used by
     /// Distance and Allocate.
     /// </summary>
-    internal static unsafe std.ji* Increment(std.ji* e)
+    internal static unsafe std.DescriptorIterator* Increment(std.DescriptorIterator* e)
     {
         *(long*)e = *(long*)e + 72L;
         return e;
     }
 
-    internal static unsafe ActionEventDescriptionDescriptor* Dereference(std.ji* e)
+    internal static unsafe ActionEventDescriptionDescriptor* Dereference(std.DescriptorIterator* e)
     {
         return *(ActionEventDescriptionDescriptor**)e;
     }
 
-    internal static unsafe std.ji* ConstructIterator(std.ji* e)
+    internal static unsafe std.DescriptorIterator* ConstructIterator(std.DescriptorIterator* e)
     {
         *(long*)e = 0L;
         return e;
     }
 
-    internal static unsafe std.ji* GetBegin(std.jj* e, std.ji* result)
+    internal static unsafe std.DescriptorIterator* GetBegin(std.DescriptorVector* e, std.DescriptorIterator* result)
     {
         *(long*)result = *(long*)e;
         return result;
     }
 
-    internal static unsafe void PushBack(std.jj* e, ActionEventDescriptionDescriptor* _Val)
+    internal static unsafe void PushBack(std.DescriptorVector* e, ActionEventDescriptionDescriptor* _Val)
     {
         PushBackDescriptor(e, _Val);
     }
 
-    internal static unsafe void Destroy(std.jj* e)
+    internal static unsafe void Destroy(std.DescriptorVector* e)
     {
         FreeDescriptorVector(e);
     }
 
     [SecuritySafeCritical]
-    internal static unsafe ALVEZO.Ellevia.Wrapper.Actions.ElleviaActionEventDescriptionDelegate GetDelegate(dz* e)
+    internal static unsafe ALVEZO.Ellevia.Wrapper.Actions.ElleviaActionEventDescriptionDelegate GetDelegate(DelegateHandle* e)
     {
         // The slot must hold a live handle from ConstructDelegateHandle. Once FreeDelegateHandle
         // has zeroed it, the cast to GCHandle throws InvalidOperationException.
@@ -1085,7 +1085,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeDelegateHandle(dz* e)
+    internal static unsafe void FreeDelegateHandle(DelegateHandle* e)
     {
         IntPtr handlePointer = new IntPtr(*(void**)e);
         GCHandle handle = (GCHandle)handlePointer;
@@ -1095,7 +1095,7 @@ internal partial class Module1
         *(long*)e = 0L;
     }
 
-    internal static unsafe dz* ConstructDelegateHandle(dz* e, ALVEZO.Ellevia.Wrapper.Actions.ElleviaActionEventDescriptionDelegate t)
+    internal static unsafe DelegateHandle* ConstructDelegateHandle(DelegateHandle* e, ALVEZO.Ellevia.Wrapper.Actions.ElleviaActionEventDescriptionDelegate t)
     {
         // This normal handle keeps the delegate reachable while native code holds only the raw
         // pointer. It must be released with FreeDelegateHandle, or the delegate is never
@@ -1106,7 +1106,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorEquals(std.jh* e, std.jh* _Right)
+    internal static unsafe bool IteratorEquals(std.DescriptorConstIterator* e, std.DescriptorConstIterator* _Right)
     {
         return *(long*)e == *(long*)_Right;
     }
@@ -1114,88 +1114,88 @@ internal partial class Module1
     /// <summary>
     /// This uses the same 72-byte stride as the other iterator's Increment.
     /// </summary>
-    internal static unsafe std.jh* Increment(std.jh* e)
+    internal static unsafe std.DescriptorConstIterator* Increment(std.DescriptorConstIterator* e)
     {
         *(long*)e = *(long*)e + 72L;
         return e;
     }
 
-    internal static unsafe ActionEventDescriptionDescriptor* Dereference(std.jh* e)
+    internal static unsafe ActionEventDescriptionDescriptor* Dereference(std.DescriptorConstIterator* e)
     {
         return *(ActionEventDescriptionDescriptor**)e;
     }
 
-    internal static unsafe std.jh* ConstructIterator(std.jh* e)
+    internal static unsafe std.DescriptorConstIterator* ConstructIterator(std.DescriptorConstIterator* e)
     {
         *(long*)e = 0L;
         return e;
     }
 
-    internal static unsafe std.ji* ConstructIterator(std.ji* e, ActionEventDescriptionDescriptor* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.DescriptorIterator* ConstructIterator(std.DescriptorIterator* e, ActionEventDescriptionDescriptor* _Parg, std._Container_base0* _Pvector)
     {
         *(ActionEventDescriptionDescriptor**)e = _Parg;
         return e;
     }
 
-    internal static unsafe ActionEventDescriptionDescriptor** GetFirst(std.jk* e)
+    internal static unsafe ActionEventDescriptionDescriptor** GetFirst(std.DescriptorVectorBase* e)
     {
         return (ActionEventDescriptionDescriptor**)e;
     }
 
-    internal static unsafe std.jl* GetDescriptorValue(std.jk* e)
+    internal static unsafe std.DescriptorVectorValue* GetDescriptorValue(std.DescriptorVectorBase* e)
     {
-        return (std.jl*)e;
+        return (std.DescriptorVectorValue*)e;
     }
 
-    internal static unsafe std.jm* GetDescriptorAllocator(std.jk* e)
+    internal static unsafe std.DescriptorAllocator* GetDescriptorAllocator(std.DescriptorVectorBase* e)
     {
-        return (std.jm*)e;
+        return (std.DescriptorAllocator*)e;
     }
 
-    internal static unsafe void OrphanRange(std.jj* e, ActionEventDescriptionDescriptor* A_0, ActionEventDescriptionDescriptor* A_1)
-    {
-    }
-
-    internal static unsafe std.jl* GetDescriptorValue(std.jn* e)
-    {
-        return (std.jl*)e;
-    }
-
-    internal static unsafe std.jm* GetDescriptorAllocator(std.jn* e)
-    {
-        return (std.jm*)e;
-    }
-
-    internal static unsafe void VerifyCompatible(std.jh* e, std.jh* _Right)
+    internal static unsafe void OrphanRange(std.DescriptorVector* e, ActionEventDescriptionDescriptor* A_0, ActionEventDescriptionDescriptor* A_1)
     {
     }
 
-    internal static unsafe std.jh* ConstructIterator(std.jh* e, ActionEventDescriptionDescriptor* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.DescriptorVectorValue* GetDescriptorValue(std.DescriptorVectorPair* e)
+    {
+        return (std.DescriptorVectorValue*)e;
+    }
+
+    internal static unsafe std.DescriptorAllocator* GetDescriptorAllocator(std.DescriptorVectorPair* e)
+    {
+        return (std.DescriptorAllocator*)e;
+    }
+
+    internal static unsafe void VerifyCompatible(std.DescriptorConstIterator* e, std.DescriptorConstIterator* _Right)
+    {
+    }
+
+    internal static unsafe std.DescriptorConstIterator* ConstructIterator(std.DescriptorConstIterator* e, ActionEventDescriptionDescriptor* _Parg, std._Container_base0* _Pvector)
     {
         *(ActionEventDescriptionDescriptor**)e = _Parg;
         return e;
     }
 
-    internal static unsafe void Destroy(std.jk* e)
+    internal static unsafe void Destroy(std.DescriptorVectorBase* e)
     {
     }
 
-    internal static unsafe ActionEventDescriptionDescriptor** GetFirstConst(std.jk* e)
+    internal static unsafe ActionEventDescriptionDescriptor** GetFirstConst(std.DescriptorVectorBase* e)
     {
         return (ActionEventDescriptionDescriptor**)e;
     }
 
-    internal static unsafe std.jl* GetDescriptorValueConst(std.jk* e)
+    internal static unsafe std.DescriptorVectorValue* GetDescriptorValueConst(std.DescriptorVectorBase* e)
     {
-        return (std.jl*)e;
+        return (std.DescriptorVectorValue*)e;
     }
 
-    internal static unsafe std.jl* GetDescriptorValueConst(std.jn* e)
+    internal static unsafe std.DescriptorVectorValue* GetDescriptorValueConst(std.DescriptorVectorPair* e)
     {
-        return (std.jl*)e;
+        return (std.DescriptorVectorValue*)e;
     }
 
-    internal static unsafe std.jl* AddressOf(std.jl* _Val)
+    internal static unsafe std.DescriptorVectorValue* AddressOf(std.DescriptorVectorValue* _Val)
     {
         return _Val;
     }
@@ -1210,12 +1210,12 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe void ConstructElement(std.jm* __unnamed000, ActionEventDescriptionDescriptor* _Ptr, ActionEventDescriptionDescriptor* e)
+    internal static unsafe void ConstructElement(std.DescriptorAllocator* __unnamed000, ActionEventDescriptionDescriptor* _Ptr, ActionEventDescriptionDescriptor* e)
     {
         CopyDescriptor(_Ptr, e);
     }
 
-    internal static unsafe std.fl* Move(std.fl* _Arg)
+    internal static unsafe std.WideCharAllocator* Move(std.WideCharAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1225,29 +1225,29 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.fg* AddressOf(std.fg* _Val)
+    internal static unsafe std.WideStringValue* AddressOf(std.WideStringValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void UninitializedMove(std.jj* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest)
+    internal static unsafe void UninitializedMove(std.DescriptorVector* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest)
     {
-        MoveDescriptorRange(_First, _Last, _Dest, (std.jm*)e);
+        MoveDescriptorRange(_First, _Last, _Dest, (std.DescriptorAllocator*)e);
     }
 
-    internal static unsafe ActionEventDescriptionDescriptor* MoveRange(std.jj* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest)
+    internal static unsafe ActionEventDescriptionDescriptor* MoveRange(std.DescriptorVector* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest)
     {
-        return MoveDescriptorRange(_First, _Last, _Dest, (std.jm*)e);
+        return MoveDescriptorRange(_First, _Last, _Dest, (std.DescriptorAllocator*)e);
     }
 
-    internal static unsafe ulong MaxSize(std.jj* e)
+    internal static unsafe ulong MaxSize(std.DescriptorVector* e)
     {
         // This equals ulong.MaxValue / 72 rounded down, the largest descriptor count whose byte
         // size fits in a ulong.
         return 256204778801521550UL;
     }
 
-    internal static unsafe ActionEventDescriptionDescriptor* Allocate(std.jm* e, ulong _Count)
+    internal static unsafe ActionEventDescriptionDescriptor* Allocate(std.DescriptorAllocator* e, ulong _Count)
     {
         ulong byteCount = _Count * 72;
         // The limit is ulong.MaxValue / 72 (256204778801521550) for 72-byte descriptors. Past it,
@@ -1272,29 +1272,29 @@ internal partial class Module1
         return (ActionEventDescriptionDescriptor*)result;
     }
 
-    internal static unsafe std.jm* SelectAllocator(std.jm* e)
+    internal static unsafe std.DescriptorAllocator* SelectAllocator(std.DescriptorAllocator* e)
     {
         return e;
     }
 
-    internal static unsafe ulong MaxSize(std.jm* A_0)
+    internal static unsafe ulong MaxSize(std.DescriptorAllocator* A_0)
     {
         return 256204778801521550UL;
     }
 
-    internal static unsafe std.jm* GetDescriptorAllocatorConst(std.jk* e)
+    internal static unsafe std.DescriptorAllocator* GetDescriptorAllocatorConst(std.DescriptorVectorBase* e)
     {
-        return (std.jm*)e;
+        return (std.DescriptorAllocator*)e;
     }
 
-    internal static unsafe void UninitializedMove(std.jj* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest, std.bz __unnamed003)
+    internal static unsafe void UninitializedMove(std.DescriptorVector* e, ActionEventDescriptionDescriptor* _First, ActionEventDescriptionDescriptor* _Last, ActionEventDescriptionDescriptor* _Dest, std.bz __unnamed003)
     {
-        MoveDescriptorRange(_First, _Last, _Dest, (std.jm*)e);
+        MoveDescriptorRange(_First, _Last, _Dest, (std.DescriptorAllocator*)e);
     }
 
-    internal static unsafe std.jm* GetDescriptorAllocatorConst(std.jn* e)
+    internal static unsafe std.DescriptorAllocator* GetDescriptorAllocatorConst(std.DescriptorVectorPair* e)
     {
-        return (std.jm*)e;
+        return (std.DescriptorAllocator*)e;
     }
 
     internal static unsafe long Distance(ActionEventDescriptionDescriptor** _First, ActionEventDescriptionDescriptor** _Last)
@@ -1321,7 +1321,7 @@ internal partial class Module1
         return e;
     }
 
-    internal static unsafe void DestroyElement(std.jm* __unnamed000, ActionEventDescriptionDescriptor* _Ptr)
+    internal static unsafe void DestroyElement(std.DescriptorAllocator* __unnamed000, ActionEventDescriptionDescriptor* _Ptr)
     {
         // This passes 0 as the second argument to the descriptor cleanup, not a flags value chosen
         // by the caller.

@@ -4,4 +4,4 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _FILETIME { }
 
 /// <summary>Native holder of a GCHandle to a managed delegate (one pointer).</summary>
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct dz { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct DelegateHandle { }

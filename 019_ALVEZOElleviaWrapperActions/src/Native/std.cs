@@ -16,34 +16,34 @@ namespace std
   [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bz { }
   [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct co { }
   [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct dk { }
-  [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct dy { }
-  [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct fl { }
-  [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct fn { }
-  [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct jm { }
+  [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct VideoResultAllocator { }
+  [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct WideCharAllocator { }
+  [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct NarrowCharAllocator { }
+  [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct DescriptorAllocator { }
   /// <summary>Byte buffer an action is encoded into.</summary>
-  [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ju { }
+  [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ByteBuffer { }
   /// <summary>Vectors (first, last, end pointers) and their compressed pairs and values.</summary>
-  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dx { }
-  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct fi { }
-  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct fq { }
-  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct fv { }
-  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jj { }
-  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jk { }
-  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jl { }
-  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct jn { }
+  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct VideoResultVector { }
+  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct VideoResultVectorBase { }
+  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct VideoResultVectorValue { }
+  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct VideoResultVectorPair { }
+  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DescriptorVector { }
+  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DescriptorVectorBase { }
+  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DescriptorVectorValue { }
+  [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DescriptorVectorPair { }
   /// <summary>Vector iterators (one pointer).</summary>
-  [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct jh { }
-  [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ji { }
+  [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct DescriptorConstIterator { }
+  [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct DescriptorIterator { }
   /// <summary>Wide and narrow strings, their compressed pairs and string values.</summary>
-  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct ey { }
-  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct ez { }
-  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct fc { }
-  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct fd { }
-  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct fg
+  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct WideString { }
+  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct NarrowString { }
+  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct WideStringPair { }
+  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct NarrowStringPair { }
+  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct WideStringValue
   {
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Bxty { }
   }
-  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct fh
+  [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct NarrowStringValue
   {
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Bxty { }
   }
