@@ -31,10 +31,10 @@ namespace GLib
 	{
 		protected override long GetKeyForItem(PictureInfo item) { return item.MediaChannel; }
 
-		public void AddCollectionToThis(PictureInfoCollection collection2)
+		public void AddCollectionToThis(PictureInfoCollection collection)
 		{
-			if (collection2 == null) return;
-			foreach (var pi in collection2)
+			if (collection == null) return;
+			foreach (var pi in collection)
 			{
 				// Add throws ArgumentException when this collection already has a picture for the
 				// same channel, leaving the items added before it in place.

@@ -397,22 +397,22 @@ namespace ImexNET
                 // Retrieve reference to the blob with the given file name.
                 var blockBlob = container.GetBlockBlobReference(fileName);
 
-                using (var didgeridoo = new MemoryStream())
+                using (var imageStream = new MemoryStream())
                 {
                     if (controlParam.DestFileType == GLib.ReturnFileType.BMP)
                     {
-                        bmp.Save(didgeridoo, System.Drawing.Imaging.ImageFormat.Bmp);
+                        bmp.Save(imageStream, System.Drawing.Imaging.ImageFormat.Bmp);
                     }
                     else
                     {
-                        bmp.Save(didgeridoo, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        bmp.Save(imageStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
 
                     // The stream has to be rewound after Bitmap.Save, or the upload would start at
                     // the end and send nothing.
-                    didgeridoo.Position = 0;
+                    imageStream.Position = 0;
                     // Create or overwrite the blob with contents from a local stream. 
-                    blockBlob.UploadFromStream(didgeridoo);
+                    blockBlob.UploadFromStream(imageStream);
                 }
                 // The returned text only identifies the blob in the export notification; it is not
                 // a file path.

@@ -635,13 +635,13 @@ namespace ImexNET
             {
                 IMEXDebug.WriteLine("Connect to the Imex Service.", ImexDebugLevel.Medium, ImexDebugCategory.Information);
                 // Create connection end point for a TCP connection.
-                IPEndPoint e1 = new IPEndPoint(IPAddress.Parse("127.0.0.1"), ImexConfigTCPPort);
+                IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse("127.0.0.1"), ImexConfigTCPPort);
 
                 // Create a new TCP connection.
                 tcpClient = new TcpClient();
 
                 // Connect to the server.
-                tcpClient.Connect(e1);
+                tcpClient.Connect(endPoint);
 
                 // Create a timer running in background to send periodically polling messages to ensure the activity of the client.
                 // (If client crashes while connection is still established by the server forever. Exception occurs when server polling happens.)

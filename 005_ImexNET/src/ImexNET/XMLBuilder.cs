@@ -385,11 +385,11 @@ namespace ImexNET
                 string value = this._XMLReader.Value;
                 if (value != null)
                 {
-                    string[] split1 = value.Split(':');
+                    string[] parts = value.Split(':');
                     // Split always yields at least one item, so a comment without a colon throws
                     // IndexOutOfRange here rather than giving null.
-                    if (split1[1] != null)
-                        VersionOfXMLFile = Convert.ToInt32(split1[1].Replace(".", ""));
+                    if (parts[1] != null)
+                        VersionOfXMLFile = Convert.ToInt32(parts[1].Replace(".", ""));
                 }
             }
 

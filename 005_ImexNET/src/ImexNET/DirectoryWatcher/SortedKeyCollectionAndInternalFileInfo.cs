@@ -79,8 +79,8 @@ namespace ImexNET.DirectoryWatcher
         {
             // Orders by creation time, then by name with a culture-sensitive comparison, so files
             // created at the same time still have a stable, distinct order.
-            int temp1 = this.FileCreationDateUTC.CompareTo(other.FileCreationDateUTC);
-            if (temp1 != 0) return temp1;
+            int timeComparison = this.FileCreationDateUTC.CompareTo(other.FileCreationDateUTC);
+            if (timeComparison != 0) return timeComparison;
 
             return this.SubDirectoryAndFileName.CompareTo(other.SubDirectoryAndFileName);
         }
@@ -100,9 +100,9 @@ namespace ImexNET.DirectoryWatcher
     {
         public override int Compare(InternalFileInfo x, InternalFileInfo y)
         {
-            int temp1 = x.FileCreationDateUTC.CompareTo(y.FileCreationDateUTC);
+            int timeComparison = x.FileCreationDateUTC.CompareTo(y.FileCreationDateUTC);
 
-            if (temp1 != 0) return temp1;
+            if (timeComparison != 0) return timeComparison;
             return x.SubDirectoryAndFileName.CompareTo(y.SubDirectoryAndFileName);
         }
     }
