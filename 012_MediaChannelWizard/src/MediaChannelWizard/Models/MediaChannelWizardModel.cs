@@ -1091,7 +1091,7 @@ namespace MediaChannelWizard.Models
                 return this.currentlySelectedMediaChannel;
             }
 
-            // Bug 1201 - set property now without undo/redo command
+            // set property now without undo/redo command
             // getting updated every couple seconds or so makes fast undo/redo impossible
             set 
             {
@@ -1197,7 +1197,7 @@ namespace MediaChannelWizard.Models
             {
                 lock (this.detectedHardwareCollectionSync)
                 {
-                    // Bug 1201 - set property now without undo/redo command
+                    // set property now without undo/redo command
                     // getting updated every couple seconds or so makes fast undo/redo impossible
                     this.SetPropertyWithoutUndo(ref this._detectedHardwareCollection, value, () => this.DetectedHardwareCollection);
                     this.SetSelectedItemAndSignalHardwareCollectionChange();
