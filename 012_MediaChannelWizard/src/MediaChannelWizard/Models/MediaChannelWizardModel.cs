@@ -1526,10 +1526,9 @@ namespace MediaChannelWizard.Models
                 {
                     CameraEnumeration ev = new CameraEnumeration(this, this.PluginCreator);
                     this.ipcFindingMediaChannelId = RegistryMacroFunctions.FindIPCFindingStreamId(streamRegistry);
-                    ElleviaServer serverConnection2 = serverConnection;
-                    if (serverConnection2 != null)
+                    if (serverConnection != null)
                     {
-                        this.bindNativeFinderTestDll.GetIPCInterface(serverConnection2.GetNativeConnectionHandle(), this.ipcFindingMediaChannelId, out this.finder);
+                        this.bindNativeFinderTestDll.GetIPCInterface(serverConnection.GetNativeConnectionHandle(), this.ipcFindingMediaChannelId, out this.finder);
                     }
 
                     if (this.finder != null)
