@@ -1107,14 +1107,14 @@ namespace MediaChannelWizard.Models
             }
         }
 
-        private void CallMethodSetTrueFalse(Action foo, ref bool value)
+        private void CallMethodSetTrueFalse(Action action, ref bool value)
         {
             // The flag is set for the duration of the call and reset in finally, so an exception
             // cannot leave it stuck.
             value = true;
             try
             {
-                foo();
+                action();
             }
             finally
             {

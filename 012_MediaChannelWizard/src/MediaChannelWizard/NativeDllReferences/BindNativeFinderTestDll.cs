@@ -49,11 +49,11 @@ namespace MediaChannelWizard.NativeDllReferences
 		/// </summary>
 		bool Bind(bool displayWarningMessage = true, string dllName= "MediaChannelWizardNative.dll")
 		{
-			IntPtr richMediaProcDLL = NativeUtils.LoadLibrary(dllName);
-			if (richMediaProcDLL != IntPtr.Zero)
+			IntPtr finderLibrary = NativeUtils.LoadLibrary(dllName);
+			if (finderLibrary != IntPtr.Zero)
 			{
 				IntPtr setCallbackFunc =
-					NativeUtils.GetProcAddress(richMediaProcDLL, "SetHardwareCallbackInterface");
+					NativeUtils.GetProcAddress(finderLibrary, "SetHardwareCallbackInterface");
 				if (setCallbackFunc != IntPtr.Zero)
 				{
 					setCallback =
@@ -62,7 +62,7 @@ namespace MediaChannelWizard.NativeDllReferences
 							typeof (SetHardwareCallbackInterfaceDelegate));
 				}
 
-				IntPtr ipcFindingInterface = NativeUtils.GetProcAddress(richMediaProcDLL,
+				IntPtr ipcFindingInterface = NativeUtils.GetProcAddress(finderLibrary,
 					"GetFindingInterface");
 
 				if (ipcFindingInterface != IntPtr.Zero)
