@@ -10,7 +10,7 @@ namespace EventWizard.Controls
     public class ActionCommand:ICommand
         {
         private Action action;
-        private Action<object> action2;
+        private Action<object> parameterAction;
         private Func<bool> func;
         public string DisplayText { get; set; }
         public string ToolTipText { get; set; }
@@ -18,7 +18,7 @@ namespace EventWizard.Controls
 
         public ActionCommand(Action<object> action)
             {
-            this.action2 = action;
+            this.parameterAction = action;
             }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace EventWizard.Controls
         public void Execute(object parameter)
             {
             if (action != null) action();
-            if (action2 != null) action2(parameter);
+            if (parameterAction != null) parameterAction(parameter);
             if (func != null) func();
             }
 
