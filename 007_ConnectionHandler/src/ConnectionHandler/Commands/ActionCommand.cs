@@ -22,7 +22,7 @@ namespace ConnectionHandler.Commands
 
         public ActionCommand(Action<object> action)
         {
-            this._Action2 = action;
+            this._ParameterAction = action;
         }
 
         public ActionCommand(Action action)
@@ -41,7 +41,7 @@ namespace ConnectionHandler.Commands
         #region private
 
         private readonly Action _Action;
-        private readonly Action<object> _Action2;
+        private readonly Action<object> _ParameterAction;
         private readonly Func<bool> _Func;
         private bool _IsEnabled = true;
 
@@ -74,7 +74,7 @@ namespace ConnectionHandler.Commands
         public void Execute(object parameter)
         {
             _Action?.Invoke();
-            _Action2?.Invoke(parameter);
+            _ParameterAction?.Invoke(parameter);
             _Func?.Invoke();
         }
         #endregion
