@@ -45,12 +45,7 @@ internal partial class Module1
         return @new(size);
     }
 
-    internal static unsafe void* fkh(ulong size)
-    {
-        return @new(size);
-    }
-
-    internal static unsafe void jgj(sbyte* block)
+    internal static unsafe void DeleteCharArray(sbyte* block)
     {
         delete(block);
     }
@@ -135,10 +130,10 @@ internal partial class Module1
     internal static unsafe void SetTemplateCommandAtCore(void* self, void* value) { SetFirstSlot(self, value); }
     internal static unsafe void SetUIntAtCore(void* self, void* value) { SetFirstSlot(self, value); }
     internal static unsafe void SetValueFilterAtCore(void* self, void* value) { SetFirstSlot(self, value); }
-    internal static unsafe void ifm(void* levels, void* value) { SetFirstSlot(levels, value); }
-    internal static unsafe void igx(void* buffer, void* value) { SetFirstSlot(buffer, value); }
-    internal static unsafe void ihk(void* block, void* value) { SetFirstSlot(block, value); }
-    internal static unsafe void ijk(void* buffer, void* value) { SetFirstSlot(buffer, value); }
+    internal static unsafe void SetClassicLevelsBeginCore(void* levels, void* value) { SetFirstSlot(levels, value); }
+    internal static unsafe void SetWideBufferBeginCore(void* buffer, void* value) { SetFirstSlot(buffer, value); }
+    internal static unsafe void SetByteBlockBeginCore(void* block, void* value) { SetFirstSlot(block, value); }
+    internal static unsafe void AssignWideBufferBeginCore(void* buffer, void* value) { SetFirstSlot(buffer, value); }
 
     internal static unsafe void DestroyByteVectorCore(void* self) { FreeVector(self); }
     internal static unsafe void DestroyCharPointersCore(void* self) { FreeVector(self); }
@@ -157,16 +152,16 @@ internal partial class Module1
     internal static unsafe void DestroyValueFiltersCore(void* self) { FreeVector(self); }
     internal static unsafe void DestroyValueListVectorCore(void* self) { FreeVector(self); }
     internal static unsafe void DestroyVcaDataVectorCore(void* self) { FreeVector(self); }
-    internal static unsafe void iho(void* levels) { FreeVector(levels); }
-    internal static unsafe void ihw(void* levels) { FreeVector(levels); }
-    internal static unsafe void iic(void* requests) { FreeVector(requests); }
-    internal static unsafe void iim(void* requests) { FreeVector(requests); }
-    internal static unsafe void ije(void* buffer) { FreeVector(buffer); }
+    internal static unsafe void DestroyFltmLevelsCore(void* levels) { FreeVector(levels); }
+    internal static unsafe void DestroyClassicLevelsCore(void* levels) { FreeVector(levels); }
+    internal static unsafe void DestroySetupWriteRequestsCore(void* requests) { FreeVector(requests); }
+    internal static unsafe void DestroySetupReadRequestsCore(void* requests) { FreeVector(requests); }
+    internal static unsafe void DestroyWideBufferCore(void* buffer) { FreeVector(buffer); }
 
-    internal static unsafe void ijm(std.NativeBlock24Y* strings)
+    internal static unsafe void DestroyStringVectorCore(std.NativeBlock24Y* strings)
     {
         byte** v = (byte**)strings;
-        inz((std.MoveConstructedBlock*)v[0], (std.MoveConstructedBlock*)v[1], null);
+        DestroyNarrowStringRange((std.MoveConstructedBlock*)v[0], (std.MoveConstructedBlock*)v[1], null);
         FreeVector(strings);
     }
 
@@ -175,11 +170,11 @@ internal partial class Module1
         delete(level);
     }
 
-    internal static unsafe void ipi(std.NativeBlock24U* vector, _GUID* first, _GUID* last, std.forward_iterator_tag tag) { AssignVector(vector, first, last); }
-    internal static unsafe void ipk(std.NativeBlock24AC* buffer, ushort* first, ushort* last, std.forward_iterator_tag tag) { AssignVector(buffer, first, last); }
-    internal static unsafe ushort* ioa(ushort* first, ushort* last, ushort* dest, std.tu* tag) { return (ushort*)CopyBytes(first, last, dest); }
-    internal static unsafe void jdh(char* first, char* last, char* dest, std.RegistryDestroyTag* tag) { CopyBytes(first, last, dest); }
-    internal static unsafe void jdi(sbyte* first, sbyte* last, sbyte* dest, std.NarrowStringAllocator* tag) { CopyBytes(first, last, dest); }
+    internal static unsafe void AssignGuidRangeCore(std.NativeBlock24U* vector, _GUID* first, _GUID* last, std.forward_iterator_tag tag) { AssignVector(vector, first, last); }
+    internal static unsafe void AssignWideRangeCore(std.NativeBlock24AC* buffer, ushort* first, ushort* last, std.forward_iterator_tag tag) { AssignVector(buffer, first, last); }
+    internal static unsafe ushort* CopyWideCharRange(ushort* first, ushort* last, ushort* dest, std.tu* tag) { return (ushort*)CopyBytes(first, last, dest); }
+    internal static unsafe void CopyCharRange(char* first, char* last, char* dest, std.RegistryDestroyTag* tag) { CopyBytes(first, last, dest); }
+    internal static unsafe void CopySByteRange(sbyte* first, sbyte* last, sbyte* dest, std.NarrowStringAllocator* tag) { CopyBytes(first, last, dest); }
     internal static unsafe ushort* CopyChar16RangeUnchecked(ushort* first, ushort* last, ushort* dest, std.Char16Allocator* al) { return (ushort*)CopyBytes(first, last, dest); }
     internal static unsafe _GUID* CopyGuidRangeUnchecked(_GUID* first, _GUID* last, _GUID* dest, std.GuidAllocator* al) { return (_GUID*)CopyBytes(first, last, dest); }
 
@@ -272,10 +267,10 @@ internal partial class Module1
 
     internal static unsafe void AssignNarrowStringData(std.MoveConstructedBlock* block, sbyte* data, ulong length) { AssignStringBlock(block, data, length, 1); }
     internal static unsafe void AssignWideStringData(std.ConstructedBlock* block, char* data, ulong length) { AssignStringBlock(block, data, length, 2); }
-    internal static unsafe void hsy(std.MoveConstructedBlock* block, ulong length) { TruncateStringBlock(block, length, 1); }
+    internal static unsafe void TruncateNarrowString(std.MoveConstructedBlock* block, ulong length) { TruncateStringBlock(block, length, 1); }
     internal static unsafe void TruncateWideString(std.ConstructedBlock* block, ulong length) { TruncateStringBlock(block, length, 2); }
 
-    internal static unsafe void kuy(std.MoveConstructedBlock* dest, std.MoveConstructedBlock* source)
+    internal static unsafe void CopyNarrowString(std.MoveConstructedBlock* dest, std.MoveConstructedBlock* source)
     {
         ((ulong*)dest)[3] = 0;
         AssignStringBlock(dest, StringData(source, 1), ((ulong*)source)[2], 1);
@@ -289,7 +284,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void hsq(std.MoveConstructedBlock* block, uint codePage, uint flags, char* wide, int length)
+    internal static unsafe void ConvertWideToMultiByteString(std.MoveConstructedBlock* block, uint codePage, uint flags, char* wide, int length)
     {
         byte[] bytes = Encoding.UTF8.GetBytes(new string(wide, 0, length < 0 ? new string(wide).Length : length));
         fixed (byte* b = bytes) {
@@ -297,14 +292,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void inz(std.MoveConstructedBlock* first, std.MoveConstructedBlock* last, std.xu* al)
+    internal static unsafe void DestroyNarrowStringRange(std.MoveConstructedBlock* first, std.MoveConstructedBlock* last, std.xu* al)
     {
         for (byte* s = (byte*)first; s < (byte*)last; s += 32) {
             FreeStringBlock(s, 1);
         }
     }
 
-    internal static unsafe std.MoveConstructedBlock* iqd(std.MoveConstructedBlock* first, std.MoveConstructedBlock* last, std.MoveConstructedBlock* dest, std.xu* al)
+    internal static unsafe std.MoveConstructedBlock* MoveNarrowStringRange(std.MoveConstructedBlock* first, std.MoveConstructedBlock* last, std.MoveConstructedBlock* dest, std.xu* al)
     {
         // A move hands the storage over and leaves the sources empty.
         byte* d = (byte*)dest;
@@ -392,7 +387,7 @@ internal partial class Module1
         throw new ElleviaDBIException(code, new string(text));
     }
 
-    internal static void ivl()
+    internal static void RaiseRegistryError()
     {
         RaiseLastDbiError();
     }

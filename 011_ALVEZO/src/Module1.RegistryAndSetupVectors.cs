@@ -21,11 +21,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The 0 and 512 are passed to hsq unchanged along with the wide string and its length.
+    /// The 0 and 512 are passed to ConvertWideToMultiByteString unchanged along with the wide string and its length.
     /// </summary>
     internal static unsafe void ConvertWideToAnsi(std.MoveConstructedBlock* AnsiResult, char* WideString, int WideStringLength)
     {
-        hsq(AnsiResult, 0u, 512u, WideString, WideStringLength);
+        ConvertWideToMultiByteString(AnsiResult, 0u, 512u, WideString, WideStringLength);
     }
 
     internal static unsafe void CommitPendingPointer()
@@ -42,7 +42,7 @@ internal partial class Module1
 
     internal static unsafe void ClearStringBuffer(std.MoveConstructedBlock* buffer)
     {
-        hsy(buffer, 0ul);
+        TruncateNarrowString(buffer, 0ul);
     }
 
     internal static unsafe void CheckWideRange(ushort** _First, ushort** _Last)
@@ -126,13 +126,13 @@ internal partial class Module1
 
     /// <summary>
     /// Every registry wrapper below follows one pattern. The native call returns false on failure,
-    /// and ivl is then called instead of returning a status.
+    /// and RaiseRegistryError is then called instead of returning a status.
     /// </summary>
     internal static unsafe void ClearRegistryRoot(Ellevia.TElleviaRegistry* Registry, _GUID* RootID)
     {
         if (!ElleviaRegistry_Clear(Registry, RootID))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -143,7 +143,7 @@ internal partial class Module1
     {
         if (!ElleviaRegistry_ReadSetup(Registry, AlsoReadAllTemplates))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -155,7 +155,7 @@ internal partial class Module1
     {
         if (!ElleviaRegistry_WriteSetup(Registry, AlsoWriteAllTemplates, Reload, WaitForAnswer, RestartServer))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -166,7 +166,7 @@ internal partial class Module1
     {
         if (!ElleviaRegistry_ReadNodes(Registry, ReadRequest, RequestCount))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -177,7 +177,7 @@ internal partial class Module1
     {
         if (!ElleviaRegistry_WriteNodes(Registry, WriteRequest, RequestCount, Reload))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -185,7 +185,7 @@ internal partial class Module1
     {
         if (!ElleviaRegistry_WriteNodesEx(Registry, Cmd))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -196,7 +196,7 @@ internal partial class Module1
     {
         if (!ElleviaRegistry_CloneByPath(Registry, Clone, path))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -204,7 +204,7 @@ internal partial class Module1
     {
         if (!ElleviaRegistry_GetHardwareInfo(Registry, HardwareInfoType))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -215,7 +215,7 @@ internal partial class Module1
     {
         if (!ElleviaRegistry_LoadFileW(Registry, Filename, RegistryType, CheckModified))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -227,7 +227,7 @@ internal partial class Module1
     {
         if (!ElleviaRegistry_LoadCustomFile(Registry, Filename, RegistryKind, RegistryType, CheckModified))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -235,7 +235,7 @@ internal partial class Module1
     {
         if (!ElleviaRegistry_SaveFileW(Registry, Filename, RegistryType))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -246,7 +246,7 @@ internal partial class Module1
     {
         if (!ElleviaRegNode_NodeID(this_, result))
         {
-            ivl();
+            RaiseRegistryError();
         }
         return result;
     }
@@ -255,7 +255,7 @@ internal partial class Module1
     {
         if (!ElleviaRegNode_RenameSubNode(this_, CurNodeName, NewNodeName))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
@@ -263,19 +263,19 @@ internal partial class Module1
     {
         if (!ElleviaRegNode_RenameValue(this_, CurValueName, NewValueName))
         {
-            ivl();
+            RaiseRegistryError();
         }
     }
 
     /// <summary>
     /// Passing null for the default and the default-used flag means there is no fallback. A missing
-    /// value ends in ivl.
+    /// value ends in RaiseRegistryError.
     /// </summary>
     internal static unsafe _FILETIME* ReadFileTime(Ellevia.TElleviaRegNode* this_, _FILETIME* result, sbyte* ValueName)
     {
         if (!ElleviaRegNode_ReadFileTime(this_, ValueName, result, null, null))
         {
-            ivl();
+            RaiseRegistryError();
         }
         return result;
     }
@@ -287,7 +287,7 @@ internal partial class Module1
     {
         if (!ElleviaRegNode_ReadFileTime(this_, ValueName, result, DefaultValue, DefaultValueUsed))
         {
-            ivl();
+            RaiseRegistryError();
         }
         return result;
     }
@@ -302,7 +302,7 @@ internal partial class Module1
 
         if (!ElleviaRegNode_ReadDateTime(this_, ValueName, result, null, null))
         {
-            ivl();
+            RaiseRegistryError();
         }
         return result;
     }
@@ -316,7 +316,7 @@ internal partial class Module1
 
         if (!ElleviaRegNode_ReadDateTime(this_, ValueName, result, DefaultValue, DefaultValueUsed))
         {
-            ivl();
+            RaiseRegistryError();
         }
         return result;
     }
@@ -345,7 +345,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseArchiveLevelFltm(std.NativeBlock24K* levels)
     {
-        iho(levels);
+        DestroyFltmLevelsCore(levels);
     }
 
     internal static unsafe std.xo* AsFltmAllocator(std.xo* allocator)
@@ -368,12 +368,12 @@ internal partial class Module1
 
     internal static unsafe void SetArchiveLevelClassicBegin(std.NativeBlock24J* levels, Ellevia.TElleviaArchiveLevelClassic* _Val)
     {
-        ifm(levels, _Val);
+        SetClassicLevelsBeginCore(levels, _Val);
     }
 
     internal static unsafe void ReleaseArchiveLevelClassic(std.NativeBlock24J* levels)
     {
-        ihw(levels);
+        DestroyClassicLevelsCore(levels);
     }
 
     internal static unsafe std.xq* AsClassicAllocator(std.xq* allocator)
@@ -395,7 +395,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseSetupWriteRequests(std.NativeBlock24Q* requests)
     {
-        iic(requests);
+        DestroySetupWriteRequestsCore(requests);
     }
 
     internal static unsafe std.xs* AsSetupWriteAllocator(std.xs* allocator)
@@ -421,7 +421,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseSetupReadRequests(std.NativeBlock24P* requests)
     {
-        iim(requests);
+        DestroySetupReadRequestsCore(requests);
     }
 
     internal static unsafe std.xw* AsSetupReadAllocator(std.xw* allocator)
@@ -501,12 +501,12 @@ internal partial class Module1
 
     internal static unsafe void SetWideBufferPointer(std.NativeBlock24AC* buffer, ushort* _Val)
     {
-        igx(buffer, _Val);
+        SetWideBufferBeginCore(buffer, _Val);
     }
 
     internal static unsafe void ReleaseWideBuffer(std.NativeBlock24AC* buffer)
     {
-        ije(buffer);
+        DestroyWideBufferCore(buffer);
     }
 
     internal static unsafe void ValidateStringRange(std.NativeBlock24Y* strings, std.MoveConstructedBlock* first, std.MoveConstructedBlock* last)
@@ -523,7 +523,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseStringBuffer(std.NativeBlock24Y* strings)
     {
-        ijm(strings);
+        DestroyStringVectorCore(strings);
     }
 
     internal static unsafe std.rd* AdvanceByteIterator(std.rd* iterator)
@@ -539,7 +539,7 @@ internal partial class Module1
 
     internal static unsafe void SetByteAllocatorPointer(std.NativeBlock24AA* block, byte* _Val)
     {
-        ihk(block, _Val);
+        SetByteBlockBeginCore(block, _Val);
     }
 
     internal static unsafe Ellevia.TElleviaArchiveLevelFLTM** AsFltmLevelPointerArray(std.yd* vector)
@@ -676,7 +676,7 @@ internal partial class Module1
 
     internal static unsafe void AssignWideBufferPointer(std.NativeBlock24AC* buffer, ushort* _Val)
     {
-        ijk(buffer, _Val);
+        AssignWideBufferBeginCore(buffer, _Val);
     }
 
     internal static unsafe std.yj* AsFltmVectorBase(std.yd* vector)
@@ -719,11 +719,11 @@ internal partial class Module1
         }
 
         void* block;
-        // Blocks of 4096 bytes or more go through fkh and smaller ones through new. For example,
-        // 128 levels make 4096 bytes and take the fkh path, while 127 levels take new.
+        // Blocks of 4096 bytes or more go through AllocateLargeBlock and smaller ones through new. For example,
+        // 128 levels make 4096 bytes and take the AllocateLargeBlock path, while 127 levels take new.
         if (byteCount >= 4096ul)
         {
-            block = fkh(byteCount);
+            block = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -783,7 +783,7 @@ internal partial class Module1
         void* block;
         if (byteCount >= 4096ul)
         {
-            block = fkh(byteCount);
+            block = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -838,7 +838,7 @@ internal partial class Module1
         void* block;
         if (byteCount >= 4096ul)
         {
-            block = fkh(byteCount);
+            block = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -907,7 +907,7 @@ internal partial class Module1
         void* block;
         if (byteCount >= 4096ul)
         {
-            block = fkh(byteCount);
+            block = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -969,11 +969,11 @@ internal partial class Module1
 
     internal static unsafe void CopyWideRangeToBuffer(std.NativeBlock24AC* buffer, ushort* _First, ushort* _Last, ushort* _Dest)
     {
-        ioa(_First, _Last, _Dest, (std.tu*)buffer);
+        CopyWideCharRange(_First, _Last, _Dest, (std.tu*)buffer);
     }
 
     /// <summary>
-    /// Wide buffers use 2 bytes per character. 2048 characters reach 4096 bytes and use fkh, and 10
+    /// Wide buffers use 2 bytes per character. 2048 characters reach 4096 bytes and use AllocateLargeBlock, and 10
     /// characters need 20 bytes and use new.
     /// </summary>
     internal static unsafe ushort* AllocateWideBuffer(std.tu* allocator, ulong _Count)
@@ -988,7 +988,7 @@ internal partial class Module1
         void* block;
         if (byteCount >= 4096ul)
         {
-            block = fkh(byteCount);
+            block = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -1003,7 +1003,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructStringRange(std.NativeBlock24Y* strings, std.MoveConstructedBlock* _First, std.MoveConstructedBlock* _Last)
     {
-        inz(_First, _Last, (std.xu*)strings);
+        DestroyNarrowStringRange(_First, _Last, (std.xu*)strings);
     }
 
     internal static unsafe std.yj* AsFltmVectorRef(std.yo* vector)
@@ -1123,7 +1123,7 @@ internal partial class Module1
 
     internal static unsafe void CopyWideRangeWithTag(std.NativeBlock24AC* buffer, ushort* _First, ushort* _Last, ushort* _Dest, std.AllocatorTag tag)
     {
-        ioa(_First, _Last, _Dest, (std.tu*)buffer);
+        CopyWideCharRange(_First, _Last, _Dest, (std.tu*)buffer);
     }
 
     internal static unsafe std.xo* GetFltmAllocatorRef(std.yo* vector)
@@ -1168,7 +1168,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructStringAt(std.xu* allocator, std.MoveConstructedBlock* _Ptr, std.MoveConstructedBlock* source)
     {
-        kuy(_Ptr, source);
+        CopyNarrowString(_Ptr, source);
     }
 
     internal static unsafe Ellevia.TElleviaArchiveLevelClassic* GetClassicLevelPointer(Ellevia.TElleviaArchiveLevelClassic* _Ptr)
@@ -1209,7 +1209,7 @@ internal partial class Module1
     internal static unsafe void CopyGuidRange(std.NativeBlock24U* vector, _GUID* _First, _GUID* _Last)
     {
         std.forward_iterator_tag tag = default(std.forward_iterator_tag);
-        ipi(vector, _First, _Last, tag);
+        AssignGuidRangeCore(vector, _First, _Last, tag);
     }
 
     internal static unsafe std.tt* GetWideTraitsPointer(std.tt* _Val)
@@ -1243,7 +1243,7 @@ internal partial class Module1
     internal static unsafe void CopyWideRange(std.NativeBlock24AC* buffer, ushort* _First, ushort* _Last)
     {
         std.forward_iterator_tag tag = default(std.forward_iterator_tag);
-        ipk(buffer, _First, _Last, tag);
+        AssignWideRangeCore(buffer, _First, _Last, tag);
     }
 
     internal static unsafe byte* UnwrapBytePointer(byte* _Arg)
@@ -1318,7 +1318,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ushort* CopyWideBuffer(std.NativeBlock24AC* buffer, ushort* _First, ushort* _Last, ushort* _Dest)
     {
-        return ioa(_First, _Last, _Dest, (std.tu*)buffer);
+        return CopyWideCharRange(_First, _Last, _Dest, (std.tu*)buffer);
     }
 
     internal static unsafe std.tu* AsWideAllocatorPointer(std.tu* allocator)
@@ -1328,15 +1328,15 @@ internal partial class Module1
 
     internal static unsafe void MoveStringRange(std.NativeBlock24Y* strings, std.MoveConstructedBlock* _First, std.MoveConstructedBlock* _Last, std.MoveConstructedBlock* _Dest)
     {
-        iqd(_First, _Last, _Dest, (std.xu*)strings);
+        MoveNarrowStringRange(_First, _Last, _Dest, (std.xu*)strings);
     }
 
     /// <summary>
-    /// Returns the destination position after the last string moved by iqd.
+    /// Returns the destination position after the last string moved by MoveNarrowStringRange.
     /// </summary>
     internal static unsafe std.MoveConstructedBlock* CopyStringRange(std.NativeBlock24Y* strings, std.MoveConstructedBlock* _First, std.MoveConstructedBlock* _Last, std.MoveConstructedBlock* _Dest)
     {
-        return iqd(_First, _Last, _Dest, (std.xu*)strings);
+        return MoveNarrowStringRange(_First, _Last, _Dest, (std.xu*)strings);
     }
 
     internal static unsafe ulong GetStringAllocatorMaxSize(std.NativeBlock24Y* strings)
@@ -1345,7 +1345,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Strings are 32 bytes each. 128 strings reach 4096 bytes and use fkh, and zero returns null.
+    /// Strings are 32 bytes each. 128 strings reach 4096 bytes and use AllocateLargeBlock, and zero returns null.
     /// </summary>
     internal static unsafe std.MoveConstructedBlock* AllocateStringBuffer(std.xu* allocator, ulong _Count)
     {
@@ -1359,7 +1359,7 @@ internal partial class Module1
         void* block;
         if (byteCount >= 4096ul)
         {
-            block = fkh(byteCount);
+            block = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {

@@ -171,7 +171,7 @@ internal partial class Module1
 	}
 	internal unsafe static void CopyWideRange(std.NativeBlock24AF* e, char* _First, char* _Last, char* _Dest)
 	{
-		Module1.jdh(_First, _Last, _Dest, (std.RegistryDestroyTag*)e);
+		Module1.CopyCharRange(_First, _Last, _Dest, (std.RegistryDestroyTag*)e);
 	}
 	internal unsafe static ulong GetWideStringMaxSize(std.NativeBlock24AF* e)
 	{
@@ -186,7 +186,7 @@ internal partial class Module1
 	}
 	internal unsafe static void CopyNarrowRange(std.NativeBlock24W* e, sbyte* _First, sbyte* _Last, sbyte* _Dest)
 	{
-		Module1.jdi(_First, _Last, _Dest, (std.NarrowStringAllocator*)e);
+		Module1.CopySByteRange(_First, _Last, _Dest, (std.NarrowStringAllocator*)e);
 	}
 	internal unsafe static ulong GetNarrowStringMaxSize(std.NativeBlock24W* e)
 	{
@@ -208,11 +208,11 @@ internal partial class Module1
 	}
 	internal unsafe static void CopyWideRangeTagged(std.NativeBlock24AF* e, char* _First, char* _Last, char* _Dest, std.AllocatorTag __unnamed003)
 	{
-		Module1.jdh(_First, _Last, _Dest, (std.RegistryDestroyTag*)e);
+		Module1.CopyCharRange(_First, _Last, _Dest, (std.RegistryDestroyTag*)e);
 	}
 	internal unsafe static void CopyNarrowRangeTagged(std.NativeBlock24W* e, sbyte* _First, sbyte* _Last, sbyte* _Dest, std.AllocatorTag __unnamed003)
 	{
-		Module1.jdi(_First, _Last, _Dest, (std.NarrowStringAllocator*)e);
+		Module1.CopySByteRange(_First, _Last, _Dest, (std.NarrowStringAllocator*)e);
 	}
 	internal unsafe static std.RegistryDestroyTag* AsWideStringAllocatorAlt(std.aay* e)
 	{
@@ -727,7 +727,7 @@ namespace msclr.interop
 			// The same native release runs both for explicit disposal and for finalization.
 			if (A_0)
 			{
-				Module1.jgj(this._ptr);
+				Module1.DeleteCharArray(this._ptr);
 				return;
 			}
 			try
@@ -745,11 +745,11 @@ namespace msclr.interop
 		}
 		private unsafe void ReleasePointer()
 		{
-			Module1.jgj(this._ptr);
+			Module1.DeleteCharArray(this._ptr);
 		}
 		private unsafe void FinalizePointer()
 		{
-			Module1.jgj(this._ptr);
+			Module1.DeleteCharArray(this._ptr);
 		}
 	}
 	internal class MarshaledUnicodeString : context_node_base, IDisposable
