@@ -536,10 +536,10 @@ internal partial class Module1
     internal static int secondCounter, secondCounterDefault;
     internal static int fah, faj, fal, fam;
     internal static unsafe void* dep, der, det, deu;
-    internal static bool fbb, fbd, fbg, fbj;
-    internal static int fbe;
-    internal static unsafe delegate*<void>* fdd, fdh;
-    internal static ulong fde;
+    internal static bool ShutdownFlag, ManagedPartInitialized, fbg, NativePartInitialized;
+    internal static int InitializationCount;
+    internal static unsafe delegate*<void>* __onexitbegin_m, __onexitend_m;
+    internal static ulong __exit_list_size;
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
     /// <summary>No DllMain call is running (the value before and after one: not set).</summary>
     internal static unsafe void* __scrt_native_dllmain_reason = (void*)uint.MaxValue;
@@ -575,43 +575,43 @@ internal partial class Module1
         _app_exit_callback();
     }
 
-    internal static void htr() { }
+    internal static void ExitHandler() { }
     internal static void ExitHandler2() { }
     internal static void SecondExitHandler() { }
     internal static void OnModuleExit() { }
 
     /// <summary>Managed part of the module is initialized.</summary>
-    internal static bool jei() => fbd;
+    internal static bool IsManagedPartInitialized() => ManagedPartInitialized;
 
     /// <summary>Native part of the module is initialized.</summary>
-    internal static bool jej() => fbj;
+    internal static bool IsNativePartInitialized() => NativePartInitialized;
 
     /// <summary>Default application domain initialization (nothing to do under this runtime).</summary>
-    internal static void jem() { }
+    internal static void InitializeDefaultAppDomain() { }
 
-    internal static unsafe void jfa(b.LanguageSupport* e)
+    internal static unsafe void MarkModuleInitialized(b.LanguageSupport* e)
     {
-        fbd = true;
-        fbj = true;
+        ManagedPartInitialized = true;
+        NativePartInitialized = true;
         __scrt_current_native_startup_state = __scrt_native_startup_state.initialized;
     }
 
-    internal static void jfd()
+    internal static void SetShutdownFlag()
     {
-        fbb = true;
+        ShutdownFlag = true;
     }
 
-    internal static unsafe void jfp(object value)
+    internal static unsafe void AllocManagedValueHandle(object value)
     {
         ManagedValueHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
     }
 
-    internal static unsafe object jfq()
+    internal static unsafe object GetManagedValue()
     {
         return ManagedValueHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(ManagedValueHandle)).Target;
     }
 
-    internal static unsafe void jfr()
+    internal static unsafe void FreeManagedValueHandle()
     {
         if (ManagedValueHandle != null) {
             GCHandle.FromIntPtr(new IntPtr(ManagedValueHandle)).Free();

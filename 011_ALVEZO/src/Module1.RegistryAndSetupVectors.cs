@@ -112,9 +112,9 @@ internal partial class Module1
 
     internal static unsafe void RegisterExitHandler()
     {
-        // The address of htr is handed to _atexit_m so that htr runs at process exit. Calling this
-        // method more than once registers htr more than once.
-        delegate*<void> exitHandler = &htr;
+        // The address of ExitHandler is handed to _atexit_m so that ExitHandler runs at process exit. Calling this
+        // method more than once registers ExitHandler more than once.
+        delegate*<void> exitHandler = &ExitHandler;
         _atexit_m(exitHandler);
     }
 

@@ -309,9 +309,9 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static bool ShouldRunExitHandlers()
 	{
-		// Exit handlers are due if jei holds while fbd is clear, or if jej holds, fbj is clear and
+		// Exit handlers are due if IsManagedPartInitialized holds while ManagedPartInitialized is clear, or if IsNativePartInitialized holds, NativePartInitialized is clear and
 		// native startup is still uninitialized.
-		if ((Module1.jei() && !Module1.fbd) || (Module1.jej() && !Module1.fbj && (long)Module1.__scrt_current_native_startup_state == (long)__scrt_native_startup_state.uninitialized))
+		if ((Module1.IsManagedPartInitialized() && !Module1.ManagedPartInitialized) || (Module1.IsNativePartInitialized() && !Module1.NativePartInitialized && (long)Module1.__scrt_current_native_startup_state == (long)__scrt_native_startup_state.uninitialized))
 		{
 			return true;
 		}
@@ -320,7 +320,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsShutdownFlagSet()
 	{
-		return Module1.fbb;
+		return Module1.ShutdownFlag;
 	}
 	internal static void ResetUnloadEventCount()
 	{
@@ -354,7 +354,7 @@ internal partial class Module1
 	internal unsafe static void FailDefaultAppDomainInit(b.LanguageSupport* e)
 	{
 		Module1.SetLoadErrorMessage((GcHandleSlot*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		Module1.jem();
+		Module1.InitializeDefaultAppDomain();
 	}
 	[SecurityCritical, DebuggerStepThrough]
 	internal unsafe static void FailUnloadRegistration(b.LanguageSupport* e)
@@ -371,7 +371,7 @@ internal partial class Module1
 	internal unsafe static int RunExitCleanup(void* cookie)
 	{
 		Module1._exit_callback();
-		Module1.fbd = false;
+		Module1.ManagedPartInitialized = false;
 		// _cexit runs only when fbg is set. Afterwards the native startup state goes back to
 		// uninitialized and fbg is cleared, so it is not run twice.
 		if (Module1.fbg)
@@ -380,7 +380,7 @@ internal partial class Module1
 			Module1.__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
 			Module1.fbg = false;
 		}
-		Module1.fbj = false;
+		Module1.NativePartInitialized = false;
 		return 0;
 	}
 	[SecurityCritical, PrePrepareMethod, ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -392,12 +392,12 @@ internal partial class Module1
 		if (Module1.UnloadEventCount != 0 && Interlocked.Exchange(ref Module1.ExitRequested, 1) == 0)
 		{
 			// The decrement and the check against zero are taken together, so only the caller that
-			// brings fbe to zero calls jfd.
-			bool flag = Interlocked.Decrement(ref Module1.fbe) == 0;
+			// brings InitializationCount to zero calls SetShutdownFlag.
+			bool flag = Interlocked.Decrement(ref Module1.InitializationCount) == 0;
 			Module1.RunAppExitCallback();
 			if (flag)
 			{
-				Module1.jfd();
+				Module1.SetShutdownFlag();
 			}
 		}
 	}
@@ -408,11 +408,11 @@ internal partial class Module1
 		// lost.
 		try
 		{
-			bool flag = Interlocked.Decrement(ref Module1.fbe) == 0;
+			bool flag = Interlocked.Decrement(ref Module1.InitializationCount) == 0;
 			Module1.RunAppExitCallback();
 			if (flag)
 			{
-				Module1.jfd();
+				Module1.SetShutdownFlag();
 			}
 		}
 		catch (Exception nestedException)
@@ -454,10 +454,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref Module1.fbe);
+				Interlocked.Increment(ref Module1.InitializationCount);
 				flag = true;
 			}
-			Module1.jfa(e);
+			Module1.MarkModuleInitialized(e);
 		}
 		catch (Exception innerException)
 		{
@@ -522,15 +522,15 @@ internal partial class Module1
 	[SecurityCritical, DebuggerStepThrough]
 	internal unsafe static void StoreManagedValue(object value)
 	{
-		// The raw handle is cleared before jfp stores the new value.
+		// The raw handle is cleared before AllocManagedValueHandle stores the new value.
 		Module1.ManagedValueHandle = null;
-		Module1.jfp(value);
+		Module1.AllocManagedValueHandle(value);
 	}
 	[SecurityCritical, DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool HasStoredValue()
 	{
-		return Module1.jfq() != null;
+		return Module1.GetManagedValue() != null;
 	}
 	[SecurityCritical, DebuggerStepThrough]
 	internal static void EnsureStoredValue()
@@ -548,22 +548,22 @@ internal partial class Module1
 	internal static void DecrementRefCount()
 	{
 		// Each call must pair with an earlier EnsureStoredValue, because when the count drops to 0
-		// jfr is called.
+		// FreeManagedValueHandle is called.
 		Module1.ReferenceCount--;
 		if (Module1.ReferenceCount == 0)
 		{
-			Module1.jfr();
+			Module1.FreeManagedValueHandle();
 		}
 	}
 	[SecurityCritical, DebuggerStepThrough]
 	internal static void EnterLockObject()
 	{
-		Monitor.Enter(Module1.jfq());
+		Monitor.Enter(Module1.GetManagedValue());
 	}
 	[SecurityCritical, DebuggerStepThrough]
 	internal static void ExitLockObject()
 	{
-		Monitor.Exit(Module1.jfq());
+		Monitor.Exit(Module1.GetManagedValue());
 	}
 	[SecurityCritical, DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -615,9 +615,9 @@ internal partial class Module1
 			IntPtr value = Marshal.AllocHGlobal(256);
 			// The list start is stored encoded. Begin and end are set equal, so the exit list
 			// starts empty.
-			Module1.fdd = (delegate*<void>*)Module1.EncodePointer(value.ToPointer());
-			Module1.fdh = Module1.fdd;
-			Module1.fde = 32ul;
+			Module1.__onexitbegin_m = (delegate*<void>*)Module1.EncodePointer(value.ToPointer());
+			Module1.__onexitend_m = Module1.__onexitbegin_m;
+			Module1.__exit_list_size = 32ul;
 			result = 1;
 		}
 		return result;
