@@ -20,19 +20,19 @@ internal partial class Module1
     {
         return (std.ByteCursor*)(_This);
     }
-    internal static unsafe std.ArchiveLevelFltmAllocator* PassThroughXo(std.ArchiveLevelFltmAllocator* _Arg)
+    internal static unsafe std.ArchiveLevelFltmAllocator* PassThroughArchiveLevelFltmAllocator(std.ArchiveLevelFltmAllocator* _Arg)
     {
         return _Arg;
     }
-    internal static unsafe std.ArchiveLevelClassicAllocator* PassThroughXq(std.ArchiveLevelClassicAllocator* _Arg)
+    internal static unsafe std.ArchiveLevelClassicAllocator* PassThroughArchiveLevelClassicAllocator(std.ArchiveLevelClassicAllocator* _Arg)
     {
         return _Arg;
     }
-    internal static unsafe std.SetupWriteAllocator* PassThroughXs(std.SetupWriteAllocator* _Arg)
+    internal static unsafe std.SetupWriteAllocator* PassThroughSetupWriteAllocator(std.SetupWriteAllocator* _Arg)
     {
         return _Arg;
     }
-    internal static unsafe std.SetupReadAllocator* PassThroughXw(std.SetupReadAllocator* _Arg)
+    internal static unsafe std.SetupReadAllocator* PassThroughSetupReadAllocator(std.SetupReadAllocator* _Arg)
     {
         return _Arg;
     }

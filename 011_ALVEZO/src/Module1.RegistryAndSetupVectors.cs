@@ -348,7 +348,7 @@ internal partial class Module1
         DestroyFltmLevelsCore(levels);
     }
 
-    internal static unsafe std.xo* AsFltmAllocator(std.xo* allocator)
+    internal static unsafe std.ArchiveLevelFltmAllocator* AsFltmAllocator(std.ArchiveLevelFltmAllocator* allocator)
     {
         return allocator;
     }
@@ -376,7 +376,7 @@ internal partial class Module1
         DestroyClassicLevelsCore(levels);
     }
 
-    internal static unsafe std.xq* AsClassicAllocator(std.xq* allocator)
+    internal static unsafe std.ArchiveLevelClassicAllocator* AsClassicAllocator(std.ArchiveLevelClassicAllocator* allocator)
     {
         return allocator;
     }
@@ -398,7 +398,7 @@ internal partial class Module1
         DestroySetupWriteRequestsCore(requests);
     }
 
-    internal static unsafe std.xs* AsSetupWriteAllocator(std.xs* allocator)
+    internal static unsafe std.SetupWriteAllocator* AsSetupWriteAllocator(std.SetupWriteAllocator* allocator)
     {
         return allocator;
     }
@@ -424,7 +424,7 @@ internal partial class Module1
         DestroySetupReadRequestsCore(requests);
     }
 
-    internal static unsafe std.xw* AsSetupReadAllocator(std.xw* allocator)
+    internal static unsafe std.SetupReadAllocator* AsSetupReadAllocator(std.SetupReadAllocator* allocator)
     {
         return allocator;
     }
@@ -449,40 +449,40 @@ internal partial class Module1
         return *(ushort**)iterator;
     }
 
-    internal static unsafe bool IsGuidIteratorNotEqual(std.xz* iterator, std.xz* _Right)
+    internal static unsafe bool IsGuidIteratorNotEqual(std.GuidIterator* iterator, std.GuidIterator* _Right)
     {
         return *(long*)iterator != *(long*)_Right;
     }
 
-    internal static unsafe std.xz* AdvanceGuidIterator(std.xz* iterator)
+    internal static unsafe std.GuidIterator* AdvanceGuidIterator(std.GuidIterator* iterator)
     {
         *(long*)iterator = *(long*)iterator + 16L;
         return iterator;
     }
 
-    internal static unsafe _GUID* GetGuidIteratorPointer(std.xz* iterator)
+    internal static unsafe _GUID* GetGuidIteratorPointer(std.GuidIterator* iterator)
     {
         return *(_GUID**)iterator;
     }
 
-    internal static unsafe std.ya* AdvanceGuidConstIterator(std.ya* iterator)
+    internal static unsafe std.GuidConstIterator* AdvanceGuidConstIterator(std.GuidConstIterator* iterator)
     {
         *(long*)iterator = *(long*)iterator + 16L;
         return iterator;
     }
 
-    internal static unsafe _GUID* GetGuidConstIteratorPointer(std.ya* iterator)
+    internal static unsafe _GUID* GetGuidConstIteratorPointer(std.GuidConstIterator* iterator)
     {
         return *(_GUID**)iterator;
     }
 
-    internal static unsafe std.xz* CopyGuidIteratorFrom(std.NativeBlock24U* vector, std.xz* result)
+    internal static unsafe std.GuidIterator* CopyGuidIteratorFrom(std.NativeBlock24U* vector, std.GuidIterator* result)
     {
         *(long*)result = *(long*)vector;
         return result;
     }
 
-    internal static unsafe std.ya* CopyGuidConstIteratorFrom(std.NativeBlock24U* vector, std.ya* result)
+    internal static unsafe std.GuidConstIterator* CopyGuidConstIteratorFrom(std.NativeBlock24U* vector, std.GuidConstIterator* result)
     {
         *(long*)result = *(long*)vector;
         return result;
@@ -557,9 +557,9 @@ internal partial class Module1
         return (Ellevia.TElleviaArchiveLevelClassic**)vector;
     }
 
-    internal static unsafe std.xq* AsClassicAllocatorRef(std.ye* vector)
+    internal static unsafe std.ArchiveLevelClassicAllocator* AsClassicAllocatorRef(std.ye* vector)
     {
-        return (std.xq*)vector;
+        return (std.ArchiveLevelClassicAllocator*)vector;
     }
 
     internal static unsafe void ValidateClassicLevelRange(std.NativeBlock24J* levels, Ellevia.TElleviaArchiveLevelClassic* first, Ellevia.TElleviaArchiveLevelClassic* last)
@@ -646,18 +646,18 @@ internal partial class Module1
         return (std.tu*)buffer;
     }
 
-    internal static unsafe bool IsGuidIteratorEqual(std.xz* iterator, std.xz* _Right)
+    internal static unsafe bool IsGuidIteratorEqual(std.GuidIterator* iterator, std.GuidIterator* _Right)
     {
         return *(long*)iterator == *(long*)_Right;
     }
 
-    internal static unsafe std.xz* ConstructGuidIterator(std.xz* iterator, _GUID* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.GuidIterator* ConstructGuidIterator(std.GuidIterator* iterator, _GUID* _Parg, std._Container_base0* _Pvector)
     {
         *(_GUID**)iterator = _Parg;
         return iterator;
     }
 
-    internal static unsafe std.ya* ConstructGuidConstIterator(std.ya* iterator, _GUID* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.GuidConstIterator* ConstructGuidConstIterator(std.GuidConstIterator* iterator, _GUID* _Parg, std._Container_base0* _Pvector)
     {
         *(_GUID**)iterator = _Parg;
         return iterator;
@@ -684,9 +684,9 @@ internal partial class Module1
         return (std.yj*)vector;
     }
 
-    internal static unsafe std.xo* AsFltmAllocatorBase(std.yd* vector)
+    internal static unsafe std.ArchiveLevelFltmAllocator* AsFltmAllocatorBase(std.yd* vector)
     {
-        return (std.xo*)vector;
+        return (std.ArchiveLevelFltmAllocator*)vector;
     }
 
     internal static unsafe void ReleaseFltmLevels(std.yd* vector)
@@ -707,7 +707,7 @@ internal partial class Module1
     /// <summary>
     /// Byte size is count*32, so 3 levels need 96 bytes.
     /// </summary>
-    internal static unsafe Ellevia.TElleviaArchiveLevelFLTM* AllocateFltmLevels(std.xo* allocator, ulong _Count)
+    internal static unsafe Ellevia.TElleviaArchiveLevelFLTM* AllocateFltmLevels(std.ArchiveLevelFltmAllocator* allocator, ulong _Count)
     {
         ulong byteCount = _Count * 32ul;
         // Above 2^59-1 the multiplication would wrap to a small number. The size is forced to
@@ -738,9 +738,9 @@ internal partial class Module1
         return (Ellevia.TElleviaArchiveLevelFLTM*)block;
     }
 
-    internal static unsafe std.xq* AsClassicAllocatorView(std.yk* vector)
+    internal static unsafe std.ArchiveLevelClassicAllocator* AsClassicAllocatorView(std.yk* vector)
     {
-        return (std.xq*)vector;
+        return (std.ArchiveLevelClassicAllocator*)vector;
     }
 
     internal static unsafe std.yl* AsClassicVectorBase(std.ye* vector)
@@ -771,7 +771,7 @@ internal partial class Module1
     /// Same scheme as the FLTM allocator with 16-byte elements. 256 levels reach the 4096-byte
     /// threshold.
     /// </summary>
-    internal static unsafe Ellevia.TElleviaArchiveLevelClassic* AllocateClassicLevels(std.xq* allocator, ulong _Count)
+    internal static unsafe Ellevia.TElleviaArchiveLevelClassic* AllocateClassicLevels(std.ArchiveLevelClassicAllocator* allocator, ulong _Count)
     {
         ulong byteCount = _Count * 16ul;
         // This guard keeps count*16 from wrapping, as in the FLTM allocator.
@@ -806,9 +806,9 @@ internal partial class Module1
         return (std.ym*)vector;
     }
 
-    internal static unsafe std.xs* AsSetupWriteAllocatorBase(std.yf* vector)
+    internal static unsafe std.SetupWriteAllocator* AsSetupWriteAllocatorBase(std.yf* vector)
     {
-        return (std.xs*)vector;
+        return (std.SetupWriteAllocator*)vector;
     }
 
     internal static unsafe void ReleaseSetupWriteVector(std.yf* vector)
@@ -827,7 +827,7 @@ internal partial class Module1
     /// <summary>
     /// Same scheme with 16-byte write requests. 5 requests need 80 bytes and use new.
     /// </summary>
-    internal static unsafe Ellevia.TElleviaSetupWriteRequest* AllocateSetupWriteRequests(std.xs* allocator, ulong _Count)
+    internal static unsafe Ellevia.TElleviaSetupWriteRequest* AllocateSetupWriteRequests(std.SetupWriteAllocator* allocator, ulong _Count)
     {
         ulong byteCount = _Count * 16ul;
         if (1152921504606846975ul < _Count)
@@ -875,9 +875,9 @@ internal partial class Module1
         return (std.yn*)vector;
     }
 
-    internal static unsafe std.xw* AsSetupReadAllocatorBase(std.yi* vector)
+    internal static unsafe std.SetupReadAllocator* AsSetupReadAllocatorBase(std.yi* vector)
     {
-        return (std.xw*)vector;
+        return (std.SetupReadAllocator*)vector;
     }
 
     internal static unsafe void ReleaseSetupReadVector(std.yi* vector)
@@ -896,7 +896,7 @@ internal partial class Module1
     /// <summary>
     /// Same scheme with 16-byte read requests. A zero count returns null.
     /// </summary>
-    internal static unsafe Ellevia.TElleviaSetupReadRequest* AllocateSetupReadRequests(std.xw* allocator, ulong _Count)
+    internal static unsafe Ellevia.TElleviaSetupReadRequest* AllocateSetupReadRequests(std.SetupReadAllocator* allocator, ulong _Count)
     {
         ulong byteCount = _Count * 16ul;
         if (1152921504606846975ul < _Count)
@@ -959,7 +959,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ValidateGuidIteratorPair(std.xz* iterator, std.xz* _Right)
+    internal static unsafe void ValidateGuidIteratorPair(std.GuidIterator* iterator, std.GuidIterator* _Right)
     {
     }
 
@@ -1011,12 +1011,12 @@ internal partial class Module1
         return (std.yj*)vector;
     }
 
-    internal static unsafe std.xo* AsFltmAllocatorRef(std.yo* vector)
+    internal static unsafe std.ArchiveLevelFltmAllocator* AsFltmAllocatorRef(std.yo* vector)
     {
-        return (std.xo*)vector;
+        return (std.ArchiveLevelFltmAllocator*)vector;
     }
 
-    internal static unsafe ulong GetFltmAllocatorMaxSize(std.xo* allocator)
+    internal static unsafe ulong GetFltmAllocatorMaxSize(std.ArchiveLevelFltmAllocator* allocator)
     {
         return 576460752303423487ul;
     }
@@ -1026,9 +1026,9 @@ internal partial class Module1
         return (Ellevia.TElleviaArchiveLevelFLTM**)vector;
     }
 
-    internal static unsafe std.xo* GetFltmAllocatorBase(std.yd* vector)
+    internal static unsafe std.ArchiveLevelFltmAllocator* GetFltmAllocatorBase(std.yd* vector)
     {
-        return (std.xo*)vector;
+        return (std.ArchiveLevelFltmAllocator*)vector;
     }
 
     internal static unsafe std.yl* AsClassicVectorRef(std.yk* vector)
@@ -1041,14 +1041,14 @@ internal partial class Module1
         return (std.yl*)vector;
     }
 
-    internal static unsafe ulong GetClassicAllocatorMaxSize(std.xq* allocator)
+    internal static unsafe ulong GetClassicAllocatorMaxSize(std.ArchiveLevelClassicAllocator* allocator)
     {
         return 1152921504606846975ul;
     }
 
-    internal static unsafe std.xq* GetClassicAllocatorRef(std.ye* vector)
+    internal static unsafe std.ArchiveLevelClassicAllocator* GetClassicAllocatorRef(std.ye* vector)
     {
-        return (std.xq*)vector;
+        return (std.ArchiveLevelClassicAllocator*)vector;
     }
 
     internal static unsafe std.ym* AsSetupWriteVectorRef(std.yr* vector)
@@ -1061,19 +1061,19 @@ internal partial class Module1
         return (std.ym*)vector;
     }
 
-    internal static unsafe std.xs* AsSetupWriteAllocatorRef(std.yr* vector)
+    internal static unsafe std.SetupWriteAllocator* AsSetupWriteAllocatorRef(std.yr* vector)
     {
-        return (std.xs*)vector;
+        return (std.SetupWriteAllocator*)vector;
     }
 
-    internal static unsafe ulong GetSetupWriteAllocatorMaxSize(std.xs* allocator)
+    internal static unsafe ulong GetSetupWriteAllocatorMaxSize(std.SetupWriteAllocator* allocator)
     {
         return 1152921504606846975ul;
     }
 
-    internal static unsafe std.xs* GetSetupWriteAllocatorRef(std.yf* vector)
+    internal static unsafe std.SetupWriteAllocator* GetSetupWriteAllocatorRef(std.yf* vector)
     {
-        return (std.xs*)vector;
+        return (std.SetupWriteAllocator*)vector;
     }
 
     internal static unsafe std.yh* GetStringVectorBase(std.yg* vector)
@@ -1096,19 +1096,19 @@ internal partial class Module1
         return (std.yn*)vector;
     }
 
-    internal static unsafe std.xw* AsSetupReadAllocatorRef(std.yt* vector)
+    internal static unsafe std.SetupReadAllocator* AsSetupReadAllocatorRef(std.yt* vector)
     {
-        return (std.xw*)vector;
+        return (std.SetupReadAllocator*)vector;
     }
 
-    internal static unsafe ulong GetSetupReadAllocatorMaxSize(std.xw* allocator)
+    internal static unsafe ulong GetSetupReadAllocatorMaxSize(std.SetupReadAllocator* allocator)
     {
         return 1152921504606846975ul;
     }
 
-    internal static unsafe std.xw* GetSetupReadAllocatorRef(std.yi* vector)
+    internal static unsafe std.SetupReadAllocator* GetSetupReadAllocatorRef(std.yi* vector)
     {
-        return (std.xw*)vector;
+        return (std.SetupReadAllocator*)vector;
     }
 
     internal static unsafe std.tt* GetWideTraitsBase(std.ur* value)
@@ -1126,9 +1126,9 @@ internal partial class Module1
         CopyWideCharRange(_First, _Last, _Dest, (std.tu*)buffer);
     }
 
-    internal static unsafe std.xo* GetFltmAllocatorRef(std.yo* vector)
+    internal static unsafe std.ArchiveLevelFltmAllocator* GetFltmAllocatorRef(std.yo* vector)
     {
-        return (std.xo*)vector;
+        return (std.ArchiveLevelFltmAllocator*)vector;
     }
 
     internal static unsafe std.yj* GetFltmVectorBase(std.yd* vector)
@@ -1136,19 +1136,19 @@ internal partial class Module1
         return (std.yj*)vector;
     }
 
-    internal static unsafe std.xq* GetClassicVectorView(std.yk* vector)
+    internal static unsafe std.ArchiveLevelClassicAllocator* GetClassicVectorView(std.yk* vector)
     {
-        return (std.xq*)vector;
+        return (std.ArchiveLevelClassicAllocator*)vector;
     }
 
-    internal static unsafe std.xs* GetSetupWriteAllocatorView(std.yr* vector)
+    internal static unsafe std.SetupWriteAllocator* GetSetupWriteAllocatorView(std.yr* vector)
     {
-        return (std.xs*)vector;
+        return (std.SetupWriteAllocator*)vector;
     }
 
-    internal static unsafe std.xw* GetSetupReadAllocatorView(std.yt* vector)
+    internal static unsafe std.SetupReadAllocator* GetSetupReadAllocatorView(std.yt* vector)
     {
-        return (std.xw*)vector;
+        return (std.SetupReadAllocator*)vector;
     }
 
     internal static unsafe std.yj* GetFltmVectorRef(std.yo* vector)
@@ -1271,19 +1271,19 @@ internal partial class Module1
         *_Ptr = *source;
     }
 
-    internal static unsafe void ReleaseFltmLevelRange(Ellevia.TElleviaArchiveLevelFLTM* _First, Ellevia.TElleviaArchiveLevelFLTM* _Last, std.xo* _Al)
+    internal static unsafe void ReleaseFltmLevelRange(Ellevia.TElleviaArchiveLevelFLTM* _First, Ellevia.TElleviaArchiveLevelFLTM* _Last, std.ArchiveLevelFltmAllocator* _Al)
     {
     }
 
-    internal static unsafe void ReleaseClassicLevelRange(Ellevia.TElleviaArchiveLevelClassic* _First, Ellevia.TElleviaArchiveLevelClassic* _Last, std.xq* _Al)
+    internal static unsafe void ReleaseClassicLevelRange(Ellevia.TElleviaArchiveLevelClassic* _First, Ellevia.TElleviaArchiveLevelClassic* _Last, std.ArchiveLevelClassicAllocator* _Al)
     {
     }
 
-    internal static unsafe void ReleaseSetupWriteRange(Ellevia.TElleviaSetupWriteRequest* _First, Ellevia.TElleviaSetupWriteRequest* _Last, std.xs* _Al)
+    internal static unsafe void ReleaseSetupWriteRange(Ellevia.TElleviaSetupWriteRequest* _First, Ellevia.TElleviaSetupWriteRequest* _Last, std.SetupWriteAllocator* _Al)
     {
     }
 
-    internal static unsafe void ReleaseSetupReadRange(Ellevia.TElleviaSetupReadRequest* _First, Ellevia.TElleviaSetupReadRequest* _Last, std.xw* _Al)
+    internal static unsafe void ReleaseSetupReadRange(Ellevia.TElleviaSetupReadRequest* _First, Ellevia.TElleviaSetupReadRequest* _Last, std.SetupReadAllocator* _Al)
     {
     }
 

@@ -37,6 +37,8 @@ namespace std
     internal struct FailoverHostStateAllocator { }
     internal struct FreeBlockTag { }
     internal struct GuidAllocator { }
+    internal struct GuidConstIterator { }
+    internal struct GuidIterator { }
     internal struct GuidRebindSource { }
     internal struct Int32CopyTraits { }
     internal struct Int64Allocator { }
@@ -187,16 +189,10 @@ namespace std
     internal struct tu { }
     internal struct tx { }
     internal struct ur { }
-    internal struct xo { }
-    internal struct xq { }
-    internal struct xs { }
     internal struct xt { }
     internal struct xu { }
-    internal struct xw { }
     internal struct xx { }
     internal struct xy { }
-    internal struct xz { }
-    internal struct ya { }
     internal struct yd { }
     internal struct ye { }
     internal struct yf { }
