@@ -24,7 +24,7 @@ internal partial class Module1
     }
 
     /// <summary>Large blocks (4096 bytes and more) come from the same heap.</summary>
-    internal static unsafe void* cqs(ulong size)
+    internal static unsafe void* AllocateLargeBlock(ulong size)
     {
         return AllocateRaw(size);
     }
@@ -60,51 +60,50 @@ internal partial class Module1
         *(void**)e = value;
     }
 
-    internal static unsafe void byj(std.ei* e, TExplicitChannelSettings* value) { ResetFirstSlot(e, value); }
-    internal static unsafe void bzu(std.ee* e, TMediaChannelRecord* value) { ResetFirstSlot(e, value); }
-    internal static unsafe void cac(std.et* e, char** value) { ResetFirstSlot(e, value); }
-    internal static unsafe void cbe(std.eb* e, byte* value) { ResetFirstSlot(e, value); }
-    internal static unsafe void cbn(std.gf* e, void** value) { ResetFirstSlot(e, value); }
-    internal static unsafe void cvu(std.ew* e, TMediaChannelRecordEx* value) { ResetFirstSlot(e, value); }
-    internal static unsafe void ccp(std.ei* e) { ReleaseFirstSlot(e); }
-    internal static unsafe void ccx(std.ee* e) { ReleaseFirstSlot(e); }
-    internal static unsafe void cde(std.et* e) { ReleaseFirstSlot(e); }
-    internal static unsafe void cdq(std.fn* e) { ReleaseFirstSlot(e); }
-    internal static unsafe void cds(std.ef* e) { ReleaseFirstSlot(e); }
-    internal static unsafe void cdz(std.eb* e) { ReleaseFirstSlot(e); }
-    internal static unsafe void ceq(std.gf* e) { ReleaseFirstSlot(e); }
-    internal static unsafe void cwk(std.ew* e) { ReleaseFirstSlot(e); }
+    internal static unsafe void ReplaceBlock(std.ei* e, TExplicitChannelSettings* value) { ResetFirstSlot(e, value); }
+    internal static unsafe void ReplaceBlock(std.ee* e, TMediaChannelRecord* value) { ResetFirstSlot(e, value); }
+    internal static unsafe void ReplaceBlock(std.et* e, char** value) { ResetFirstSlot(e, value); }
+    internal static unsafe void ReplaceBlock(std.eb* e, byte* value) { ResetFirstSlot(e, value); }
+    internal static unsafe void ReplaceBlock(std.gf* e, void** value) { ResetFirstSlot(e, value); }
+    internal static unsafe void ReplaceBlock(std.ew* e, TMediaChannelRecordEx* value) { ResetFirstSlot(e, value); }
+    internal static unsafe void FreeBlock(std.ei* e) { ReleaseFirstSlot(e); }
+    internal static unsafe void FreeBlock(std.ee* e) { ReleaseFirstSlot(e); }
+    internal static unsafe void FreeBlock(std.et* e) { ReleaseFirstSlot(e); }
+    internal static unsafe void FreeBlock(std.fn* e) { ReleaseFirstSlot(e); }
+    internal static unsafe void FreeBlock(std.ef* e) { ReleaseFirstSlot(e); }
+    internal static unsafe void FreeBlock(std.eb* e) { ReleaseFirstSlot(e); }
+    internal static unsafe void FreeBlock(std.gf* e) { ReleaseFirstSlot(e); }
+    internal static unsafe void FreeBlock(std.ew* e) { ReleaseFirstSlot(e); }
 
-    internal static unsafe void** cmt(void** first, void** last, void** dest, std.it* al) { return (void**)CopyRange(first, last, dest); }
-    internal static unsafe char** crn(char** first, char** last, char** dest, std.hw* al) { return (char**)CopyRange(first, last, dest); }
-    internal static unsafe long* crp(long* first, long* last, long* dest, std.km* al) { return (long*)CopyRange(first, last, dest); }
-    internal static unsafe std.dp* crs(std.dp* first, std.dp* last, std.dp* dest, std.eh* al) { return (std.dp*)CopyRange(first, last, dest); }
-    internal static unsafe byte* cru(byte* first, byte* last, byte* dest, std.im* al) { return (byte*)CopyRange(first, last, dest); }
-    internal static unsafe TMediaChannelRecordEx* cxo(TMediaChannelRecordEx* first, TMediaChannelRecordEx* last, TMediaChannelRecordEx* dest, std.ib* al) { return (TMediaChannelRecordEx*)CopyRange(first, last, dest); }
+    internal static unsafe void** UninitializedMove(void** first, void** last, void** dest, std.it* al) { return (void**)CopyRange(first, last, dest); }
+    internal static unsafe char** UninitializedMove(char** first, char** last, char** dest, std.hw* al) { return (char**)CopyRange(first, last, dest); }
+    internal static unsafe long* UninitializedMove(long* first, long* last, long* dest, std.km* al) { return (long*)CopyRange(first, last, dest); }
+    internal static unsafe std.dp* UninitializedMove(std.dp* first, std.dp* last, std.dp* dest, std.eh* al) { return (std.dp*)CopyRange(first, last, dest); }
+    internal static unsafe byte* UninitializedMove(byte* first, byte* last, byte* dest, std.im* al) { return (byte*)CopyRange(first, last, dest); }
+    internal static unsafe TMediaChannelRecordEx* UninitializedMove(TMediaChannelRecordEx* first, TMediaChannelRecordEx* last, TMediaChannelRecordEx* dest, std.ib* al) { return (TMediaChannelRecordEx*)CopyRange(first, last, dest); }
 
-    internal static unsafe PluginSettingsResolution* csb(PluginSettingsResolution* first, PluginSettingsResolution* last, PluginSettingsResolution* dest, std.ip* al, std._General_ptr_iterator_tag tag, std._Unused_parameter unused)
+    internal static unsafe PluginSettingsResolution* UninitializedMove(PluginSettingsResolution* first, PluginSettingsResolution* last, PluginSettingsResolution* dest, std.ip* al, std._General_ptr_iterator_tag tag, std._Unused_parameter unused)
     {
         return (PluginSettingsResolution*)CopyRange(first, last, dest);
     }
 
-    internal static unsafe TExplicitChannelSettings* csk(TExplicitChannelSettings* first, TExplicitChannelSettings* last, TExplicitChannelSettings* dest, std.hs* al, std._General_ptr_iterator_tag tag, std._Unused_parameter unused)
+    internal static unsafe TExplicitChannelSettings* UninitializedMove(TExplicitChannelSettings* first, TExplicitChannelSettings* last, TExplicitChannelSettings* dest, std.hs* al, std._General_ptr_iterator_tag tag, std._Unused_parameter unused)
     {
         return (TExplicitChannelSettings*)CopyRange(first, last, dest);
     }
 
-    internal static unsafe TMediaChannelRecord* csq(TMediaChannelRecord* first, TMediaChannelRecord* last, TMediaChannelRecord* dest, std.hu* al, std._General_ptr_iterator_tag tag, std._Unused_parameter unused)
+    internal static unsafe TMediaChannelRecord* UninitializedMove(TMediaChannelRecord* first, TMediaChannelRecord* last, TMediaChannelRecord* dest, std.hu* al, std._General_ptr_iterator_tag tag, std._Unused_parameter unused)
     {
         return (TMediaChannelRecord*)CopyRange(first, last, dest);
     }
 
     /// <summary>Copy-constructs an 80-byte extended channel record.</summary>
-    internal static unsafe void cmw(TMediaChannelRecordEx* dest, TMediaChannelRecordEx* source) { System.Buffer.MemoryCopy(source, dest, 80, 80); }
-    internal static unsafe void eex(TMediaChannelRecordEx* dest, TMediaChannelRecordEx* source) { System.Buffer.MemoryCopy(source, dest, 80, 80); }
+    internal static unsafe void CopyConstructRecordEx(TMediaChannelRecordEx* dest, TMediaChannelRecordEx* source) { System.Buffer.MemoryCopy(source, dest, 80, 80); }
     /// <summary>Copy-constructs a 32-byte wide string block.</summary>
-    internal static unsafe void ecg(std.dp* dest, std.dp* source) { System.Buffer.MemoryCopy(source, dest, 32, 32); }
+    internal static unsafe void CopyConstructString(std.dp* dest, std.dp* source) { System.Buffer.MemoryCopy(source, dest, 32, 32); }
 
-    internal static unsafe void cmm(std.dp* first, std.dp* last, std.eh* al) { }
-    internal static unsafe void cxy(TMediaChannelRecordEx* record, uint flags) { }
+    internal static unsafe void DestroyRange(std.dp* first, std.dp* last, std.eh* al) { }
+    internal static unsafe void DestroyRecordEx(TMediaChannelRecordEx* record, uint flags) { }
 
     internal static unsafe void __ExceptionPtrCopy(void* e, void* source)
     {
@@ -156,7 +155,7 @@ internal partial class Module1
 
     #region native date-time (milliseconds since 1601 in the low 48 bits, the bias in minutes above)
 
-    internal static unsafe void brl(TGLibDateTime* e, long milliseconds, short bias)
+    internal static unsafe void PackDateTime(TGLibDateTime* e, long milliseconds, short bias)
     {
         *(long*)e = (milliseconds & 0xFFFFFFFFFFFFL) | ((long)(ushort)bias << 48);
     }
@@ -184,7 +183,7 @@ internal partial class Module1
         throw new ElleviaException(new string(functionName) + " failed");
     }
 
-    internal static unsafe void bqq(GLibException* e)
+    internal static unsafe void ThrowGLibException(GLibException* e)
     {
         throw new ElleviaException("GLib date-time exception");
     }
@@ -227,17 +226,17 @@ internal partial class Module1
     internal static void _cexit() { }
 
     /// <summary>The module's lock object, kept in a GCHandle in managedValueHandle.</summary>
-    internal static unsafe object dak()
+    internal static unsafe object GetLockObject()
     {
         return managedValueHandle != null ? GCHandle.FromIntPtr(new IntPtr(managedValueHandle)).Target : null;
     }
 
-    internal static unsafe void daj(object value)
+    internal static unsafe void SetLockObject(object value)
     {
         managedValueHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
     }
 
-    internal static unsafe void dal()
+    internal static unsafe void FreeLockObject()
     {
         if (managedValueHandle != null)
         {

@@ -828,7 +828,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertDateTimeToException(EGLibDateTime* e)
 	{
-		bqq((GLibException*)e);
+		ThrowGLibException((GLibException*)e);
 	}
 
 	internal static int MinutesToMilliseconds(int BiasInMinutes)
@@ -855,7 +855,7 @@ internal partial class Module1
 			int num = ATZBias * 60000;
 			size = num + Milliseconds;
 		}
-		brl(e, size, ATZBias);
+		PackDateTime(e, size, ATZBias);
 	}
 
 	internal unsafe static TGLibDateTime* ZeroDateTime(TGLibDateTime* e)
@@ -883,7 +883,7 @@ internal partial class Module1
 			int num2 = ATZBias * 60000;
 			size = num2 + num;
 		}
-		brl(e, size, ATZBias);
+		PackDateTime(e, size, ATZBias);
 		return e;
 	}
 
@@ -903,7 +903,7 @@ internal partial class Module1
 			int num2 = ATZBias * 60000;
 			size = num2 + num;
 		}
-		brl(e, size, ATZBias);
+		PackDateTime(e, size, ATZBias);
 	}
 
 	[SpecialName]
@@ -1304,7 +1304,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyBookMarkPtr(TMPBookMark* e)
 	{
-		cdz((std.eb*)e);
+		FreeBlock((std.eb*)e);
 	}
 
 	internal unsafe static void DestroyExportPtr(void* Ptr)
@@ -1455,7 +1455,7 @@ internal partial class Module1
 		// Convert.ToInt16 rounds fractional minutes and throws OverflowException outside the short
 		// range.
 		size = (short)(-Convert.ToInt16(utcOffset.TotalMinutes));
-		brl(e, (num + 5000) / 10000, size);
+		PackDateTime(e, (num + 5000) / 10000, size);
 		return e;
 	}
 
@@ -1507,12 +1507,12 @@ internal partial class Module1
 
 	internal unsafe static void SetChannelSettingsPtr(std.ei* e, TExplicitChannelSettings* _Val)
 	{
-		byj(e, _Val);
+		ReplaceBlock(e, _Val);
 	}
 
 	internal unsafe static void ResetChannelSettings(std.ei* e)
 	{
-		ccp(e);
+		FreeBlock(e);
 	}
 
 	internal unsafe static IDecompressorRenderCallback* GetRenderCallbackPtr(GLib.ej* e)
@@ -1750,12 +1750,12 @@ internal partial class Module1
 
 	internal unsafe static void SetMediaChannelRecordPtr(std.ee* e, TMediaChannelRecord* _Val)
 	{
-		bzu(e, _Val);
+		ReplaceBlock(e, _Val);
 	}
 
 	internal unsafe static void ResetMediaChannelRecord(std.ee* e)
 	{
-		ccx(e);
+		FreeBlock(e);
 	}
 
 	internal unsafe static char** GetCharPtrPtr(std.et* e)
@@ -1765,12 +1765,12 @@ internal partial class Module1
 
 	internal unsafe static void SetCharPtrPtr(std.et* e, char** _Val)
 	{
-		cac(e, _Val);
+		ReplaceBlock(e, _Val);
 	}
 
 	internal unsafe static void ResetCharPtrPtr(std.et* e)
 	{
-		cde(e);
+		FreeBlock(e);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1820,7 +1820,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseIterator(std.fn* e)
 	{
-		cdq(e);
+		FreeBlock(e);
 	}
 
 	internal unsafe static std.ev* CopyPointerTo(std.ed* e, std.ev* p)
@@ -1835,7 +1835,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseRange(std.ef* e)
 	{
-		cds(e);
+		FreeBlock(e);
 	}
 
 	internal unsafe static byte* GetBytePtr(std.eb* e)
@@ -1845,12 +1845,12 @@ internal partial class Module1
 
 	internal unsafe static void SetBytePtr(std.eb* e, byte* _Val)
 	{
-		cbe(e, _Val);
+		ReplaceBlock(e, _Val);
 	}
 
 	internal unsafe static void ReleaseByteIter(std.eb* e)
 	{
-		cdz(e);
+		FreeBlock(e);
 	}
 
 	internal unsafe static void** GetVoidPtrPtr(std.gf* e)
@@ -1860,12 +1860,12 @@ internal partial class Module1
 
 	internal unsafe static void SetVoidPtrPtr(std.gf* e, void** _Val)
 	{
-		cbn(e, _Val);
+		ReplaceBlock(e, _Val);
 	}
 
 	internal unsafe static void ResetVoidPtrPtr(std.gf* e)
 	{
-		ceq(e);
+		FreeBlock(e);
 	}
 
 	internal unsafe static void ResetStateA(std.hf* e)
@@ -2158,7 +2158,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Requests of 4096 bytes or more take the cqs path, smaller non-zero ones AllocateRaw, and
+	/// Requests of 4096 bytes or more take the AllocateLargeBlock path, smaller non-zero ones AllocateRaw, and
 	/// zero returns null without allocating. Freeing must follow the same size split.
 	/// </summary>
 	internal unsafe static sbyte* AllocateSbyteBlock(std.iy* e, ulong _Count)
@@ -2166,7 +2166,7 @@ internal partial class Module1
 		void* block;
 		if (_Count >= 4096ul)
 		{
-			block = cqs(_Count);
+			block = AllocateLargeBlock(_Count);
 		}
 		else if (_Count != 0ul)
 		{
@@ -2331,7 +2331,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyDpRange(std.ef* e, std.dp* _First, std.dp* _Last)
 	{
-		cmm(_First, _Last, (std.eh*)e);
+		DestroyRange(_First, _Last, (std.eh*)e);
 	}
 
 	internal unsafe static std.im* CastToImFromKn(std.NativeRecord23* e)
@@ -2406,7 +2406,7 @@ internal partial class Module1
 	/// <summary>
 	/// Overflow guard: for counts above the limit the byte size is forced to ulong.MaxValue, so the
 	/// allocation fails instead of wrapping to a small size. 3 elements come to 72 bytes and take
-	/// AllocateRaw; 171 elements come to 4104 bytes and take cqs.
+	/// AllocateRaw; 171 elements come to 4104 bytes and take AllocateLargeBlock.
 	/// </summary>
 	internal unsafe static PluginSettingsResolution* AllocResolutionBlock(std.ip* e, ulong _Count)
 	{
@@ -2418,7 +2418,7 @@ internal partial class Module1
 		void* block;
 		if (bytes >= 4096ul)
 		{
-			block = cqs(bytes);
+			block = AllocateLargeBlock(bytes);
 		}
 		else if (bytes != 0ul)
 		{
@@ -2466,12 +2466,12 @@ internal partial class Module1
 
 	internal unsafe static void MoveVoidPtrRange(std.gf* e, void** _First, void** _Last, void** _Dest)
 	{
-		cmt(_First, _Last, _Dest, (std.it*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.it*)e);
 	}
 
 	/// <summary>
 	/// Same overflow guard and size split with 8-byte elements: 512 pointers are exactly 4096 bytes
-	/// and take cqs.
+	/// and take AllocateLargeBlock.
 	/// </summary>
 	internal unsafe static void** AllocVoidPtrBlock(std.it* e, ulong _Count)
 	{
@@ -2483,7 +2483,7 @@ internal partial class Module1
 		void* block;
 		if (bytes >= 4096ul)
 		{
-			block = cqs(bytes);
+			block = AllocateLargeBlock(bytes);
 		}
 		else if (bytes != 0ul)
 		{
@@ -2566,7 +2566,7 @@ internal partial class Module1
 		void* block;
 		if (bytes >= 4096ul)
 		{
-			block = cqs(bytes);
+			block = AllocateLargeBlock(bytes);
 		}
 		else if (bytes != 0ul)
 		{
@@ -2686,7 +2686,7 @@ internal partial class Module1
 
 	internal unsafe static void MoveVoidPtrRangeTagged(std.gf* e, void** _First, void** _Last, void** _Dest, std.br __unnamed003)
 	{
-		cmt(_First, _Last, _Dest, (std.it*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.it*)e);
 	}
 
 	internal unsafe static ulong MaxCountIw(std.iw* A_0)
@@ -2922,14 +2922,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The same size split as the typed allocators: 4096 and above take cqs, 1 to 4095 take
+	/// The same size split as the typed allocators: 4096 and above take AllocateLargeBlock, 1 to 4095 take
 	/// AllocateRaw, 0 gives null.
 	/// </summary>
 	internal unsafe static void* AllocateByPolicy(ulong _Bytes)
 	{
 		if (_Bytes >= 4096ul)
 		{
-			return cqs(_Bytes);
+			return AllocateLargeBlock(_Bytes);
 		}
 		if (_Bytes != 0ul)
 		{
@@ -3010,7 +3010,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// 48-byte elements: 384307168202282325 * 48 is the largest multiple of 48 that fits. 86
-	/// elements (4128 bytes) take cqs.
+	/// elements (4128 bytes) take AllocateLargeBlock.
 	/// </summary>
 	internal unsafe static TExplicitChannelSettings* AllocChannelSettingsBlock(std.hs* e, ulong _Count)
 	{
@@ -3022,7 +3022,7 @@ internal partial class Module1
 		void* block;
 		if (bytes >= 4096ul)
 		{
-			block = cqs(bytes);
+			block = AllocateLargeBlock(bytes);
 		}
 		else if (bytes != 0ul)
 		{
@@ -3056,7 +3056,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// 28-byte elements; 147 elements (4116 bytes) take cqs, 146 (4088 bytes) take AllocateRaw.
+	/// 28-byte elements; 147 elements (4116 bytes) take AllocateLargeBlock, 146 (4088 bytes) take AllocateRaw.
 	/// </summary>
 	internal unsafe static TMediaChannelRecord* AllocRecordBlock(std.hu* e, ulong _Count)
 	{
@@ -3068,7 +3068,7 @@ internal partial class Module1
 		void* block;
 		if (bytes >= 4096ul)
 		{
-			block = cqs(bytes);
+			block = AllocateLargeBlock(bytes);
 		}
 		else if (bytes != 0ul)
 		{
@@ -3088,12 +3088,12 @@ internal partial class Module1
 
 	internal unsafe static void MoveCharRange(std.et* e, char** _First, char** _Last, char** _Dest)
 	{
-		crn(_First, _Last, _Dest, (std.hw*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.hw*)e);
 	}
 
 	internal unsafe static char** MoveCharRangeRet(std.et* e, char** _First, char** _Last, char** _Dest)
 	{
-		return crn(_First, _Last, _Dest, (std.hw*)e);
+		return UninitializedMove(_First, _Last, _Dest, (std.hw*)e);
 	}
 
 	internal unsafe static ulong MaxCountCharPtr(std.et* e)
@@ -3111,7 +3111,7 @@ internal partial class Module1
 		void* block;
 		if (bytes >= 4096ul)
 		{
-			block = cqs(bytes);
+			block = AllocateLargeBlock(bytes);
 		}
 		else if (bytes != 0ul)
 		{
@@ -3131,7 +3131,7 @@ internal partial class Module1
 
 	internal unsafe static void MoveLongRange(std.fn* e, long* _First, long* _Last, long* _Dest)
 	{
-		crp(_First, _Last, _Dest, (std.km*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.km*)e);
 	}
 
 	internal unsafe static ulong MaxCountLongPtr(std.fn* e)
@@ -3149,7 +3149,7 @@ internal partial class Module1
 		void* block;
 		if (bytes >= 4096ul)
 		{
-			block = cqs(bytes);
+			block = AllocateLargeBlock(bytes);
 		}
 		else if (bytes != 0ul)
 		{
@@ -3169,12 +3169,12 @@ internal partial class Module1
 
 	internal unsafe static void MoveDpRange(std.ef* e, std.dp* _First, std.dp* _Last, std.dp* _Dest)
 	{
-		crs(_First, _Last, _Dest, (std.eh*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.eh*)e);
 	}
 
 	internal unsafe static std.dp* MoveDpRangeRet(std.ef* e, std.dp* _First, std.dp* _Last, std.dp* _Dest)
 	{
-		return crs(_First, _Last, _Dest, (std.eh*)e);
+		return UninitializedMove(_First, _Last, _Dest, (std.eh*)e);
 	}
 
 	internal unsafe static ulong MaxCountDpEh(std.ef* e)
@@ -3183,7 +3183,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// 32-byte elements; 128 of them are exactly 4096 bytes and take cqs.
+	/// 32-byte elements; 128 of them are exactly 4096 bytes and take AllocateLargeBlock.
 	/// </summary>
 	internal unsafe static std.dp* AllocDpBlock(std.eh* e, ulong _Count)
 	{
@@ -3195,7 +3195,7 @@ internal partial class Module1
 		void* block;
 		if (bytes >= 4096ul)
 		{
-			block = cqs(bytes);
+			block = AllocateLargeBlock(bytes);
 		}
 		else if (bytes != 0ul)
 		{
@@ -3215,12 +3215,12 @@ internal partial class Module1
 
 	internal unsafe static void MoveByteRange(std.eb* e, byte* _First, byte* _Last, byte* _Dest)
 	{
-		cru(_First, _Last, _Dest, (std.im*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.im*)e);
 	}
 
 	internal unsafe static byte* MoveByteRangeRet(std.eb* e, byte* _First, byte* _Last, byte* _Dest)
 	{
-		return cru(_First, _Last, _Dest, (std.im*)e);
+		return UninitializedMove(_First, _Last, _Dest, (std.im*)e);
 	}
 
 	internal unsafe static ulong MaxCountByte(std.eb* e)
@@ -3236,7 +3236,7 @@ internal partial class Module1
 		void* block;
 		if (_Count >= 4096ul)
 		{
-			block = cqs(_Count);
+			block = AllocateLargeBlock(_Count);
 		}
 		else if (_Count != 0ul)
 		{
@@ -3256,7 +3256,7 @@ internal partial class Module1
 
 	internal unsafe static void** MoveVoidPtrRangeRet(std.gf* e, void** _First, void** _Last, void** _Dest)
 	{
-		return cmt(_First, _Last, _Dest, (std.it*)e);
+		return UninitializedMove(_First, _Last, _Dest, (std.it*)e);
 	}
 
 	internal unsafe static std.it* IdentityIt(std.it* e)
@@ -3326,7 +3326,7 @@ internal partial class Module1
 
 	internal unsafe static void MoveCharRangeTagged(std.et* e, char** _First, char** _Last, char** _Dest, std.br __unnamed003)
 	{
-		crn(_First, _Last, _Dest, (std.hw*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.hw*)e);
 	}
 
 	internal unsafe static ulong MaxCountKm(std.km* A_0)
@@ -3341,12 +3341,12 @@ internal partial class Module1
 
 	internal unsafe static void MoveLongRangeTagged(std.fn* e, long* _First, long* _Last, long* _Dest, std.br __unnamed003)
 	{
-		crp(_First, _Last, _Dest, (std.km*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.km*)e);
 	}
 
 	internal unsafe static void MoveDpRangeTagged(std.ef* e, std.dp* _First, std.dp* _Last, std.dp* _Dest, std.br __unnamed003)
 	{
-		crs(_First, _Last, _Dest, (std.eh*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.eh*)e);
 	}
 
 	internal unsafe static ulong MaxCountIm(std.im* A_0)
@@ -3361,7 +3361,7 @@ internal partial class Module1
 
 	internal unsafe static void MoveByteRangeTagged(std.eb* e, byte* _First, byte* _Last, byte* _Dest, std.br __unnamed003)
 	{
-		cru(_First, _Last, _Dest, (std.im*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.im*)e);
 	}
 
 	internal unsafe static std.hn._Bxty* IdentityHnBxty(std.hn._Bxty* e)
@@ -3415,14 +3415,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The tag and unused-parameter values are empty markers that select the overload of csb; they
+	/// The tag and unused-parameter values are empty markers that select the overload of UninitializedMove; they
 	/// carry no data.
 	/// </summary>
 	internal unsafe static PluginSettingsResolution* MoveResolutionRangeAlloc(PluginSettingsResolution* _First, PluginSettingsResolution* _Last, PluginSettingsResolution* _Dest, std.ip* _Al)
 	{
 		std._Unused_parameter unused = default(std._Unused_parameter);
 		std._General_ptr_iterator_tag tag = default(std._General_ptr_iterator_tag);
-		return csb(_First, _Last, _Dest, _Al, tag, unused);
+		return UninitializedMove(_First, _Last, _Dest, _Al, tag, unused);
 	}
 
 	/// <summary>
@@ -3522,7 +3522,7 @@ internal partial class Module1
 	{
 		std._Unused_parameter unused = default(std._Unused_parameter);
 		std._General_ptr_iterator_tag tag = default(std._General_ptr_iterator_tag);
-		return csk(_First, _Last, _Dest, _Al, tag, unused);
+		return UninitializedMove(_First, _Last, _Dest, _Al, tag, unused);
 	}
 
 	/// <summary>
@@ -3542,7 +3542,7 @@ internal partial class Module1
 	{
 		std._Unused_parameter unused = default(std._Unused_parameter);
 		std._General_ptr_iterator_tag tag = default(std._General_ptr_iterator_tag);
-		return csq(_First, _Last, _Dest, _Al, tag, unused);
+		return UninitializedMove(_First, _Last, _Dest, _Al, tag, unused);
 	}
 
 	/// <summary>
@@ -3810,7 +3810,7 @@ internal partial class Module1
 
 	internal unsafe static void CopyDpElement(std.eh* __unnamed000, std.dp* _Ptr, std.dp* e)
 	{
-		ecg(_Ptr, e);
+		CopyConstructString(_Ptr, e);
 	}
 
 	internal unsafe static void CommitBgjState()
@@ -3946,12 +3946,12 @@ internal partial class Module1
 
 	internal unsafe static void SetRecordExPtr(std.ew* e, TMediaChannelRecordEx* _Val)
 	{
-		cvu(e, _Val);
+		ReplaceBlock(e, _Val);
 	}
 
 	internal unsafe static void ResetRecordEx(std.ew* e)
 	{
-		cwk(e);
+		FreeBlock(e);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -4053,17 +4053,17 @@ internal partial class Module1
 
 	internal unsafe static void CopyRecordExElement(std.ib* __unnamed000, TMediaChannelRecordEx* _Ptr, TMediaChannelRecordEx* e)
 	{
-		cmw(_Ptr, e);
+		CopyConstructRecordEx(_Ptr, e);
 	}
 
 	internal unsafe static void MoveRecordExRange(std.ew* e, TMediaChannelRecordEx* _First, TMediaChannelRecordEx* _Last, TMediaChannelRecordEx* _Dest)
 	{
-		cxo(_First, _Last, _Dest, (std.ib*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.ib*)e);
 	}
 
 	internal unsafe static TMediaChannelRecordEx* MoveRecordExRangeRet(std.ew* e, TMediaChannelRecordEx* _First, TMediaChannelRecordEx* _Last, TMediaChannelRecordEx* _Dest)
 	{
-		return cxo(_First, _Last, _Dest, (std.ib*)e);
+		return UninitializedMove(_First, _Last, _Dest, (std.ib*)e);
 	}
 
 	internal unsafe static ulong MaxCountRecordEx(std.ew* e)
@@ -4072,7 +4072,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// 80-byte elements; 52 elements (4160 bytes) take cqs, 51 (4080 bytes) take AllocateRaw.
+	/// 80-byte elements; 52 elements (4160 bytes) take AllocateLargeBlock, 51 (4080 bytes) take AllocateRaw.
 	/// </summary>
 	internal unsafe static TMediaChannelRecordEx* AllocRecordExBlock(std.ib* e, ulong _Count)
 	{
@@ -4084,7 +4084,7 @@ internal partial class Module1
 		void* block;
 		if (bytes >= 4096ul)
 		{
-			block = cqs(bytes);
+			block = AllocateLargeBlock(bytes);
 		}
 		else if (bytes != 0ul)
 		{
@@ -4114,7 +4114,7 @@ internal partial class Module1
 
 	internal unsafe static void MoveRecordExRangeTagged(std.ew* e, TMediaChannelRecordEx* _First, TMediaChannelRecordEx* _Last, TMediaChannelRecordEx* _Dest, std.br __unnamed003)
 	{
-		cxo(_First, _Last, _Dest, (std.ib*)e);
+		UninitializedMove(_First, _Last, _Dest, (std.ib*)e);
 	}
 
 	internal unsafe static std.ib* CastToIbFromJyB(std.NativeRecord14* e)
@@ -4134,7 +4134,7 @@ internal partial class Module1
 
 	internal unsafe static void ResetIbRecordEx(std.ib* __unnamed000, TMediaChannelRecordEx* _Ptr)
 	{
-		cxy(_Ptr, 0u);
+		DestroyRecordEx(_Ptr, 0u);
 	}
 
 	internal unsafe static TMediaChannelRecordEx* IdentityRecordExPtrB(TMediaChannelRecordEx* _Ptr)
@@ -4169,7 +4169,7 @@ internal partial class Module1
 
 	internal unsafe static void CopyRecordExElementB(std.ib* __unnamed000, TMediaChannelRecordEx* _Ptr, TMediaChannelRecordEx* e)
 	{
-		eex(_Ptr, e);
+		CopyConstructRecordEx(_Ptr, e);
 	}
 
 	internal unsafe static void CommitBkqState()
@@ -4536,7 +4536,7 @@ internal partial class Module1
 	internal unsafe static void SetBoxedValue(object value)
 	{
 		managedValueHandle = null;
-		daj(value);
+		SetLockObject(value);
 	}
 
 	[DebuggerStepThrough]
@@ -4544,7 +4544,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasLockObject()
 	{
-		return dak() != null;
+		return GetLockObject() != null;
 	}
 
 	/// <summary>
@@ -4564,7 +4564,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// When the depth falls back to 0, dal runs. An unmatched exit drives the count negative.
+	/// When the depth falls back to 0, FreeLockObject runs. An unmatched exit drives the count negative.
 	/// </summary>
 	[SecurityCritical]
 	[DebuggerStepThrough]
@@ -4573,7 +4573,7 @@ internal partial class Module1
 		lockDepth--;
 		if (lockDepth == 0)
 		{
-			dal();
+			FreeLockObject();
 		}
 	}
 
@@ -4581,14 +4581,14 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void MonitorEnter()
 	{
-		Monitor.Enter(dak());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static void MonitorExit()
 	{
-		Monitor.Exit(dak());
+		Monitor.Exit(GetLockObject());
 	}
 
 	/// <summary>
