@@ -192,13 +192,13 @@ internal partial class Module1
 
     #region start-up and exit state
 
-    internal static int blu;
-    internal static bool blr, blt, blw, blz;
+    internal static int domainCount;
+    internal static bool blr, initializedPerProcess, initializedNativeFromCctor, initializedNative;
     internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
-    internal static unsafe delegate*<void>* boa;
-    internal static unsafe delegate*<void>* boe;
-    internal static ulong bob;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
+    internal static unsafe delegate*<void>* __onexitend_m;
+    internal static ulong __exit_list_size;
     // Pending and committed values of the module's time-zone and other native globals.
     internal static int tv, tz, ub, uc, bgj, bgl, bgn, bgo, bkq, bks, bku, bkv;
 
@@ -216,11 +216,11 @@ internal partial class Module1
     internal static void cyn() { }
 
     /// <summary>The module has no native start-up part: nothing to initialise or shut down.</summary>
-    internal static bool czb() { return false; }
-    internal static bool czc() { return false; }
-    internal static void czf() { }
-    internal static unsafe void czt(b.LanguageSupport* e) { }
-    internal static void czw() { }
+    internal static bool HasPerProcess() { return false; }
+    internal static bool HasNative() { return false; }
+    internal static void InitializeDefaultDomain() { }
+    internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* e) { }
+    internal static void UninitializeDefaultDomain() { }
     internal static void _app_exit_callback() { }
     internal static void _exit_callback() { }
     internal static void _cexit() { }

@@ -4260,11 +4260,11 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ShouldRunNativeShutdown()
+	internal static bool NeedsInitialization()
 	{
-		// Native shutdown is needed when the first check holds and blt is clear, or when the
-		// second holds, blz is clear and native startup has not begun.
-		return (czb() && !blt) || (czc() && !blz && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
+		// Initialization is needed when the per-process part is not yet initialized, or when the
+		// native part is not, and native startup has not begun.
+		return (HasPerProcess() && !initializedPerProcess) || (HasNative() && !initializedNative && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -4309,14 +4309,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The slot message is set before czf runs, so a failure inside it reports this
+	/// The slot message is set before InitializeDefaultDomain runs, so a failure inside it reports this
 	/// default-appdomain text.
 	/// </summary>
 	[SecuritySafeCritical]
 	internal unsafe static void FailedDefaultAppDomainInit(b.LanguageSupport* e)
 	{
 		SetSlotString((sc*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		czf();
+		InitializeDefaultDomain();
 	}
 
 	/// <summary>
@@ -4338,28 +4338,28 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Order matters: exit callbacks run first, and _cexit runs only if blw is set. After that the
+	/// Order matters: exit callbacks run first, and _cexit runs only if initializedNativeFromCctor is set. After that the
 	/// startup state is reset to uninitialized, so a later load starts native startup again.
 	/// </summary>
 	[SecurityCritical]
 	internal unsafe static int NativeShutdownCookie(void* cookie)
 	{
 		_exit_callback();
-		blt = false;
-		if (blw)
+		initializedPerProcess = false;
+		if (initializedNativeFromCctor)
 		{
 			_cexit();
 			__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-			blw = false;
+			initializedNativeFromCctor = false;
 		}
-		blz = false;
+		initializedNative = false;
 		return 0;
 	}
 
 	/// <summary>
 	/// Runs from unload events. It acts only when an unload is pending, and the exchange on
-	/// unloadGuard lets just the first caller through. The domain counter blu drops once per
-	/// module; the domain that brings it to zero also runs czw.
+	/// unloadGuard lets just the first caller through. The domain counter domainCount drops once per
+	/// module; the domain that brings it to zero also runs UninitializeDefaultDomain.
 	/// </summary>
 	[SecurityCritical]
 	[PrePrepareMethod]
@@ -4370,11 +4370,11 @@ internal partial class Module1
 		// once.
 		if (unloadPending != 0 && Interlocked.Exchange(ref unloadGuard, 1) == 0)
 		{
-			bool lastDomain = Interlocked.Decrement(ref blu) == 0;
+			bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
 			RunAppExitCallback();
 			if (lastDomain)
 			{
-				czw();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -4390,11 +4390,11 @@ internal partial class Module1
 	{
 		try
 		{
-			bool lastDomain = Interlocked.Decrement(ref blu) == 0;
+			bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
 			RunAppExitCallback();
 			if (lastDomain)
 			{
-				czw();
+				UninitializeDefaultDomain();
 			}
 		}
 		catch (Exception nestedException)
@@ -4443,10 +4443,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref blu);
+				Interlocked.Increment(ref domainCount);
 				registered = true;
 			}
-			czt(e);
+			InitializeLanguageSupport(e);
 		}
 		catch (Exception ex)
 		{
@@ -4652,9 +4652,9 @@ internal partial class Module1
 		if (TryInitLock())
 		{
 			IntPtr block = Marshal.AllocHGlobal(256);
-			boa = (delegate*<void>*)EncodePointer(block.ToPointer());
-			boe = boa;
-			bob = 32ul;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(block.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32ul;
 			result = 1;
 		}
 		return result;
