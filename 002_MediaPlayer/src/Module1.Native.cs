@@ -36,7 +36,7 @@ internal partial class Module1
     [DllImport(MediaPlayerLib, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GMP_GetLastError(char* Text, int TextSize);
 
-    internal static unsafe void SetNewDataCallbackOrFail(TElleviaViewer* e, IntPtr Callback, ek* Slot, int MediaMask)
+    internal static unsafe void SetNewDataCallbackOrFail(TElleviaViewer* e, IntPtr Callback, NewDataCallbackSlot* Slot, int MediaMask)
     {
         if (!Viewer_SetNewDataCallback(e, Callback, Slot, MediaMask))
         {
@@ -44,7 +44,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SetCustomDrawCallbackOrFail(TElleviaViewer* e, IntPtr Callback, es* Slot)
+    internal static unsafe void SetCustomDrawCallbackOrFail(TElleviaViewer* e, IntPtr Callback, CustomDrawCallbackSlot* Slot)
     {
         if (!Viewer_SetCustomDrawCallback(e, Callback, Slot))
         {
@@ -52,7 +52,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SetOffscreenCallbackOrFail(TElleviaViewer* e, IntPtr Callback, eq* Slot)
+    internal static unsafe void SetOffscreenCallbackOrFail(TElleviaViewer* e, IntPtr Callback, OffscreenCallbackSlot* Slot)
     {
         if (!Viewer_SetOffscreenViewerCallback(e, Callback, Slot))
         {
@@ -68,7 +68,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SetExportStatusCallbackOrFail(TElleviaMPExport* e, IntPtr Callback, em* Slot)
+    internal static unsafe void SetExportStatusCallbackOrFail(TElleviaMPExport* e, IntPtr Callback, ExportStatusCallbackSlot* Slot)
     {
         if (!Export_SetStatusCallback(e, Callback, Slot))
         {

@@ -23,14 +23,14 @@ internal struct _EXCEPTION_POINTERS { }
 /// <summary>The decompressor's render callback, a COM interface reached by pointer.</summary>
 internal struct IDecompressorRenderCallback { }
 
-internal struct sc { private System.IntPtr slot; }
-internal struct ek { private System.IntPtr slot; }
-internal struct el { private System.IntPtr slot; }
-internal struct em { private System.IntPtr slot; }
-internal struct en { private System.IntPtr slot; }
-internal struct eo { private System.IntPtr slot; }
-internal struct ep { private System.IntPtr slot; }
-internal struct eq { private System.IntPtr slot; }
-internal struct er { private System.IntPtr slot; }
-internal struct es { private System.IntPtr slot; }
-internal struct qv { private System.IntPtr slot; }
+internal struct StringSlot { private System.IntPtr slot; }
+internal struct NewDataCallbackSlot { private System.IntPtr slot; }
+internal struct XmlEventCallbackSlot { private System.IntPtr slot; }
+internal struct ExportStatusCallbackSlot { private System.IntPtr slot; }
+internal struct ConnectStatusCallbackSlot { private System.IntPtr slot; }
+internal struct ErrorCallbackSlot { private System.IntPtr slot; }
+internal struct OffscreenAcceptCallbackSlot { private System.IntPtr slot; }
+internal struct OffscreenCallbackSlot { private System.IntPtr slot; }
+internal struct ViewerAcceptCallbackSlot { private System.IntPtr slot; }
+internal struct CustomDrawCallbackSlot { private System.IntPtr slot; }
+internal struct MegReaderProgressSlot { private System.IntPtr slot; }

@@ -1515,7 +1515,7 @@ internal partial class Module1
 		FreeBlock(e);
 	}
 
-	internal unsafe static IDecompressorRenderCallback* GetRenderCallbackPtr(GLib.ej* e)
+	internal unsafe static IDecompressorRenderCallback* GetRenderCallbackPtr(GLib.RenderCallbackSlot* e)
 	{
 		return *(IDecompressorRenderCallback**)e;
 	}
@@ -1525,7 +1525,7 @@ internal partial class Module1
 	/// makes FromIntPtr throw.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal unsafe static NewDataCallbackDelegate GetNewDataCallback(ek* e)
+	internal unsafe static NewDataCallbackDelegate GetNewDataCallback(NewDataCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		return (NewDataCallbackDelegate)handle.Target;
@@ -1537,7 +1537,7 @@ internal partial class Module1
 	/// </summary>
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeNewDataCallback(ek* e)
+	internal unsafe static void FreeNewDataCallback(NewDataCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Free();
@@ -1548,7 +1548,7 @@ internal partial class Module1
 	/// The normal (not pinned) GCHandle keeps the delegate reachable while native code holds only
 	/// the slot value. Without the matching Free the delegate is never collected.
 	/// </summary>
-	internal unsafe static ek* AllocNewDataCallback(ek* e, NewDataCallbackDelegate t)
+	internal unsafe static NewDataCallbackSlot* AllocNewDataCallback(NewDataCallbackSlot* e, NewDataCallbackDelegate t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(void**)e = handle.ToPointer();
@@ -1560,7 +1560,7 @@ internal partial class Module1
 	/// Get reads, Free releases and zeroes, Alloc roots the delegate.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal unsafe static XMLEventDataCallbackDelegate GetXmlEventCallback(el* e)
+	internal unsafe static XMLEventDataCallbackDelegate GetXmlEventCallback(XmlEventCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		return (XMLEventDataCallbackDelegate)handle.Target;
@@ -1568,14 +1568,14 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeXmlEventCallback(el* e)
+	internal unsafe static void FreeXmlEventCallback(XmlEventCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Free();
 		*(long*)e = 0L;
 	}
 
-	internal unsafe static el* AllocXmlEventCallback(el* e, XMLEventDataCallbackDelegate t)
+	internal unsafe static XmlEventCallbackSlot* AllocXmlEventCallback(XmlEventCallbackSlot* e, XMLEventDataCallbackDelegate t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(void**)e = handle.ToPointer();
@@ -1583,7 +1583,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ExportStatusCallbackDelegate GetExportStatusCallback(em* e)
+	internal unsafe static ExportStatusCallbackDelegate GetExportStatusCallback(ExportStatusCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		return (ExportStatusCallbackDelegate)handle.Target;
@@ -1591,14 +1591,14 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeExportStatusCallback(em* e)
+	internal unsafe static void FreeExportStatusCallback(ExportStatusCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Free();
 		*(long*)e = 0L;
 	}
 
-	internal unsafe static em* AllocExportStatusCallback(em* e, ExportStatusCallbackDelegate t)
+	internal unsafe static ExportStatusCallbackSlot* AllocExportStatusCallback(ExportStatusCallbackSlot* e, ExportStatusCallbackDelegate t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(void**)e = handle.ToPointer();
@@ -1606,7 +1606,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ConnectStatusChangedCallbackDelegate GetConnectStatusCallback(en* e)
+	internal unsafe static ConnectStatusChangedCallbackDelegate GetConnectStatusCallback(ConnectStatusCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		return (ConnectStatusChangedCallbackDelegate)handle.Target;
@@ -1614,14 +1614,14 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeConnectStatusCallback(en* e)
+	internal unsafe static void FreeConnectStatusCallback(ConnectStatusCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Free();
 		*(long*)e = 0L;
 	}
 
-	internal unsafe static en* AllocConnectStatusCallback(en* e, ConnectStatusChangedCallbackDelegate t)
+	internal unsafe static ConnectStatusCallbackSlot* AllocConnectStatusCallback(ConnectStatusCallbackSlot* e, ConnectStatusChangedCallbackDelegate t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(void**)e = handle.ToPointer();
@@ -1629,7 +1629,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ErrorCallbackDelegate GetErrorCallback(eo* e)
+	internal unsafe static ErrorCallbackDelegate GetErrorCallback(ErrorCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		return (ErrorCallbackDelegate)handle.Target;
@@ -1637,14 +1637,14 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeErrorCallback(eo* e)
+	internal unsafe static void FreeErrorCallback(ErrorCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Free();
 		*(long*)e = 0L;
 	}
 
-	internal unsafe static eo* AllocErrorCallback(eo* e, ErrorCallbackDelegate t)
+	internal unsafe static ErrorCallbackSlot* AllocErrorCallback(ErrorCallbackSlot* e, ErrorCallbackDelegate t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(void**)e = handle.ToPointer();
@@ -1652,7 +1652,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static OffscreenViewerAcceptCallbackDelegate GetOffscreenAcceptCallback(ep* e)
+	internal unsafe static OffscreenViewerAcceptCallbackDelegate GetOffscreenAcceptCallback(OffscreenAcceptCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		return (OffscreenViewerAcceptCallbackDelegate)handle.Target;
@@ -1660,14 +1660,14 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeOffscreenAcceptCallback(ep* e)
+	internal unsafe static void FreeOffscreenAcceptCallback(OffscreenAcceptCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Free();
 		*(long*)e = 0L;
 	}
 
-	internal unsafe static ep* AllocOffscreenAcceptCallback(ep* e, OffscreenViewerAcceptCallbackDelegate t)
+	internal unsafe static OffscreenAcceptCallbackSlot* AllocOffscreenAcceptCallback(OffscreenAcceptCallbackSlot* e, OffscreenViewerAcceptCallbackDelegate t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(void**)e = handle.ToPointer();
@@ -1675,7 +1675,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static OffscreenViewerCallbackDelegate GetOffscreenCallback(eq* e)
+	internal unsafe static OffscreenViewerCallbackDelegate GetOffscreenCallback(OffscreenCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		return (OffscreenViewerCallbackDelegate)handle.Target;
@@ -1683,14 +1683,14 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeOffscreenCallback(eq* e)
+	internal unsafe static void FreeOffscreenCallback(OffscreenCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Free();
 		*(long*)e = 0L;
 	}
 
-	internal unsafe static eq* AllocOffscreenCallback(eq* e, OffscreenViewerCallbackDelegate t)
+	internal unsafe static OffscreenCallbackSlot* AllocOffscreenCallback(OffscreenCallbackSlot* e, OffscreenViewerCallbackDelegate t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(void**)e = handle.ToPointer();
@@ -1698,7 +1698,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ViewerAcceptCallbackDelegate GetViewerAcceptCallback(er* e)
+	internal unsafe static ViewerAcceptCallbackDelegate GetViewerAcceptCallback(ViewerAcceptCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		return (ViewerAcceptCallbackDelegate)handle.Target;
@@ -1706,14 +1706,14 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeViewerAcceptCallback(er* e)
+	internal unsafe static void FreeViewerAcceptCallback(ViewerAcceptCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Free();
 		*(long*)e = 0L;
 	}
 
-	internal unsafe static er* AllocViewerAcceptCallback(er* e, ViewerAcceptCallbackDelegate t)
+	internal unsafe static ViewerAcceptCallbackSlot* AllocViewerAcceptCallback(ViewerAcceptCallbackSlot* e, ViewerAcceptCallbackDelegate t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(void**)e = handle.ToPointer();
@@ -1721,7 +1721,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static CustomDrawCallbackDelegate GetCustomDrawCallback(es* e)
+	internal unsafe static CustomDrawCallbackDelegate GetCustomDrawCallback(CustomDrawCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		return (CustomDrawCallbackDelegate)handle.Target;
@@ -1729,14 +1729,14 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeCustomDrawCallback(es* e)
+	internal unsafe static void FreeCustomDrawCallback(CustomDrawCallbackSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Free();
 		*(long*)e = 0L;
 	}
 
-	internal unsafe static es* AllocCustomDrawCallback(es* e, CustomDrawCallbackDelegate t)
+	internal unsafe static CustomDrawCallbackSlot* AllocCustomDrawCallback(CustomDrawCallbackSlot* e, CustomDrawCallbackDelegate t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(void**)e = handle.ToPointer();
@@ -3873,7 +3873,7 @@ internal partial class Module1
 
 	internal unsafe static ElleviaMegReaderProgressDelegate GetMegReaderCallback(ElleviaMegReaderProgressCallbackWrapper* e)
 	{
-		return GetMegReaderDelegate((qv*)e);
+		return GetMegReaderDelegate((MegReaderProgressSlot*)e);
 	}
 
 	/// <summary>
@@ -3885,18 +3885,18 @@ internal partial class Module1
 	{
 		if (Instance != null)
 		{
-			return GetMegReaderDelegate((qv*)Instance)(Position, TotalSize);
+			return GetMegReaderDelegate((MegReaderProgressSlot*)Instance)(Position, TotalSize);
 		}
 		return true;
 	}
 
 	internal unsafe static void ReleaseMegReaderCallback(ElleviaMegReaderProgressCallbackWrapper* e)
 	{
-		FreeMegReaderDelegate((qv*)e);
+		FreeMegReaderDelegate((MegReaderProgressSlot*)e);
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ElleviaMegReaderProgressDelegate GetMegReaderDelegate(qv* e)
+	internal unsafe static ElleviaMegReaderProgressDelegate GetMegReaderDelegate(MegReaderProgressSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		return (ElleviaMegReaderProgressDelegate)handle.Target;
@@ -3904,14 +3904,14 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeMegReaderDelegate(qv* e)
+	internal unsafe static void FreeMegReaderDelegate(MegReaderProgressSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Free();
 		*(long*)e = 0L;
 	}
 
-	internal unsafe static qv* AllocMegReaderDelegate(qv* e, ElleviaMegReaderProgressDelegate t)
+	internal unsafe static MegReaderProgressSlot* AllocMegReaderDelegate(MegReaderProgressSlot* e, ElleviaMegReaderProgressDelegate t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(void**)e = handle.ToPointer();
@@ -4315,7 +4315,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static void FailedDefaultAppDomainInit(b.LanguageSupport* e)
 	{
-		SetSlotString((sc*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetSlotString((StringSlot*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		InitializeDefaultDomain();
 	}
 
@@ -4327,7 +4327,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static void FailedUnloadRegistration(b.LanguageSupport* e)
 	{
-		SetSlotString((sc*)e, "The C++ module failed to load during registration for the unload events.\n");
+		SetSlotString((StringSlot*)e, "The C++ module failed to load during registration for the unload events.\n");
 		AddUninitializeHandler(new EventHandler(OnUnloadEvent));
 	}
 
@@ -4410,14 +4410,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static b.LanguageSupport* InitGcHandleSlot(b.LanguageSupport* e)
 	{
-		AllocSlot((sc*)e);
+		AllocSlot((StringSlot*)e);
 		return e;
 	}
 
 	[SecurityCritical]
 	internal unsafe static void DisposeSlot(b.LanguageSupport* e)
 	{
-		ReleaseSlot((sc*)e);
+		ReleaseSlot((StringSlot*)e);
 	}
 
 	/// <summary>
@@ -4436,7 +4436,7 @@ internal partial class Module1
 		{
 			// The slot message is the text of any ModuleLoadException thrown below, so later steps
 			// overwrite it before they run.
-			SetSlotString((sc*)e, "The C++ module failed to load.\n");
+			SetSlotString((StringSlot*)e, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -4456,7 +4456,7 @@ internal partial class Module1
 			}
 			// The failure is always rethrown as ModuleLoadException carrying the last slot
 			// message.
-			ThrowModuleLoadExceptionWithInner(GetSlotString((sc*)e), ex);
+			ThrowModuleLoadExceptionWithInner(GetSlotString((StringSlot*)e), ex);
 		}
 		catch
 		{
@@ -4464,12 +4464,12 @@ internal partial class Module1
 			{
 				HandleUnloadFailure(e, null);
 			}
-			ThrowModuleLoadExceptionWithInner(GetSlotString((sc*)e), null);
+			ThrowModuleLoadExceptionWithInner(GetSlotString((StringSlot*)e), null);
 		}
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string GetSlotString(sc* e)
+	internal unsafe static string GetSlotString(StringSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		return (string)handle.Target;
@@ -4477,7 +4477,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static sc* SetSlotString(sc* e, string t)
+	internal unsafe static StringSlot* SetSlotString(StringSlot* e, string t)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Target = t;
@@ -4486,7 +4486,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void ReleaseSlot(sc* e)
+	internal unsafe static void ReleaseSlot(StringSlot* e)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)e));
 		handle.Free();
@@ -4499,7 +4499,7 @@ internal partial class Module1
 	/// </summary>
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal unsafe static sc* AllocSlot(sc* e)
+	internal unsafe static StringSlot* AllocSlot(StringSlot* e)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
 		*(void**)e = handle.ToPointer();

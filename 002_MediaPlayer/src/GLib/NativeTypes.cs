@@ -9,5 +9,5 @@ namespace GLib
     }
 
     /// <summary>Slot holding a render callback interface pointer.</summary>
-    internal struct ej { }
+    internal struct RenderCallbackSlot { }
 }

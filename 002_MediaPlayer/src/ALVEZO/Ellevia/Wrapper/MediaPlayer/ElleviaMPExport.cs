@@ -14,14 +14,14 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
         private static readonly unsafe NativeStatus StatusEntry = OnNativeStatus;
 
         internal unsafe TElleviaMPExport* m_NativeExportHandle;
-        private unsafe em* m_StatusSlot;
+        private unsafe ExportStatusCallbackSlot* m_StatusSlot;
 
         /// <summary>Raised with the progress of an export and once it is finished (after SetStatusCallBack).</summary>
         public event ExportStatusCallbackDelegate StatusCallback;
 
         private static unsafe void OnNativeStatus(void* Instance, TBackupStatus* Status)
         {
-            Module1.GetExportStatusCallback((em*)Instance)(null, new ExportStatusCallbackEventArgs(new ElleviaBackupStatus(Status->Finished, Status->Progress)));
+            Module1.GetExportStatusCallback((ExportStatusCallbackSlot*)Instance)(null, new ExportStatusCallbackEventArgs(new ElleviaBackupStatus(Status->Finished, Status->Progress)));
         }
 
         public unsafe ElleviaMPExport()
@@ -41,7 +41,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
         {
             if (m_StatusSlot != null)
                 return;
-            m_StatusSlot = (em*)Marshal.AllocHGlobal(IntPtr.Size);
+            m_StatusSlot = (ExportStatusCallbackSlot*)Marshal.AllocHGlobal(IntPtr.Size);
             Module1.AllocExportStatusCallback(m_StatusSlot, RaiseStatusCallback);
             Module1.SetExportStatusCallbackOrFail(m_NativeExportHandle, Marshal.GetFunctionPointerForDelegate(StatusEntry), m_StatusSlot);
         }

@@ -15,11 +15,11 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
 
         private static readonly unsafe NativeOffscreen OffscreenEntry = OnNativeOffscreen;
 
-        private unsafe eq* m_OffscreenSlot;
+        private unsafe OffscreenCallbackSlot* m_OffscreenSlot;
 
         private static unsafe void OnNativeOffscreen(void* Instance, TPicData* PicData)
         {
-            Module1.GetOffscreenCallback((eq*)Instance)(new OffscreenViewerCallbackEventArgs(ElleviaPicData.FromNative(PicData)));
+            Module1.GetOffscreenCallback((OffscreenCallbackSlot*)Instance)(new OffscreenViewerCallbackEventArgs(ElleviaPicData.FromNative(PicData)));
         }
 
         /// <summary>Creates a viewer that fills Buffer, which must live as long as the viewer.</summary>
@@ -34,7 +34,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
         public unsafe void SetOffscreenViewerCallBack(OffscreenViewerCallbackDelegate Callback)
         {
             CloseOffscreenViewerCallBack();
-            m_OffscreenSlot = (eq*)Marshal.AllocHGlobal(IntPtr.Size);
+            m_OffscreenSlot = (OffscreenCallbackSlot*)Marshal.AllocHGlobal(IntPtr.Size);
             Module1.AllocOffscreenCallback(m_OffscreenSlot, Callback);
             Module1.SetOffscreenCallbackOrFail(m_NativeViewerHandle, Marshal.GetFunctionPointerForDelegate(OffscreenEntry), m_OffscreenSlot);
         }

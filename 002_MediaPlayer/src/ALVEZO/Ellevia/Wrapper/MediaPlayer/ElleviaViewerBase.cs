@@ -24,13 +24,13 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
         private static readonly unsafe NativeCustomDraw CustomDrawEntry = OnNativeCustomDraw;
 
         internal unsafe TElleviaViewer* m_NativeViewerHandle;
-        private unsafe ek* m_NewDataSlot;
-        private unsafe es* m_CustomDrawSlot;
+        private unsafe NewDataCallbackSlot* m_NewDataSlot;
+        private unsafe CustomDrawCallbackSlot* m_CustomDrawSlot;
 
         /// <summary>Entry for new data: Instance is the slot of the viewer's delegate.</summary>
         private static unsafe void OnNativeNewData(void* Instance, TElleviaMediaDesc* MediaDesc)
         {
-            Module1.GetNewDataCallback((ek*)Instance)(new NewDataCallbackEventArgs(ElleviaPicData.MediaDescFromNative(MediaDesc)));
+            Module1.GetNewDataCallback((NewDataCallbackSlot*)Instance)(new NewDataCallbackEventArgs(ElleviaPicData.MediaDescFromNative(MediaDesc)));
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
             using (Graphics dc = Graphics.FromImage(picture))
             {
                 CustomDrawCallbackEventArgs e = new CustomDrawCallbackEventArgs(dc, ToRectangle(Data->SrcRect), ToRectangle(Data->ClientRect), ElleviaPicData.FromNative(&Data->PicData));
-                Module1.GetCustomDrawCallback((es*)Instance)(e);
+                Module1.GetCustomDrawCallback((CustomDrawCallbackSlot*)Instance)(e);
                 Data->DoUpdateBackbuffer = (byte)(e.DoUpdateBackbuffer ? 1 : 0);
             }
         }
@@ -162,7 +162,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
         public unsafe void SetCustomDrawCallBack(CustomDrawCallbackDelegate Callback)
         {
             ReleaseCustomDrawCallBack();
-            m_CustomDrawSlot = (es*)Marshal.AllocHGlobal(IntPtr.Size);
+            m_CustomDrawSlot = (CustomDrawCallbackSlot*)Marshal.AllocHGlobal(IntPtr.Size);
             Module1.AllocCustomDrawCallback(m_CustomDrawSlot, Callback);
             Module1.SetCustomDrawCallbackOrFail(m_NativeViewerHandle, Marshal.GetFunctionPointerForDelegate(CustomDrawEntry), m_CustomDrawSlot);
         }
@@ -171,7 +171,7 @@ namespace ALVEZO.Ellevia.Wrapper.MediaPlayer
         public unsafe void SetNewDataCallBack(NewDataCallbackDelegate Callback, ElleviaMediaMask MediaMask)
         {
             ReleaseNewDataCallBack();
-            m_NewDataSlot = (ek*)Marshal.AllocHGlobal(IntPtr.Size);
+            m_NewDataSlot = (NewDataCallbackSlot*)Marshal.AllocHGlobal(IntPtr.Size);
             Module1.AllocNewDataCallback(m_NewDataSlot, Callback);
             Module1.SetNewDataCallbackOrFail(m_NativeViewerHandle, Marshal.GetFunctionPointerForDelegate(NewDataEntry), m_NewDataSlot, (int)MediaMask);
         }
