@@ -78,7 +78,7 @@ internal partial class Module1
     internal static unsafe void** UninitializedMove(void** first, void** last, void** dest, std.it* al) { return (void**)CopyRange(first, last, dest); }
     internal static unsafe char** UninitializedMove(char** first, char** last, char** dest, std.hw* al) { return (char**)CopyRange(first, last, dest); }
     internal static unsafe long* UninitializedMove(long* first, long* last, long* dest, std.km* al) { return (long*)CopyRange(first, last, dest); }
-    internal static unsafe std.dp* UninitializedMove(std.dp* first, std.dp* last, std.dp* dest, std.eh* al) { return (std.dp*)CopyRange(first, last, dest); }
+    internal static unsafe std.wstring* UninitializedMove(std.wstring* first, std.wstring* last, std.wstring* dest, std.eh* al) { return (std.wstring*)CopyRange(first, last, dest); }
     internal static unsafe byte* UninitializedMove(byte* first, byte* last, byte* dest, std.im* al) { return (byte*)CopyRange(first, last, dest); }
     internal static unsafe TMediaChannelRecordEx* UninitializedMove(TMediaChannelRecordEx* first, TMediaChannelRecordEx* last, TMediaChannelRecordEx* dest, std.ib* al) { return (TMediaChannelRecordEx*)CopyRange(first, last, dest); }
 
@@ -100,9 +100,9 @@ internal partial class Module1
     /// <summary>Copy-constructs an 80-byte extended channel record.</summary>
     internal static unsafe void CopyConstructRecordEx(TMediaChannelRecordEx* dest, TMediaChannelRecordEx* source) { System.Buffer.MemoryCopy(source, dest, 80, 80); }
     /// <summary>Copy-constructs a 32-byte wide string block.</summary>
-    internal static unsafe void CopyConstructString(std.dp* dest, std.dp* source) { System.Buffer.MemoryCopy(source, dest, 32, 32); }
+    internal static unsafe void CopyConstructString(std.wstring* dest, std.wstring* source) { System.Buffer.MemoryCopy(source, dest, 32, 32); }
 
-    internal static unsafe void DestroyRange(std.dp* first, std.dp* last, std.eh* al) { }
+    internal static unsafe void DestroyRange(std.wstring* first, std.wstring* last, std.eh* al) { }
     internal static unsafe void DestroyRecordEx(TMediaChannelRecordEx* record, uint flags) { }
 
     internal static unsafe void __ExceptionPtrCopy(void* e, void* source)

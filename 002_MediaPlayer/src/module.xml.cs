@@ -518,15 +518,15 @@ internal partial class Module1
 	internal unsafe static extern bool Viewer_MOS(TElleviaViewer* p0, tagRECT p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static std.dp* ConstructDpFromDq(std.dp* p0, std.dq* p1)
+	internal unsafe static std.wstring* ConstructWStringFromDq(std.wstring* p0, std.dq* p1)
 	{
 		// The source string has the same 32-byte layout: its text is held inline up to a capacity of 7.
 		ulong size = ((ulong*)p1)[2];
-		return ConstructDpFromString(p0, ((ulong*)p1)[3] > 7ul ? *(char**)p1 : (char*)p1, (int)size);
+		return ConstructWStringFromString(p0, ((ulong*)p1)[3] > 7ul ? *(char**)p1 : (char*)p1, (int)size);
 	}
 
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static std.dp* ConstructDpFromString(std.dp* p0, char* p1, int p2)
+	internal unsafe static std.wstring* ConstructWStringFromString(std.wstring* p0, char* p1, int p2)
 	{
 		// 16 bytes of inline text (7 chars and the terminator) or a heap pointer, then size and capacity.
 		char* text = p2 > 7 ? (char*)AllocateRaw((ulong)(p2 + 1) * 2ul) : (char*)p0;
@@ -1829,7 +1829,7 @@ internal partial class Module1
 		return p;
 	}
 
-	internal unsafe static void NoOpRangeCopy(std.ef* e, std.dp* A_0, std.dp* A_1)
+	internal unsafe static void NoOpRangeCopy(std.ef* e, std.wstring* A_0, std.wstring* A_1)
 	{
 	}
 
@@ -2140,7 +2140,7 @@ internal partial class Module1
 	/// <summary>
 	/// Limit is long.MaxValue, not ulong.MaxValue.
 	/// </summary>
-	internal unsafe static ulong MaxCountDp(std.dp* e)
+	internal unsafe static ulong MaxCountWString(std.wstring* e)
 	{
 		return 9223372036854775807ul;
 	}
@@ -2194,12 +2194,12 @@ internal partial class Module1
 		return (std.hq*)e;
 	}
 
-	internal unsafe static std.dp** GetDpPtrPtr(std.eg* e)
+	internal unsafe static std.wstring** GetWStringPtrPtr(std.eg* e)
 	{
-		return (std.dp**)e;
+		return (std.wstring**)e;
 	}
 
-	internal unsafe static std.hq* GetDpPtrPtrAlt(std.eg* e)
+	internal unsafe static std.hq* GetWStringPtrPtrAlt(std.eg* e)
 	{
 		return (std.hq*)e;
 	}
@@ -2329,7 +2329,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void DestroyDpRange(std.ef* e, std.dp* _First, std.dp* _Last)
+	internal unsafe static void DestroyWStringRange(std.ef* e, std.wstring* _First, std.wstring* _Last)
 	{
 		DestroyRange(_First, _Last, (std.eh*)e);
 	}
@@ -2584,9 +2584,9 @@ internal partial class Module1
 		return (std.hq*)e;
 	}
 
-	internal unsafe static std.dp** GetDpPtrPtrB(std.eg* e)
+	internal unsafe static std.wstring** GetWStringPtrPtrB(std.eg* e)
 	{
-		return (std.dp**)e;
+		return (std.wstring**)e;
 	}
 
 	internal unsafe static std.js* CastToJsFromJr(std.NativeRecord02* e)
@@ -2706,12 +2706,12 @@ internal partial class Module1
 		return _Right;
 	}
 
-	internal unsafe static std.dp* IdentityDpArg(std.dp* _Arg)
+	internal unsafe static std.wstring* IdentityWStringArg(std.wstring* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static std.dp* IdentityDp(std.dp* _Ptr)
+	internal unsafe static std.wstring* IdentityWString(std.wstring* _Ptr)
 	{
 		return _Ptr;
 	}
@@ -2861,7 +2861,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static std.dp* IdentityDpArgB(std.dp* _Arg)
+	internal unsafe static std.wstring* IdentityWStringArgB(std.wstring* _Arg)
 	{
 		return _Arg;
 	}
@@ -3167,17 +3167,17 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static void MoveDpRange(std.ef* e, std.dp* _First, std.dp* _Last, std.dp* _Dest)
+	internal unsafe static void MoveWStringRange(std.ef* e, std.wstring* _First, std.wstring* _Last, std.wstring* _Dest)
 	{
 		UninitializedMove(_First, _Last, _Dest, (std.eh*)e);
 	}
 
-	internal unsafe static std.dp* MoveDpRangeRet(std.ef* e, std.dp* _First, std.dp* _Last, std.dp* _Dest)
+	internal unsafe static std.wstring* MoveWStringRangeRet(std.ef* e, std.wstring* _First, std.wstring* _Last, std.wstring* _Dest)
 	{
 		return UninitializedMove(_First, _Last, _Dest, (std.eh*)e);
 	}
 
-	internal unsafe static ulong MaxCountDpEh(std.ef* e)
+	internal unsafe static ulong MaxCountWStringEh(std.ef* e)
 	{
 		return 576460752303423487ul;
 	}
@@ -3185,7 +3185,7 @@ internal partial class Module1
 	/// <summary>
 	/// 32-byte elements; 128 of them are exactly 4096 bytes and take AllocateLargeBlock.
 	/// </summary>
-	internal unsafe static std.dp* AllocDpBlock(std.eh* e, ulong _Count)
+	internal unsafe static std.wstring* AllocWStringBlock(std.eh* e, ulong _Count)
 	{
 		ulong bytes = _Count * 32ul;
 		if (576460752303423487ul < _Count)
@@ -3205,7 +3205,7 @@ internal partial class Module1
 		{
 			block = null;
 		}
-		return (std.dp*)block;
+		return (std.wstring*)block;
 	}
 
 	internal unsafe static std.eh* IdentityEh(std.eh* e)
@@ -3344,7 +3344,7 @@ internal partial class Module1
 		UninitializedMove(_First, _Last, _Dest, (std.km*)e);
 	}
 
-	internal unsafe static void MoveDpRangeTagged(std.ef* e, std.dp* _First, std.dp* _Last, std.dp* _Dest, std.br __unnamed003)
+	internal unsafe static void MoveWStringRangeTagged(std.ef* e, std.wstring* _First, std.wstring* _Last, std.wstring* _Dest, std.br __unnamed003)
 	{
 		UninitializedMove(_First, _Last, _Dest, (std.eh*)e);
 	}
@@ -3568,7 +3568,7 @@ internal partial class Module1
 		return (*(long*)_Last - *(long*)_First) >> 3;
 	}
 
-	internal static ulong MaxCountDpB(ulong _Count)
+	internal static ulong MaxCountWStringB(ulong _Count)
 	{
 		return 576460752303423487ul >= _Count ? _Count * 32ul : ulong.MaxValue;
 	}
@@ -3576,7 +3576,7 @@ internal partial class Module1
 	/// <summary>
 	/// The shift by 5 divides by the 32-byte element size.
 	/// </summary>
-	internal unsafe static long CountDpRange(std.dp** _First, std.dp** _Last)
+	internal unsafe static long CountWStringRange(std.wstring** _First, std.wstring** _Last)
 	{
 		return (*(long*)_Last - *(long*)_First) >> 5;
 	}
@@ -3716,22 +3716,22 @@ internal partial class Module1
 		*_It = _UIt;
 	}
 
-	internal unsafe static std.dp* IdentityDpPtr(std.dp* _Ptr)
+	internal unsafe static std.wstring* IdentityWStringPtr(std.wstring* _Ptr)
 	{
 		return _Ptr;
 	}
 
-	internal unsafe static long CountDpRangeTag(std.dp** _First, std.dp** _Last, std.random_access_iterator_tag __unnamed002)
+	internal unsafe static long CountWStringRangeTag(std.wstring** _First, std.wstring** _Last, std.random_access_iterator_tag __unnamed002)
 	{
 		return (*(long*)_Last - *(long*)_First) >> 5;
 	}
 
-	internal unsafe static std.dp* IdentityDpSrc(std.dp* _Src, long __unnamed001)
+	internal unsafe static std.wstring* IdentityWStringSrc(std.wstring* _Src, long __unnamed001)
 	{
 		return _Src;
 	}
 
-	internal unsafe static void AssignDpIt(std.dp** _It, std.dp* _UIt)
+	internal unsafe static void AssignWStringIt(std.wstring** _It, std.wstring* _UIt)
 	{
 		*_It = _UIt;
 	}
@@ -3803,12 +3803,12 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static std.dp* IdentityDpArgC(std.dp* _Arg)
+	internal unsafe static std.wstring* IdentityWStringArgC(std.wstring* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static void CopyDpElement(std.eh* __unnamed000, std.dp* _Ptr, std.dp* e)
+	internal unsafe static void CopyWStringElement(std.eh* __unnamed000, std.wstring* _Ptr, std.wstring* e)
 	{
 		CopyConstructString(_Ptr, e);
 	}

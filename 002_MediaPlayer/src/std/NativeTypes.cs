@@ -20,7 +20,7 @@ namespace std
     internal struct br { }
     internal struct cn { }
     /// <summary>A wide string (32 bytes: 16 bytes of inline text or a heap pointer, size, capacity).</summary>
-    internal struct dp { }
+    internal struct wstring { }
     internal struct dq { }
     internal struct eb { }
     internal struct ed { }
