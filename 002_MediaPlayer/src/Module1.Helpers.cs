@@ -219,7 +219,7 @@ internal partial class Module1
     internal static bool HasPerProcess() { return false; }
     internal static bool HasNative() { return false; }
     internal static void InitializeDefaultDomain() { }
-    internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* e) { }
+    internal static unsafe void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* e) { }
     internal static void UninitializeDefaultDomain() { }
     internal static void _app_exit_callback() { }
     internal static void _exit_callback() { }

@@ -18,10 +18,10 @@ internal partial class Module1
 	internal static int unloadGuard;
 
 	[FixedAddressValueType]
-	internal static b.Progress appExitProgress;
+	internal static CrtImplementationDetails.Progress appExitProgress;
 
 	[FixedAddressValueType]
-	internal static b.Progress domainExitProgress;
+	internal static CrtImplementationDetails.Progress domainExitProgress;
 
 	[FixedAddressValueType]
 	internal static int unloadPending;
@@ -30,10 +30,10 @@ internal partial class Module1
 	internal static bool startupComplete;
 
 	[FixedAddressValueType]
-	internal static b.Progress processExitProgress;
+	internal static CrtImplementationDetails.Progress processExitProgress;
 
 	[FixedAddressValueType]
-	internal static b.Progress threadExitProgress;
+	internal static CrtImplementationDetails.Progress threadExitProgress;
 
 	[FixedAddressValueType]
 	internal unsafe static delegate*<void>* __onexitend_app_domain;
@@ -4221,22 +4221,22 @@ internal partial class Module1
 
 	internal static void ThrowHandlerException(Exception innerException, Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage)
 	{
-		throw new b.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 
 	internal static void ThrowModuleLoadExceptionWithInner(string errorMessage, Exception innerException)
 	{
-		throw new b.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 
 	internal static void AddUninitializeHandler(EventHandler handler)
 	{
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	/// <summary>
@@ -4290,22 +4290,22 @@ internal partial class Module1
 
 	internal static void ResetProcessProgress()
 	{
-		processExitProgress = b.Progress.NotStarted;
+		processExitProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetAppDomainProgress()
 	{
-		appExitProgress = b.Progress.NotStarted;
+		appExitProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetThreadProgress()
 	{
-		threadExitProgress = b.Progress.NotStarted;
+		threadExitProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetDomainProgress()
 	{
-		domainExitProgress = b.Progress.NotStarted;
+		domainExitProgress = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	/// <summary>
@@ -4313,7 +4313,7 @@ internal partial class Module1
 	/// default-appdomain text.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal unsafe static void FailedDefaultAppDomainInit(b.LanguageSupport* e)
+	internal unsafe static void FailedDefaultAppDomainInit(CrtImplementationDetails.LanguageSupport* e)
 	{
 		SetSlotString((StringSlot*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		InitializeDefaultDomain();
@@ -4325,7 +4325,7 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FailedUnloadRegistration(b.LanguageSupport* e)
+	internal unsafe static void FailedUnloadRegistration(CrtImplementationDetails.LanguageSupport* e)
 	{
 		SetSlotString((StringSlot*)e, "The C++ module failed to load during registration for the unload events.\n");
 		AddUninitializeHandler(new EventHandler(OnUnloadEvent));
@@ -4386,7 +4386,7 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void HandleUnloadFailure(b.LanguageSupport* e, Exception innerException)
+	internal unsafe static void HandleUnloadFailure(CrtImplementationDetails.LanguageSupport* e, Exception innerException)
 	{
 		try
 		{
@@ -4408,14 +4408,14 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static b.LanguageSupport* InitGcHandleSlot(b.LanguageSupport* e)
+	internal unsafe static CrtImplementationDetails.LanguageSupport* InitGcHandleSlot(CrtImplementationDetails.LanguageSupport* e)
 	{
 		AllocSlot((StringSlot*)e);
 		return e;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void DisposeSlot(b.LanguageSupport* e)
+	internal unsafe static void DisposeSlot(CrtImplementationDetails.LanguageSupport* e)
 	{
 		ReleaseSlot((StringSlot*)e);
 	}
@@ -4428,7 +4428,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void LoadCppModuleOrFail(b.LanguageSupport* e)
+	internal unsafe static void LoadCppModuleOrFail(CrtImplementationDetails.LanguageSupport* e)
 	{
 		bool registered = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
@@ -4681,7 +4681,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	/// <summary>
