@@ -589,7 +589,7 @@ internal partial class Module1
     /// <summary>Default application domain initialization (nothing to do under this runtime).</summary>
     internal static void InitializeDefaultAppDomain() { }
 
-    internal static unsafe void MarkModuleInitialized(b.LanguageSupport* e)
+    internal static unsafe void MarkModuleInitialized(CrtImplementationDetails.LanguageSupport* e)
     {
         ManagedPartInitialized = true;
         NativePartInitialized = true;

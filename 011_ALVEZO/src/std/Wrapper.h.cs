@@ -17,17 +17,17 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static int ExitRequested;
 	[FixedAddressValueType]
-	internal static b.Progress InitProgress;
+	internal static CrtImplementationDetails.Progress InitProgress;
 	[FixedAddressValueType]
-	internal static b.Progress ShutdownProgress;
+	internal static CrtImplementationDetails.Progress ShutdownProgress;
 	[FixedAddressValueType]
 	internal static int UnloadEventCount;
 	[FixedAddressValueType]
 	internal static bool StartupPending;
 	[FixedAddressValueType]
-	internal static b.Progress RegistrationProgress;
+	internal static CrtImplementationDetails.Progress RegistrationProgress;
 	[FixedAddressValueType]
-	internal static b.Progress UnloadProgress;
+	internal static CrtImplementationDetails.Progress UnloadProgress;
 	[FixedAddressValueType]
 	internal unsafe static delegate*<void>* __onexitend_app_domain;
 	[FixedAddressValueType]
@@ -274,19 +274,19 @@ internal partial class Module1
 	}
 	internal static void ThrowNestedLoadError(Exception innerException, Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 	internal static void ThrowModuleLoadError(string errorMessage)
 	{
-		throw new b.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 	internal static void ThrowModuleLoadErrorWithInner(string errorMessage, Exception innerException)
 	{
-		throw new b.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 	internal static void RegisterUnloadHandler(EventHandler handler)
 	{
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool __scrt_is_safe_for_managed_code()
@@ -336,28 +336,28 @@ internal partial class Module1
 	}
 	internal static void ResetRegistrationProgress()
 	{
-		Module1.RegistrationProgress = b.Progress.NONE;
+		Module1.RegistrationProgress = CrtImplementationDetails.Progress.NONE;
 	}
 	internal static void ResetExitProgress()
 	{
-		Module1.InitProgress = b.Progress.NONE;
+		Module1.InitProgress = CrtImplementationDetails.Progress.NONE;
 	}
 	internal static void ResetUnloadProgress()
 	{
-		Module1.UnloadProgress = b.Progress.NONE;
+		Module1.UnloadProgress = CrtImplementationDetails.Progress.NONE;
 	}
 	internal static void ResetShutdownProgress()
 	{
-		Module1.ShutdownProgress = b.Progress.NONE;
+		Module1.ShutdownProgress = CrtImplementationDetails.Progress.NONE;
 	}
 	[SecuritySafeCritical]
-	internal unsafe static void FailDefaultAppDomainInit(b.LanguageSupport* e)
+	internal unsafe static void FailDefaultAppDomainInit(CrtImplementationDetails.LanguageSupport* e)
 	{
 		Module1.SetLoadErrorMessage((GcHandleSlot*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		Module1.InitializeDefaultAppDomain();
 	}
 	[SecurityCritical, DebuggerStepThrough]
-	internal unsafe static void FailUnloadRegistration(b.LanguageSupport* e)
+	internal unsafe static void FailUnloadRegistration(CrtImplementationDetails.LanguageSupport* e)
 	{
 		Module1.SetLoadErrorMessage((GcHandleSlot*)e, "The C++ module failed to load during registration for the unload events.\n");
 		Module1.RegisterUnloadHandler(Module1.OnProcessExit);
@@ -402,7 +402,7 @@ internal partial class Module1
 		}
 	}
 	[DebuggerStepThrough, ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), SecurityCritical]
-	internal unsafe static void HandleUnloadFailure(b.LanguageSupport* e, Exception innerException)
+	internal unsafe static void HandleUnloadFailure(CrtImplementationDetails.LanguageSupport* e, Exception innerException)
 	{
 		// A second exception while undoing is wrapped together with the original, so neither is
 		// lost.
@@ -425,18 +425,18 @@ internal partial class Module1
 		}
 	}
 	[SecurityCritical]
-	internal unsafe static b.LanguageSupport* PinLanguageSupport(b.LanguageSupport* e)
+	internal unsafe static CrtImplementationDetails.LanguageSupport* PinLanguageSupport(CrtImplementationDetails.LanguageSupport* e)
 	{
 		Module1.AllocHandleSlot((GcHandleSlot*)e);
 		return e;
 	}
 	[SecurityCritical]
-	internal unsafe static void UnpinLanguageSupport(b.LanguageSupport* e)
+	internal unsafe static void UnpinLanguageSupport(CrtImplementationDetails.LanguageSupport* e)
 	{
 		Module1.FreeHandleSlot((GcHandleSlot*)e);
 	}
 	[SecurityCritical, ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThrough]
-	internal unsafe static void InitializeModule(b.LanguageSupport* e)
+	internal unsafe static void InitializeModule(CrtImplementationDetails.LanguageSupport* e)
 	{
 		bool flag = false;
 		// The increment sits in an empty try with a finally inside a constrained region. That way
@@ -641,7 +641,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 	[DebuggerStepThrough, SecurityCritical]
 	internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
