@@ -157,13 +157,13 @@ namespace Ellevia.SetupVM {
             PresentedUserControl = UserControlList.First(obj => obj.UCName == "DefaultControl").UserControlItem;
             // In the designer no VCL controller is created, so PresentedVCLControl stays null.
             if (!DesignerProperties.GetIsInDesignMode(new DependencyObject())) {
-                VCLController vcicntrl = new VCLController();
-                VCLCom.VCLForms= vcicntrl;
+                VCLController vclController = new VCLController();
+                VCLCom.VCLForms= vclController;
                 // The controller is added to the list only after the loop above, so it does not
                 // get SetManagerObject.
                 UserControlList.Add(new UserControlContainer {
                     UCName = "VCLController",
-                    UserControlItem = vcicntrl
+                    UserControlItem = vclController
                 });
                 PresentedVCLControl = UserControlList.First(obj => obj.UCName == "VCLController").UserControlItem;
                 // From here on, changes reported by VCL reach SetupChangedVCLCallback and set the

@@ -291,12 +291,12 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         /// </summary>
         private long AutoGenerateID()
         {
-            long eventID = 0;
+            long id = 0;
             if(FilterList.Count>0)
-                eventID = FilterList.Max(obj => obj.FilterID);
-            eventID++;
+                id = FilterList.Max(obj => obj.FilterID);
+            id++;
 
-            return eventID;
+            return id;
         }
 
         /// <summary>

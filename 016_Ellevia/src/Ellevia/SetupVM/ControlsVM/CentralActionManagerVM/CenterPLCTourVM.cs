@@ -168,14 +168,14 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         private string AutoGenerateUniqueName()
         {
             int index = 1;
-            string serverAlias = string.Empty;
+            string uniqueName = string.Empty;
             do
             {
-                serverAlias = string.Format("Tour_{0}", index.ToString("D3"));
+                uniqueName = string.Format("Tour_{0}", index.ToString("D3"));
                 index++;
             }
-            while (TourList.FirstOrDefault(obj => obj.TourName == serverAlias) != null);
-            return serverAlias;
+            while (TourList.FirstOrDefault(obj => obj.TourName == uniqueName) != null);
+            return uniqueName;
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
         {
             string name = AutoGenerateUniqueName();
             long id = AutoGenerateID();
-            TourSettings ser = new TourSettings(ElleviaRegistry.NewResourceGUID)
+            TourSettings tour = new TourSettings(ElleviaRegistry.NewResourceGUID)
             {
                 TourName = name,
                 Description = name,
@@ -210,13 +210,13 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
                 IsActive = true
             };
              
-            if(UpdateTourInRegistry(ser)==ElleviaRegistryMacroResult.Ok)
+            if(UpdateTourInRegistry(tour)==ElleviaRegistryMacroResult.Ok)
             {
-                ser.UpdateCallback = UpdateTourInRegistry;
-                ser.UpdatePositionsCallback = UpdateTourPositionsInRegistry;
-                ser.DeletePositionsCallback = DeleteEntry;
-                TourList.Add(ser);
-                SelectedTour = ser;
+                tour.UpdateCallback = UpdateTourInRegistry;
+                tour.UpdatePositionsCallback = UpdateTourPositionsInRegistry;
+                tour.DeletePositionsCallback = DeleteEntry;
+                TourList.Add(tour);
+                SelectedTour = tour;
             }
         }
 
@@ -388,10 +388,10 @@ namespace Ellevia.SetupVM.ControlsVM.CentralActionManagerVM
 		                                // returns them.
 		                                if (registry.GetTourPositionSettings(positionResID, out index, out position) == ElleviaRegistryMacroResult.Ok)
 		                                {
-                                            TourPositionSettings poition = new TourPositionSettings(positionResID){
+                                            TourPositionSettings tourPosition = new TourPositionSettings(positionResID){
                                                 Position = position                                           
                                             };
-                                            tour.PositionList.Add(poition);
+                                            tour.PositionList.Add(tourPosition);
 		                                }
 	                                }
                                 } 
