@@ -568,15 +568,15 @@ namespace Ellevia.SetupVM
                     }
                     FloatingPointReset();
                     break;
-                case 0x7: //WM_SETFOCUS
+                case NativeMethods.WM_SETFOCUS:
                     if (_hookTabKeys != null)
                         _hookTabKeys.GotFocus();
                     break;
-                case 0x8: // WM_KILLFOCUS
+                case NativeMethods.WM_KILLFOCUS:
                     if (_hookTabKeys != null)
                         _hookTabKeys.LostFocus();
                     break;
-                case 0x100: // WM_KEYDOWN
+                case NativeMethods.WM_KEYDOWN:
                     // please see JIRA ELLEVIA-3334
                     // VCL message handlers will process most of the keys, however please note
                     // when user selects EVENT MODULE || VISUAL AIDS and then selects some recorder
@@ -586,7 +586,7 @@ namespace Ellevia.SetupVM
 
                     // But on the other hand if we exclude from processing , the VCL menus do not react
                     // thatswhy only VK_ESCAPE is passed on here, if that is not a reentered call
-                    if (wParm.ToInt32() == 27 /*ESCAPE*/)
+                    if (wParm.ToInt32() == NativeMethods.VK_ESCAPE)
                     {
                         if (!VCLMessageHandlerEntered)
                         {
@@ -652,7 +652,7 @@ namespace Ellevia.SetupVM
         private bool TranslateAccelerator(ref System.Windows.Interop.MSG msg,
             System.Windows.Input.ModifierKeys modifiers)
         {
-            if (msg.message == 0x100 && msg.wParam.ToInt32() == 9) //WM_KEYDOWN VK_TAB
+            if (msg.message == NativeMethods.WM_KEYDOWN && msg.wParam.ToInt32() == NativeMethods.VK_TAB)
             {
                 TraversalRequest request1 = null;
 
@@ -665,11 +665,11 @@ namespace Ellevia.SetupVM
                     return ((IKeyboardInputSink)this).KeyboardInputSite.OnNoMoreTabStops(request1);
             }
 
-            if (msg.message == 0x100 || msg.message == 0x104) //WM_KEYDOWN || WM_SYSKEYDOWN
+            if (msg.message == NativeMethods.WM_KEYDOWN || msg.message == NativeMethods.WM_SYSKEYDOWN)
             {
-                if (msg.wParam.ToInt32() == 9 || msg.wParam.ToInt32() == 37 ||
-                    msg.wParam.ToInt32() == 38 || msg.wParam.ToInt32() == 39 ||
-                    msg.wParam.ToInt32() == 40) //TAB or arrow keys
+                if (msg.wParam.ToInt32() == NativeMethods.VK_TAB || msg.wParam.ToInt32() == NativeMethods.VK_LEFT ||
+                    msg.wParam.ToInt32() == NativeMethods.VK_UP || msg.wParam.ToInt32() == NativeMethods.VK_RIGHT ||
+                    msg.wParam.ToInt32() == NativeMethods.VK_DOWN) //TAB or arrow keys
                 {
 
                     if (!VCLMessageHandlerEntered)
