@@ -277,7 +277,7 @@ namespace Ellevia.SetupVM
       }
 
       // Fallback when no entry is found, so callers receive a value instead of an exception.
-      return (ConfigControlType)0xFFFFFF;
+      return ConfigControlType.cctDefault;
     }
 
     /// <summary>

@@ -84,12 +84,12 @@ namespace Ellevia.SetupVM.ControlsVM.EmptyVM
 
         public void OnConfigControlChangeEvent(object sender, EventArgs e)
         {
-            // Only the control type 0xFFFFFE triggers a reload; every other type is ignored. A
+            // Only the control type cctDummyConfigForm triggers a reload; every other type is ignored. A
             // null or different argument type throws on the switch.
             ConfigControlChangeEventArgs change = e as ConfigControlChangeEventArgs;
-            switch ((int)change.ControlType)
+            switch (change.ControlType)
             {
-                case 0xFFFFFE:
+                case ConfigControlType.cctDummyConfigForm:
                     ReadRegistry();
                     ExecuteNotifyChanged("GCoreResources");
                     break;
