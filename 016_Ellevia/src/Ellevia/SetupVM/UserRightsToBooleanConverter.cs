@@ -23,9 +23,9 @@ namespace Ellevia.SetupVM
                 return DependencyProperty.UnsetValue;
             }
 
-            object val2 = Enum.Parse(value.GetType(), parameter as string);
+            object requiredRights = Enum.Parse(value.GetType(), parameter as string);
 
-            return ((((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)value) & ((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)val2)) > 0);
+            return ((((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)value) & ((ALVEZO.Ellevia.Wrapper.DBI.ElleviaUserRights)requiredRights)) > 0);
         }
 
         public object ConvertBack(object value, Type targetTypes, object parameter, CultureInfo culture)
