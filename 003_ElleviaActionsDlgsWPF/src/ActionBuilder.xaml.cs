@@ -41,12 +41,12 @@ namespace ElleviaActionsDlgsWPF
             , new PropertyMetadata(true, FilterActionsOnPriorityChanged));
 
         /// <summary>
-        /// Default is the ActionPriority whose underlying value is 5; parameters above the current
-        /// priority are hidden by the filters below.
+        /// Default is Priority5; parameters above the current priority are hidden by the filters
+        /// below.
         /// </summary>
         public static readonly DependencyProperty PriorityProperty =
             DependencyProperty.Register("Priority", typeof(ALVEZO.Ellevia.PLC.ActionPriority), typeof(ActionBuilder)
-            , new PropertyMetadata((ALVEZO.Ellevia.PLC.ActionPriority)5, PriorityChanged));
+            , new PropertyMetadata(ALVEZO.Ellevia.PLC.ActionPriority.Priority5, PriorityChanged));
 
         public static readonly DependencyProperty BuildButtonContentProperty =
             DependencyProperty.Register("BuildButtonContent", typeof(object), typeof(ActionBuilder));
@@ -165,9 +165,8 @@ namespace ElleviaActionsDlgsWPF
                 && ProcessBuiltActionCommand != null)
             {
                 var target = string.Empty;
-                // Starts from an empty string passed by ref; the message class is fixed to the
-                // value 3 for every build.
-                ActionList.SelectedAction.AsActionString(ref target, (ALVEZO.Ellevia.PLC.MessageClass)3);
+                // Starts from an empty string passed by ref; every build is a plain action.
+                ActionList.SelectedAction.AsActionString(ref target, ALVEZO.Ellevia.PLC.MessageClass.ElleviaAction);
                 ProcessBuiltActionCommand.Execute(target);
             }
         }
