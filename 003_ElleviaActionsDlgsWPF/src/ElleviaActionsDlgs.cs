@@ -48,20 +48,18 @@ namespace ElleviaActionsDlgsWPF
     {
       if (this._elleviaDialog != null)
         return;
-      // Throws InvalidCastException if ActionBuilder is not a UserControl. A null ActionBuilder
-      // gives a dialog with no content.
-      System.Windows.Controls.UserControl actionBuilder = (System.Windows.Controls.UserControl) this.ActionBuilder;
+      // A null ActionBuilder gives a dialog with no content.
       this._elleviaDialog = new Ellevia.Components.WPF.DialogWindowBase(Ellevia.Resources.DialogInfoType.ditQuestion, btnStyle)
       {
         DialogHeader = "Select ELLEVIA action",
-        DialogContent = (object) actionBuilder,
+        DialogContent = this.ActionBuilder,
         DefaultButton = ~Ellevia.Resources.ButtonCodeTable.dbcInvalid,
         MinWidth = 800.0,
         MaxWidth = 800.0,
         MinHeight = 560.0,
         MaxHeight = 560.0
       };
-      ((System.Windows.FrameworkElement) this._elleviaDialog).DataContext = (object) this;
+      this._elleviaDialog.DataContext = this;
       Ellevia.Components.WPF.DialogWindowBase dlg = this._elleviaDialog;
       dlg.Closed += (s, e) =>
       {
@@ -69,7 +67,7 @@ namespace ElleviaActionsDlgsWPF
         if (this._elleviaDialog == dlg)
           this._elleviaDialog = null;
       };
-      ((System.Windows.Window) this._elleviaDialog).Activate();
+      this._elleviaDialog.Activate();
     }
 
     /// <summary>
@@ -82,8 +80,8 @@ namespace ElleviaActionsDlgsWPF
         return;
       this._dialogWnd = new System.Windows.Window();
       this._dialogWnd.Background = (System.Windows.Media.Brush) new System.Windows.Media.BrushConverter().ConvertFromString("#292a2b");
-      this._dialogWnd.DataContext = (object) this;
-      this._dialogWnd.Content = (object) this.ActionBuilder;
+      this._dialogWnd.DataContext = this;
+      this._dialogWnd.Content = this.ActionBuilder;
       this._dialogWnd.MinHeight = 455.0;
       this._dialogWnd.MinWidth = 750.0;
       this._dialogWnd.Height = 455.0;
