@@ -33,7 +33,7 @@ namespace Ellevia.Components.WPF.Viewer
         public static readonly DependencyProperty DecompressColoredProperty = DependencyProperty.Register("DecompressColored", typeof(bool), typeof(Viewer), new PropertyMetadata(false, OnDecompressColoredChanged));
         public static readonly DependencyProperty NewDataProperty = DependencyProperty.Register("NewData", typeof(INewData), typeof(Viewer), new PropertyMetadata(null));
         public static readonly DependencyProperty CustomDrawerProperty = DependencyProperty.Register("CustomDrawer", typeof(ICustomDrawer), typeof(Viewer), new PropertyMetadata(null, OnCustomDrawerChanged));
-        public static readonly DependencyProperty DecompressorCallbackProperty = DependencyProperty.Register("DecompressorCallback", typeof(IntPtr), typeof(Viewer), new PropertyMetadata((IntPtr)0));
+        public static readonly DependencyProperty DecompressorCallbackProperty = DependencyProperty.Register("DecompressorCallback", typeof(IntPtr), typeof(Viewer), new PropertyMetadata(IntPtr.Zero));
 
         #endregion Dependency Properties
 
@@ -496,7 +496,7 @@ namespace Ellevia.Components.WPF.Viewer
                 _InitializationTask.Start();
                 _InitializationTask = null;
             }
-            return new HandleRef((object)this, hwndHost);
+            return new HandleRef(this, hwndHost);
         }
         protected ALVEZO.Ellevia.Wrapper.MediaPlayer.ElleviaViewer CreateViewer(IntPtr Handle)
         {
