@@ -773,9 +773,8 @@ namespace Ellevia.Components.WPF.Viewer
         #region Private methods
         internal static ushort HIWORD(IntPtr dwValue)
         {
-            // Shifts by SWP_NOACTIVATE, whose value is 0x0010, so this is a shift by 16 bits that
-            // keeps the high word. For example, 0x00780000 gives 0x0078.
-            return (ushort)(((long)dwValue >> SWP_NOACTIVATE) & 0xffff);
+            // Keeps the high word. For example, 0x00780000 gives 0x0078.
+            return (ushort)(((long)dwValue >> 16) & 0xffff);
         }
         internal static int GET_WHEEL_DELTA_WPARAM(IntPtr wParam)
         {
