@@ -113,8 +113,8 @@ namespace Ellevia.Components.WPF.Viewer
         }
 
         /// <summary>
-        /// Negative positions other than -8 become FORWARD_SLOWMOTION, not backward. Only exactly
-        /// -8 selects BACKWARD.
+        /// Negative positions other than -8 become pmSlowForward, not backward. Only exactly -8
+        /// selects pmPlayBackward.
         /// </summary>
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)
         {

@@ -88,7 +88,7 @@ namespace Ellevia.Components.WPF.Viewer
             var SpeedPosition = System.Convert.ToInt32(values[0]);
             var CurrentPlayMode = values[1] as ElleviaViewerPlayMode?;
 
-            // Position 0 shows "Stop" only when the mode is STOP. Otherwise the label stays empty.
+            // Position 0 shows "Stop" only when the mode is pmStop. Otherwise the label stays empty.
             if (SpeedPosition == 0)
             {
 
