@@ -34,16 +34,16 @@ namespace Ellevia.Components.WPF
             {
                 // Clamped only in the CLR setter; bindings and styles call SetValue directly and
                 // bypass it, so 150 set from XAML stays 150, while 150 set from code becomes 100.
-                double value2 = value;
-                if (value2 > 100.0)
+                double clamped = value;
+                if (clamped > 100.0)
                 {
-                    value2 = 100.0;
+                    clamped = 100.0;
                 }
-                else if (value2 < 0.0)
+                else if (clamped < 0.0)
                 {
-                    value2 = 0.0;
+                    clamped = 0.0;
                 }
-                SetValue(PercentageProperty, value2);
+                SetValue(PercentageProperty, clamped);
             }
         }
     }

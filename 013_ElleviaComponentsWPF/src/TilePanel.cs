@@ -189,7 +189,7 @@ namespace Ellevia.Components.WPF
                     countOfColumns += GetColumnSpan(child);
                 }
             }
-            var result2 = usedSize;
+            var desiredSize = usedSize;
             // With no space-taking children the panel asks for the used size unchanged.
             if (countOfColumns != 0)
             {
@@ -210,8 +210,8 @@ namespace Ellevia.Components.WPF
                     var deltaRow = (countOfRows - 1) * SpaceRow;
                     // Row height is at least MinChildHeight. With infinite available height it
                     // stays infinite and is resolved after measuring.
-                    childHeight = Math.Max((result2.Height - deltaRow) / (double)countOfRows, MinChildHeight);
-                    childWidth = (result2.Width - deltaColumn) / (double)columnCount;
+                    childHeight = Math.Max((desiredSize.Height - deltaRow) / (double)countOfRows, MinChildHeight);
+                    childWidth = (desiredSize.Width - deltaColumn) / (double)columnCount;
                     if ((childWidth < MinChildWidth) && columnCount > 1)
                     {
                         columnCount--;
@@ -241,9 +241,9 @@ namespace Ellevia.Components.WPF
 
                 // Desired size is the cells plus the gaps between them. Example: 3 columns of 160
                 // with SpaceColumn 10 gives 500.
-                result2 = new Size(childWidth * columnCount + (columnCount - 1) * SpaceColumn, childHeight * countOfRows + (countOfRows - 1) * SpaceRow);
+                desiredSize = new Size(childWidth * columnCount + (columnCount - 1) * SpaceColumn, childHeight * countOfRows + (countOfRows - 1) * SpaceRow);
             }
-            return result2;
+            return desiredSize;
         }
 
         protected override Size ArrangeOverride(Size finalSize)
