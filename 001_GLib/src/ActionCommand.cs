@@ -24,7 +24,7 @@ namespace GLib
         /// <summary>
         /// Action as delegate with optional parameter.
         /// </summary>
-        private Action<object> action2;
+        private Action<object> actionWithParameter;
 
         /// <summary>
         /// A function which returns whether the action is executable or not.
@@ -62,7 +62,7 @@ namespace GLib
         {
             // Each constructor sets exactly one delegate. Only this one receives the command
             // parameter.
-            this.action2 = action;
+            this.actionWithParameter = action;
         }
 
         /// <summary>
@@ -135,9 +135,9 @@ namespace GLib
                 action.Invoke();
             }
 
-            if (action2 != null)
+            if (actionWithParameter != null)
             {
-                action2.Invoke(parameter);
+                actionWithParameter.Invoke(parameter);
             }
 
             if (func != null)
