@@ -39,7 +39,7 @@ namespace Ellevia.GSharedUtilitiesNET.Extensions
 
                     buffer.PoolName = poolName;
                     buffer.Mode = bufferMode;
-                    buffer.Index = (int)index;
+                    buffer.Index = index;
                     List<ElleviaArchiveLevelClassic> levelsClassic;
 
                     // Classic levels are read for FLTM buffers too, since RingBufferFLTM is stored
