@@ -79,7 +79,7 @@ namespace GeutebruckPlugin
             this.mDeviceInfo = deviceInfo;
             // The recorder's constructor text is deserialised once here, so changes to the device
             // configuration take effect only when a new viewer is created.
-            this.mConnectionDetails = ((GeutebruckRecorderData)IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(deviceInfo.GetParentDevice().Configuration.DeviceConstructorText)).Details;
+            this.mConnectionDetails = IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(deviceInfo.GetParentDevice().Configuration.DeviceConstructorText).Details;
             // The logger needs the connection details, so it can only be built after they are
             // deserialised.
             this.mLogger = new LoggingOracle(this.mConnectionDetails.Logger, this.mConnectionDetails.CustomerPath, LogCollection.ClientUsernames(this.mConnectionDetails));
@@ -479,7 +479,6 @@ namespace GeutebruckPlugin
         /// </summary>
         private void ConfigureCapabilities()
         {
-            GeutebruckVideoViewer viewer = this;
             // The capabilities are rebuilt on every Connect; until the first Connect,
             // GetDeviceCapabilities returns null.
             var capabilities = DeviceCapabilitiesBuilder.DeviceCapabilities();
@@ -495,7 +494,7 @@ namespace GeutebruckPlugin
             // The host is told to send a stop after PTZ movement rather than letting movement end
             // by itself.
             capabilities.RequiresPTZPollingStop = true;
-            viewer.mCapabilities = capabilities;
+            this.mCapabilities = capabilities;
         }
 
         /// <summary>

@@ -43,14 +43,14 @@ namespace GeutebruckPlugin.PluginDescription
                     {
                         ExecuteWithConnection(log, controller, plc =>
                         {
-                            plc.StartEvent((long)eventData.EventId, null, result);
+                            plc.StartEvent(eventData.EventId, null, result);
                         });
                     }
                     else if (eventData.ControlType == EventControl.StopEvent)
                     {
                         ExecuteWithConnection(log, controller, plc =>
                         {
-                            plc.StopEventByTypeID((long)eventData.EventId, null, result);
+                            plc.StopEventByTypeID(eventData.EventId, null, result);
                         });
                     }
                     // Every handled command type returns true once dispatched; server-side

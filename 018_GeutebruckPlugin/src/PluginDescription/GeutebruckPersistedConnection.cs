@@ -213,7 +213,7 @@ namespace GeutebruckPlugin.PluginDescription
                 }
                 if (s_activePersistedConnections.TryGetValue(deviceId, out conn))
                 {
-                    bool success = s_activePersistedConnections.Remove(deviceId);
+                    s_activePersistedConnections.Remove(deviceId);
                 }
             }
             if (conn != null)
@@ -320,7 +320,7 @@ namespace GeutebruckPlugin.PluginDescription
                         // queued for the next tick.
                         if (ActivatePersistedConnection(details))
                         {
-                            bool success = s_validPersistedConnections.Remove(details.GetId());
+                            s_validPersistedConnections.Remove(details.GetId());
                             s_activePersistedConnections[details.GetId()] = details;
                             Util.Misc.GeneralDeviceMessage(details.Oracle, LoggingLevel.Normal, "Device connection re-opened", details.Bridge);
                         }

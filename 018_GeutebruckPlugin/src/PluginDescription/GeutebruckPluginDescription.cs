@@ -300,7 +300,7 @@ namespace GeutebruckPlugin.PluginDescription
             // GetSupportedTransitions lists them.
             foreach (var action in recorderData.GetAsConnectionDetails().ValidActions.ConvertCommaSeparatedStringToEnumList<ElleviaActionCodeWrapper>())
             {
-                list.AddRange(((Enum)action).GetTransitionEventForElleviaActionCode((Transitions)4002));
+                list.AddRange(action.GetTransitionEventForElleviaActionCode((Transitions)4002));
             }
             return list.Distinct().ToList();
         }
