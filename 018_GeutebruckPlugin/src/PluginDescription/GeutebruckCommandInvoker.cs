@@ -121,16 +121,16 @@ namespace GeutebruckPlugin.PluginDescription
                 }
             }
 
-            var ElleviaServer = GeutebruckHelpers.CreateServerConnection(IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(controllerInfo.DeviceData).Details);
+            var elleviaServer = GeutebruckHelpers.CreateServerConnection(IntegrationSerializeHelper.DeserializeItem<GeutebruckRecorderData>(controllerInfo.DeviceData).Details);
             log.DriverLogInformation(controllerInfo, $"Executing transient PLC connection command for {controllerInfo.DatabaseId}");
-            using (var plc = ElleviaServer.CreatePLC())
+            using (var plc = elleviaServer.CreatePLC())
             {
                 action(plc);
                 log.DriverLogInformation(controllerInfo, $"Completed PLC connection command for {controllerInfo.DatabaseId}");
             }
             // The client is released only after the using block has disposed the PLC; an exception
             // thrown by the action skips this release and its log line.
-            GeutebruckHelpers.DisconnectFromServer(ElleviaServer);
+            GeutebruckHelpers.DisconnectFromServer(elleviaServer);
             log.DriverLogInformation(controllerInfo, $"Released transient PLC connection for {controllerInfo.DatabaseId}");
         }
     }
