@@ -24,7 +24,7 @@ namespace GLib
         /// <summary>
         /// Action as delegate with optional parameter.
         /// </summary>
-        private Action<object> actionWithParameter;
+        private Action<object> parameterAction;
 
         /// <summary>
         /// A function which returns whether the action is executable or not.
@@ -62,7 +62,7 @@ namespace GLib
         {
             // Each constructor sets exactly one delegate. Only this one receives the command
             // parameter.
-            this.actionWithParameter = action;
+            this.parameterAction = action;
         }
 
         /// <summary>
@@ -135,9 +135,9 @@ namespace GLib
                 action.Invoke();
             }
 
-            if (actionWithParameter != null)
+            if (parameterAction != null)
             {
-                actionWithParameter.Invoke(parameter);
+                parameterAction.Invoke(parameter);
             }
 
             if (func != null)
