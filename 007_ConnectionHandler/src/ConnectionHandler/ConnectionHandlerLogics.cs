@@ -91,7 +91,8 @@ namespace ConnectionHandler
                     }
                     lock (lockobject)
                     {
-                        foreach (var x in ConnectionObjectList)
+                        // A copy is walked, as the UI thread updates the list without this lock.
+                        foreach (var x in ConnectionObjectList.ToList())
                         {
                             if (x.Connected == false)
                             {
