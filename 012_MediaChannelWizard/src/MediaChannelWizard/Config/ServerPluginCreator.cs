@@ -251,8 +251,9 @@ namespace MediaChannelWizard.Config
         }
         
         /// <summary>
-        /// Expects serials ending in a space and a number, e.g. "Cam 4" becomes "Cam 5". Requires
-        /// at least one setup module of this plugin with a serial.
+        /// Serials ending in a space and a number count on, e.g. "Cam 4" becomes "Cam 5". Any other
+        /// serial counts from 0 ("Cam" becomes "Cam 1"), and with no setup module of this plugin
+        /// the plugin's name is used ("Generic IPC 1").
         /// </summary>
         private string GetNextSerialOfPredictedInstances(DetectedHardware Camera)
         {
@@ -268,14 +269,17 @@ namespace MediaChannelWizard.Config
                     }
                 }
 
-                string lastSerial = node.ReadString("serialnumber");
+                string lastSerial = node != null ? node.ReadString("serialnumber") : PluginName;
                 //Next Serial
                 int lastSpace = lastSerial.LastIndexOf(" ");
-                // The counter substring keeps the leading space; Convert.ToInt32 accepts it.
-                string lastCounterString = lastSerial.Substring(lastSpace);
-                string firstPartSerial = lastSerial.Remove(lastSpace);
+                // The counter substring keeps the leading space; int.TryParse accepts it.
+                int lastCounter;
+                string firstPartSerial = lastSerial;
+                if (lastSpace >= 0 && int.TryParse(lastSerial.Substring(lastSpace), out lastCounter))
+                    firstPartSerial = lastSerial.Remove(lastSpace);
+                else
+                    lastCounter = 0;
 
-                int lastCounter = System.Convert.ToInt32(lastCounterString);
                 lastCounter += 1;
                 return firstPartSerial + " " + lastCounter.ToString();
             }
