@@ -15,9 +15,10 @@ namespace Ellevia.Components.WPF.Validators
                 return ValidationResult.ValidResult;
             }
 
-            // The family test runs only after the base format check passes. Any address that
-            // does not parse or parses to a family other than IPv6 is rejected with its own message.
-            ValidationResult baseResult = base.Validate(value, cultureInfo);
+            // Empty input gets the base rule's message; the base rule's four dotted octets are
+            // IPv4 only, so other text goes to the family test alone. Any address that does not
+            // parse or parses to a family other than IPv6 is rejected with its own message.
+            ValidationResult baseResult = string.IsNullOrEmpty(value as string) ? base.Validate(value, cultureInfo) : ValidationResult.ValidResult;
             if (baseResult.IsValid)
             {
                 IPAddress iPAddress;
