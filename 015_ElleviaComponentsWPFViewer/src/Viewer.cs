@@ -798,7 +798,8 @@ namespace Ellevia.Components.WPF.Viewer
         }
         static void OnMediaChannelChanged(DependencyObject s, DependencyPropertyChangedEventArgs e)
         {
-            if (s is Viewer)
+            // Cleared, MediaChannelID keeps its value; the readers fall back to it when MediaChannel is null.
+            if (s is Viewer && e.NewValue != null)
                 (s as Viewer).MediaChannelID = (e.NewValue as ElleviaMediaChannelData).ChannelID;
         }
         static void OnMediaChannelIDChanged(DependencyObject s, DependencyPropertyChangedEventArgs e)
