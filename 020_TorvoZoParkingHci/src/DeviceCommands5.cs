@@ -217,12 +217,12 @@ namespace TorvoZo.Parking.Hci {
         public void Reset(int deviceId, string explanation) {
             check.DeviceId(deviceId);
             check.Check("Explanation", explanation, 0, 25);
-            // When no mode is given, RestartMode.Shutdown is sent.
+            // When no mode is given, RestartMode.Restart is sent.
             Dialog dialog
                 = new Dialog(this,
                              new DevResetDevice5(deviceId,
 			                                              explanation,
-			                                              RestartMode.Shutdown));
+			                                              RestartMode.Restart));
             dialog.Execute(10000);
         }
 

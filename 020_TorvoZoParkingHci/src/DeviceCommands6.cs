@@ -310,10 +310,10 @@ namespace TorvoZo.Parking.Hci
 			check.DeviceId(deviceId);
 			check.Check("Explanation", explanation, 0, 25);
 
-			// Without an explicit mode the reset defaults to RestartMode.Shutdown.
+			// Without an explicit mode the reset defaults to RestartMode.Restart.
 			Dialog d = new Dialog(
 				this, 
-				new DevResetDevice6(deviceId, explanation, RestartMode.Shutdown));
+				new DevResetDevice6(deviceId, explanation, RestartMode.Restart));
 
 			d.Execute(Message.TimeOut);
 		}

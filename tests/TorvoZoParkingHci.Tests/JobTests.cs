@@ -146,6 +146,18 @@ namespace TorvoZoParkingHci.Tests
         }
 
         [Fact]
+        public void ResetsWithoutAModeRestartTheDevice()
+        {
+            ((DeviceCommands5)Connect().GetDeviceCommands5()).Reset(3, "hang");
+            ((DeviceCommands6)Connect().GetDeviceCommands6()).Reset(3, "hang");
+            ((DeviceCommands7)Connect().GetDeviceCommands7()).Reset(3, "hang");
+
+            Assert.Equal((int)RestartMode.Restart, Last("DevResetDevice5").Data["mode"]);
+            Assert.Equal((int)RestartMode.Restart, Last("DevResetDevice6").Data["mode"]);
+            Assert.Equal((int)RestartMode.Restart, Last("DevResetDevice7").Data["mode"]);
+        }
+
+        [Fact]
         public void RaisesAndAcknowledgesPushedEvents()
         {
             Facility f = Connect();
