@@ -65,7 +65,7 @@ namespace TorvoZo.Parking.Hci
             check.CarParkId(carParkId);
 
             Dialog dialog = new Dialog(this,
-                new SendDeviceStatusAutomatically1(enable, ControlType.DefaultValue, carParkId));
+                new SendDeviceStatusAutomatically1(enable, ControlType.CarPark, carParkId));
 
             dialog.Execute(10000);
         }

@@ -64,7 +64,7 @@ namespace TorvoZo.Parking.Hci
             check.CarParkId(carParkId);
 
             Dialog dialog = new Dialog(this,
-                new SendDeviceStatusAutomatically2(enable, ControlType.DefaultValue, carParkId));
+                new SendDeviceStatusAutomatically2(enable, ControlType.CarPark, carParkId));
 
             dialog.Execute(10000);
         }

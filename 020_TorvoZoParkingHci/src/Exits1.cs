@@ -60,7 +60,7 @@ namespace TorvoZo.Parking.Hci
             check.CarParkId(carParkId);
 
             Dialog dialog = new Dialog(this,
-                new SendExitsAutomatically1(enable, ControlType.DefaultValue, carParkId));
+                new SendExitsAutomatically1(enable, ControlType.CarPark, carParkId));
 
             dialog.Execute(10000);
         }

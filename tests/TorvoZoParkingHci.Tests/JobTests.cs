@@ -158,6 +158,21 @@ namespace TorvoZoParkingHci.Tests
         }
 
         [Fact]
+        public void LimitsEventsToTheGivenCarPark()
+        {
+            Connect().GetDeviceStatus1().EnableEvents(true, 2);
+            Connect().GetDeviceStatus2().EnableEvents(true, 2);
+            Connect().GetExits1().EnableEvents(true, 2);
+
+            foreach (string name in new[] { "SendDeviceStatusAutomatically1", "SendDeviceStatusAutomatically2", "SendExitsAutomatically1" })
+            {
+                Rec sent = Last(name).Data;
+                Assert.Equal((int)ControlType.CarPark, sent["controlType"]);
+                Assert.Equal(2, sent["carParkId"]);
+            }
+        }
+
+        [Fact]
         public void RaisesAndAcknowledgesPushedEvents()
         {
             Facility f = Connect();
