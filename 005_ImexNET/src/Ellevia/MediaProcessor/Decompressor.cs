@@ -46,8 +46,8 @@ namespace Ellevia.MediaProcessor
 				// above; objects that do not are silently ignored.
 				if (Marshal.QueryInterface( CallbackIUnknown, ref uuidIDecompressorRenderCallback, out ptrDecompressorCallbackInterface )== 0 ) {
 					MediaProcessorInterface.VideoDecoder_RegisterDecompressorCallback( m_Handle, (uint)Priority, ptrDecompressorCallbackInterface );
+					Marshal.Release( ptrDecompressorCallbackInterface );
 				}
-				Marshal.Release( ptrDecompressorCallbackInterface );
 			}
 		}
 		public void DeregisterCallback( IntPtr CallbackIUnknown )
@@ -56,9 +56,8 @@ namespace Ellevia.MediaProcessor
 				IntPtr ptrDecompressorCallbackInterface;
 				if (Marshal.QueryInterface( CallbackIUnknown, ref uuidIDecompressorRenderCallback, out ptrDecompressorCallbackInterface ) == 0 ) {
 					MediaProcessorInterface.VideoDecoder_DeregisterDecompressorCallback( m_Handle, ptrDecompressorCallbackInterface );
-
+					Marshal.Release( ptrDecompressorCallbackInterface );
 				}
-				Marshal.Release( ptrDecompressorCallbackInterface );
 			}
 		}
 
