@@ -35,5 +35,36 @@ namespace ImexNET.Tests
                 Marshal.Release(callback);
             }
         }
+
+        [Fact]
+        public void LiveExportWhoseStreamDoesNotOpenLeavesTheChannelToTheNext()
+        {
+            using (var client = Client())
+            {
+                // A channel the server no longer has: its stream cannot be opened.
+                Type type = typeof(ImexService_LiveStreamSettings).Assembly.GetType("ImexNET.LiveStreamHandle");
+                var handle = (IDisposable)Activator.CreateInstance(type, new object[] { client, 99L, new ImexService_LiveStreamSettings() });
+                MethodInfo peek = type.GetMethod("PeekLivePictureAndSave");
+                var channel = new MediaChannelDescriptor(Guid.NewGuid(), 99, 99, "Removed", "");
+                // Each export on a thread of its own that lives on after it, as the pool's threads do.
+                var keep = new ManualResetEvent(false);
+                Func<bool> export = () =>
+                {
+                    var exported = new ManualResetEvent(false);
+                    new Thread(() =>
+                    {
+                        try { peek.Invoke(handle, new object[] { channel, null }); }
+                        catch (TargetInvocationException) { }
+                        exported.Set();
+                        keep.WaitOne();
+                    }) { IsBackground = true }.Start();
+                    return exported.WaitOne(5000);
+                };
+                Assert.True(export());
+                Assert.True(export());
+                keep.Set();
+                handle.Dispose();
+            }
+        }
     }
 }

@@ -300,27 +300,37 @@ namespace ImexNET
         /// </summary>
         public void PeekLivePictureAndSave(Common.MediaChannelDescriptor mediaChannelDesc, PictureExportParameter exportParams)
         {
-            if (_LiveSettings.FastMode == false)
+            try
             {
-                // In non-fast mode the stream is opened per request and held under this monitor;
-                // every exit path of the Internal*PeekLivePictureAndSave methods must call
-                // Monitor.Exit on the same thread, or later requests for this channel block for
-                // good.
-                Monitor.Enter(_CSLiveStream);
-                InternalCreateLiveStream();
-            }
+                if (_LiveSettings.FastMode == false)
+                {
+                    // In non-fast mode the stream is opened per request and held under this monitor;
+                    // every return path of the Internal*PeekLivePictureAndSave methods calls
+                    // Monitor.Exit on the same thread, and the finally below lets go of it on a path
+                    // that throws, or later requests for this channel would block for good.
+                    Monitor.Enter(_CSLiveStream);
+                    InternalCreateLiveStream();
+                }
 
-            if (_ElleviaHandle != null)
-            {
-                InternalElleviaPeekLivePictureAndSave(mediaChannelDesc, exportParams);
+                if (_ElleviaHandle != null)
+                {
+                    InternalElleviaPeekLivePictureAndSave(mediaChannelDesc, exportParams);
+                }
+                else if (_GscHandle != null)
+                {
+                    InternalGscPeekLivePictureAndSave(mediaChannelDesc, exportParams);
+                }
+                else
+                {
+                    IMEXDebug.WriteLine("Unable to export picture from live stream. No handle initialized.", ImexDebugLevel.High, ImexDebugCategory.Error);
+                }
             }
-            else if (_GscHandle != null)
+            finally
             {
-                InternalGscPeekLivePictureAndSave(mediaChannelDesc, exportParams);
-            }
-            else
-            {
-                IMEXDebug.WriteLine("Unable to export picture from live stream. No handle initialized.", ImexDebugLevel.High, ImexDebugCategory.Error);
+                if (Monitor.IsEntered(_CSLiveStream))
+                {
+                    Monitor.Exit(_CSLiveStream);
+                }
             }
         }
 
