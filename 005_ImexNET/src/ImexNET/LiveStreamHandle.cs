@@ -745,6 +745,9 @@ namespace ImexNET
                             }
                         }
                     }
+
+                    // A frame passed over goes back to the stream before the next one is taken.
+                    _ElleviaHandle.DoneData(data, true, ElleviaLiveStreamStatisticsMode.lsmAsIs, 40);
                 }
 
                 return true;
