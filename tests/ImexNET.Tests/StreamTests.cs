@@ -66,5 +66,33 @@ namespace ImexNET.Tests
                 handle.Dispose();
             }
         }
+
+        [Fact]
+        public void PictureFoundOnALaterRetryIsMaskedAsTheChannelSays()
+        {
+            // The left half of the sibling kind's channel is a privacy area for the client.
+            const string area = "<node name=\"PrivacyMasking\"><value name=\"StaticMaskingMode\" type=\"i\">0</value>"
+                + "<node name=\"1\"><value name=\"Type\" type=\"i\">1</value><value name=\"Points\" type=\"s\">0 0 0.5 0 0.5 1 0 1</value></node></node>";
+            var entrance = new MediaChannelDescriptor(Guid.NewGuid(), 1, 1, "Entrance", "", new MediaChannelBlockSettings(false, false, false, false, false, true), area);
+            using (var client = Client())
+            using (var server = new GscServer("Local"))
+            using (var connect = new GscServerConnectParams("127.0.0.1", "sysadmin", "masterkey"))
+            {
+                server.SetConnectParams(connect);
+                Assert.Equal(GscServerConnectResult.gseOK, server.Connect());
+                var parameter = new ImageDecompressParameter(new List<MediaChannelDescriptor> { entrance }) { FileType = ReturnFileType.BMP, PicTime = DateTimeOffset.Now, Retries = 3 };
+                // The camera records only after the first retry, 15 s on, has looked in vain; the second finds it.
+                using (new Timer(state => client.SendDirectImageFeedPicture(Picture(Color.Red), 1), null, 20000, Timeout.Infinite))
+                using (var decompressor = new ImageDecompressor(server))
+                {
+                    using (PictureInfo picture = decompressor.GetImages(parameter).Single())
+                    using (Bitmap bmp = picture.PictureDataBuffer.AsBitmap())
+                    {
+                        Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(10, 40).ToArgb());
+                        Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(54, 40).ToArgb());
+                    }
+                }
+            }
+        }
     }
 }

@@ -1175,9 +1175,8 @@ namespace GLib
 				retries++;
 				if (retries < parameter.Retries && !isCanceled.IsCancellationRequested)
 				{
-					// VCAObject is not passed on, so deeper retry levels decompress without
-					// updating masking settings for each channel.
-					List<PictureInfo> returnRetry = Retry_GetImages(sqlStatements, decompressor, dataSet, parameter, isCanceled, retries);
+					// VCAObject is passed on, so deeper retry levels mask each channel as this one does.
+					List<PictureInfo> returnRetry = Retry_GetImages(sqlStatements, decompressor, dataSet, parameter, isCanceled, retries, VCAObject);
 					if (returnRetry != null)
 					{
 						returnValue.AddRange(returnRetry.AsEnumerable());
@@ -1332,7 +1331,7 @@ namespace GLib
 				retries++;
 				if (retries < parameter.Retries && !isCanceled.IsCancellationRequested)
 				{
-					List<PictureInfo> returnRetry = Retry_GetImages(sqlStatements, decompressor, dataSet, parameter, isCanceled, retries);
+					List<PictureInfo> returnRetry = Retry_GetImages(sqlStatements, decompressor, dataSet, parameter, isCanceled, retries, VCAObject);
 					if (returnRetry != null)
 					{
 						returnValue.AddRange(returnRetry.AsEnumerable());
