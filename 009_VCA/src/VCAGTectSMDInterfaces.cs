@@ -197,8 +197,7 @@ namespace VCA
         ushort GetNumberOfDirectionObjects([In, MarshalAs(UnmanagedType.I4)] int ID);
 
 		/// <summary>
-		/// LastUpdate is a 64-bit long marshalled as I4, so only 32 bits cross the boundary in each
-		/// direction.
+		/// LastUpdate is a 64-bit long and crosses the boundary as I8 in both directions.
 		/// </summary>
 		[PreserveSig]
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -206,7 +205,7 @@ namespace VCA
 			int ID, 
 			[In, MarshalAs(UnmanagedType.U2)] ushort ObjectIndex, 
 			[In, MarshalAs(UnmanagedType.Struct)] ref TFloatRect Result,
-			[In, Out, MarshalAs(UnmanagedType.I4)] ref long LastUpdate);
+			[In, Out, MarshalAs(UnmanagedType.I8)] ref long LastUpdate);
 
 		/// <summary>
 		/// N is the number of track entries averaged into MeanAngle, which is only meaningful when
@@ -358,7 +357,7 @@ namespace VCA
 			int ID,
 			[In, MarshalAs(UnmanagedType.U2)] ushort ObjectIndex,
 			[In, MarshalAs(UnmanagedType.Struct)] ref TFloatRect Result,
-			[In, Out, MarshalAs(UnmanagedType.I4)] ref long LastUpdate);
+			[In, Out, MarshalAs(UnmanagedType.I8)] ref long LastUpdate);
 
 		[PreserveSig]
 		[return: MarshalAs(UnmanagedType.U1)]
