@@ -1984,7 +1984,8 @@ namespace RalvaFen
     /// AddRow(Cmd, Index, Row) adds row Index as row Row of the current batch (Row 0 starts a
     /// batch); ExecuteBatch executes the batch. Each attempt composes everything anew. A
     /// rolled-back attempt also undoes the KnownUser rows it added, so the cached user IDs are
-    /// dropped then.
+    /// dropped then. A foreign key error (547) is retried too: a cached user ID whose KnownUser row
+    /// the trigger deleted after its last reference went is resolved anew.
     /// </summary>
     private void ExecuteWrite(SQLDatabaseTarget DBTarget, int CommandTimeout, uint Count, Action<SqlCommand, uint, uint> AddRow, Action<SqlCommand> ExecuteBatch)
     {
@@ -2028,7 +2029,7 @@ namespace RalvaFen
               catch (Exception) { }
               lock (this)
                 KnownUserList.Clear();
-              if ((Retry >= MaxWriteRetryCount) || !RetryAfterSqlException(exc.Number, Connection, DBTarget))
+              if ((Retry >= MaxWriteRetryCount) || ((exc.Number != 547) && !RetryAfterSqlException(exc.Number, Connection, DBTarget)))
                 throw;
             }
             Retry++;
