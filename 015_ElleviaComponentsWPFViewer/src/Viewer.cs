@@ -249,6 +249,7 @@ namespace Ellevia.Components.WPF.Viewer
         #region Private Members
         protected ALVEZO.Ellevia.Wrapper.MediaPlayer.ElleviaViewer _Viewer;
         protected Task _InitializationTask;
+        private EventHandler _ContextMenuChanged;
         internal IntPtr HWND_TOP = new IntPtr(0);
         internal IntPtr HWND_BOTTOM = new IntPtr(1);
         internal IntPtr HWND_TOPMOST = new IntPtr(-1);
@@ -366,7 +367,7 @@ namespace Ellevia.Components.WPF.Viewer
             // The menu has to be re-targeted whenever it is replaced. A menu opened from the
             // native window's message handler has no WPF placement target, and it also does not
             // inherit the DataContext.
-            DependencyPropertyDescriptor.FromProperty(Viewer.ContextMenuProperty, typeof(Viewer)).AddValueChanged(this, (Sender, Events) =>
+            DependencyPropertyDescriptor.FromProperty(Viewer.ContextMenuProperty, typeof(Viewer)).AddValueChanged(this, _ContextMenuChanged = (Sender, Events) =>
             {
                 if (ContextMenu != null)
                 {
@@ -425,8 +426,8 @@ namespace Ellevia.Components.WPF.Viewer
         protected void NextEventCommand()
         {
             Task.Factory.StartNew(new Action(() => { _Viewer.SetPlayMode(ElleviaViewerPlayMode.pmNextEvent); }));
-            // After event and step navigation the bound PlayMode reports Play, while the native
-            // player was given the navigation mode directly.
+            // After event navigation the bound PlayMode reports Play, after a step Stop, while the
+            // native player was given the navigation mode directly.
             PlayMode = ElleviaViewerPlayMode.pmPlayForward;
         }
         protected void PrevEventCommand()
@@ -437,12 +438,12 @@ namespace Ellevia.Components.WPF.Viewer
         protected void StepForwardCommand()
         {
             Task.Factory.StartNew(new Action(() => { _Viewer.SetPlayMode(ElleviaViewerPlayMode.pmStepForward); }));
-            PlayMode = ElleviaViewerPlayMode.pmPlayForward;
+            PlayMode = ElleviaViewerPlayMode.pmStop;
         }
         protected void StepBackwardCommand()
         {
             Task.Factory.StartNew(new Action(() => { _Viewer.SetPlayMode(ElleviaViewerPlayMode.pmStepBackward); }));
-            PlayMode = ElleviaViewerPlayMode.pmPlayForward;
+            PlayMode = ElleviaViewerPlayMode.pmStop;
         }
         protected void EnableCommands()
         {
@@ -474,6 +475,7 @@ namespace Ellevia.Components.WPF.Viewer
                 IntPtr.Zero,
                 0);
             _Viewer = CreateViewer(hwndHost);
+            EnableCommands();
             // OpenMediaChannel parks its connect task here when the channel was set before the
             // native window existed. The task is started only now, once _Viewer has been created,
             // and is then cleared so it never starts twice.
@@ -507,7 +509,7 @@ namespace Ellevia.Components.WPF.Viewer
             ALVEZO.Ellevia.Wrapper.MediaPlayer.ElleviaViewer Viewer = new ALVEZO.Ellevia.Wrapper.MediaPlayer.ElleviaViewer(Handle, true);
             // The callbacks are registered before the initial parameters are applied.
             // EnableCommands runs here, but StdCommandCanExecute still sees a null _Viewer until
-            // the return value has been assigned.
+            // the return value has been assigned, so BuildWindowCore runs it once more.
             Viewer.SetCustomDrawCallBack(this.DrawCallback);
             Viewer.SetNewDataCallBack(this.NewDataCallback, ElleviaMediaMask.mmVideo);
             if (DecompressorCallback != IntPtr.Zero)
@@ -617,9 +619,16 @@ namespace Ellevia.Components.WPF.Viewer
         {
             DestroyWindow(hwnd.Handle);
         }
+        protected override void Dispose(bool disposing)
+        {
+            // The descriptor holds the viewer until its value-changed handler is removed.
+            DependencyPropertyDescriptor.FromProperty(Viewer.ContextMenuProperty, typeof(Viewer)).RemoveValueChanged(this, _ContextMenuChanged);
+            base.Dispose(disposing);
+        }
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            System.Diagnostics.Debugger.Break();
+            if (System.Diagnostics.Debugger.IsAttached)
+                System.Diagnostics.Debugger.Break();
             base.OnKeyDown(e);
         }
         #endregion Overrides
@@ -792,7 +801,8 @@ namespace Ellevia.Components.WPF.Viewer
             if (s is Viewer)
             {
                 (s as Viewer).Connection = e.NewValue as ElleviaServerBase;
-                (s as Viewer).OpenMediaChannel((s as Viewer).MediaChannel, (s as Viewer).PlayMode);
+                if ((s as Viewer).MediaChannel != null || (s as Viewer).MediaChannelID != 0)
+                    (s as Viewer).OpenMediaChannel((s as Viewer).MediaChannel?.ChannelID ?? (s as Viewer).MediaChannelID, (s as Viewer).PlayMode);
                 (s as Viewer).EnableCommands();
             }
         }
