@@ -394,6 +394,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                         var items = ev.Data.GetData("ItemList") as IList<object>;
 
                         AuditTrailActionSettings newSettings = null;
+                        var added = new List<AuditTrailActionSettings>();
 
                         foreach (object item in items)
                         {
@@ -411,6 +412,7 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                                         ActionDisplayName = sourceItem.PlainName
                                     };
                                     auditTrailActionList.Add(newSettings);
+                                    added.Add(newSettings);
                                 }
                             }
                         }
@@ -420,6 +422,13 @@ namespace Ellevia.SetupVM.ControlsVM.GeneralVM
                         if (UpdateActions() == ElleviaRegistryMacroResult.Ok && newSettings != null)
                         {
                             SelectedAuditTrailAction = newSettings;
+                        }
+                        else
+                        {
+                            // If the write fails, the dropped items are taken back out of the list
+                            // so the list does not hold entries that are not in the registry
+                            // (when nothing new was dropped, there is nothing to take out).
+                            added.ForEach(a => auditTrailActionList.Remove(a));
                         }
                     }
                 }
