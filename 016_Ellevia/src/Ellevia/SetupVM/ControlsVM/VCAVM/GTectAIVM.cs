@@ -508,11 +508,11 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                 var objectCnt = alarmAction.ObjectCount;
                 var results = _detectionResultDict[alarmRoi.ConnectedMCId];
                 var alarmInfo = results.FirstOrDefault(item => item.ROIId == alarmAction.Rule.ResourceID);
-                if (alarmInfo == null)
-                {
-                    alarmInfo = new AlarmInfo(alarmAction.Rule.ResourceID, alarmAction.Rule.ResourceName, objectCnt);
-                }
-                alarmInfo.UpdateState(AlarmInfo.EAlarmState.Started);
+                // Each alarm gets an entry of its own; it is listed as Retriggered while the ROI's
+                // latest entry is still running.
+                var state = alarmInfo != null && alarmInfo.AlarmState != nameof(AlarmInfo.EAlarmState.Finished) ? AlarmInfo.EAlarmState.Retriggered : AlarmInfo.EAlarmState.Started;
+                alarmInfo = new AlarmInfo(alarmAction.Rule.ResourceID, alarmAction.Rule.ResourceName, objectCnt);
+                alarmInfo.UpdateState(state);
                 alarmInfo.TimeStamp = DateTime.Now;
 
                 // The result collection is bound to the UI, so the insert is posted to the
@@ -545,6 +545,8 @@ namespace Ellevia.SetupVM.ControlsVM.VCAVM
                 var alarmInfo = results.FirstOrDefault(item => item.ROIId == alarmAction.Rule.ResourceID);
                 if (alarmInfo != null)
                 {
+                    // The finished state is listed in an entry of its own; the started one stays.
+                    alarmInfo = new AlarmInfo(alarmInfo.ROIId, alarmInfo.ROIName, alarmInfo.ObjectCount);
                     alarmInfo.UpdateState(AlarmInfo.EAlarmState.Finished);
                     alarmInfo.TimeStamp = DateTime.Now;
                     System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
