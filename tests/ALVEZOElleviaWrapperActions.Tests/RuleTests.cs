@@ -83,7 +83,8 @@ namespace ALVEZOElleviaWrapperActions.Tests
 
                 var evt = typeof(ElleviaActionDispatcher).GetEvent("On" + name);
                 Assert.True(evt != null, "no event On" + name);
-                evt.AddEventHandler(dispatcher, Delegate.CreateDelegate(evt.EventHandlerType, this, handler));
+                var d = Delegate.CreateDelegate(evt.EventHandlerType, this, handler);
+                evt.AddEventHandler(dispatcher, d);
                 Received.Clear();
                 Assert.True(dispatcher.Dispatch(decoded), name + " not dispatched");
                 var args = Assert.Single(Received);
@@ -97,6 +98,9 @@ namespace ALVEZOElleviaWrapperActions.Tests
                 var raise = typeof(ElleviaActionDispatcher).GetMethod("raise_On" + name);
                 Assert.True(raise != null, "no raise_On" + name);
                 raise.Invoke(dispatcher, new object[] { this, args });
+                Assert.Equal(2, Received.Count);
+                evt.RemoveEventHandler(dispatcher, d);
+                raise.Invoke(dispatcher, new object[] { this, args });   // nobody subscribes: nothing happens
                 Assert.Equal(2, Received.Count);
                 decoded.Dispose();
                 action.Dispose();

@@ -12,15 +12,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public event GCore_Action_GTectVMDAlarmEventHandler OnGTectVMDAlarm { add { _OnGTectVMDAlarm = (GCore_Action_GTectVMDAlarmEventHandler)System.Delegate.Combine(_OnGTectVMDAlarm, value); } remove { _OnGTectVMDAlarm = (GCore_Action_GTectVMDAlarmEventHandler)System.Delegate.Remove(_OnGTectVMDAlarm, value); } }
 		/// <summary>
-		/// Call this only after at least one handler is attached to OnGTectVMDAlarm. With no
-		/// subscribers the field is null, and invoking it throws a NullReferenceException back to
-		/// the caller.
+		/// With no handler attached to OnGTectVMDAlarm the field is null, and this call does
+		/// nothing.
 		/// </summary>
 		public void raise_OnGTectVMDAlarm(object sender, GCore_Action_GTectVMDAlarmEventArgs e)
 		{
 			// If a handler throws, the exception reaches the caller, and any handlers subscribed
 			// after it do not run for this alarm.
-			_OnGTectVMDAlarm(sender, e);
+			_OnGTectVMDAlarm?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -32,19 +31,18 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnGTectVMDAlarmFinished(object sender, GCore_Action_GTectVMDAlarmFinishedEventArgs e)
 		{
-			_OnGTectVMDAlarmFinished(sender, e);
+			_OnGTectVMDAlarmFinished?.Invoke(sender, e);
 		}
 		#endregion
 
 		#region Event handler GTectVMDInhibitAlarm
 		public event GCore_Action_GTectVMDInhibitAlarmEventHandler OnGTectVMDInhibitAlarm { add { _OnGTectVMDInhibitAlarm = (GCore_Action_GTectVMDInhibitAlarmEventHandler)System.Delegate.Combine(_OnGTectVMDInhibitAlarm, value); } remove { _OnGTectVMDInhibitAlarm = (GCore_Action_GTectVMDInhibitAlarmEventHandler)System.Delegate.Remove(_OnGTectVMDInhibitAlarm, value); } }
 		/// <summary>
-		/// This has the same subscriber requirement as the alarm events. An unsubscribed inhibit
-		/// event throws instead of being skipped.
+		/// As with the alarm events, an unsubscribed inhibit event is skipped.
 		/// </summary>
 		public void raise_OnGTectVMDInhibitAlarm(object sender, GCore_Action_GTectVMDInhibitAlarmEventArgs e)
 		{
-			_OnGTectVMDInhibitAlarm(sender, e);
+			_OnGTectVMDInhibitAlarm?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -52,7 +50,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_GTectVMDInhibitAlarmFinishedEventHandler OnGTectVMDInhibitAlarmFinished { add { _OnGTectVMDInhibitAlarmFinished = (GCore_Action_GTectVMDInhibitAlarmFinishedEventHandler)System.Delegate.Combine(_OnGTectVMDInhibitAlarmFinished, value); } remove { _OnGTectVMDInhibitAlarmFinished = (GCore_Action_GTectVMDInhibitAlarmFinishedEventHandler)System.Delegate.Remove(_OnGTectVMDInhibitAlarmFinished, value); } }
 		public void raise_OnGTectVMDInhibitAlarmFinished(object sender, GCore_Action_GTectVMDInhibitAlarmFinishedEventArgs e)
 		{
-			_OnGTectVMDInhibitAlarmFinished(sender, e);
+			_OnGTectVMDInhibitAlarmFinished?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -64,7 +62,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnGTectVMDReport(object sender, GCore_Action_GTectVMDReportEventArgs e)
 		{
-			_OnGTectVMDReport(sender, e);
+			_OnGTectVMDReport?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -76,7 +74,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnGTectVMXAlarm(object sender, GCore_Action_GTectVMXAlarmEventArgs e)
 		{
-			_OnGTectVMXAlarm(sender, e);
+			_OnGTectVMXAlarm?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -84,7 +82,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_GTectVMXAlarmFinishedEventHandler OnGTectVMXAlarmFinished { add { _OnGTectVMXAlarmFinished = (GCore_Action_GTectVMXAlarmFinishedEventHandler)System.Delegate.Combine(_OnGTectVMXAlarmFinished, value); } remove { _OnGTectVMXAlarmFinished = (GCore_Action_GTectVMXAlarmFinishedEventHandler)System.Delegate.Remove(_OnGTectVMXAlarmFinished, value); } }
 		public void raise_OnGTectVMXAlarmFinished(object sender, GCore_Action_GTectVMXAlarmFinishedEventArgs e)
 		{
-			_OnGTectVMXAlarmFinished(sender, e);
+			_OnGTectVMXAlarmFinished?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -92,7 +90,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_GTectVMXReportEventHandler OnGTectVMXReport { add { _OnGTectVMXReport = (GCore_Action_GTectVMXReportEventHandler)System.Delegate.Combine(_OnGTectVMXReport, value); } remove { _OnGTectVMXReport = (GCore_Action_GTectVMXReportEventHandler)System.Delegate.Remove(_OnGTectVMXReport, value); } }
 		public void raise_OnGTectVMXReport(object sender, GCore_Action_GTectVMXReportEventArgs e)
 		{
-			_OnGTectVMXReport(sender, e);
+			_OnGTectVMXReport?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -104,7 +102,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnIASSettingsChanged(object sender, GCore_Action_IASSettingsChangedEventArgs e)
 		{
-			_OnIASSettingsChanged(sender, e);
+			_OnIASSettingsChanged?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -112,7 +110,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_IdleObjectEventHandler OnIdleObject { add { _OnIdleObject = (GCore_Action_IdleObjectEventHandler)System.Delegate.Combine(_OnIdleObject, value); } remove { _OnIdleObject = (GCore_Action_IdleObjectEventHandler)System.Delegate.Remove(_OnIdleObject, value); } }
 		public void raise_OnIdleObject(object sender, GCore_Action_IdleObjectEventArgs e)
 		{
-			_OnIdleObject(sender, e);
+			_OnIdleObject?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -120,7 +118,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_ImageExportNotificationEventHandler OnImageExportNotification { add { _OnImageExportNotification = (GCore_Action_ImageExportNotificationEventHandler)System.Delegate.Combine(_OnImageExportNotification, value); } remove { _OnImageExportNotification = (GCore_Action_ImageExportNotificationEventHandler)System.Delegate.Remove(_OnImageExportNotification, value); } }
 		public void raise_OnImageExportNotification(object sender, GCore_Action_ImageExportNotificationEventArgs e)
 		{
-			_OnImageExportNotification(sender, e);
+			_OnImageExportNotification?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -132,7 +130,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnImexCapacityFileAutoDeleted(object sender, GCore_Action_ImexCapacityFileAutoDeletedEventArgs e)
 		{
-			_OnImexCapacityFileAutoDeleted(sender, e);
+			_OnImexCapacityFileAutoDeleted?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -140,7 +138,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_ImexCapacityOutOfDiskSpaceEventHandler OnImexCapacityOutOfDiskSpace { add { _OnImexCapacityOutOfDiskSpace = (GCore_Action_ImexCapacityOutOfDiskSpaceEventHandler)System.Delegate.Combine(_OnImexCapacityOutOfDiskSpace, value); } remove { _OnImexCapacityOutOfDiskSpace = (GCore_Action_ImexCapacityOutOfDiskSpaceEventHandler)System.Delegate.Remove(_OnImexCapacityOutOfDiskSpace, value); } }
 		public void raise_OnImexCapacityOutOfDiskSpace(object sender, GCore_Action_ImexCapacityOutOfDiskSpaceEventArgs e)
 		{
-			_OnImexCapacityOutOfDiskSpace(sender, e);
+			_OnImexCapacityOutOfDiskSpace?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -148,7 +146,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_ImexCapacityWarningEventHandler OnImexCapacityWarning { add { _OnImexCapacityWarning = (GCore_Action_ImexCapacityWarningEventHandler)System.Delegate.Combine(_OnImexCapacityWarning, value); } remove { _OnImexCapacityWarning = (GCore_Action_ImexCapacityWarningEventHandler)System.Delegate.Remove(_OnImexCapacityWarning, value); } }
 		public void raise_OnImexCapacityWarning(object sender, GCore_Action_ImexCapacityWarningEventArgs e)
 		{
-			_OnImexCapacityWarning(sender, e);
+			_OnImexCapacityWarning?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -156,7 +154,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_ImexExportEventImageEventHandler OnImexExportEventImage { add { _OnImexExportEventImage = (GCore_Action_ImexExportEventImageEventHandler)System.Delegate.Combine(_OnImexExportEventImage, value); } remove { _OnImexExportEventImage = (GCore_Action_ImexExportEventImageEventHandler)System.Delegate.Remove(_OnImexExportEventImage, value); } }
 		public void raise_OnImexExportEventImage(object sender, GCore_Action_ImexExportEventImageEventArgs e)
 		{
-			_OnImexExportEventImage(sender, e);
+			_OnImexExportEventImage?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -164,7 +162,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_ImexExportImageFromDBEventHandler OnImexExportImageFromDB { add { _OnImexExportImageFromDB = (GCore_Action_ImexExportImageFromDBEventHandler)System.Delegate.Combine(_OnImexExportImageFromDB, value); } remove { _OnImexExportImageFromDB = (GCore_Action_ImexExportImageFromDBEventHandler)System.Delegate.Remove(_OnImexExportImageFromDB, value); } }
 		public void raise_OnImexExportImageFromDB(object sender, GCore_Action_ImexExportImageFromDBEventArgs e)
 		{
-			_OnImexExportImageFromDB(sender, e);
+			_OnImexExportImageFromDB?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -172,19 +170,19 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_ImexExportImageFromLiveStreamEventHandler OnImexExportImageFromLiveStream { add { _OnImexExportImageFromLiveStream = (GCore_Action_ImexExportImageFromLiveStreamEventHandler)System.Delegate.Combine(_OnImexExportImageFromLiveStream, value); } remove { _OnImexExportImageFromLiveStream = (GCore_Action_ImexExportImageFromLiveStreamEventHandler)System.Delegate.Remove(_OnImexExportImageFromLiveStream, value); } }
 		public void raise_OnImexExportImageFromLiveStream(object sender, GCore_Action_ImexExportImageFromLiveStreamEventArgs e)
 		{
-			_OnImexExportImageFromLiveStream(sender, e);
+			_OnImexExportImageFromLiveStream?.Invoke(sender, e);
 		}
 		#endregion
 
 		#region Event handler InfoEvent
 		public event GCore_Action_InfoEventEventHandler OnInfoEvent { add { _OnInfoEvent = (GCore_Action_InfoEventEventHandler)System.Delegate.Combine(_OnInfoEvent, value); } remove { _OnInfoEvent = (GCore_Action_InfoEventEventHandler)System.Delegate.Remove(_OnInfoEvent, value); } }
 		/// <summary>
-		/// The delegate is called straight from the field, so a handler removed on another thread
-		/// at the same moment can leave the field null between the caller's check and this call.
+		/// The delegate field is read once, so a handler removed on another thread at the same
+		/// moment cannot leave it null between the check and the call.
 		/// </summary>
 		public void raise_OnInfoEvent(object sender, GCore_Action_InfoEventEventArgs e)
 		{
-			_OnInfoEvent(sender, e);
+			_OnInfoEvent?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -197,7 +195,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnInitializeRemoteExport(object sender, GCore_Action_InitializeRemoteExportEventArgs e)
 		{
-			_OnInitializeRemoteExport(sender, e);
+			_OnInitializeRemoteExport?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -209,7 +207,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnInterfaceRawAnswer(object sender, GCore_Action_InterfaceRawAnswerEventArgs e)
 		{
-			_OnInterfaceRawAnswer(sender, e);
+			_OnInterfaceRawAnswer?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -217,7 +215,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_InterfaceRawDataEventHandler OnInterfaceRawData { add { _OnInterfaceRawData = (GCore_Action_InterfaceRawDataEventHandler)System.Delegate.Combine(_OnInterfaceRawData, value); } remove { _OnInterfaceRawData = (GCore_Action_InterfaceRawDataEventHandler)System.Delegate.Remove(_OnInterfaceRawData, value); } }
 		public void raise_OnInterfaceRawData(object sender, GCore_Action_InterfaceRawDataEventArgs e)
 		{
-			_OnInterfaceRawData(sender, e);
+			_OnInterfaceRawData?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -229,7 +227,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnIOI43ResetMainboard(object sender, GCore_Action_IOI43ResetMainboardEventArgs e)
 		{
-			_OnIOI43ResetMainboard(sender, e);
+			_OnIOI43ResetMainboard?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -237,7 +235,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_IOI43TemperatureEventHandler OnIOI43Temperature { add { _OnIOI43Temperature = (GCore_Action_IOI43TemperatureEventHandler)System.Delegate.Combine(_OnIOI43Temperature, value); } remove { _OnIOI43Temperature = (GCore_Action_IOI43TemperatureEventHandler)System.Delegate.Remove(_OnIOI43Temperature, value); } }
 		public void raise_OnIOI43Temperature(object sender, GCore_Action_IOI43TemperatureEventArgs e)
 		{
-			_OnIOI43Temperature(sender, e);
+			_OnIOI43Temperature?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -249,7 +247,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnIOI43WDActivate(object sender, GCore_Action_IOI43WDActivateEventArgs e)
 		{
-			_OnIOI43WDActivate(sender, e);
+			_OnIOI43WDActivate?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -257,7 +255,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_IOI43WDDeactivateEventHandler OnIOI43WDDeactivate { add { _OnIOI43WDDeactivate = (GCore_Action_IOI43WDDeactivateEventHandler)System.Delegate.Combine(_OnIOI43WDDeactivate, value); } remove { _OnIOI43WDDeactivate = (GCore_Action_IOI43WDDeactivateEventHandler)System.Delegate.Remove(_OnIOI43WDDeactivate, value); } }
 		public void raise_OnIOI43WDDeactivate(object sender, GCore_Action_IOI43WDDeactivateEventArgs e)
 		{
-			_OnIOI43WDDeactivate(sender, e);
+			_OnIOI43WDDeactivate?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -265,7 +263,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_IOI43WDTriggerEventHandler OnIOI43WDTrigger { add { _OnIOI43WDTrigger = (GCore_Action_IOI43WDTriggerEventHandler)System.Delegate.Combine(_OnIOI43WDTrigger, value); } remove { _OnIOI43WDTrigger = (GCore_Action_IOI43WDTriggerEventHandler)System.Delegate.Remove(_OnIOI43WDTrigger, value); } }
 		public void raise_OnIOI43WDTrigger(object sender, GCore_Action_IOI43WDTriggerEventArgs e)
 		{
-			_OnIOI43WDTrigger(sender, e);
+			_OnIOI43WDTrigger?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -277,7 +275,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnIPCameraRawCommand(object sender, GCore_Action_IPCameraRawCommandEventArgs e)
 		{
-			_OnIPCameraRawCommand(sender, e);
+			_OnIPCameraRawCommand?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -285,7 +283,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_IPCameraRawCommandExEventHandler OnIPCameraRawCommandEx { add { _OnIPCameraRawCommandEx = (GCore_Action_IPCameraRawCommandExEventHandler)System.Delegate.Combine(_OnIPCameraRawCommandEx, value); } remove { _OnIPCameraRawCommandEx = (GCore_Action_IPCameraRawCommandExEventHandler)System.Delegate.Remove(_OnIPCameraRawCommandEx, value); } }
 		public void raise_OnIPCameraRawCommandEx(object sender, GCore_Action_IPCameraRawCommandExEventArgs e)
 		{
-			_OnIPCameraRawCommandEx(sender, e);
+			_OnIPCameraRawCommandEx?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -297,7 +295,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnIPCamFailoverNotification(object sender, GCore_Action_IPCamFailoverNotificationEventArgs e)
 		{
-			_OnIPCamFailoverNotification(sender, e);
+			_OnIPCamFailoverNotification?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -305,7 +303,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_IPCamFailoverRestoreEventHandler OnIPCamFailoverRestore { add { _OnIPCamFailoverRestore = (GCore_Action_IPCamFailoverRestoreEventHandler)System.Delegate.Combine(_OnIPCamFailoverRestore, value); } remove { _OnIPCamFailoverRestore = (GCore_Action_IPCamFailoverRestoreEventHandler)System.Delegate.Remove(_OnIPCamFailoverRestore, value); } }
 		public void raise_OnIPCamFailoverRestore(object sender, GCore_Action_IPCamFailoverRestoreEventArgs e)
 		{
-			_OnIPCamFailoverRestore(sender, e);
+			_OnIPCamFailoverRestore?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -313,7 +311,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_IPSwitchOperationEventHandler OnIPSwitchOperation { add { _OnIPSwitchOperation = (GCore_Action_IPSwitchOperationEventHandler)System.Delegate.Combine(_OnIPSwitchOperation, value); } remove { _OnIPSwitchOperation = (GCore_Action_IPSwitchOperationEventHandler)System.Delegate.Remove(_OnIPSwitchOperation, value); } }
 		public void raise_OnIPSwitchOperation(object sender, GCore_Action_IPSwitchOperationEventArgs e)
 		{
-			_OnIPSwitchOperation(sender, e);
+			_OnIPSwitchOperation?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -325,7 +323,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnIrisClose(object sender, GCore_Action_IrisCloseEventArgs e)
 		{
-			_OnIrisClose(sender, e);
+			_OnIrisClose?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -333,7 +331,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_IrisOpenEventHandler OnIrisOpen { add { _OnIrisOpen = (GCore_Action_IrisOpenEventHandler)System.Delegate.Combine(_OnIrisOpen, value); } remove { _OnIrisOpen = (GCore_Action_IrisOpenEventHandler)System.Delegate.Remove(_OnIrisOpen, value); } }
 		public void raise_OnIrisOpen(object sender, GCore_Action_IrisOpenEventArgs e)
 		{
-			_OnIrisOpen(sender, e);
+			_OnIrisOpen?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -341,7 +339,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_IrisStopEventHandler OnIrisStop { add { _OnIrisStop = (GCore_Action_IrisStopEventHandler)System.Delegate.Combine(_OnIrisStop, value); } remove { _OnIrisStop = (GCore_Action_IrisStopEventHandler)System.Delegate.Remove(_OnIrisStop, value); } }
 		public void raise_OnIrisStop(object sender, GCore_Action_IrisStopEventArgs e)
 		{
-			_OnIrisStop(sender, e);
+			_OnIrisStop?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -352,7 +350,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnKeepAliveSignal(object sender, GCore_Action_KeepAliveSignalEventArgs e)
 		{
-			_OnKeepAliveSignal(sender, e);
+			_OnKeepAliveSignal?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -364,7 +362,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnKeyPressed(object sender, GCore_Action_KeyPressedEventArgs e)
 		{
-			_OnKeyPressed(sender, e);
+			_OnKeyPressed?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -372,7 +370,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_KeyReleasedEventHandler OnKeyReleased { add { _OnKeyReleased = (GCore_Action_KeyReleasedEventHandler)System.Delegate.Combine(_OnKeyReleased, value); } remove { _OnKeyReleased = (GCore_Action_KeyReleasedEventHandler)System.Delegate.Remove(_OnKeyReleased, value); } }
 		public void raise_OnKeyReleased(object sender, GCore_Action_KeyReleasedEventArgs e)
 		{
-			_OnKeyReleased(sender, e);
+			_OnKeyReleased?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -384,7 +382,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnKillAllEvents(object sender, GCore_Action_KillAllEventsEventArgs e)
 		{
-			_OnKillAllEvents(sender, e);
+			_OnKillAllEvents?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -392,7 +390,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_KillEventEventHandler OnKillEvent { add { _OnKillEvent = (GCore_Action_KillEventEventHandler)System.Delegate.Combine(_OnKillEvent, value); } remove { _OnKillEvent = (GCore_Action_KillEventEventHandler)System.Delegate.Remove(_OnKillEvent, value); } }
 		public void raise_OnKillEvent(object sender, GCore_Action_KillEventEventArgs e)
 		{
-			_OnKillEvent(sender, e);
+			_OnKillEvent?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -403,7 +401,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnKillEventByID(object sender, GCore_Action_KillEventByIDEventArgs e)
 		{
-			_OnKillEventByID(sender, e);
+			_OnKillEventByID?.Invoke(sender, e);
 		}
 		#endregion
 
@@ -411,7 +409,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		public event GCore_Action_LeaveFieldEventHandler OnLeaveField { add { _OnLeaveField = (GCore_Action_LeaveFieldEventHandler)System.Delegate.Combine(_OnLeaveField, value); } remove { _OnLeaveField = (GCore_Action_LeaveFieldEventHandler)System.Delegate.Remove(_OnLeaveField, value); } }
 		public void raise_OnLeaveField(object sender, GCore_Action_LeaveFieldEventArgs e)
 		{
-			_OnLeaveField(sender, e);
+			_OnLeaveField?.Invoke(sender, e);
 		}
 		#endregion
 

@@ -22,7 +22,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		{
 			// If a subscriber throws, the exception reaches the caller of raise_OnABCConnect, and
 			// subscribers added after it are not called for this action.
-			_OnABCConnect(sender, e);
+			_OnABCConnect?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnABCDisconnect>
@@ -35,7 +35,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnABCDisconnect(object sender, GCore_Action_ABCDisconnectEventArgs e)
 		{
-			_OnABCDisconnect(sender, e);
+			_OnABCDisconnect?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnABCPlayFile>
@@ -48,7 +48,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnABCPlayFile(object sender, GCore_Action_ABCPlayFileEventArgs e)
 		{
-			_OnABCPlayFile(sender, e);
+			_OnABCPlayFile?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAbortAllAutoBackups>
@@ -61,7 +61,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnAbortAllAutoBackups(object sender, GCore_Action_AbortAllAutoBackupsEventArgs e)
 		{
-			_OnAbortAllAutoBackups(sender, e);
+			_OnAbortAllAutoBackups?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAbortAutoBackup>
@@ -70,7 +70,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAbortAutoBackup(object sender, GCore_Action_AbortAutoBackupEventArgs e)
 		{
-			_OnAbortAutoBackup(sender, e);
+			_OnAbortAutoBackup?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnACSAccessDenied>
@@ -83,7 +83,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnACSAccessDenied(object sender, GCore_Action_ACSAccessDeniedEventArgs e)
 		{
-			_OnACSAccessDenied(sender, e);
+			_OnACSAccessDenied?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnACSAccessGranted>
@@ -92,7 +92,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnACSAccessGranted(object sender, GCore_Action_ACSAccessGrantedEventArgs e)
 		{
-			_OnACSAccessGranted(sender, e);
+			_OnACSAccessGranted?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnACSRawAnswer>
@@ -105,7 +105,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnACSRawAnswer(object sender, GCore_Action_ACSRawAnswerEventArgs e)
 		{
-			_OnACSRawAnswer(sender, e);
+			_OnACSRawAnswer?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnACSRawData>
@@ -114,7 +114,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnACSRawData(object sender, GCore_Action_ACSRawDataEventArgs e)
 		{
-			_OnACSRawData(sender, e);
+			_OnACSRawData?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnActivateExternalProcess>
@@ -123,7 +123,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnActivateExternalProcess(object sender, GCore_Action_ActivateExternalProcessEventArgs e)
 		{
-			_OnActivateExternalProcess(sender, e);
+			_OnActivateExternalProcess?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnATMRawAnswer>
@@ -132,7 +132,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnATMRawAnswer(object sender, GCore_Action_ATMRawAnswerEventArgs e)
 		{
-			_OnATMRawAnswer(sender, e);
+			_OnATMRawAnswer?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnATMRawData>
@@ -141,7 +141,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnATMRawData(object sender, GCore_Action_ATMRawDataEventArgs e)
 		{
-			_OnATMRawData(sender, e);
+			_OnATMRawData?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnATMTransaction>
@@ -154,7 +154,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnATMTransaction(object sender, GCore_Action_ATMTransactionEventArgs e)
 		{
-			_OnATMTransaction(sender, e);
+			_OnATMTransaction?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnATMTransactionEx>
@@ -163,7 +163,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnATMTransactionEx(object sender, GCore_Action_ATMTransactionExEventArgs e)
 		{
-			_OnATMTransactionEx(sender, e);
+			_OnATMTransactionEx?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoBackupCapacityMonitoringCapacityWarning>
@@ -176,7 +176,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAutoBackupCapacityMonitoringCapacityWarning(object sender, GCore_Action_AutoBackupCapacityMonitoringCapacityWarningEventArgs e)
 		{
-			_OnAutoBackupCapacityMonitoringCapacityWarning(sender, e);
+			_OnAutoBackupCapacityMonitoringCapacityWarning?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoBackupCapacityMonitoringFileAutoDeleted>
@@ -185,7 +185,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAutoBackupCapacityMonitoringFileAutoDeleted(object sender, GCore_Action_AutoBackupCapacityMonitoringFileAutoDeletedEventArgs e)
 		{
-			_OnAutoBackupCapacityMonitoringFileAutoDeleted(sender, e);
+			_OnAutoBackupCapacityMonitoringFileAutoDeleted?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoBackupCapacityMonitoringOutOfDiskSpace>
@@ -194,7 +194,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAutoBackupCapacityMonitoringOutOfDiskSpace(object sender, GCore_Action_AutoBackupCapacityMonitoringOutOfDiskSpaceEventArgs e)
 		{
-			_OnAutoBackupCapacityMonitoringOutOfDiskSpace(sender, e);
+			_OnAutoBackupCapacityMonitoringOutOfDiskSpace?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoBackupFileDone>
@@ -203,7 +203,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAutoBackupFileDone(object sender, GCore_Action_AutoBackupFileDoneEventArgs e)
 		{
-			_OnAutoBackupFileDone(sender, e);
+			_OnAutoBackupFileDone?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoBackupFileProgress>
@@ -216,7 +216,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnAutoBackupFileProgress(object sender, GCore_Action_AutoBackupFileProgressEventArgs e)
 		{
-			_OnAutoBackupFileProgress(sender, e);
+			_OnAutoBackupFileProgress?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoBackupFileStarted>
@@ -225,7 +225,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAutoBackupFileStarted(object sender, GCore_Action_AutoBackupFileStartedEventArgs e)
 		{
-			_OnAutoBackupFileStarted(sender, e);
+			_OnAutoBackupFileStarted?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoBackupOperationDone>
@@ -238,7 +238,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnAutoBackupOperationDone(object sender, GCore_Action_AutoBackupOperationDoneEventArgs e)
 		{
-			_OnAutoBackupOperationDone(sender, e);
+			_OnAutoBackupOperationDone?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoBackupOperationStarted>
@@ -247,7 +247,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAutoBackupOperationStarted(object sender, GCore_Action_AutoBackupOperationStartedEventArgs e)
 		{
-			_OnAutoBackupOperationStarted(sender, e);
+			_OnAutoBackupOperationStarted?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoBackupScheduleDone>
@@ -256,7 +256,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAutoBackupScheduleDone(object sender, GCore_Action_AutoBackupScheduleDoneEventArgs e)
 		{
-			_OnAutoBackupScheduleDone(sender, e);
+			_OnAutoBackupScheduleDone?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoBackupScheduleStarted>
@@ -265,7 +265,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAutoBackupScheduleStarted(object sender, GCore_Action_AutoBackupScheduleStartedEventArgs e)
 		{
-			_OnAutoBackupScheduleStarted(sender, e);
+			_OnAutoBackupScheduleStarted?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoFocusOff>
@@ -274,7 +274,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAutoFocusOff(object sender, GCore_Action_AutoFocusOffEventArgs e)
 		{
-			_OnAutoFocusOff(sender, e);
+			_OnAutoFocusOff?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAutoFocusOn>
@@ -283,7 +283,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAutoFocusOn(object sender, GCore_Action_AutoFocusOnEventArgs e)
 		{
-			_OnAutoFocusOn(sender, e);
+			_OnAutoFocusOn?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnAxleLoad>
@@ -292,7 +292,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnAxleLoad(object sender, GCore_Action_AxleLoadEventArgs e)
 		{
-			_OnAxleLoad(sender, e);
+			_OnAxleLoad?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnBackupEvent>
@@ -305,7 +305,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnBackupEvent(object sender, GCore_Action_BackupEventEventArgs e)
 		{
-			_OnBackupEvent(sender, e);
+			_OnBackupEvent?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnBarcodeData>
@@ -314,7 +314,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnBarcodeData(object sender, GCore_Action_BarcodeDataEventArgs e)
 		{
-			_OnBarcodeData(sender, e);
+			_OnBarcodeData?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnBlockingFilterActivate>
@@ -327,7 +327,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnBlockingFilterActivate(object sender, GCore_Action_BlockingFilterActivateEventArgs e)
 		{
-			_OnBlockingFilterActivate(sender, e);
+			_OnBlockingFilterActivate?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnBlockingFilterDeactivate>
@@ -336,7 +336,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnBlockingFilterDeactivate(object sender, GCore_Action_BlockingFilterDeactivateEventArgs e)
 		{
-			_OnBlockingFilterDeactivate(sender, e);
+			_OnBlockingFilterDeactivate?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnCameraAbsolutePosition>
@@ -345,7 +345,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnCameraAbsolutePosition(object sender, GCore_Action_CameraAbsolutePositionEventArgs e)
 		{
-			_OnCameraAbsolutePosition(sender, e);
+			_OnCameraAbsolutePosition?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnCameraApplyProfile>
@@ -354,7 +354,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnCameraApplyProfile(object sender, GCore_Action_CameraApplyProfileEventArgs e)
 		{
-			_OnCameraApplyProfile(sender, e);
+			_OnCameraApplyProfile?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnCameraAreaZoom>
@@ -363,7 +363,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnCameraAreaZoom(object sender, GCore_Action_CameraAreaZoomEventArgs e)
 		{
-			_OnCameraAreaZoom(sender, e);
+			_OnCameraAreaZoom?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnCameraBacklightCompensationMode>
@@ -372,7 +372,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnCameraBacklightCompensationMode(object sender, GCore_Action_CameraBacklightCompensationModeEventArgs e)
 		{
-			_OnCameraBacklightCompensationMode(sender, e);
+			_OnCameraBacklightCompensationMode?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnCameraClearPrePosText>
@@ -381,7 +381,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnCameraClearPrePosText(object sender, GCore_Action_CameraClearPrePosTextEventArgs e)
 		{
-			_OnCameraClearPrePosText(sender, e);
+			_OnCameraClearPrePosText?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnCameraCycleNext>
@@ -395,7 +395,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnCameraCycleNext(object sender, GCore_Action_CameraCycleNextEventArgs e)
 		{
-			_OnCameraCycleNext(sender, e);
+			_OnCameraCycleNext?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnCameraCyclePause>
@@ -404,7 +404,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnCameraCyclePause(object sender, GCore_Action_CameraCyclePauseEventArgs e)
 		{
-			_OnCameraCyclePause(sender, e);
+			_OnCameraCyclePause?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnCameraCyclePrev>
@@ -413,7 +413,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnCameraCyclePrev(object sender, GCore_Action_CameraCyclePrevEventArgs e)
 		{
-			_OnCameraCyclePrev(sender, e);
+			_OnCameraCyclePrev?.Invoke(sender, e);
 		}
 		#endregion
 		#region Declarations and usage of <OnCameraCycleResume>
@@ -422,7 +422,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		
 		public void raise_OnCameraCycleResume(object sender, GCore_Action_CameraCycleResumeEventArgs e)
 		{
-			_OnCameraCycleResume(sender, e);
+			_OnCameraCycleResume?.Invoke(sender, e);
 		}
 		#endregion
 	}

@@ -62,15 +62,14 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// <summary>
 		/// This invokes every subscribed handler one after another on the caller's thread, in the
 		/// order they were added. An exception from one handler reaches the caller, and the
-		/// handlers after it do not run. The field is invoked directly with no null check, so at
-		/// least one handler must be attached before this is called.
+		/// handlers after it do not run. With no handler attached this does nothing.
 		/// </summary>
 		public void raise_OnLenelAccessEvent(object sender, GCore_Action_LenelAccessEventEventArgs e)
 		{
 			// The field is read once here. A handler that subscribes or unsubscribes during this
 			// raise does not change the list being run now; the change applies from the next raise
 			// on.
-			this._OnLenelAccessEvent(sender, e);
+			this._OnLenelAccessEvent?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -108,12 +107,12 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This runs the handlers in subscription order on the calling thread with no null check,
-		/// so a handler must be attached. An exception from one handler stops the rest.
+		/// This runs the handlers in subscription order on the calling thread, and does nothing
+		/// with no handler attached. An exception from one handler stops the rest.
 		/// </summary>
 		public void raise_OnLenelAlarmInput(object sender, GCore_Action_LenelAlarmInputEventArgs e)
 		{
-			this._OnLenelAlarmInput(sender, e);
+			this._OnLenelAlarmInput?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -151,12 +150,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This invokes the current list synchronously. It requires at least one subscriber,
-		/// because the field is called without a null check.
+		/// This invokes the current list synchronously. With no subscriber it does nothing.
 		/// </summary>
 		public void raise_OnLenelAlarmInputResponse(object sender, GCore_Action_LenelAlarmInputResponseEventArgs e)
 		{
-			this._OnLenelAlarmInputResponse(sender, e);
+			this._OnLenelAlarmInputResponse?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -193,12 +191,12 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This runs the handlers in order on the caller's thread and needs at least one handler
+		/// This runs the handlers in order on the caller's thread and does nothing with no handler
 		/// attached.
 		/// </summary>
 		public void raise_OnLenelAlarmOutput(object sender, GCore_Action_LenelAlarmOutputEventArgs e)
 		{
-			this._OnLenelAlarmOutput(sender, e);
+			this._OnLenelAlarmOutput?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -234,11 +232,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This is a synchronous raise with no null check, so a handler must be attached first.
+		/// This is a synchronous raise; with no handler attached it does nothing.
 		/// </summary>
 		public void raise_OnLenelAlarmOutputResponse(object sender, GCore_Action_LenelAlarmOutputResponseEventArgs e)
 		{
-			this._OnLenelAlarmOutputResponse(sender, e);
+			this._OnLenelAlarmOutputResponse?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -266,8 +264,8 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 				do
 				{
 					onLenelAlarmPanelEventHandler2 = onLenelAlarmPanelEventHandler;
-					// Removing the last handler leaves the field null. Any raise after that needs
-					// a new subscriber first.
+					// Removing the last handler leaves the field null. Any raise after that does
+					// nothing until a new subscriber is added.
 					onLenelAlarmPanelEventHandler = Interlocked.CompareExchange<GCore_Action_LenelAlarmPanelEventHandler>(ref this._OnLenelAlarmPanel, (GCore_Action_LenelAlarmPanelEventHandler)Delegate.Remove(onLenelAlarmPanelEventHandler2, value), onLenelAlarmPanelEventHandler);
 				}
 				while (onLenelAlarmPanelEventHandler != onLenelAlarmPanelEventHandler2);
@@ -279,7 +277,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelAlarmPanel(object sender, GCore_Action_LenelAlarmPanelEventArgs e)
 		{
-			this._OnLenelAlarmPanel(sender, e);
+			this._OnLenelAlarmPanel?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -316,11 +314,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This calls the handler field directly, so the event must have a subscriber.
+		/// With no subscriber to the event this does nothing.
 		/// </summary>
 		public void raise_OnLenelAlarmPanelResponse(object sender, GCore_Action_LenelAlarmPanelResponseEventArgs e)
 		{
-			this._OnLenelAlarmPanelResponse(sender, e);
+			this._OnLenelAlarmPanelResponse?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -361,7 +359,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelFireEvent(object sender, GCore_Action_LenelFireEventEventArgs e)
 		{
-			this._OnLenelFireEvent(sender, e);
+			this._OnLenelFireEvent?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -396,12 +394,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This needs at least one handler attached, because there is no null check before the
-		/// call.
+		/// With no handler attached this does nothing.
 		/// </summary>
 		public void raise_OnLenelGenericEvent(object sender, GCore_Action_LenelGenericEventEventArgs e)
 		{
-			this._OnLenelGenericEvent(sender, e);
+			this._OnLenelGenericEvent?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -441,7 +438,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelIntercomEvent(object sender, GCore_Action_LenelIntercomEventEventArgs e)
 		{
-			this._OnLenelIntercomEvent(sender, e);
+			this._OnLenelIntercomEvent?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -478,12 +475,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// The field is invoked directly, so raising with no subscriber is outside this method's
-		/// contract.
+		/// Raising with no subscriber does nothing.
 		/// </summary>
 		public void raise_OnLenelIntrusionArea(object sender, GCore_Action_LenelIntrusionAreaEventArgs e)
 		{
-			this._OnLenelIntrusionArea(sender, e);
+			this._OnLenelIntrusionArea?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -524,7 +520,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelIntrusionAreaResponse(object sender, GCore_Action_LenelIntrusionAreaResponseEventArgs e)
 		{
-			this._OnLenelIntrusionAreaResponse(sender, e);
+			this._OnLenelIntrusionAreaResponse?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -560,11 +556,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This requires at least one subscriber, because there is no null check.
+		/// With no subscriber this does nothing.
 		/// </summary>
 		public void raise_OnLenelIntrusionDoor(object sender, GCore_Action_LenelIntrusionDoorEventArgs e)
 		{
-			this._OnLenelIntrusionDoor(sender, e);
+			this._OnLenelIntrusionDoor?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -604,7 +600,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelIntrusionDoorResponse(object sender, GCore_Action_LenelIntrusionDoorResponseEventArgs e)
 		{
-			this._OnLenelIntrusionDoorResponse(sender, e);
+			this._OnLenelIntrusionDoorResponse?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -640,11 +636,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This calls the field directly, so a handler must be attached.
+		/// With no handler attached this does nothing.
 		/// </summary>
 		public void raise_OnLenelIntrusionZone(object sender, GCore_Action_LenelIntrusionZoneEventArgs e)
 		{
-			this._OnLenelIntrusionZone(sender, e);
+			this._OnLenelIntrusionZone?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -680,11 +676,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This is a synchronous raise with no null check.
+		/// This is a synchronous raise; with no handler attached it does nothing.
 		/// </summary>
 		public void raise_OnLenelIntrusionZoneOutput(object sender, GCore_Action_LenelIntrusionZoneOutputEventArgs e)
 		{
-			this._OnLenelIntrusionZoneOutput(sender, e);
+			this._OnLenelIntrusionZoneOutput?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -723,7 +719,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelIntrusionZoneOutputResponse(object sender, GCore_Action_LenelIntrusionZoneOutputResponseEventArgs e)
 		{
-			this._OnLenelIntrusionZoneOutputResponse(sender, e);
+			this._OnLenelIntrusionZoneOutputResponse?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -759,11 +755,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This needs at least one subscriber, because the field is invoked directly.
+		/// With no subscriber this does nothing.
 		/// </summary>
 		public void raise_OnLenelIntrusionZoneResponse(object sender, GCore_Action_LenelIntrusionZoneResponseEventArgs e)
 		{
-			this._OnLenelIntrusionZoneResponse(sender, e);
+			this._OnLenelIntrusionZoneResponse?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -803,7 +799,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelOffBoardRelayOutput(object sender, GCore_Action_LenelOffBoardRelayOutputEventArgs e)
 		{
-			this._OnLenelOffBoardRelayOutput(sender, e);
+			this._OnLenelOffBoardRelayOutput?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -838,11 +834,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This calls the field with no null check, so a handler must be attached.
+		/// With no handler attached this does nothing.
 		/// </summary>
 		public void raise_OnLenelOffBoardRelayOutputResponse(object sender, GCore_Action_LenelOffBoardRelayOutputResponseEventArgs e)
 		{
-			this._OnLenelOffBoardRelayOutputResponse(sender, e);
+			this._OnLenelOffBoardRelayOutputResponse?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -881,7 +877,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelOnBoardRelayOutput(object sender, GCore_Action_LenelOnBoardRelayOutputEventArgs e)
 		{
-			this._OnLenelOnBoardRelayOutput(sender, e);
+			this._OnLenelOnBoardRelayOutput?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -917,11 +913,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This requires at least one subscriber, because there is no null check.
+		/// With no subscriber this does nothing.
 		/// </summary>
 		public void raise_OnLenelOnBoardRelayOutputResponse(object sender, GCore_Action_LenelOnBoardRelayOutputResponseEventArgs e)
 		{
-			this._OnLenelOnBoardRelayOutputResponse(sender, e);
+			this._OnLenelOnBoardRelayOutputResponse?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -961,7 +957,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelRawData(object sender, GCore_Action_LenelRawDataEventArgs e)
 		{
-			this._OnLenelRawData(sender, e);
+			this._OnLenelRawData?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -996,11 +992,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This calls the field directly, so a handler must be attached.
+		/// With no handler attached this does nothing.
 		/// </summary>
 		public void raise_OnLenelReader(object sender, GCore_Action_LenelReaderEventArgs e)
 		{
-			this._OnLenelReader(sender, e);
+			this._OnLenelReader?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1039,7 +1035,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelReaderInput1(object sender, GCore_Action_LenelReaderInput1EventArgs e)
 		{
-			this._OnLenelReaderInput1(sender, e);
+			this._OnLenelReaderInput1?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1075,11 +1071,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This requires at least one subscriber, because there is no null check.
+		/// With no subscriber this does nothing.
 		/// </summary>
 		public void raise_OnLenelReaderInput1Response(object sender, GCore_Action_LenelReaderInput1ResponseEventArgs e)
 		{
-			this._OnLenelReaderInput1Response(sender, e);
+			this._OnLenelReaderInput1Response?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1118,7 +1114,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelReaderInput2(object sender, GCore_Action_LenelReaderInput2EventArgs e)
 		{
-			this._OnLenelReaderInput2(sender, e);
+			this._OnLenelReaderInput2?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1153,11 +1149,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This calls the field directly, so a handler must be attached.
+		/// With no handler attached this does nothing.
 		/// </summary>
 		public void raise_OnLenelReaderInput2Response(object sender, GCore_Action_LenelReaderInput2ResponseEventArgs e)
 		{
-			this._OnLenelReaderInput2Response(sender, e);
+			this._OnLenelReaderInput2Response?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1196,7 +1192,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelReaderOutput1(object sender, GCore_Action_LenelReaderOutput1EventArgs e)
 		{
-			this._OnLenelReaderOutput1(sender, e);
+			this._OnLenelReaderOutput1?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1231,11 +1227,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This requires at least one subscriber, because there is no null check.
+		/// With no subscriber this does nothing.
 		/// </summary>
 		public void raise_OnLenelReaderOutput1Response(object sender, GCore_Action_LenelReaderOutput1ResponseEventArgs e)
 		{
-			this._OnLenelReaderOutput1Response(sender, e);
+			this._OnLenelReaderOutput1Response?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1275,7 +1271,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelReaderOutput2(object sender, GCore_Action_LenelReaderOutput2EventArgs e)
 		{
-			this._OnLenelReaderOutput2(sender, e);
+			this._OnLenelReaderOutput2?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1310,11 +1306,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This calls the field directly, so a handler must be attached.
+		/// With no handler attached this does nothing.
 		/// </summary>
 		public void raise_OnLenelReaderOutput2Response(object sender, GCore_Action_LenelReaderOutput2ResponseEventArgs e)
 		{
-			this._OnLenelReaderOutput2Response(sender, e);
+			this._OnLenelReaderOutput2Response?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1353,7 +1349,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelReaderResponse(object sender, GCore_Action_LenelReaderResponseEventArgs e)
 		{
-			this._OnLenelReaderResponse(sender, e);
+			this._OnLenelReaderResponse?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1388,11 +1384,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This requires at least one subscriber, because there is no null check.
+		/// With no subscriber this does nothing.
 		/// </summary>
 		public void raise_OnLenelRefreshNames(object sender, GCore_Action_LenelRefreshNamesEventArgs e)
 		{
-			this._OnLenelRefreshNames(sender, e);
+			this._OnLenelRefreshNames?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1432,7 +1428,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		/// </summary>
 		public void raise_OnLenelSecurityEvent(object sender, GCore_Action_LenelSecurityEventEventArgs e)
 		{
-			this._OnLenelSecurityEvent(sender, e);
+			this._OnLenelSecurityEvent?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1467,11 +1463,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This calls the field directly, so a handler must be attached.
+		/// With no handler attached this does nothing.
 		/// </summary>
 		public void raise_OnLenelVideoEvent(object sender, GCore_Action_LenelVideoEventEventArgs e)
 		{
-			this._OnLenelVideoEvent(sender, e);
+			this._OnLenelVideoEvent?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1507,11 +1503,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// Handlers run synchronously in subscription order and need at least one subscriber.
+		/// Handlers run synchronously in subscription order; with no subscriber this does nothing.
 		/// </summary>
 		public void raise_OnLiveCheck(object sender, GCore_Action_LiveCheckEventArgs e)
 		{
-			this._OnLiveCheck(sender, e);
+			this._OnLiveCheck?.Invoke(sender, e);
 		}
 
 		/// <summary>
@@ -1546,12 +1542,12 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 		}
 
 		/// <summary>
-		/// This calls the field directly, so a handler must be attached. An exception from a
+		/// With no handler attached this does nothing. An exception from a
 		/// handler reaches the caller.
 		/// </summary>
 		public void raise_OnLiveStreamProxyConnectionCount(object sender, GCore_Action_LiveStreamProxyConnectionCountEventArgs e)
 		{
-			this._OnLiveStreamProxyConnectionCount(sender, e);
+			this._OnLiveStreamProxyConnectionCount?.Invoke(sender, e);
 		}
 
 		/// <summary>

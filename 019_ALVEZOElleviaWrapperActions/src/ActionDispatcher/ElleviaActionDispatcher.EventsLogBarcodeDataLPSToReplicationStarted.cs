@@ -22,11 +22,10 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     /// </summary>
     public void raise_OnLogBarcodeDataLPS(object sender, GCore_Action_LogBarcodeDataLPSEventArgs e)
     {
-      // Call only after at least one handler is subscribed. With none, the delegate is null and
-      // this call throws NullReferenceException. Handlers run one after another on the caller's
-      // thread, in the order they were added. An exception from one handler skips the rest and
-      // reaches the caller.
-      _OnLogBarcodeDataLPS(sender, e);
+      // With no handler subscribed, the delegate is null and this call does nothing. Handlers run
+      // one after another on the caller's thread, in the order they were added. An exception from
+      // one handler skips the rest and reaches the caller.
+      _OnLogBarcodeDataLPS?.Invoke(sender, e);
     }
     
     public event GCore_Action_LogBarcodeIDEventHandler OnLogBarcodeID
@@ -37,8 +36,8 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnLogBarcodeID(object sender, GCore_Action_LogBarcodeIDEventArgs e)
     {
-      // Needs at least one handler, as in raise_OnLogBarcodeDataLPS.
-      _OnLogBarcodeID(sender, e);
+      // With no handler this does nothing, as in raise_OnLogBarcodeDataLPS.
+      _OnLogBarcodeID?.Invoke(sender, e);
     }
     
     public event GCore_Action_LogBarcodeOrderIDEventHandler OnLogBarcodeOrderID
@@ -49,8 +48,8 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnLogBarcodeOrderID(object sender, GCore_Action_LogBarcodeOrderIDEventArgs e)
     {
-      // Needs at least one handler, as in raise_OnLogBarcodeDataLPS.
-      _OnLogBarcodeOrderID(sender, e);
+      // With no handler this does nothing, as in raise_OnLogBarcodeDataLPS.
+      _OnLogBarcodeOrderID?.Invoke(sender, e);
     }
     
     public event GCore_Action_LogNPRRecognitionEventHandler OnLogNPRRecognition
@@ -61,9 +60,9 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnLogNPRRecognition(object sender, GCore_Action_LogNPRRecognitionEventArgs e)
     {
-      // Needs at least one handler. This is a separate delegate from the one behind
+      // With no handler this does nothing. This is a separate delegate from the one behind
       // OnNPRRecognition, so raising one never notifies the other's subscribers.
-      _OnLogNPRRecognition(sender, e);
+      _OnLogNPRRecognition?.Invoke(sender, e);
     }
     
     public event GCore_Action_LPRRecognitionEventHandler OnLPRRecognition
@@ -74,8 +73,9 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnLPRRecognition(object sender, GCore_Action_LPRRecognitionEventArgs e)
     {
-      // Needs at least one handler. This delegate is separate from the NPR recognition delegates.
-      _OnLPRRecognition(sender, e);
+      // With no handler this does nothing. This delegate is separate from the NPR recognition
+      // delegates.
+      _OnLPRRecognition?.Invoke(sender, e);
     }
     
     public event GCore_Action_LPSPositionDataEventHandler OnLPSPositionData
@@ -86,7 +86,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnLPSPositionData(object sender, GCore_Action_LPSPositionDataEventArgs e)
     {
-      _OnLPSPositionData(sender, e);
+      _OnLPSPositionData?.Invoke(sender, e);
     }
     
     public event GCore_Action_LPSQueryPositionEventHandler OnLPSQueryPosition
@@ -99,7 +99,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     {
       // A query event only notifies subscribers. It has no return value, so any reply must come
       // back through another raise, such as raise_OnLPSPositionData.
-      _OnLPSQueryPosition(sender, e);
+      _OnLPSQueryPosition?.Invoke(sender, e);
     }
     
     public event GCore_Action_MediaChannelSetupInfoEventHandler OnMediaChannelSetupInfo
@@ -110,7 +110,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnMediaChannelSetupInfo(object sender, GCore_Action_MediaChannelSetupInfoEventArgs e)
     {
-      _OnMediaChannelSetupInfo(sender, e);
+      _OnMediaChannelSetupInfo?.Invoke(sender, e);
     }
     
     public event GCore_Action_MoveToAbsolutePositionEventHandler OnMoveToAbsolutePosition
@@ -121,9 +121,9 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnMoveToAbsolutePosition(object sender, GCore_Action_MoveToAbsolutePositionEventArgs e)
     {
-      // Needs at least one handler. Absolute, speed and relative moves each have their own
+      // With no handler this does nothing. Absolute, speed and relative moves each have their own
       // delegate, so a subscriber to one receives none of the others.
-      _OnMoveToAbsolutePosition(sender, e);
+      _OnMoveToAbsolutePosition?.Invoke(sender, e);
     }
     
     public event GCore_Action_MoveToBySpeedEventHandler OnMoveToBySpeed
@@ -134,7 +134,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnMoveToBySpeed(object sender, GCore_Action_MoveToBySpeedEventArgs e)
     {
-      _OnMoveToBySpeed(sender, e);
+      _OnMoveToBySpeed?.Invoke(sender, e);
     }
     
     public event GCore_Action_MoveToRelativePositionEventHandler OnMoveToRelativePosition
@@ -145,7 +145,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnMoveToRelativePosition(object sender, GCore_Action_MoveToRelativePositionEventArgs e)
     {
-      _OnMoveToRelativePosition(sender, e);
+      _OnMoveToRelativePosition?.Invoke(sender, e);
     }
     
     public event GCore_Action_NPRRawDataEventHandler OnNPRRawData
@@ -156,9 +156,9 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnNPRRawData(object sender, GCore_Action_NPRRawDataEventArgs e)
     {
-      // Needs at least one handler. Raw data and recognition results go through separate
+      // With no handler this does nothing. Raw data and recognition results go through separate
       // delegates.
-      _OnNPRRawData(sender, e);
+      _OnNPRRawData?.Invoke(sender, e);
     }
     
     public event GCore_Action_NPRRecognitionEventHandler OnNPRRecognition
@@ -169,7 +169,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnNPRRecognition(object sender, GCore_Action_NPRRecognitionEventArgs e)
     {
-      _OnNPRRecognition(sender, e);
+      _OnNPRRecognition?.Invoke(sender, e);
     }
     
     public event GCore_Action_OnvifNotificationMessageEventHandler OnOnvifNotificationMessage
@@ -180,7 +180,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnOnvifNotificationMessage(object sender, GCore_Action_OnvifNotificationMessageEventArgs e)
     {
-      _OnOnvifNotificationMessage(sender, e);
+      _OnOnvifNotificationMessage?.Invoke(sender, e);
     }
     
     public event GCore_Action_PanAutoEventHandler OnPanAuto
@@ -191,7 +191,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPanAuto(object sender, GCore_Action_PanAutoEventArgs e)
     {
-      _OnPanAuto(sender, e);
+      _OnPanAuto?.Invoke(sender, e);
     }
     
     public event GCore_Action_PanLeftEventHandler OnPanLeft
@@ -202,7 +202,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPanLeft(object sender, GCore_Action_PanLeftEventArgs e)
     {
-      _OnPanLeft(sender, e);
+      _OnPanLeft?.Invoke(sender, e);
     }
     
     public event GCore_Action_PanRightEventHandler OnPanRight
@@ -213,7 +213,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPanRight(object sender, GCore_Action_PanRightEventArgs e)
     {
-      _OnPanRight(sender, e);
+      _OnPanRight?.Invoke(sender, e);
     }
     
     public event GCore_Action_PanStopEventHandler OnPanStop
@@ -224,9 +224,9 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPanStop(object sender, GCore_Action_PanStopEventArgs e)
     {
-      // Needs at least one handler. A stop is its own event, so code that follows pan moves must
-      // also subscribe here to see them end.
-      _OnPanStop(sender, e);
+      // With no handler this does nothing. A stop is its own event, so code that follows pan moves
+      // must also subscribe here to see them end.
+      _OnPanStop?.Invoke(sender, e);
     }
     
     public event GCore_Action_PlazaTransactionEventHandler OnPlazaTransaction
@@ -237,7 +237,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPlazaTransaction(object sender, GCore_Action_PlazaTransactionEventArgs e)
     {
-      _OnPlazaTransaction(sender, e);
+      _OnPlazaTransaction?.Invoke(sender, e);
     }
     
     public event GCore_Action_POSDataEventHandler OnPOSData
@@ -248,9 +248,9 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPOSData(object sender, GCore_Action_POSDataEventArgs e)
     {
-      // Needs at least one handler. OnPOSData and OnPOSDataEx are separate events, so a subscriber
-      // to one is not notified when the other is raised.
-      _OnPOSData(sender, e);
+      // With no handler this does nothing. OnPOSData and OnPOSDataEx are separate events, so a
+      // subscriber to one is not notified when the other is raised.
+      _OnPOSData?.Invoke(sender, e);
     }
     
     public event GCore_Action_POSDataExEventHandler OnPOSDataEx
@@ -261,7 +261,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPOSDataEx(object sender, GCore_Action_POSDataExEventArgs e)
     {
-      _OnPOSDataEx(sender, e);
+      _OnPOSDataEx?.Invoke(sender, e);
     }
     
     public event GCore_Action_POSStatusEventHandler OnPOSStatus
@@ -272,7 +272,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPOSStatus(object sender, GCore_Action_POSStatusEventArgs e)
     {
-      _OnPOSStatus(sender, e);
+      _OnPOSStatus?.Invoke(sender, e);
     }
     
     public event GCore_Action_PPDeviceAlarmEventHandler OnPPDeviceAlarm
@@ -283,9 +283,9 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPPDeviceAlarm(object sender, GCore_Action_PPDeviceAlarmEventArgs e)
     {
-      // Needs at least one handler. Device, interface, subcell and zone alarms each use their own
-      // delegate.
-      _OnPPDeviceAlarm(sender, e);
+      // With no handler this does nothing. Device, interface, subcell and zone alarms each use
+      // their own delegate.
+      _OnPPDeviceAlarm?.Invoke(sender, e);
     }
     
     public event GCore_Action_PPDeviceInputEventHandler OnPPDeviceInput
@@ -296,7 +296,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPPDeviceInput(object sender, GCore_Action_PPDeviceInputEventArgs e)
     {
-      _OnPPDeviceInput(sender, e);
+      _OnPPDeviceInput?.Invoke(sender, e);
     }
     
     public event GCore_Action_PPDeviceOfflineEventHandler OnPPDeviceOffline
@@ -307,9 +307,9 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPPDeviceOffline(object sender, GCore_Action_PPDeviceOfflineEventArgs e)
     {
-      // Needs at least one handler. Offline and online are separate events, so tracking state
-      // takes a subscription to both.
-      _OnPPDeviceOffline(sender, e);
+      // With no handler this does nothing. Offline and online are separate events, so tracking
+      // state takes a subscription to both.
+      _OnPPDeviceOffline?.Invoke(sender, e);
     }
     
     public event GCore_Action_PPDeviceOnlineEventHandler OnPPDeviceOnline
@@ -320,7 +320,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPPDeviceOnline(object sender, GCore_Action_PPDeviceOnlineEventArgs e)
     {
-      _OnPPDeviceOnline(sender, e);
+      _OnPPDeviceOnline?.Invoke(sender, e);
     }
     
     public event GCore_Action_PPInterfaceOfflineEventHandler OnPPInterfaceOffline
@@ -331,8 +331,8 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPPInterfaceOffline(object sender, GCore_Action_PPInterfaceOfflineEventArgs e)
     {
-      // Needs at least one handler. Interface state is raised apart from device state.
-      _OnPPInterfaceOffline(sender, e);
+      // With no handler this does nothing. Interface state is raised apart from device state.
+      _OnPPInterfaceOffline?.Invoke(sender, e);
     }
     
     public event GCore_Action_PPInterfaceOnlineEventHandler OnPPInterfaceOnline
@@ -343,7 +343,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPPInterfaceOnline(object sender, GCore_Action_PPInterfaceOnlineEventArgs e)
     {
-      _OnPPInterfaceOnline(sender, e);
+      _OnPPInterfaceOnline?.Invoke(sender, e);
     }
     
     public event GCore_Action_PPQueryInterfaceEventHandler OnPPQueryInterface
@@ -355,7 +355,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     public void raise_OnPPQueryInterface(object sender, GCore_Action_PPQueryInterfaceEventArgs e)
     {
       // Only notifies subscribers and returns nothing.
-      _OnPPQueryInterface(sender, e);
+      _OnPPQueryInterface?.Invoke(sender, e);
     }
     
     public event GCore_Action_PPSetDeviceOutputEventHandler OnPPSetDeviceOutput
@@ -366,7 +366,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPPSetDeviceOutput(object sender, GCore_Action_PPSetDeviceOutputEventArgs e)
     {
-      _OnPPSetDeviceOutput(sender, e);
+      _OnPPSetDeviceOutput?.Invoke(sender, e);
     }
     
     public event GCore_Action_PPSubcellAlarmEventHandler OnPPSubcellAlarm
@@ -377,7 +377,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPPSubcellAlarm(object sender, GCore_Action_PPSubcellAlarmEventArgs e)
     {
-      _OnPPSubcellAlarm(sender, e);
+      _OnPPSubcellAlarm?.Invoke(sender, e);
     }
     
     public event GCore_Action_PPZoneAlarmEventHandler OnPPZoneAlarm
@@ -388,7 +388,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPPZoneAlarm(object sender, GCore_Action_PPZoneAlarmEventArgs e)
     {
-      _OnPPZoneAlarm(sender, e);
+      _OnPPZoneAlarm?.Invoke(sender, e);
     }
     
     public event GCore_Action_PrePosCallUpEventHandler OnPrePosCallUp
@@ -399,8 +399,8 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPrePosCallUp(object sender, GCore_Action_PrePosCallUpEventArgs e)
     {
-      // Needs at least one handler. The plain and Onvif preset call-ups are separate events.
-      _OnPrePosCallUp(sender, e);
+      // With no handler this does nothing. The plain and Onvif preset call-ups are separate events.
+      _OnPrePosCallUp?.Invoke(sender, e);
     }
     
     public event GCore_Action_PrePosCallUpOnvifEventHandler OnPrePosCallUpOnvif
@@ -411,7 +411,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPrePosCallUpOnvif(object sender, GCore_Action_PrePosCallUpOnvifEventArgs e)
     {
-      _OnPrePosCallUpOnvif(sender, e);
+      _OnPrePosCallUpOnvif?.Invoke(sender, e);
     }
     
     public event GCore_Action_PrePosClearEventHandler OnPrePosClear
@@ -422,7 +422,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPrePosClear(object sender, GCore_Action_PrePosClearEventArgs e)
     {
-      _OnPrePosClear(sender, e);
+      _OnPrePosClear?.Invoke(sender, e);
     }
     
     public event GCore_Action_PrePosSaveEventHandler OnPrePosSave
@@ -433,7 +433,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnPrePosSave(object sender, GCore_Action_PrePosSaveEventArgs e)
     {
-      _OnPrePosSave(sender, e);
+      _OnPrePosSave?.Invoke(sender, e);
     }
     
     public event GCore_Action_RedundantPowerFailureEventHandler OnRedundantPowerFailure
@@ -444,9 +444,9 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnRedundantPowerFailure(object sender, GCore_Action_RedundantPowerFailureEventArgs e)
     {
-      // Needs at least one handler. Failure and Ok are separate events, so tracking power state
-      // takes a subscription to both.
-      _OnRedundantPowerFailure(sender, e);
+      // With no handler this does nothing. Failure and Ok are separate events, so tracking power
+      // state takes a subscription to both.
+      _OnRedundantPowerFailure?.Invoke(sender, e);
     }
     
     public event GCore_Action_RedundantPowerOkEventHandler OnRedundantPowerOk
@@ -457,7 +457,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnRedundantPowerOk(object sender, GCore_Action_RedundantPowerOkEventArgs e)
     {
-      _OnRedundantPowerOk(sender, e);
+      _OnRedundantPowerOk?.Invoke(sender, e);
     }
     
     public event GCore_Action_RemovedObjectEventHandler OnRemovedObject
@@ -468,7 +468,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnRemovedObject(object sender, GCore_Action_RemovedObjectEventArgs e)
     {
-      _OnRemovedObject(sender, e);
+      _OnRemovedObject?.Invoke(sender, e);
     }
     
     public event GCore_Action_ReplicationFinishedEventHandler OnReplicationFinished
@@ -479,9 +479,10 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnReplicationFinished(object sender, GCore_Action_ReplicationFinishedEventArgs e)
     {
-      // Needs at least one handler. Started, progress and finished are independent events. Nothing
-      // here enforces their order, so subscribers see them in whatever order the host raises them.
-      _OnReplicationFinished(sender, e);
+      // With no handler this does nothing. Started, progress and finished are independent events.
+      // Nothing here enforces their order, so subscribers see them in whatever order the host
+      // raises them.
+      _OnReplicationFinished?.Invoke(sender, e);
     }
     
     public event GCore_Action_ReplicationProgressEventHandler OnReplicationProgress
@@ -492,7 +493,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnReplicationProgress(object sender, GCore_Action_ReplicationProgressEventArgs e)
     {
-      _OnReplicationProgress(sender, e);
+      _OnReplicationProgress?.Invoke(sender, e);
     }
     
     public event GCore_Action_ReplicationStartedEventHandler OnReplicationStarted
@@ -503,16 +504,16 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
     public void raise_OnReplicationStarted(object sender, GCore_Action_ReplicationStartedEventArgs e)
     {
-      _OnReplicationStarted(sender, e);
+      _OnReplicationStarted?.Invoke(sender, e);
     }
 
     /// <summary>
     /// This raiser has no matching event accessor in this file, so handlers for it must be attached
-    /// through the backing delegate. It needs at least one handler, as the other raisers do.
+    /// through the backing delegate. With no handler it does nothing, as the other raisers do.
     /// </summary>
     public void raise_OnLogBarcodeData(object sender, GCore_Action_LogBarcodeDataEventArgs e)
     {
-      _OnLogBarcodeData(sender, e);
+      _OnLogBarcodeData?.Invoke(sender, e);
     }
     
 

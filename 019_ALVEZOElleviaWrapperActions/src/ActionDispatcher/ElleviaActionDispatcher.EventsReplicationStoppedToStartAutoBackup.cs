@@ -22,7 +22,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnReplicationStopped(object sender, GCore_Action_ReplicationStoppedEventArgs e)
         {
-            _OnReplicationStopped(sender, e);
+            _OnReplicationStopped?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_ResetMainboardEventHandler
@@ -40,7 +40,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnResetMainboard(object sender, GCore_Action_ResetMainboardEventArgs e)
         {
-            _OnResetMainboard(sender, e);
+            _OnResetMainboard?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SafebagCloseEventHandler
@@ -58,7 +58,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSafebagClose(object sender, GCore_Action_SafebagCloseEventArgs e)
         {
-            _OnSafebagClose(sender, e);
+            _OnSafebagClose?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SafebagDataEventHandler
@@ -76,7 +76,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSafebagData(object sender, GCore_Action_SafebagDataEventArgs e)
         {
-            _OnSafebagData(sender, e);
+            _OnSafebagData?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SafebagOpenEventHandler
@@ -94,7 +94,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSafebagOpen(object sender, GCore_Action_SafebagOpenEventArgs e)
         {
-            _OnSafebagOpen(sender, e);
+            _OnSafebagOpen?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SafebagPassingOfRiskDataEventHandler
@@ -112,7 +112,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSafebagPassingOfRiskData(object sender, GCore_Action_SafebagPassingOfRiskDataEventArgs e)
         {
-            _OnSafebagPassingOfRiskData(sender, e);
+            _OnSafebagPassingOfRiskData?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SafebagPassingOfRiskStartEventHandler
@@ -130,7 +130,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSafebagPassingOfRiskStart(object sender, GCore_Action_SafebagPassingOfRiskStartEventArgs e)
         {
-            _OnSafebagPassingOfRiskStart(sender, e);
+            _OnSafebagPassingOfRiskStart?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SafebagPassingOfRiskStopEventHandler
@@ -148,7 +148,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSafebagPassingOfRiskStop(object sender, GCore_Action_SafebagPassingOfRiskStopEventArgs e)
         {
-            _OnSafebagPassingOfRiskStop(sender, e);
+            _OnSafebagPassingOfRiskStop?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SceneStoreModificationEventHandler
@@ -166,7 +166,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSceneStoreModification(object sender, GCore_Action_SceneStoreModificationEventArgs e)
         {
-            _OnSceneStoreModification(sender, e);
+            _OnSceneStoreModification?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SensorAlarmFinishedEventHandler
@@ -184,7 +184,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSensorAlarmFinished(object sender, GCore_Action_SensorAlarmFinishedEventArgs e)
         {
-            _OnSensorAlarmFinished(sender, e);
+            _OnSensorAlarmFinished?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SensorAudioAlarmEventHandler
@@ -202,7 +202,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSensorAudioAlarm(object sender, GCore_Action_SensorAudioAlarmEventArgs e)
         {
-            _OnSensorAudioAlarm(sender, e);
+            _OnSensorAudioAlarm?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SensorInhibitAlarmFinishedEventHandler
@@ -220,7 +220,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSensorInhibitAlarmFinished(object sender, GCore_Action_SensorInhibitAlarmFinishedEventArgs e)
         {
-            _OnSensorInhibitAlarmFinished(sender, e);
+            _OnSensorInhibitAlarmFinished?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SensorInhibitVideoAlarmExEventHandler
@@ -238,7 +238,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSensorInhibitVideoAlarmEx(object sender, GCore_Action_SensorInhibitVideoAlarmExEventArgs e)
         {
-            _OnSensorInhibitVideoAlarmEx(sender, e);
+            _OnSensorInhibitVideoAlarmEx?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SensorVideoAlarmExEventHandler
@@ -256,7 +256,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSensorVideoAlarmEx(object sender, GCore_Action_SensorVideoAlarmExEventArgs e)
         {
-            _OnSensorVideoAlarmEx(sender, e);
+            _OnSensorVideoAlarmEx?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetCameraTextEventHandler
@@ -274,7 +274,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetCameraText(object sender, GCore_Action_SetCameraTextEventArgs e)
         {
-            _OnSetCameraText(sender, e);
+            _OnSetCameraText?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetChannelParameterEventHandler
@@ -292,7 +292,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetChannelParameter(object sender, GCore_Action_SetChannelParameterEventArgs e)
         {
-            _OnSetChannelParameter(sender, e);
+            _OnSetChannelParameter?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetClientVCAEventHandler
@@ -310,7 +310,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetClientVCA(object sender, GCore_Action_SetClientVCAEventArgs e)
         {
-            _OnSetClientVCA(sender, e);
+            _OnSetClientVCA?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetClockEventHandler
@@ -328,7 +328,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetClock(object sender, GCore_Action_SetClockEventArgs e)
         {
-            _OnSetClock(sender, e);
+            _OnSetClock?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetDigitalOutputEventHandler
@@ -346,7 +346,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetDigitalOutput(object sender, GCore_Action_SetDigitalOutputEventArgs e)
         {
-            _OnSetDigitalOutput(sender, e);
+            _OnSetDigitalOutput?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetExportMarkerEventHandler
@@ -364,7 +364,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetExportMarker(object sender, GCore_Action_SetExportMarkerEventArgs e)
         {
-            _OnSetExportMarker(sender, e);
+            _OnSetExportMarker?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetLEDEventHandler
@@ -382,7 +382,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetLED(object sender, GCore_Action_SetLEDEventArgs e)
         {
-            _OnSetLED(sender, e);
+            _OnSetLED?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetLEDBlinkEventHandler
@@ -400,7 +400,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetLEDBlink(object sender, GCore_Action_SetLEDBlinkEventArgs e)
         {
-            _OnSetLEDBlink(sender, e);
+            _OnSetLEDBlink?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetSystemTimeEventHandler
@@ -418,7 +418,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetSystemTime(object sender, GCore_Action_SetSystemTimeEventArgs e)
         {
-            _OnSetSystemTime(sender, e);
+            _OnSetSystemTime?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetTestPictureModeEventHandler
@@ -436,7 +436,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetTestPictureMode(object sender, GCore_Action_SetTestPictureModeEventArgs e)
         {
-            _OnSetTestPictureMode(sender, e);
+            _OnSetTestPictureMode?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetupChangedEventHandler
@@ -454,7 +454,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetupChanged(object sender, GCore_Action_SetupChangedEventArgs e)
         {
-            _OnSetupChanged(sender, e);
+            _OnSetupChanged?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetupUploadProgressEventHandler
@@ -472,7 +472,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetupUploadProgress(object sender, GCore_Action_SetupUploadProgressEventArgs e)
         {
-            _OnSetupUploadProgress(sender, e);
+            _OnSetupUploadProgress?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SetWatchdogEventHandler
@@ -490,7 +490,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSetWatchdog(object sender, GCore_Action_SetWatchdogEventArgs e)
         {
-            _OnSetWatchdog(sender, e);
+            _OnSetWatchdog?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_TorvozoControlEventHandler
@@ -508,7 +508,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnTorvozoControl(object sender, GCore_Action_TorvozoControlEventArgs e)
         {
-            _OnTorvozoControl(sender, e);
+            _OnTorvozoControl?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_TorvozoDeviceEventEventHandler
@@ -526,7 +526,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnTorvozoDeviceEvent(object sender, GCore_Action_TorvozoDeviceEventEventArgs e)
         {
-            _OnTorvozoDeviceEvent(sender, e);
+            _OnTorvozoDeviceEvent?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_TorvozoEntryEventHandler
@@ -544,7 +544,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnTorvozoEntry(object sender, GCore_Action_TorvozoEntryEventArgs e)
         {
-            _OnTorvozoEntry(sender, e);
+            _OnTorvozoEntry?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_TorvozoExitEventHandler
@@ -562,7 +562,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnTorvozoExit(object sender, GCore_Action_TorvozoExitEventArgs e)
         {
-            _OnTorvozoExit(sender, e);
+            _OnTorvozoExit?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_TorvozoTransactionEventHandler
@@ -580,7 +580,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnTorvozoTransaction(object sender, GCore_Action_TorvozoTransactionEventArgs e)
         {
-            _OnTorvozoTransaction(sender, e);
+            _OnTorvozoTransaction?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SMRPViewerClearedEventHandler
@@ -598,7 +598,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSMRPViewerCleared(object sender, GCore_Action_SMRPViewerClearedEventArgs e)
         {
-            _OnSMRPViewerCleared(sender, e);
+            _OnSMRPViewerCleared?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SMRPViewerConnectedEventHandler
@@ -616,7 +616,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSMRPViewerConnected(object sender, GCore_Action_SMRPViewerConnectedEventArgs e)
         {
-            _OnSMRPViewerConnected(sender, e);
+            _OnSMRPViewerConnected?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SMSCardReaderNotificationEventHandler
@@ -634,7 +634,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSMSCardReaderNotification(object sender, GCore_Action_SMSCardReaderNotificationEventArgs e)
         {
-            _OnSMSCardReaderNotification(sender, e);
+            _OnSMSCardReaderNotification?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SMSDoorEventEventHandler
@@ -652,7 +652,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSMSDoorEvent(object sender, GCore_Action_SMSDoorEventEventArgs e)
         {
-            _OnSMSDoorEvent(sender, e);
+            _OnSMSDoorEvent?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SMSIntercomNotificationEventHandler
@@ -670,7 +670,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSMSIntercomNotification(object sender, GCore_Action_SMSIntercomNotificationEventArgs e)
         {
-            _OnSMSIntercomNotification(sender, e);
+            _OnSMSIntercomNotification?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SMSIONotificationEventHandler
@@ -688,7 +688,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSMSIONotification(object sender, GCore_Action_SMSIONotificationEventArgs e)
         {
-            _OnSMSIONotification(sender, e);
+            _OnSMSIONotification?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SMSOperatorNotificationEventHandler
@@ -706,7 +706,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSMSOperatorNotification(object sender, GCore_Action_SMSOperatorNotificationEventArgs e)
         {
-            _OnSMSOperatorNotification(sender, e);
+            _OnSMSOperatorNotification?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SMSSystemInformationEventHandler
@@ -724,7 +724,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSMSSystemInformation(object sender, GCore_Action_SMSSystemInformationEventArgs e)
         {
-            _OnSMSSystemInformation(sender, e);
+            _OnSMSSystemInformation?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_SMTPMailSendEventHandler
@@ -742,7 +742,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnSMTPMailSend(object sender, GCore_Action_SMTPMailSendEventArgs e)
         {
-            _OnSMTPMailSend(sender, e);
+            _OnSMTPMailSend?.Invoke(sender, e);
         }
 
         // Action event handler for action GCore_Action_StartAutoBackupEventHandler
@@ -760,7 +760,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
 
         public void raise_OnStartAutoBackup(object sender, GCore_Action_StartAutoBackupEventArgs e)
         {
-            _OnStartAutoBackup(sender, e);
+            _OnStartAutoBackup?.Invoke(sender, e);
         }
     }
 }

@@ -21,11 +21,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     /// <summary>
     /// Handlers run synchronously on the caller's thread, in subscription order. An exception from
     /// one handler skips the rest and reaches the caller. The field is null until something
-    /// subscribes, so raising with no subscriber throws NullReferenceException.
+    /// subscribes, so raising with no subscriber does nothing.
     /// </summary>
     public void raise_OnViewerPlayFromTime(object sender, GCore_Action_ViewerPlayFromTimeEventArgs e)
     {
-      _OnViewerPlayFromTime(sender, e);
+      _OnViewerPlayFromTime?.Invoke(sender, e);
     }
 
     public event GCore_Action_ViewerPlayModeChangedEventHandler OnViewerPlayModeChanged
@@ -34,12 +34,11 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
       remove { _OnViewerPlayModeChanged = (GCore_Action_ViewerPlayModeChangedEventHandler)Delegate.Remove(_OnViewerPlayModeChanged, value); }
     }
     /// <summary>
-    /// Same rules as raise_OnViewerPlayFromTime: at least one subscriber must be attached before
-    /// this is called.
+    /// Same rules as raise_OnViewerPlayFromTime: with no subscriber this does nothing.
     /// </summary>
     public void raise_OnViewerPlayModeChanged(object sender, GCore_Action_ViewerPlayModeChangedEventArgs e)
     {
-      _OnViewerPlayModeChanged(sender, e);
+      _OnViewerPlayModeChanged?.Invoke(sender, e);
     }
 
     public event GCore_Action_ViewerPrintPictureEventHandler OnViewerPrintPicture
@@ -49,7 +48,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnViewerPrintPicture(object sender, GCore_Action_ViewerPrintPictureEventArgs e)
     {
-      _OnViewerPrintPicture(sender, e);
+      _OnViewerPrintPicture?.Invoke(sender, e);
     }
 
     public event GCore_Action_ViewerSelectEventHandler OnViewerSelect
@@ -59,7 +58,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnViewerSelect(object sender, GCore_Action_ViewerSelectEventArgs e)
     {
-      _OnViewerSelect(sender, e);
+      _OnViewerSelect?.Invoke(sender, e);
     }
 
     public event GCore_Action_ViewerSelectionChangedEventHandler OnViewerSelectionChanged
@@ -69,7 +68,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnViewerSelectionChanged(object sender, GCore_Action_ViewerSelectionChangedEventArgs e)
     {
-      _OnViewerSelectionChanged(sender, e);
+      _OnViewerSelectionChanged?.Invoke(sender, e);
     }
 
     public event GCore_Action_ViewerSetPlayModeEventHandler OnViewerSetPlayMode
@@ -79,7 +78,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnViewerSetPlayMode(object sender, GCore_Action_ViewerSetPlayModeEventArgs e)
     {
-      _OnViewerSetPlayMode(sender, e);
+      _OnViewerSetPlayMode?.Invoke(sender, e);
     }
 
     public event GCore_Action_ViewerShowAlarmByInstanceEventHandler OnViewerShowAlarmByInstance
@@ -89,7 +88,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnViewerShowAlarmByInstance(object sender, GCore_Action_ViewerShowAlarmByInstanceEventArgs e)
     {
-      _OnViewerShowAlarmByInstance(sender, e);
+      _OnViewerShowAlarmByInstance?.Invoke(sender, e);
     }
 
     public event GCore_Action_ViewerShowAlarmByKeyEventHandler OnViewerShowAlarmByKey
@@ -99,7 +98,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnViewerShowAlarmByKey(object sender, GCore_Action_ViewerShowAlarmByKeyEventArgs e)
     {
-      _OnViewerShowAlarmByKey(sender, e);
+      _OnViewerShowAlarmByKey?.Invoke(sender, e);
     }
 
     public event GCore_Action_ViewerShowAlarmByTypeEventHandler OnViewerShowAlarmByType
@@ -109,7 +108,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnViewerShowAlarmByType(object sender, GCore_Action_ViewerShowAlarmByTypeEventArgs e)
     {
-      _OnViewerShowAlarmByType(sender, e);
+      _OnViewerShowAlarmByType?.Invoke(sender, e);
     }
 
     public event GCore_Action_ViewerSyncAudioAndVideoEventHandler OnViewerSyncAudioAndVideo
@@ -119,7 +118,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnViewerSyncAudioAndVideo(object sender, GCore_Action_ViewerSyncAudioAndVideoEventArgs e)
     {
-      _OnViewerSyncAudioAndVideo(sender, e);
+      _OnViewerSyncAudioAndVideo?.Invoke(sender, e);
     }
 
     public event GCore_Action_ViewerTextOutputEventHandler OnViewerTextOutput
@@ -129,7 +128,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnViewerTextOutput(object sender, GCore_Action_ViewerTextOutputEventArgs e)
     {
-      _OnViewerTextOutput(sender, e);
+      _OnViewerTextOutput?.Invoke(sender, e);
     }
 
     public event GCore_Action_WatchdogActivateEventHandler OnWatchdogActivate
@@ -143,7 +142,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     /// </summary>
     public void raise_OnWatchdogActivate(object sender, GCore_Action_WatchdogActivateEventArgs e)
     {
-      _OnWatchdogActivate(sender, e);
+      _OnWatchdogActivate?.Invoke(sender, e);
     }
 
     public event GCore_Action_WatchdogDeactivateEventHandler OnWatchdogDeactivate
@@ -153,7 +152,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnWatchdogDeactivate(object sender, GCore_Action_WatchdogDeactivateEventArgs e)
     {
-      _OnWatchdogDeactivate(sender, e);
+      _OnWatchdogDeactivate?.Invoke(sender, e);
     }
 
     public event GCore_Action_WatchdogTriggerEventHandler OnWatchdogTrigger
@@ -163,7 +162,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnWatchdogTrigger(object sender, GCore_Action_WatchdogTriggerEventArgs e)
     {
-      _OnWatchdogTrigger(sender, e);
+      _OnWatchdogTrigger?.Invoke(sender, e);
     }
 
     public event GCore_Action_ZoomInEventHandler OnZoomIn
@@ -173,7 +172,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnZoomIn(object sender, GCore_Action_ZoomInEventArgs e)
     {
-      _OnZoomIn(sender, e);
+      _OnZoomIn?.Invoke(sender, e);
     }
 
     public event GCore_Action_ZoomOutEventHandler OnZoomOut
@@ -183,7 +182,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnZoomOut(object sender, GCore_Action_ZoomOutEventArgs e)
     {
-      _OnZoomOut(sender, e);
+      _OnZoomOut?.Invoke(sender, e);
     }
 
     public event GCore_Action_ZoomStopEventHandler OnZoomStop
@@ -193,7 +192,7 @@ namespace ALVEZO.Ellevia.Wrapper.Actions.ActionDispatcher
     }
     public void raise_OnZoomStop(object sender, GCore_Action_ZoomStopEventArgs e)
     {
-      _OnZoomStop(sender, e);
+      _OnZoomStop?.Invoke(sender, e);
     }
 
     /// <summary>
