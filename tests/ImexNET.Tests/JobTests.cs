@@ -306,9 +306,28 @@ namespace ImexNET.Tests
         }
 
         [Fact]
-        public void SetupChannelTakesAndGivesTheSetupAndTestsCredentials()
+        public void SetupChannelTakesAndGivesTheSetupTestsCredentialsAndEndsUnansweredRequests()
         {
             Environment.SetEnvironmentVariable("MPR_ACCOUNTS", "operator:secret");
+            // First a service whose handling of the request threw: it takes the request and never
+            // answers, and the request ends as a connection error. (The service further down keeps
+            // the port after the test.)
+            var silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 13030);
+            silent.Start();
+            using (var client = new NetworkConnection())
+            {
+                Assert.True(client.ConnectToServerConfigPort());
+                var error = new ManualResetEvent(false);
+                client.OnSetupConnectionError += (sender, e) => error.Set();
+                Imex_SetupData setup = Setup();
+                var asked = new Thread(() => { try { client.GetSetupFromService(out setup); } catch (Exception) { } }) { IsBackground = true };
+                asked.Start();
+                Assert.True(asked.Join(40000));
+                Assert.Null(setup);
+                Assert.True(error.WaitOne(0));
+                silent.Stop();
+            }
+
             using (var service = new NetworkConnection())
             using (var client = new NetworkConnection())
             {

@@ -35,6 +35,9 @@ namespace ImexNET
         private byte[] _QuitSequence = Encoding.Unicode.GetBytes("<Quit>\n\0");
         private const int ImexConfigTCPPort = 13030;
         private const int _PingIntervall = 5000;
+        // Longest wait for the service's answer to a setup or credential request; the credential
+        // test logs on to a share, which can take some 20 s when the share's server does not answer.
+        private const int _AnswerTimeout = 30000;
 
         #endregion
 
@@ -839,8 +842,15 @@ namespace ImexNET
                     if ((command == Commands.TestNetworkCredentials) ||
                         (command == Commands.GetSetup))
                     {
+                        // A service that does not answer (its handling threw) ends the wait as a
+                        // connection error, so the send lock and the ping timer are let go.
+                        DateTime deadline = DateTime.UtcNow.AddMilliseconds(_AnswerTimeout);
                         while (tcpClient.Available == 0)
                         {
+                            if (DateTime.UtcNow > deadline)
+                            {
+                                throw new IOException("The Imex Service did not answer within " + (_AnswerTimeout / 1000) + " s.");
+                            }
                             Thread.Sleep(100);
                         }
                     }
