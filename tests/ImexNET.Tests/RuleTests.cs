@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -157,6 +158,28 @@ namespace ImexNET.Tests
                 Assert.Equal("Very secret", setup.DestinationSettingsList[1].OutputDirectory.Password);
                 ImexSetupHelper.ConvertStringToSetupObject(out Imex_SetupData read, text);
                 Assert.Equal("Very secret", read.DestinationSettingsList[1].OutputDirectory.Password);
+            }
+        }
+
+        public class Keyed
+        {
+            public Dictionary<string, int> Named { get; set; } = new Dictionary<string, int>();
+            public Dictionary<int, string> Numbered { get; set; } = new Dictionary<int, string>();
+        }
+
+        [Fact]
+        public void SettingsFileKeepsDictionaryKeysWhenAskedTo()
+        {
+            string file = Path.Combine(Folder, "keyed.xml");
+            var settings = new XMLBuilderSettings { SerializeListElementsAsAttributes = true, SerializeDictionarysWithKey = true };
+            var written = new Keyed { Named = { { "north", 1 }, { "south", 2 } }, Numbered = { { 5, "five" }, { 9, "nine" } } };
+            using (var builder = new XMLBuilder<Keyed>(file, settings))
+                Assert.True(builder.Write(written));
+            using (var builder = new XMLBuilder<Keyed>(file, settings))
+            {
+                Keyed read = builder.Read();
+                Assert.Equal(written.Named, read.Named);
+                Assert.Equal(written.Numbered, read.Numbered);
             }
         }
     }

@@ -173,7 +173,7 @@ namespace ImexNET
             return true;
         }
 
-        private void WriteListElements(IEnumerator enumerator, Type itemType)
+        private void WriteListElements(IEnumerator enumerator, Type itemType, IEnumerator keys = null, Type keyType = null)
         {
             int i = 0;
             while (enumerator.MoveNext())
@@ -183,6 +183,9 @@ namespace ImexNET
                 // Items are numbered from 1, and the readers look up Item_1, Item_2 and so on in
                 // that order.
                 this._XMLWriter.WriteStartElement("Item_" + Convert.ToString(i));
+                // A dictionary's key, when given, goes on the item as its Key attribute.
+                if (keys != null && keys.MoveNext())
+                    this.HandleType(keyType, keys.Current, "Key", true);
                 if (itemType.IsClass)
                 {
                     this.HandleType(itemType, enumeratorValue, itemType.Name, this._Settings.SerializeListElementsAsAttributes);
@@ -262,12 +265,15 @@ namespace ImexNET
                 {
                     Type[] genericArgumentTypes = objectType.GetGenericArguments();
                     object _Object = data;
-                    // When enabled, the keys are fetched but not written. Only the values are
-                    // written, in enumeration order.
+                    // When enabled, each key is written with its value (Keys and Values enumerate
+                    // in the same order). Otherwise only the values are written, in enumeration
+                    // order.
+                    IEnumerator EnumeratorKeys = null;
                     if (this._Settings.SerializeDictionarysWithKey)
                     {
                         PropertyInfo PI = objectType.GetProperty("Keys");
                         object _DictKeys = PI.GetValue(data, null);
+                        EnumeratorKeys = ((IEnumerable)_DictKeys).GetEnumerator();
                     }
 
                     PropertyInfo DictValues = objectType.GetProperty("Values");
@@ -276,7 +282,7 @@ namespace ImexNET
                     IEnumerator EnumeratorValues = (IEnumerator)DictValuesEnumerator.Invoke(Values, null);
 
                     this._XMLWriter.WriteStartElement(objectName);
-                    WriteListElements(EnumeratorValues, genericArgumentTypes[1]);
+                    WriteListElements(EnumeratorValues, genericArgumentTypes[1], EnumeratorKeys, genericArgumentTypes[0]);
                     this._XMLWriter.WriteEndElement();
 
                     Trace.WriteLine("Dictionary found");
@@ -494,18 +500,27 @@ namespace ImexNET
                     _Object = Activator.CreateInstance(elementType);
                     MethodInfo AddListElementMethod = elementType.GetMethod("Add");
                     XmlReader UntilEndOfCollection = currentReader.ReadSubtree();
-                    // Dictionary items are added with the item index i as the key, so this works
-                    // only for dictionaries keyed by int. Only values stored as attributes are
-                    // read.
+                    // Dictionary items are added with their written key; items written without one
+                    // take the item index i as the key, which works only for dictionaries keyed by
+                    // int. Only values stored as attributes are read.
                     for (int i = 1; UntilEndOfCollection.ReadToFollowing("Item_" + Convert.ToString(i)); i++)
                     {
+                        object key = i;
+                        if (UntilEndOfCollection.MoveToAttribute("Key"))
+                        {
+                            key = this.ReadAttribute(genericArgumentTypes[0], UntilEndOfCollection);
+                            UntilEndOfCollection.MoveToElement();
+                        }
                         UntilEndOfCollection.ReadToDescendant("Value");
 
                         if (UntilEndOfCollection.HasAttributes)
                         {
                             UntilEndOfCollection.MoveToFirstAttribute();
+                            // A string value sits on the item itself, after the item's key.
+                            if (UntilEndOfCollection.Name == "Key")
+                                UntilEndOfCollection.MoveToNextAttribute();
                             object value = this.ReadAttribute(genericArgumentTypes[1], UntilEndOfCollection);
-                            AddListElementMethod.Invoke(_Object, new object[] { i, value });
+                            AddListElementMethod.Invoke(_Object, new object[] { key, value });
                             UntilEndOfCollection.MoveToElement();
                         }
                     }
