@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -64,6 +65,35 @@ namespace ImexNET.Tests
                 Assert.True(export());
                 keep.Set();
                 handle.Dispose();
+            }
+        }
+
+        /// <summary>A live stream handle of the channel, through its internal type.</summary>
+        static IDisposable LiveHandle(object server, long channel, bool fastMode) =>
+            (IDisposable)Activator.CreateInstance(typeof(ImexService_LiveStreamSettings).Assembly.GetType("ImexNET.LiveStreamHandle"),
+                new object[] { server, channel, new ImexService_LiveStreamSettings { FastMode = fastMode } });
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void LiveExportWhoseStreamDoesNotOpenReportsItInsteadOfPeeking(bool fastMode)
+        {
+            var errors = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            IMEXDebug.DebugOutputEventHandler log = (m, l, c, b) => { if (c == ImexDebugCategory.Error) errors.Enqueue(m); };
+            IMEXDebug.OnImexDebugOutput += log;
+            try
+            {
+                using (var client = Client())
+                using (var handle = LiveHandle(client, 99, fastMode))
+                {
+                    // A channel the server no longer has: its stream cannot be opened.
+                    handle.GetType().GetMethod("PeekLivePictureAndSave").Invoke(handle, new object[] { new MediaChannelDescriptor(Guid.NewGuid(), 99, 99, "Removed", ""), null });
+                    Assert.Contains(errors, m => m.Contains("live stream is not open"));
+                }
+            }
+            finally
+            {
+                IMEXDebug.OnImexDebugOutput -= log;
             }
         }
 

@@ -93,8 +93,11 @@ namespace ImexNET
                 {
                     _ElleviaHandle.Open(ref liveStreamDesc, elleviaConType, out _ReceiveNotification, out mediaTaskMode, liveStreamParam);
                 }
-                catch(Exception)
+                catch(Exception ex)
                 {
+                    // No notification handle marks the stream as not open; the export checks it.
+                    IMEXDebug.WriteLine("Unable to open the live stream. MediaChannel: " + _MediaChannel.ToString() + ". " + ex.Message, ImexDebugLevel.High, ImexDebugCategory.Error);
+                    _ReceiveNotification = IntPtr.Zero;
                     return;
                 }
             }
@@ -114,8 +117,10 @@ namespace ImexNET
                     ALVEZO.GeViScope.Wrapper.DBI.GscMediaTaskMode mediaTaskMode;
                     _GscHandle.Open(ref liveStreamDesc, elleviaConType, out _ReceiveNotification, out mediaTaskMode, liveStreamParam);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    IMEXDebug.WriteLine("Unable to open the live stream. MediaChannel: " + _MediaChannel.ToString() + ". " + ex.Message, ImexDebugLevel.High, ImexDebugCategory.Error);
+                    _ReceiveNotification = IntPtr.Zero;
                     return;
                 }
             }
@@ -306,23 +311,24 @@ namespace ImexNET
                 {
                     // In non-fast mode the stream is opened per request and held under this monitor;
                     // every return path of the Internal*PeekLivePictureAndSave methods calls
-                    // Monitor.Exit on the same thread, and the finally below lets go of it on a path
-                    // that throws, or later requests for this channel would block for good.
+                    // Monitor.Exit on the same thread, and the finally below lets go of it on the
+                    // other paths (a stream that did not open, a path that throws), or later
+                    // requests for this channel would block for good.
                     Monitor.Enter(_CSLiveStream);
                     InternalCreateLiveStream();
                 }
 
-                if (_ElleviaHandle != null)
+                if (_ElleviaHandle != null && _ReceiveNotification != IntPtr.Zero)
                 {
                     InternalElleviaPeekLivePictureAndSave(mediaChannelDesc, exportParams);
                 }
-                else if (_GscHandle != null)
+                else if (_GscHandle != null && _ReceiveNotification != IntPtr.Zero)
                 {
                     InternalGscPeekLivePictureAndSave(mediaChannelDesc, exportParams);
                 }
                 else
                 {
-                    IMEXDebug.WriteLine("Unable to export picture from live stream. No handle initialized.", ImexDebugLevel.High, ImexDebugCategory.Error);
+                    IMEXDebug.WriteLine("Unable to export picture from live stream. No handle initialized or the live stream is not open. MediaChannel: " + _MediaChannel.ToString(), ImexDebugLevel.High, ImexDebugCategory.Error);
                 }
             }
             finally
