@@ -98,6 +98,36 @@ namespace ImexNET.Tests
         }
 
         [Fact]
+        public void FastModeExportsOfOneChannelTakeTheStreamInTurn()
+        {
+            using (var client = Client())
+            using (var handle = LiveHandle(client, 1, true))
+            {
+                client.SendDirectImageFeedPicture(Picture(Color.Red), 1);
+                Thread.Sleep(20);
+                // The export callback runs while its request holds the stream's frame.
+                int busy = 0, most = 0, exported = 0;
+                GetImagesAsyncCallback callback = (args, user) =>
+                {
+                    int now = Interlocked.Increment(ref busy);
+                    lock (handle) most = Math.Max(most, now);
+                    Thread.Sleep(300);
+                    Interlocked.Decrement(ref busy);
+                    Interlocked.Increment(ref exported);
+                };
+                handle.GetType().GetMethod("SetGetImageAsyncCallback").Invoke(handle, new object[] { callback });
+                var export = new PictureExportParameter(Setup(Path.GetTempPath()));
+                var channel = new MediaChannelDescriptor(Guid.NewGuid(), 1, 1, "Entrance", "");
+                for (int i = 0; i < 3; i++)
+                    handle.GetType().GetMethod("PeekLivePictureAndSaveAsync").Invoke(handle, new object[] { channel, export });
+                for (int waited = 0; exported < 3 && waited < 10000; waited += 50)
+                    Thread.Sleep(50);
+                Assert.Equal(3, exported);
+                Assert.Equal(1, most);
+            }
+        }
+
+        [Fact]
         public void PictureFoundOnALaterRetryIsMaskedAsTheChannelSays()
         {
             // The left half of the sibling kind's channel is a privacy area for the client.

@@ -307,14 +307,15 @@ namespace ImexNET
         {
             try
             {
+                // Requests for this channel take the stream one after another under this monitor,
+                // in fast mode too, where the stream stays open and is shared. In non-fast mode the
+                // stream is opened per request, and every return path of the
+                // Internal*PeekLivePictureAndSave methods calls Monitor.Exit on the same thread; the
+                // finally below lets go of it on the other paths (fast mode, a stream that did not
+                // open, a path that throws), or later requests for this channel would block for good.
+                Monitor.Enter(_CSLiveStream);
                 if (_LiveSettings.FastMode == false)
                 {
-                    // In non-fast mode the stream is opened per request and held under this monitor;
-                    // every return path of the Internal*PeekLivePictureAndSave methods calls
-                    // Monitor.Exit on the same thread, and the finally below lets go of it on the
-                    // other paths (a stream that did not open, a path that throws), or later
-                    // requests for this channel would block for good.
-                    Monitor.Enter(_CSLiveStream);
                     InternalCreateLiveStream();
                 }
 
